@@ -1,0 +1,39 @@
+using System.ComponentModel;
+using HostEvents;
+using WelmeBex.Resources.CustomDashboard;
+using WelmeBex.Resources.General;
+
+namespace Dashboard
+{
+  /// <summary>
+  /// Adds the data item choice to the shared location and size properties shown in a property grid.
+  /// </summary>
+  public class LoggablePropertyGroup : ControlGeometryBase
+  {
+    public LoggablePropertyGroup(IDataView item)
+      : base(item)
+    {
+    }
+
+    /// <summary>
+    /// Picks the item through a custom editor and converter. Get and set go straight to the wrapped
+    /// view, so edits apply at once.
+    /// </summary>
+    [TypeConverter(typeof (ItemTypeConverter))]
+    [Editor(typeof (SelectionEditor), typeof (System.Drawing.Design.UITypeEditor))]
+    [CustomDashboardResourcefulDescription(WelmeBex.Resources.CustomDashboard.StringsKeys.CustomDashboardParameterChooserDesc)]
+    [Category("OBD-II")]
+    [GeneralResourcefulDisplayName(WelmeBex.Resources.General.StringsKeys.CustomDashboardParameterChooserName)]
+    public DataMapping LoggableItem
+    {
+      get
+      {
+        return this.panel.LoggableItem;
+      }
+      set
+      {
+        this.panel.LoggableItem = value;
+      }
+    }
+  }
+}

@@ -1,0 +1,193 @@
+namespace Dashboard
+{
+    using System;
+    using System.Drawing;
+    using System.IO;
+    using System.Windows.Forms;
+    using Core;
+    using __nee9040f65c341855e070ff43;
+    using wms = WelmeBex.Resources.General.Strings;
+
+    public class TroubleCodeDetailsView : UserControl, WelmeBex.IHasDisplayOptions
+    {
+        #region Fields
+
+        private string defaultMessage;
+        private static string htmlFile;
+        private DiagnosticTroubleCodePart document;
+        private System.ComponentModel.IContainer components;
+        private WebBrowser webBrowser1;
+        #endregion Fields
+
+        #region Constructors
+
+        public TroubleCodeDetailsView()
+        {
+            InitializeComponent();
+        }
+
+        public TroubleCodeDetailsView(DiagnosticTroubleCodePart dtc) : this()
+        {
+            ShowDetails(dtc);
+        }
+
+        #endregion Constructors
+
+        #region Properties
+
+        internal string DefaultMessage { get => this.defaultMessage; set => defaultMessage = value; }
+
+        #endregion Properties
+
+        #region Methods
+
+        /// <summary>
+        /// Clears the view to a blank light-grey page.
+        /// </summary>
+        public void Reset()
+        {
+            ShowDetails(null);
+        }
+
+        public void ShowDetails(DiagnosticTroubleCodePart dtc)
+        {
+            document = dtc;
+            RenderDocument(document);
+        }
+
+        private void RenderDocument(DiagnosticTroubleCodePart dtc)
+        {
+            var htmlDocument = new HtmlPage(string.Empty);
+
+            // Tests the field rather than the argument; both hold the same value because
+            // ShowDetails assigns before rendering.
+            if (document is null)
+            {
+                htmlDocument.SetBackgroundColor(Color.WhiteSmoke.ToArgb());
+            }
+            else
+            {
+                htmlDocument.SetContentSize(20);
+                htmlDocument.SetBackgroundColor(Color.White.ToArgb());
+
+                // A code whose status is None shows the default message, or the stock no-codes
+                // text when none is set, instead of its code.
+                var text = (dtc.Status == CodeStatus.None) ? (DefaultMessage ?? wms.NoTroubleCodesAvailableMessage) : dtc.Code;
+
+                var paragraph = new HtmlParagraph(string.Format((string)global::App.PayloadLoader.dds(), text));
+
+                if (dtc.Status == CodeStatus.None)
+                {
+                    paragraph.Class = (string)global::App.PayloadLoader.ddt();
+                }
+                else
+                {
+                    paragraph.Class = (string)global::App.PayloadLoader.ddu();
+                }
+
+                htmlDocument.AddNode(paragraph);
+
+                // The table, spacing paragraphs and online hints appear only for a real code, not
+                // for the None placeholder.
+                if (dtc.Status != CodeStatus.None)
+                {
+                    var table = new HtmlTable();
+
+                    table.AddRow(wms.TypeText, ValueFormatter.Format(dtc.CodeType));
+                    table.AddRow(wms.StatusText, ValueFormatter.Format(dtc.Status));
+                    table.AddRow((string)global::App.PayloadLoader.ddv(), dtc.Tag);
+                    table.AddRow(string.Format((string)global::App.PayloadLoader.ddw(), wms.DescriptionText), string.Format((string)global::App.PayloadLoader.ddx(), dtc.Description));
+
+                    // The service steps row is added only when there is text, so an empty or null
+                    // value leaves no blank row.
+                    if (!string.IsNullOrEmpty(dtc.ServiceProcedures))
+                    {
+                        string text2 = dtc.ServiceProcedures.Replace((string)global::App.PayloadLoader.ddy(), (string)global::App.PayloadLoader.ddz());
+                        table.AddRow((string)global::App.PayloadLoader.dea(), text2);
+                    }
+
+                    htmlDocument.AddNode(table);
+
+                    htmlDocument.AddNode(new HtmlParagraph());
+                    htmlDocument.AddNode(new HtmlParagraph());
+
+                    var paragraph2 = new HtmlParagraph(string.Format((string)global::App.PayloadLoader.deb(), wms.OnlineResourcesText));
+                    htmlDocument.AddNode(paragraph2);
+
+                    var paragraph3 = new HtmlParagraph(string.Format((string)global::App.PayloadLoader.dec(), dtc.Code));
+                    htmlDocument.AddNode(paragraph3);
+                }
+            }
+            // Every instance writes to the same temp file, so two views rendering at once
+            // overwrite each other's page.
+            var text3 = HtmlFilePath;
+            using (var streamWriter = new StreamWriter(text3))
+            {
+                streamWriter.Write(htmlDocument.HtmlSource);
+            }
+            // Script errors in the generated page are suppressed so no error dialogs appear over
+            // the panel.
+            webBrowser1.ScriptErrorsSuppressed = true;
+            webBrowser1.Navigate(text3);
+        }
+
+        #endregion Methods
+
+        #region Properties
+
+        private static string HtmlFilePath
+        {
+            get
+            {
+                // The path is built once per process and cached in a static field.
+                if (string.IsNullOrEmpty(htmlFile))
+                {
+                    htmlFile = Path.Combine(Path.GetTempPath(), (string)global::App.PayloadLoader.ddr());
+                }
+
+                return htmlFile;
+            }
+        }
+
+        /// <summary>
+        /// Reads document.Code, so it throws when no code is shown, e.g. after Reset.
+        /// </summary>
+        public string TitleText =>
+            string.Format((string)global::App.PayloadLoader.ddq(), wms.TroubleCodeInformationText, document.Code);
+
+        public Icon Icon => global::App.Localization.Images.IconImage171;
+
+        #endregion Properties
+
+        #region Methods
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                components?.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            webBrowser1 = new WebBrowser();
+            SuspendLayout();
+            webBrowser1.Dock = DockStyle.Fill;
+            webBrowser1.Location = new Point(0, 0);
+            webBrowser1.MinimumSize = new Size(20, 20);
+            webBrowser1.Name = (string)global::App.PayloadLoader.ddo();
+            webBrowser1.Size = new Size(522, 251);
+            webBrowser1.TabIndex = 0;
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            Controls.Add(webBrowser1);
+            Name = (string)global::App.PayloadLoader.ddp();
+            base.Size = new Size(522, 251);
+            ResumeLayout(false);
+        }
+
+        #endregion Methods
+    }
+}

@@ -1,0 +1,200 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Api;
+using App;
+using Core;
+using Dashboard;
+using Dispatch;
+using HostEvents;
+using Licensing;
+
+namespace ScanTool.Connection
+{
+	internal static class UpdateManager
+	{
+		private static readonly string downloadUrlFormat;
+
+		private static readonly string versionUrlFormat;
+
+		private static string installDirectory;
+
+		public static string InstallDirectory
+		{
+			get
+			{
+				return installDirectory;
+			}
+			private set
+			{
+				installDirectory = value;
+			}
+		}
+
+		public static void Initialize(string PluginDirectory)
+		{
+			InstallDirectory = Path.Combine(PluginDirectory, (string)PayloadLoader.ffp());
+		}
+
+		public static bool IsInstalled(LicenseRecord2 plugin)
+		{
+			if (!plugin.IsActivated)
+			{
+				return false;
+			}
+			return Directory.Exists(GetPluginDirectory(plugin));
+		}
+
+		public static Action DownloadAsync(LicenseRecord2 plugin, Action<int> ProgressChanged, Action<LicenseRecord2, string, Exception> DownloadCompletedAction)
+		{
+			DirectoryHelper.__n25eb8a4251fc4490a7d1fdb9(InstallDirectory);
+			Uri requestUri = new Uri(string.Format(downloadUrlFormat, plugin.LicenseKey, ((LicenseManagerBase)ApiClient.IsTrial).CurrentLicense.cZb));
+
+			using (WebClient client = new WebClient())
+			{
+				string localPath = Path.Combine(InstallDirectory, plugin.LicenseKey + (string)PayloadLoader.ffo());
+				client.DownloadProgressChanged += (sender, e) => ProgressChanged(e.ProgressPercentage);
+				client.DownloadFileCompleted += (sender, e) => DownloadCompletedAction(plugin, localPath, e.Error);
+				client.DownloadFileAsync(requestUri, localPath);
+				return client.CancelAsync;
+			}
+		}
+
+		public static string ReadInstalledVersion(LicenseRecord2 plugin)
+		{
+			string versionFile = Path.Combine(GetPluginDirectory(plugin), (string)PayloadLoader.ffn());
+			if (!File.Exists(versionFile))
+			{
+				return string.Empty;
+			}
+			return ReadVersion(versionFile);
+		}
+
+		public static bool IsUpdateAvailable(LicenseRecord2 plugin)
+		{
+			string versionFile = Path.Combine(GetPluginDirectory(plugin), (string)PayloadLoader.ffn());
+			if (!File.Exists(versionFile))
+			{
+				return true;
+			}
+			string text = ReadVersion(versionFile);
+			string versionUrl = string.Format(versionUrlFormat, plugin.LicenseKey);
+			using (WebClient webClient = new WebClient())
+			{
+				return new Version(webClient.DownloadString(versionUrl)) > new Version(text);
+			}
+		}
+
+		private static string ReadVersion(string path)
+		{
+			XmlDocument xmlDocument = new XmlDocument();
+			xmlDocument.XmlResolver = null;
+			xmlDocument.Load(path);
+			return xmlDocument[(string)PayloadLoader.ffm()][(string)PayloadLoader.ReadText11232Len14()].InnerText;
+		}
+
+		public static void Uninstall(LicenseRecord2 plugin, string archivePath)
+		{
+			string pluginDirectory = GetPluginDirectory(plugin);
+			if (Directory.Exists(pluginDirectory))
+			{
+				Directory.Delete(pluginDirectory, true);
+			}
+			__n88a570240d07fd1ed883b7b9.__n8c5dca5dd8d8c9d10c6cd560(archivePath, InstallDirectory);
+			File.Delete(archivePath);
+		}
+
+		private static string GetPluginDirectory(LicenseRecord2 plugin)
+		{
+			return Path.Combine(InstallDirectory, plugin.LicenseKey);
+		}
+
+		static UpdateManager()
+		{
+			downloadUrlFormat = (string)PayloadLoader.ffk();
+			versionUrlFormat = (string)PayloadLoader.ffl();
+		}
+	}
+
+	internal static partial class AutoUpdater
+	{
+		private static IAppContext context;
+
+		internal static void Start(IAppContext appContext)
+		{
+			if (context == null)
+			{
+				context = appContext;
+				Assembly entryAssembly = Assembly.GetEntryAssembly();
+				dae = new __nc555eab45d08845ae9f10d45.__n4a64a107f0cb32536e5bce6c(appContext.cZDAiA, appContext.cZDAih, appContext.ProductName, AssemblyInfoReader.__n48c72dfaf5269c1a294b55b4(entryAssembly), AssemblyInfoReader.__n3a0e77b966c3c646b85e750e(entryAssembly).ToString());
+				appContext.cZDAiA.__ne7e9063bebff03565aebe6f0().__n7799314d18158d1e1d897e26(new EventHandler<DataChangedEventArgs>(OnDataChanged));
+				RunUpdater();
+			}
+		}
+
+		private static void RunUpdater()
+		{
+			UiDispatcher.InvokeOnUi((MethodInvoker)delegate
+			{
+				try
+				{
+					dae.__nd27be5fee3c27b9c623db435();
+				}
+				catch (Exception ex)
+				{
+					context.cZDAih.__nf848234301360b84be03ec08(ex);
+				}
+			});
+		}
+
+		private static void OnDataChanged(object sender, DataChangedEventArgs e)
+		{
+			try
+			{
+				if (e.__nafccb9a37596f5794b5dd6f8() && context.cZDAiA.__n84544549f03ea199820cff32().__nc0e34a52ea444cb7ea5e5a57().__nee340c82780ebda47ab11faa() && context.Toolbar.cZA.cZJ && context.Toolbar.cZA.cZk && context.cZDAiA.__n5c72d233c59d0c9905290e1b().__n9c2c1716e0d41d9000b4f27d() != PowerCycleState.Closing)
+				{
+					UiDispatcher.InvokeOnUi((MethodInvoker)delegate
+					{
+						try
+						{
+							Thread.Sleep(1000);
+							dae.__n20b8224449a04e3bb2c94452(true);
+						}
+						catch (Exception ex)
+						{
+							context.cZDAih.__nf848234301360b84be03ec08(ex);
+						}
+					});
+				}
+			}
+			catch (Exception ex)
+			{
+				context.cZDAih.__nf848234301360b84be03ec08(ex);
+			}
+		}
+	}
+}
+
+namespace App
+{
+	internal sealed class Fnv1aHasher
+	{
+		internal static uint ComputeFnv1aHash(string text)
+		{
+			uint hash = 0u;
+			if (text != null)
+			{
+				hash = 2166136261u;
+				for (int i = 0; i < text.Length; i++)
+				{
+					hash = ((uint)text[i] ^ hash) * 16777619u;
+				}
+			}
+			return hash;
+		}
+	}
+}

@@ -1,0 +1,158 @@
+using WelmeBex.Resources;
+using WelmeBex.Utilities;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Diagnostics.CodeAnalysis;
+using System.Windows.Forms;
+using System.Linq;
+using ZedGraph;
+
+namespace Charting
+{
+  public partial class ChartControl : UserControl
+  {
+    private object syncRoot;
+
+    [SuppressMessage(@"Microsoft.Usage", @"CA2213:DisposableFieldsShouldBeDisposed", 
+      Justification = "This is set to a non-null value by the designer " +
+        @"or in the constructor. It is considered to be disposed by the system.")]
+    private WelmeBex.Interfaces.IErrorDisplay errorDisplay;
+    private bool isUpdating;
+    private List<ChartMarkers> panes;
+    private float leftAxisWidth;
+    private float rightAxisWidth;
+    private bool showMarkers;
+    private List<TextObj> textObjects;
+    private bool isDragging;
+    private bool isZoomed;
+    private ChartAxes axes;
+    private double defaultRange;
+    [SuppressMessage(@"Microsoft.Usage", @"CA2213:DisposableFieldsShouldBeDisposed", 
+      Justification = "This is set to a non-null value by the designer " +
+        @"or in the constructor. It is considered to be disposed by the system.")]
+    private System.ComponentModel.IContainer components;
+  
+    private ZedGraphControl graph;
+  
+    
+    public ChartControl() : this(1)
+    {
+    }
+    [SuppressMessage(@"Microsoft.Usage", @"CA2214:DoNotCallOverridableMethodsInConstructors")]
+    public ChartControl(int panes) 
+    {
+      // Each instance gets its own lock object, so locking on it never contends with other
+      // controls or outside code.
+      syncRoot = new object();
+      km = new List<ChartCurve>();
+      this.panes = new List<ChartMarkers>();
+      kq = new Support.SyncGate(100);
+      textObjects = new List<TextObj>();
+      axes = new ChartAxes();
+      defaultRange = 10.0;
+      // Zero or negative pane counts are rejected only after the fields above are set, so the
+      // throw happens before any graph setup.
+      if (panes < 1)
+      {
+        throw new ArgumentException(Annotations.StringTable.GetText1510Len36());
+      }
+      
+      aoq();
+      using(Graphics g = CreateGraphics())
+      {
+        graph.MasterPane.SetLayout(g, PaneLayout.ExplicitCol12);
+      }
+
+      graph.MasterPane.InnerPaneGap = 0.0f;
+      // The pane list is cleared before filling, so the master pane ends up holding exactly the
+      // requested number of panes, e.g. panes = 3 gives three stacked GraphPane objects.
+      graph.MasterPane.PaneList.Clear();
+      while (graph.MasterPane.PaneList.Count < panes)
+      {
+        graph.MasterPane.Add(new GraphPane());
+      }
+
+      int m = 0;
+      foreach (GraphPane gp in graph.MasterPane.PaneList)
+      {
+        gp.Border.IsVisible = false;
+        gp.Chart.Fill = new Fill(Color.White);
+        gp.Title.IsVisible = false;
+        gp.YAxis.Title.IsVisible = false;
+        gp.Margin.Bottom = 2;
+        // Only panes after the first get a top margin, keeping the first pane flush with the top
+        // while later panes sit 5 units below the one above.
+        if (m > 0)
+        {
+          gp.Margin.Top = 5;
+        }
+
+        gp.XAxis.Scale.FontSpec.Size = 12f;
+        gp.XAxis.Title.Gap = 0.0f;
+        gp.Fill = new Fill(Color.WhiteSmoke);
+        gp.Legend.Border.InflateFactor = 2.5f;
+        gp.IsFontsScaled = false;
+        // Automatic X scaling is turned off so the horizontal limits stay where the control sets
+        // them.
+        gp.XAxis.Scale.MinAuto = false;
+        gp.XAxis.Scale.MaxAuto = false;
+        gp.IsAlignGrids = true;
+        // Markers are created in pane order, so index i in this.panes matches pane i in the master
+        // pane list.
+        this.panes.Add(new ChartMarkers(graph, axes, gp));
+        m++;
+      }
+
+      alg = false;
+      alh = false;
+      // Pan and zoom both use the left button with no modifier keys.
+      graph.PanButtons = MouseButtons.Left;
+      graph.PanModifierKeys = Keys.None;
+      graph.ZoomButtons = MouseButtons.Left;
+      graph.ZoomModifierKeys = Keys.None;
+      axes.SettingsChanged += lf;
+      graph.IsShowContextMenu = false;
+      graph.MouseClick += lf;
+      graph.MouseMove += lf;
+      graph.ZoomEvent += lf;
+      lh();
+    }
+
+    public override Color BackColor
+    {
+      get
+      {
+        return base.BackColor;
+      }
+      set { base.BackColor = value; }
+    }
+
+    protected override void OnResize(EventArgs e)
+    {
+      try
+      {
+        base.OnResize(e);
+        if (axes.amf)
+        {
+          lk();
+        }
+      }
+      catch (Exception ex)
+      {
+        lf(ex);
+      }
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && 
+        components != null)
+      {
+        components.Dispose();
+      }
+
+      base.Dispose(disposing);
+    }
+  }
+}

@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using ZedGraph;
+using System.Drawing;
+using WelmeBex.Graphing;
+
+namespace Charting
+{
+	/// <summary>
+	/// Encapsulates the data to plot in the ChartView.
+	/// </summary>
+	public class SeriesData
+	{
+		/// <summary>
+		/// The data to plot on the chart.
+		/// </summary>
+		private PointPairList _testResults = new PointPairList();
+
+		/// <summary>
+		/// Color of the T1 series.
+		/// </summary>
+		private Color _colorT1 = Color.Navy;         
+
+		/// <summary>
+		/// Color of the T2 series.
+		/// </summary>
+		private Color _colorT2 = Color.DodgerBlue;       
+
+		/// <summary>
+		/// The dates whose X-Axis labels are to 
+		/// be colored green.
+		/// </summary>
+		private List<DateTime> _dates = new List<DateTime>();
+
+		/// <summary>
+		/// Sets the range of dates to plot on the X-Axis.
+		/// </summary>
+		public DateTime MinDate { get; set; }
+
+		/// <summary>
+		/// Sets the range of dates to plot on the X-Axis.
+		/// </summary>
+		public DateTime MaxDate { get; set; }
+
+		/// <summary>
+		/// Sets the title of the graph.
+		/// </summary>
+		public string Title { get; set; }
+	}
+	/// <summary>
+	/// TextObj derived class to support setting placement on the Y2 axis.
+	/// </summary>
+	public class IsY2TextObj : TextObj
+	{
+		/// <summary>
+		/// Is it on the Y2 axis (as opposed to the primary Y axis)?
+		/// </summary>
+		internal bool IsY2Axis { get; set; }       
+	}
+}

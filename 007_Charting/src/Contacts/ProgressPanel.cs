@@ -1,0 +1,53 @@
+using Annotations;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Contacts
+{
+    public partial class ProgressPanel : UserControl, WelmeBex.IHasDisplayOptions
+    {
+        public ProgressPanel()
+        {
+            InitializeComponent();
+        }
+
+        public string DisplayTitle
+        {
+            get
+            {
+                // The title text comes from the shared string table, so the host window shows the
+                // localized value instead of a literal fixed in this control.
+                return (string)StringTable.GetText9302Len48();
+            }
+        }
+
+        public System.Drawing.Icon DisplayIcon
+        {
+            get
+            {
+                // Always null, so the host window shows no icon for this panel.
+                return null;
+            }
+        }
+
+        IContainer components;
+        TableLayoutPanel mainLayoutPanel;
+        Label messageLabel;
+        ProgressBar progressBar;
+        TableLayoutPanel statusLayoutPanel;
+        Label statusLabel;
+        Label detailLabel;
+
+        protected override void Dispose(bool disposing)
+        {
+            // The designer's components container is disposed only on an explicit Dispose, and
+            // only when it was created.
+            if (disposing && components != null)
+            {
+                components.Dispose();
+
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System;using System.IO;using System.Xml;namespace Charting{public class ScaledTable{private bool firstFlag;
+
+
+private bool secondFlag;private bool thirdFlag;private double firstValue;private double secondValue;private double thirdValue;private  
+
+
+
+
+
+
+PointGrid grid;public ScaledTable(Axis2 xAxis,Axis2 yAxis){
+// The lock object is created here before the argument checks, and its field initializer also
+// assigns one, so both axes must be non-null before the grid is built.
+syncRoot=new object();
+if(xAxis==null){throw new  ArgumentNullException(Annotations.StringTable.GetText8986Len12() );}if(yAxis==null){throw new ArgumentNullException( Annotations.StringTable.GetText522Len12());
+}grid=new PointGrid(xAxis,yAxis);}private object syncRoot=new object ();private ScaledTable(PointGrid pointGrid){grid=pointGrid;}}}
