@@ -227,9 +227,8 @@ namespace InstallationHelper
         /// </summary>
         private static bool Is64BitOS
         {
-            // IntPtr.Size reports the bitness of this process, not of the OS, so a 32-bit process
-            // on 64-bit Windows gets 4 here and would pick the x86 installer.
-            get { return ( System.IntPtr.Size == 8 ); }
+            // Asks the OS itself, so a 32-bit process on 64-bit Windows still picks the x64 installer.
+            get { return System.Environment.Is64BitOperatingSystem; }
         }
     }
 }

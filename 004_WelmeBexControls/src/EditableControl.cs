@@ -85,6 +85,15 @@ namespace WelmeBex.Controls
             }
         }
 
+        /// <summary>
+        /// Marks the cached drawing stale and repaints.
+        /// </summary>
+        protected void ForceRedraw()
+        {
+            m_isDirty = true;
+            Invalidate();
+        }
+
         protected void RenderRectangleRounded(System.Drawing.Drawing2D.GraphicsPath path, RectangleF rect, float scale)
         {
             this.RenderRectangleRounded(path, rect, rect, scale, 1.0f);

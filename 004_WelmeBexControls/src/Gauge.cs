@@ -87,6 +87,10 @@ namespace WelmeBex.Controls
 
         private IContainer components;
 
+        private SimpleMovingAverage filter;
+
+        private TimedFlag rateLimiter;
+
         #endregion
 
         #region Constructors
@@ -170,7 +174,7 @@ namespace WelmeBex.Controls
             {
                 base.OnSizeChanged(e);
                 // Every size-dependent cached drawing must be rebuilt after a resize.
-                InvalidateAll();
+                ForceRedraw();
             }
             catch (Exception ex)
             {
@@ -200,7 +204,7 @@ namespace WelmeBex.Controls
                 if (this.sweepAngle != value)
                 {
                     this.sweepAngle = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -216,7 +220,7 @@ namespace WelmeBex.Controls
                 if (this.startAngle != value)
                 {
                     this.startAngle = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -233,7 +237,7 @@ namespace WelmeBex.Controls
                 if (this.display != value)
                 {
                     this.display = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -252,7 +256,7 @@ namespace WelmeBex.Controls
                 if (this.numTicks != value)
                 {
                     this.numTicks = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -271,7 +275,7 @@ namespace WelmeBex.Controls
                 if (this.numMinorTicks != value)
                 {
                     this.numMinorTicks = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -287,7 +291,7 @@ namespace WelmeBex.Controls
                 if (this.minVal != value)
                 {
                     this.minVal = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -304,7 +308,7 @@ namespace WelmeBex.Controls
                 if (this.maxVal != value)
                 {
                     this.maxVal = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -353,7 +357,7 @@ namespace WelmeBex.Controls
                     digitalDisplayMultiplier = value;
                     this.ThreadSafeInvoke(() =>
                     {
-                        InvalidateAll();
+                        ForceRedraw();
                     });
                 }
             }
@@ -370,7 +374,7 @@ namespace WelmeBex.Controls
                 if (_BackColor1 != value)
                 {
                     _BackColor1 = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -386,7 +390,7 @@ namespace WelmeBex.Controls
                 if (_BackColor2 != value)
                 {
                     _BackColor2 = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -403,7 +407,7 @@ namespace WelmeBex.Controls
                 if (_TextColor != value)
                 {
                     _TextColor = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -419,7 +423,7 @@ namespace WelmeBex.Controls
                 if (_NeedleColor1 != value)
                 {
                     _NeedleColor1 = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -435,7 +439,7 @@ namespace WelmeBex.Controls
                 if (_NeedleColor2 != value)
                 {
                     _NeedleColor2 = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -451,7 +455,7 @@ namespace WelmeBex.Controls
                 if (_BorderColor1 != value)
                 {
                     _BorderColor1 = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -467,7 +471,7 @@ namespace WelmeBex.Controls
                 if (_BorderColor2 != value)
                 {
                     _BorderColor2 = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -483,7 +487,7 @@ namespace WelmeBex.Controls
                 if (_RedLine != value)
                 {
                     _RedLine = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -506,7 +510,7 @@ namespace WelmeBex.Controls
                     numDec = value;
                     this.ThreadSafeInvoke(() =>
                     {
-                        InvalidateAll();
+                        ForceRedraw();
                     });
                 }
             }
@@ -530,7 +534,7 @@ namespace WelmeBex.Controls
                     strFormat = value;
                     this.ThreadSafeInvoke(() =>
                     {
-                        InvalidateAll();
+                        ForceRedraw();
                     });
                 }
             }
@@ -547,7 +551,7 @@ namespace WelmeBex.Controls
                 if (redLineStart != value)
                 {
                     redLineStart = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -562,7 +566,7 @@ namespace WelmeBex.Controls
             set
             {
                 numFont = value;
-                this.ThreadSafeInvoke(this.InvalidateAll);
+                this.ThreadSafeInvoke(this.ForceRedraw);
             }
         }
 
@@ -578,7 +582,7 @@ namespace WelmeBex.Controls
             set
             {
                 base.Font = value;
-                this.ThreadSafeInvoke(this.InvalidateAll);
+                this.ThreadSafeInvoke(this.ForceRedraw);
             }
         }
 
@@ -597,7 +601,7 @@ namespace WelmeBex.Controls
                 if (bottomLabel != value)
                 {
                     bottomLabel = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -613,7 +617,7 @@ namespace WelmeBex.Controls
                 if (borderWidth != value)
                 {
                     borderWidth = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -629,7 +633,7 @@ namespace WelmeBex.Controls
                 if (_TickLength != value)
                 {
                     _TickLength = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -646,7 +650,7 @@ namespace WelmeBex.Controls
                 if (showTick != value)
                 {
                     showTick = value;
-                    InvalidateAll();
+                    ForceRedraw();
                 }
             }
         }
@@ -665,7 +669,7 @@ namespace WelmeBex.Controls
                 if (showValue != value)
                 {
                     showValue = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -684,7 +688,7 @@ namespace WelmeBex.Controls
                 if (showName != value)
                 {
                     showName = value;
-                    this.ThreadSafeInvoke(this.InvalidateAll);
+                    this.ThreadSafeInvoke(this.ForceRedraw);
                 }
             }
         }
@@ -704,7 +708,7 @@ namespace WelmeBex.Controls
             set
             {
                 isSquare = value;
-                InvalidateAll();
+                ForceRedraw();
             }
         }
 
@@ -896,7 +900,7 @@ namespace WelmeBex.Controls
             {
                 // The bitmap is rebuilt only when flagged dirty or missing, and the old one is
                 // disposed first so GDI handles are not leaked.
-                if (dirtyFlag || this.backgroundImage == null)
+                if (m_isDirty || this.backgroundImage == null)
                 {
                     // backgroundImage will be drawn, along with the TICKS, Ring and label. 
                     if (this.backgroundImage != null)
@@ -1032,7 +1036,7 @@ namespace WelmeBex.Controls
                 }
                 // Clearing the dirty flag only after drawing means a failed rebuild is retried on
                 // the next paint.
-                dirtyFlag = false;
+                m_isDirty = false;
                 g.DrawImage(this.backgroundImage, this.ClientRectangle);
                 // The background pass stops here; the needle and readout are drawn in OnPaint over
                 // this image.

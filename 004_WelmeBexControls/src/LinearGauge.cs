@@ -469,7 +469,7 @@ namespace WelmeBex.Controls
             container.Inflate(-1, -1);
             using (GraphicsPath gp = new GraphicsPath())
             {
-                GetContainerRoundRect(gp, container, 1);
+                RenderRectangleRounded(gp, container, 1);
 
                 using (LinearGradientBrush lb = new LinearGradientBrush(container, BackColor1, BackColor2, LinearGradientMode.Vertical))
                 {

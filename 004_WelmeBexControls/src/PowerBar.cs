@@ -348,7 +348,7 @@ namespace WelmeBex.Controls
       var ratio = 0.525f;
       using (var path = new GraphicsPath())
       {
-        AddRoundedRectanglePath(path, rect, rect, ratio, 0.8f);
+        RenderRectangleRounded(path, rect, rect, ratio, 0.8f);
         if (forBackground)
         {
           using (var brush = new LinearGradientBrush(rect, _backColor1, _backColor2, _backGradientMode))
@@ -364,7 +364,7 @@ namespace WelmeBex.Controls
             // it to the top. For example, a height of 200 gives a strip 30 tall at Y = 0.
             rect.Inflate(0, -0.425f * rect.Height);
             rect.Y = 0;
-            AddRoundedRectanglePath(path2, rect, outerRect, ratio, RoundOffFactor);
+            RenderRectangleRounded(path2, rect, outerRect, ratio, RoundOffFactor);
 
             using (var brush = new LinearGradientBrush(rect, _labelBackColor1, _labelBackColor2, _backGradientMode))
             {
@@ -417,7 +417,7 @@ namespace WelmeBex.Controls
         using (var path = new GraphicsPath())
         {
           var ratio2 = 0.1f;
-          AddRoundedRectanglePath(path, clientRect, originalRect, ratio2, 0.8f);
+          RenderRectangleRounded(path, clientRect, originalRect, ratio2, 0.8f);
           using (var brush = new LinearGradientBrush(ClientRectangle, _foreColor1, _foreColor2, _foreGradientMode))
           {
             g.FillPath(brush, path);

@@ -297,7 +297,7 @@ namespace WelmeBex.Controls
       try
       {
         base.OnSizeChanged(e);
-        _redrawRequired = true;
+        m_isDirty = true;
         Invalidate();
       }
       catch (Exception ex)
@@ -347,7 +347,7 @@ namespace WelmeBex.Controls
     {
       // Rebuilds the cache only when it is flagged stale or missing; other invalidations reuse the
       // existing bitmap.
-      if (_redrawRequired || _bgImage == null)
+      if (m_isDirty || _bgImage == null)
       {
         // Disposes the old bitmap before replacing it so that GDI handles are not leaked on each
         // resize.
@@ -431,7 +431,7 @@ namespace WelmeBex.Controls
           }
         }
 
-        _redrawRequired = false;
+        m_isDirty = false;
       }
       g.DrawImage(_bgImage, DisplayRectangle);
     }
@@ -448,7 +448,7 @@ namespace WelmeBex.Controls
           rect.Inflate(-_borderWidth/3, -_borderWidth/3);
         }
 
-        AddRoundedRectanglePath(path, rect, ratio);
+        RenderRectangleRounded(path, rect, ratio);
 
         if (forBorder)
         {

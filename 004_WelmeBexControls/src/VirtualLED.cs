@@ -30,7 +30,7 @@ namespace WelmeBex.Controls
         _isOn = value;
         // Each access to a Resources property creates a new Bitmap, so every toggle allocates an
         // image and never disposes the previous one.
-        ledPictureBox.Image = _isOn ? Resources.VirtualLEDOn16x16 : Resources.VirtualLEDOff16x16;
+        ledPictureBox.Image = _isOn ? Properties.Resources.VirtualLEDOn16x16 : Properties.Resources.VirtualLEDOff16x16;
       }
     }
 

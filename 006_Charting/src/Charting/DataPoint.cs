@@ -22,6 +22,8 @@ namespace Charting
             PlotColor = plotColor;
         }
 
+        public DataItem Item { get; set; }
+
         public Color PlotColor { get; set; }
 
         /// <summary>

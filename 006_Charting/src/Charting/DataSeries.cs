@@ -51,8 +51,8 @@ namespace Charting
         /// </summary>
         static DataSeries()
         {
-            cCollectorCollectionRootElement = StringTable.GetStringAt316();
-            cCollectorCollectionListElement = StringTable.GetStringAt288();
+            cCollectorCollectionRootElement = (string)StringTable.GetStringAt316();
+            cCollectorCollectionListElement = (string)StringTable.GetStringAt288();
         }
     }
 

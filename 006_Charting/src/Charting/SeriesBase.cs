@@ -40,5 +40,19 @@ namespace Charting
         /// </summary>
         private static LabelFormat _timeLabel = new LabelFormat(WelmeBex.Resources.General.Strings.TimeText, WelmeBex.Resources.Units.Strings.SecondsShort);
         protected abstract ChartPainter CreatePainter();
+        /// <summary>
+        /// Gets or sets the system of units the series is plotted in.
+        /// </summary>
+        public MeasurementSystem UnitSystem { get; set; }
+        /// <summary>
+        /// Gives every point of the series a painter of its own.
+        /// </summary>
+        private void Initialize()
+        {
+            foreach (DataPoint point in _series)
+            {
+                _painters[point] = CreatePainter();
+            }
+        }
     }
 }

@@ -1,0 +1,34 @@
+namespace WelmeBex.Controls
+{
+    /// <summary>
+    /// Exponential moving average: each new value moves the average toward it, the weight being
+    /// the share the previous average keeps.
+    /// </summary>
+    public class SimpleMovingAverage
+    {
+        private double weight;
+        private double average;
+
+        public SimpleMovingAverage(double weight)
+        {
+            this.weight = weight;
+        }
+
+        /// <summary>
+        /// Adds a value and returns the new average.
+        /// </summary>
+        public double Filter(double value)
+        {
+            average = weight * average + (1 - weight) * value;
+            return average;
+        }
+
+        /// <summary>
+        /// Starts the average again from the given value.
+        /// </summary>
+        public void Reset(double value)
+        {
+            average = value;
+        }
+    }
+}
