@@ -224,6 +224,17 @@ namespace WelmeBex.Controls.Common
             Item = item;
         }
 
+        public ListBoxItemEventArgs(object item, int index)
+            : this(item)
+        {
+            Index = index;
+        }
+
         public object Item { get; private set; }
+
+        /// <summary>
+        /// The list index of the item.
+        /// </summary>
+        public int Index { get; private set; }
     }
 }

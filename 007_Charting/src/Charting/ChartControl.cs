@@ -34,6 +34,19 @@ namespace Charting
     private System.ComponentModel.IContainer components;
   
     private ZedGraphControl graph;
+
+    /// <summary>
+    /// The curves shown on the chart.
+    /// </summary>
+    private List<ChartCurve> km;
+
+    /// <summary>
+    /// Lets mouse moves and clicks redraw the chart at most once per interval.
+    /// </summary>
+    private Support.SyncGate kq;
+
+    private bool alg;
+    private bool alh;
   
     
     public ChartControl() : this(1)
@@ -142,6 +155,97 @@ namespace Charting
       {
         lf(ex);
       }
+    }
+
+    /// <summary>
+    /// Redraws the chart when the axis settings change.
+    /// </summary>
+    private void lf(object sender, EventArgs e)
+    {
+      try
+      {
+        lh();
+      }
+      catch (Exception ex)
+      {
+        lf(ex);
+      }
+    }
+
+    /// <summary>
+    /// Follows a drag with the left button, and redraws on a mouse move or click, at most once
+    /// per interval of the gate.
+    /// </summary>
+    private void lf(object sender, MouseEventArgs e)
+    {
+      try
+      {
+        isDragging = e.Button == MouseButtons.Left;
+        if (kq.TryPass())
+        {
+          graph.Invalidate();
+        }
+      }
+      catch (Exception ex)
+      {
+        lf(ex);
+      }
+    }
+
+    /// <summary>
+    /// After a zoom the X limits stay where the user put them instead of following the data.
+    /// </summary>
+    private void lf(ZedGraphControl sender, ZoomState oldState, ZoomState newState)
+    {
+      isZoomed = true;
+    }
+
+    private void lf(Exception ex)
+    {
+      if (errorDisplay != null)
+      {
+        errorDisplay.DisplayError(ex);
+      }
+    }
+
+    /// <summary>
+    /// Unless zoomed, shows the last defaultRange of X on every pane: from 0 to defaultRange
+    /// until a curve passes it, then the range ending at the curves' last X. Then rescales and
+    /// redraws.
+    /// </summary>
+    private void lh()
+    {
+      if (!isZoomed)
+      {
+        double max = defaultRange;
+        foreach (GraphPane gp in graph.MasterPane.PaneList)
+        {
+          foreach (CurveItem curve in gp.CurveList)
+          {
+            if (curve.Points.Count > 0)
+            {
+              max = Math.Max(max, curve.Points[curve.Points.Count - 1].X);
+            }
+          }
+        }
+
+        foreach (GraphPane gp in graph.MasterPane.PaneList)
+        {
+          gp.XAxis.Scale.Min = max - defaultRange;
+          gp.XAxis.Scale.Max = max;
+        }
+      }
+
+      lk();
+    }
+
+    /// <summary>
+    /// Rescales the axes to the control's size and redraws.
+    /// </summary>
+    private void lk()
+    {
+      graph.AxisChange();
+      graph.Invalidate();
     }
 
     protected override void Dispose(bool disposing)

@@ -76,6 +76,22 @@ namespace Charting
 		public event EventHandler SettingsChanged;
 
 		/// <summary>
+		/// True while the Y axes scale themselves, so the chart rescales when it is resized.
+		/// </summary>
+		internal bool amf
+		{
+			get { return !manual_y_axis_scaling; }
+		}
+
+		/// <summary>
+		/// A change of either axis's grid settings is a change of the chart's settings.
+		/// </summary>
+		private void OnGridSettingsChanged(object sender, EventArgs e)
+		{
+			SettingsChanged?.Invoke(this, e);
+		}
+
+		/// <summary>
 		/// The static constructor runs before first use of the class, so SettingsRootName is set
 		/// before any caller can read it.
 		/// </summary>

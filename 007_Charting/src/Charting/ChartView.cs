@@ -53,6 +53,40 @@ namespace Charting
 		}
 
 		/// <summary>
+		/// Clears the curves and marks of every pane, so the graph shows only its empty axes.
+		/// </summary>
+		private void MarkGraphAsIdle()
+		{
+			foreach (var pane in _zedGraph.MasterPane.PaneList)
+			{
+				pane.CurveList.Clear();
+				pane.GraphObjList.Clear();
+			}
+
+			_zedGraph.AxisChange();
+			_zedGraph.Invalidate();
+		}
+
+		/// <summary>
+		/// Redraws the graph with the changed settings.
+		/// </summary>
+		private void OnSettingsChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				_zedGraph.AxisChange();
+				_zedGraph.Invalidate();
+			}
+			catch (Exception ex)
+			{
+				if (_errorDisplay != null)
+				{
+					_errorDisplay.DisplayError(ex);
+				}
+			}
+		}
+
+		/// <summary>
 		/// Method called to clean up any resources used by this control.
 		/// </summary>
 		/// <param name="disposing"></param>

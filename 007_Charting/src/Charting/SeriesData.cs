@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using ZedGraph;
 using System.Drawing;
-using WelmeBex.Graphing;
 
 namespace Charting
 {

@@ -11,17 +11,17 @@ namespace Charting
         /// <summary>
         /// Each attribute names the resource key used for the display text.
         /// </summary>
-        [GeneralResourcefulDescriptionAttribute(StringsKeys.RecentValue)]
+        [GeneralResourcefulDescriptionAttribute(StringsKeys.RecentValueText)]
         RecentValue = 0,
-        [GeneralResourcefulDescriptionAttribute(StringsKeys.Mean)]
+        [GeneralResourcefulDescriptionAttribute(StringsKeys.MeanText)]
         Mean,
-        [GeneralResourcefulDescriptionAttribute(StringsKeys.Minimum)]
+        [GeneralResourcefulDescriptionAttribute(StringsKeys.MinimumText)]
         Minimum,
-        [GeneralResourcefulDescriptionAttribute(StringsKeys.Maximum)]
+        [GeneralResourcefulDescriptionAttribute(StringsKeys.MaximumText)]
         Maximum,
-        [GeneralResourcefulDescriptionAttribute(StringsKeys.StandardDeviation)]
+        [GeneralResourcefulDescriptionAttribute(StringsKeys.StandardDeviationText)]
         StandardDeviation,
-        [GeneralResourcefulDescriptionAttribute(StringsKeys.NumberOfSamples)]
+        [GeneralResourcefulDescriptionAttribute(StringsKeys.NumberOfSamplesText)]
         NumberOfSamples
     }
 }

@@ -382,12 +382,12 @@ namespace Charting
 				return ((Labels.VehicleDocumentBase)e).GetSerializer();
 			}
 
-			internal static Support.DataItem GetItem(object e)
+			internal static WelmeBex.OBD2.DataObjects.DataItem GetItem(object e)
 			{
 				return ((Labels.VehicleListSerializer)e).Item;
 			}
 
-			internal static Labels.VehicleListSerializer ReadItem(object e, Support.DataItem a)
+			internal static Labels.VehicleListSerializer ReadItem(object e, WelmeBex.OBD2.DataObjects.DataItem a)
 			{
 				return ((Labels.VehicleSerializer)e).CreateList(a);
 			}

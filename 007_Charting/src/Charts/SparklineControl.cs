@@ -91,6 +91,107 @@ namespace Charts
 
         public event EventHandler<ErrorEventArgs> ErrorOccurred;
 
+        private void RaiseError(ErrorEventArgs e)
+        {
+            ErrorOccurred?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// The area the bars are drawn in: inside the margins, right of the label area.
+        /// </summary>
+        private RectangleF BarArea
+        {
+            get
+            {
+                return new RectangleF(sideMargin + labelAreaWidth, topMargin,
+                    Math.Max(0f, this.Width - 2 * sideMargin - labelAreaWidth),
+                    Math.Max(0f, this.Height - topMargin - bottomMargin));
+            }
+        }
+
+        /// <summary>
+        /// The top and bottom lines of the bar area.
+        /// </summary>
+        private void PaintBarLines(Graphics g)
+        {
+            RectangleF area = BarArea;
+            using (Pen pen = new Pen(tickColor))
+            {
+                g.DrawLine(pen, area.Left, area.Top, area.Right, area.Top);
+                g.DrawLine(pen, area.Left, area.Bottom, area.Right, area.Bottom);
+            }
+        }
+
+        /// <summary>
+        /// One bar per value, as high as its place between the smallest and largest value.
+        /// </summary>
+        private void PaintBars(Graphics g)
+        {
+            if (displayedData == null || displayedData.BarCount == 0)
+                return;
+
+            RectangleF area = BarArea;
+            int count = displayedData.BarCount;
+            float barWidth = (area.Width - barSpacing * (count - 1)) / count;
+            if (barWidth <= 0)
+                return;
+
+            using (Brush brush = new SolidBrush(barColor))
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    float height = displayedData.GetBarFraction(i) * area.Height;
+                    g.FillRectangle(brush, area.Left + i * (barWidth + barSpacing), area.Bottom - height, barWidth, height);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The largest value beside the top line and the smallest beside the bottom line; the
+        /// label area is made as wide as the wider of the two.
+        /// </summary>
+        private void PaintExternalLabels(Graphics g)
+        {
+            if (!showMinMaxLabels || displayedData == null)
+            {
+                labelAreaWidth = 0;
+                return;
+            }
+
+            using (Font font = new Font(this.Font.FontFamily, fontSize))
+            using (Brush brush = new SolidBrush(this.ForeColor))
+            {
+                string max = displayedData.ValueMaximum.ToString();
+                string min = displayedData.ValueMinimum.ToString();
+                SizeF maxSize = g.MeasureString(max, font);
+                SizeF minSize = g.MeasureString(min, font);
+                labelAreaWidth = Math.Max(maxSize.Width, minSize.Width) + LabelSpacing;
+                g.DrawString(max, font, brush, sideMargin, topMargin - maxSize.Height / 2);
+                g.DrawString(min, font, brush, sideMargin, this.Height - bottomMargin - minSize.Height / 2);
+            }
+        }
+
+        /// <summary>
+        /// A tick below the bottom line under each bar of the scale references.
+        /// </summary>
+        private void PaintScaleLabels(Graphics g)
+        {
+            if (displayedScaleReferences == null || displayedScaleReferences.BarCount == 0)
+                return;
+
+            RectangleF area = BarArea;
+            int count = displayedScaleReferences.BarCount;
+            float step = (area.Width + barSpacing) / count;
+            using (Pen pen = new Pen(tickColor))
+            {
+                for (int i = 0; i < count; i++)
+                {
+                    float x = area.Left + i * step + (step - barSpacing) / 2;
+                    g.DrawLine(pen, x, area.Bottom, x, area.Bottom + tickLength);
+                }
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)

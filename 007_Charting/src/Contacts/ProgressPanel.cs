@@ -11,7 +11,7 @@ namespace Contacts
             InitializeComponent();
         }
 
-        public string DisplayTitle
+        public string TitleText
         {
             get
             {
@@ -21,7 +21,7 @@ namespace Contacts
             }
         }
 
-        public System.Drawing.Icon DisplayIcon
+        public System.Drawing.Icon Icon
         {
             get
             {

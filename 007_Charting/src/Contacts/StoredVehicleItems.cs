@@ -26,6 +26,11 @@ namespace Contacts
 		{
 			Item = session;
 		}
+
+		/// <summary>
+		///   The stored session the node stands for
+		/// </summary>
+		public IStoredItem Item { get; private set; }
 	}
 
 	/// <summary>
@@ -40,5 +45,10 @@ namespace Contacts
 		{
 			Vehicle = v;
 		}
+
+		/// <summary>
+		///   The vehicle configuration the node stands for
+		/// </summary>
+		public IFuelCalculator Vehicle { get; private set; }
 	}
 }

@@ -26,6 +26,16 @@ namespace Contacts
 
         private bool m_HasValidSession;
 
+        /// <summary>
+        /// The vehicles already stored, which saving the same vehicle again would duplicate.
+        /// </summary>
+        private KnownVehicleList m_KnownVehicles = new KnownVehicleList();
+
+        /// <summary>
+        /// The database that says which vehicles have enhanced diagnostics; null when there is none.
+        /// </summary>
+        private IVehicleDatabase VehicleDatabase { get; set; }
+
 
         #endregion Fields 
 
@@ -60,6 +70,15 @@ namespace Contacts
             m_TypeLabel.Text = Strings.TypeText;
             m_MakeLabel.Text = Strings.MakeText;
             m_NotesLabel.Text = Strings.NotesText;
+        }
+
+        /// <summary>
+        /// Shows the error on the error display, when there is one.
+        /// </summary>
+        private void DisplayError(Exception ex)
+        {
+            if (m_ErrorDisplay != null)
+                m_ErrorDisplay.DisplayError(ex);
         }
 
         /// <summary>

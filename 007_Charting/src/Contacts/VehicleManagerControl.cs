@@ -37,6 +37,31 @@ namespace Contacts
 
         //Functions
         #region Private
+
+        /// <summary>
+        /// Binds the grid to a fresh list of rows, one per stored vehicle. No store of vehicles
+        /// stands in the build, so the list starts empty.
+        /// </summary>
+        private void PopulateVehicleList()
+        {
+            this.VehicleBindingSource.DataSource = new System.Collections.Generic.List<VehicleMakeViewModel>();
+        }
+
+        /// <summary>
+        /// Shows the error on the error display; with closeHost the hosting window closes as well.
+        /// </summary>
+        private void ShowError(Exception ex, bool closeHost)
+        {
+            if (this.ErrorDisplay != null)
+            {
+                this.ErrorDisplay.DisplayError(ex);
+            }
+
+            if (closeHost)
+            {
+                this.FindForm()?.Close();
+            }
+        }
         #endregion
 
         #region Protected
@@ -62,12 +87,12 @@ namespace Contacts
         #endregion
 
         #region Public
-        public string Caption
+        public string TitleText
         {
             get { return Strings.VehicleManagerCaption; }
         }
 
-        public System.Drawing.Icon Icon5
+        public System.Drawing.Icon Icon
         {
             // No icon is supplied for this screen.
             get { return null; }

@@ -50,14 +50,14 @@ namespace Contacts
 			detailGroupBox.Text = Strings.DetailsText;
 		}
 
-		/// <inheritdoc cref="IHasDisplayOptions.Caption" select="summary"/>
-		public string Caption => Strings.SelectStoredItemCaption;
+		/// <inheritdoc cref="IHasDisplayOptions.TitleText" select="summary"/>
+		public string TitleText => Strings.SelectStoredItemCaption;
 
-		/// <inheritdoc cref="IHasDisplayOptions.Icon3"/>
-		public Icon Icon3 => Resources.StoredVehicleSelector;
+		/// <inheritdoc cref="IHasDisplayOptions.Icon"/>
+		public Icon Icon => Resources.StoredVehicleSelector;
 
-		/// <inheritdoc cref="IEnablesButton.IsButtonEnabled" select="summary"/>
-		public bool IsButtonEnabled => false;
+		/// <inheritdoc cref="IEnablesButton.ButtonEnabled" select="summary"/>
+		public bool ButtonEnabled => false;
 
 		/// <inheritdoc cref="IEnablesButton.SetButtonState" select="summary"/>
 		public event EventHandler<FlagEventArgs> SetButtonState;
@@ -79,6 +79,33 @@ namespace Contacts
 		}
 
 		#region Private Methods
+
+		/// <summary>
+		///   Shows the selected stored session's file and time in the details pane
+		/// </summary>
+		private void m_StorageTreeView_AfterSelect(object sender, TreeViewEventArgs e)
+		{
+			try {
+				var itemNode = e.Node as ItemTreeNode;
+				m_DetailRTF.Text = itemNode != null
+					? string.Format((string)StringTable.GetText9518Len18(), itemNode.Item.GetFileName(), itemNode.Item.GetTimeStamp())
+					: e.Node.Text;
+			}
+			catch (Exception ex) {
+				m_ErrorDisplay?.DisplayError(ex);
+			}
+		}
+
+		/// <summary>
+		///   A double click on a stored session picks it and closes the hosting window with OK
+		/// </summary>
+		private void m_StorageTreeView_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+		{
+			Form host = FindForm();
+			if (e.Node is ItemTreeNode && host != null) {
+				host.DialogResult = DialogResult.OK;
+			}
+		}
 
 		private void InitializeComponent()
 		{

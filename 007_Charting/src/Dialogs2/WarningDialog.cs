@@ -46,7 +46,7 @@ namespace Dialogs2
 		/// Caption and icon are read from resources on each access, so they follow the culture in
 		/// effect at the time of the call.
 		/// </summary>
-		public string WindowCaption
+		public string TitleText
 		{
 			get
 			{ 
@@ -54,7 +54,7 @@ namespace Dialogs2
 			}
 		}
 
-        public Icon WarningIcon
+        public Icon Icon
         {
             get
             {

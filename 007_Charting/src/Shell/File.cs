@@ -44,6 +44,16 @@ namespace Shell
         {
             info.AddValue(StringTable.GetText4578Len16(), FullPath);
         }
+
+        public string FullPath { get; private set; }
+
+        /// <summary>
+        /// The path, as the type converter and the editor read it.
+        /// </summary>
+        public override string ToString()
+        {
+            return FullPath;
+        }
     }
 
     public partial class FileAttribute : Attribute
@@ -54,6 +64,11 @@ namespace Shell
         {
             _initialFolder = initialFolder;
         }
+
+        /// <summary>
+        /// The filter of the file dialog the editor opens for the property.
+        /// </summary>
+        public string Filter { get; set; }
     }
 
     public class FileTypeConverter : TypeConverter

@@ -37,6 +37,10 @@ namespace Dialogs
         /// Shows the OK and Cancel buttons together.
         /// </summary>
         OKCancel,
+        /// <summary>
+        /// Shows the OK and Cancel buttons, for a dialog that is always shown modal.
+        /// </summary>
+        AlwaysModal,
     }
 }
 

@@ -77,7 +77,7 @@ namespace App.Layout
         /// <summary>
         /// Get the title bar icon, null in this case
         /// </summary>
-        public Icon Icon9
+        public Icon Icon
         {
             get
             {

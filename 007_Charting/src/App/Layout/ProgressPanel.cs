@@ -26,7 +26,7 @@ namespace App.Layout
 
         public string TitleText { get; set; }
 
-        public Icon Icon8
+        public Icon Icon
         {
             get
             {

@@ -47,7 +47,7 @@ namespace App.Layout
         /// <summary>
         /// Get the title bar text
         /// </summary>
-        public string WarningCaption
+        public string TitleText
         {
             get
             {
@@ -59,7 +59,7 @@ namespace App.Layout
         /// <summary>
         /// Get the title bar icon
         /// </summary>
-        public Icon Icon10
+        public Icon Icon
         {
             get
             {

@@ -1,5 +1,5 @@
 using WelmeBex.Resources.General;
-using WelmeBex.Resources.OBD2;
+using WelmeBex.Resources.OBDLink;
 using System.Windows.Forms;
 
 namespace App.Search

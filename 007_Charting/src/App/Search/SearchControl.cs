@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using WelmeBex.Interfaces;
 using WelmeBex.Controls.Common;
+using Units;
 
 namespace App.Search
 {
@@ -52,9 +53,49 @@ namespace App.Search
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Shows only the rows whose item matches the search text.
+        /// </summary>
+        private void Filter(object sender, EventArgs e)
+        {
+            dataGridViewPIDs.CurrentCell = null;
+            foreach (DataGridViewRow row in dataGridViewPIDs.Rows)
+            {
+                var result = row.DataBoundItem as UnitsResult;
+                if (result != null)
+                    row.Visible = MatchesFilter(result.PID);
+            }
+        }
+
+        /// <summary>
+        /// An item matches when its text holds the search text, whatever the case; an empty search
+        /// text matches every item.
+        /// </summary>
+        private bool MatchesFilter(SearchItem item)
+        {
+            string text = textBoxAssistedSearchLeft.Text;
+            return string.IsNullOrEmpty(text)
+                || (item.Text ?? string.Empty).IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0;
+        }
+
+        /// <summary>
+        /// Reports the item of the double-clicked row; a double click on the header row reports
+        /// nothing.
+        /// </summary>
+        private void TriggerSelectionEvent(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+                return;
+
+            var result = dataGridViewPIDs.Rows[e.RowIndex].DataBoundItem as UnitsResult;
+            if (result != null)
+                ItemDoubleClicked?.Invoke(this, new ListBoxItemEventArgs(result.PID, e.RowIndex));
+        }
+
         private sealed partial class ResultFilter
         {
             public SearchControl Owner;
+            public IUnitSource UnitSource;
 
             internal bool Matches(SearchItem item)
             {
@@ -75,6 +116,11 @@ namespace App.Search
     /// </summary>
     partial class UnitsResult
     {
+        /// <summary>
+        /// The item shown in the row.
+        /// </summary>
+        public SearchItem PID { get; private set; }
+
         /// <summary>
         /// Constructs with the item and the display units source.
         /// </summary>

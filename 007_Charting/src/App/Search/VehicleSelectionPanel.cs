@@ -52,7 +52,7 @@ namespace App.Search
 
         #region IHasDisplayOptions Implementations
 
-        public string Caption
+        public string TitleText
         {
             get
             {
@@ -63,7 +63,7 @@ namespace App.Search
         /// <summary>
         /// Null means the panel has no icon of its own.
         /// </summary>
-        public Icon Icon7
+        public Icon Icon
         {
             get
             {
@@ -81,6 +81,29 @@ namespace App.Search
             else
                 return new Button[] { this.buttonChangeVehicle, this.buttonConnectToNewVehicle };
 
+        }
+
+        /// <summary>
+        /// Closes the hosting window with OK: the user keeps to choosing among the known vehicles.
+        /// </summary>
+        private void ButtonChangeVehicle_Click(object sender, EventArgs e)
+        {
+            CloseHost(DialogResult.OK);
+        }
+
+        /// <summary>
+        /// Closes the hosting window with Retry: the user connects to a vehicle not yet known.
+        /// </summary>
+        private void ButtonConnectToNewVehicle_Click(object sender, EventArgs e)
+        {
+            CloseHost(DialogResult.Retry);
+        }
+
+        private void CloseHost(DialogResult result)
+        {
+            Form host = this.FindForm();
+            if (host != null)
+                host.DialogResult = result;
         }
 
         /// <summary>

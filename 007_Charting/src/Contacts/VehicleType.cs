@@ -1,0 +1,9 @@
+namespace Contacts
+{
+    /// <summary>
+    /// The kinds of vehicle the details control offers.
+    /// </summary>
+    public enum VehicleType
+    {
+    }
+}
