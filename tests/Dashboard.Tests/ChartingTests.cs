@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using Charting;
+using WelmeBex.Resources;
+using Xunit;
+using ZedGraph;
+
+namespace Dashboard.Tests
+{
+    /// <summary>
+    /// Part 007's chart control, its statistics names and the sparkline's series.
+    /// </summary>
+    public class ChartingTests
+    {
+        [Fact]
+        public void ChartStacksTheAskedPanesOverTheFirstXWindow()
+        {
+            Assert.Throws<ArgumentException>(() => new ChartControl(0));
+
+            using (var chart = new ChartControl(3))
+            {
+                var graph = (ZedGraphControl)chart.Controls[0];
+                Assert.Equal(3, graph.MasterPane.PaneList.Count);
+                Assert.Equal(5f, graph.MasterPane.PaneList[2].Margin.Top);
+                foreach (GraphPane pane in graph.MasterPane.PaneList)
+                {
+                    Assert.Equal(0, pane.XAxis.Scale.Min);
+                    Assert.Equal(10, pane.XAxis.Scale.Max);
+                }
+            }
+        }
+
+        [Fact]
+        public void StatisticsAreNamedFromTheGeneralTable()
+        {
+            Assert.Equal("RECENT VALUE", ResourceUtilities.GetDescription(StatisticKind.RecentValue));
+            Assert.Equal("Mean", ResourceUtilities.GetDescription(StatisticKind.Mean));
+            Assert.Equal("Maximum", ResourceUtilities.GetDescription(StatisticKind.Maximum));
+            Assert.Equal(5, (int)StatisticKind.NumberOfSamples);
+        }
+
+        [Fact]
+        public void SparklineBarsScaleBetweenTheSmallestAndLargestValue()
+        {
+            var series = new Charts.DataSeries(new List<float> { 4, 2, 6 }, new List<float> { 0, 1, 2 }, null, null);
+            Assert.Equal(3, series.BarCount);
+            Assert.Equal(0.5f, series.GetBarFraction(0));
+            Assert.Equal(0f, series.GetBarFraction(1));
+            Assert.Equal(1f, series.GetBarFraction(2));
+
+            var flat = new Charts.DataSeries(new List<float> { 3, 3 }, new List<float> { 0, 1 }, null, null);
+            Assert.Equal(1f, flat.GetBarFraction(0));
+            Assert.Equal(0, new Charts.DataSeries(new List<float>(), new List<float>(), null, null).BarCount);
+        }
+    }
+}
