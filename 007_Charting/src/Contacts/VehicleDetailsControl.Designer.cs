@@ -86,6 +86,10 @@ namespace Contacts
                     m_VehicleInformationTableLayoutPanel.Controls.Add(buttons[row], 2, row);
                 }
             }
+            m_YearTextBox.TextChanged += OnVehicleTextChanged;
+            m_MakeTextBox.TextChanged += OnVehicleTextChanged;
+            m_ModelTextBox.TextChanged += OnVehicleTextChanged;
+            m_OptionTextBox.TextChanged += OnVehicleTextChanged;
             m_TypeComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             m_NotesTextBox.Multiline = true;
             m_NotesTextBox.Height = 60;

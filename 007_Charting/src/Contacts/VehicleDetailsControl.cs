@@ -73,6 +73,16 @@ namespace Contacts
         }
 
         /// <summary>
+        /// While the user types the vehicle, checks in the background whether it is supported;
+        /// the check only updates the link.
+        /// </summary>
+        private void OnVehicleTextChanged(object sender, EventArgs e)
+        {
+            var worker = new ValidationWorker { Owner = this, ValidateOnSave = false };
+            System.Threading.ThreadPool.QueueUserWorkItem(state => worker.RunValidation());
+        }
+
+        /// <summary>
         /// Shows the error on the error display, when there is one.
         /// </summary>
         private void DisplayError(Exception ex)
