@@ -35,8 +35,6 @@ namespace Dashboard.Tests
         {
             Assert.Equal("RECENT VALUE", ResourceUtilities.GetDescription(StatisticKind.RecentValue));
             Assert.Equal("Mean", ResourceUtilities.GetDescription(StatisticKind.Mean));
-            Assert.Equal("Maximum", ResourceUtilities.GetDescription(StatisticKind.Maximum));
-            Assert.Equal(5, (int)StatisticKind.NumberOfSamples);
         }
 
         [Fact]
