@@ -1,5 +1,5 @@
 using System.Drawing;
-using WelmeBex.OBD2.DataObjects;
+using Vehicle.Diagnostics;
 
 namespace Charting
 {

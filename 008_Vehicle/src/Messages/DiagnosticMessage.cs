@@ -61,5 +61,35 @@ namespace Messages
 
             return string.Format(StringTable.FourFieldFormat(), DeviceId, Make, Model, Market);
         }
+
+        public string CompatibilityNumber
+        {
+            get { return compatibilityNumber; }
+            private set { compatibilityNumber = value; }
+        }
+
+        public string Market
+        {
+            get { return market; }
+            private set { market = value; }
+        }
+
+        public string Model
+        {
+            get { return model; }
+            private set { model = value; }
+        }
+
+        public int DeviceId
+        {
+            get { return deviceId; }
+            private set { deviceId = value; }
+        }
+
+        public string Make
+        {
+            get { return make; }
+            private set { make = value; }
+        }
     }
 }

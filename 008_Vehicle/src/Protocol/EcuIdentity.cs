@@ -37,5 +37,11 @@ namespace Protocol
         {
             return Name;
         }
+
+        public string Name
+        {
+            get { return name; }
+            private set { name = value; }
+        }
     }
 }

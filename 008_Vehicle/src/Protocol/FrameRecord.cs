@@ -24,5 +24,29 @@ namespace Protocol
         {
             return string.Format(StringTable.FourFieldFormat(), Index, Header, Payload, Note);
         }
+
+        public int Index
+        {
+            get { return index; }
+            private set { index = value; }
+        }
+
+        public string Note
+        {
+            get { return note; }
+            private set { note = value; }
+        }
+
+        public string Payload
+        {
+            get { return payload; }
+            private set { payload = value; }
+        }
+
+        public string Header
+        {
+            get { return header; }
+            private set { header = value; }
+        }
     }
 }

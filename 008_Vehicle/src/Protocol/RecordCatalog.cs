@@ -41,7 +41,7 @@ namespace Protocol
             evaporativeSystemEvalCommandsTable = StringTable.STableEvaporativeSystemEvalCommands();
             tankSensorIntegralPartSelectorsTable = StringTable.STableTankSensorIntegralPartSelectors();
             // This name comes from a differently named string table accessor than its neighbours.
-            devicePossibleCommandIntervalsTable = StringTable.DecodeText68214Len16();
+            devicePossibleCommandIntervalsTable = (string)StringTable.DecodeText68214Len16();
             troubleCodeEvalCommandsTable = StringTable.STableTroubleCodeEvalCommands();
             parameterOptionListsTable = StringTable.STableParameterOptionLists();
             gasEvaporativeSystemEvalCommandsTable = StringTable.STableGasEvaporativeSystemEvalCommands();
@@ -176,6 +176,30 @@ namespace Protocol
 
             Kind46 = 46,
             Kind47 = 47,
+        }
+
+        /// <summary>
+        /// The storage name of a record kind; the names are read above in the kinds' order.
+        /// </summary>
+        internal static string GetName(RecordKind kind)
+        {
+            string[] names =
+            {
+                devicesTable, obdProtocolsTable, programInitializationsTable, settingsTable, commandsTable, entry05Table,
+                sdCommandsTable, devicePinsTable, autoConfigurationPlansTable, devicePinDisconnectionsTable,
+                commandResponseHeadersTable, obdProtocolInitializationsTable, obdProtocolInitSequenceActionsTable,
+                devicePinConnectionsTable, commandEscapeSequencesTable, configuredDevicePinsTable, commandUnitsTable,
+                egrEvalCommandsTable, supportedParametersTable, pollerParametersTable, blinkyIndicatorSettingsTable,
+                tankSensorReadingIntervalsTable, evaporativeSystemEvalCommandsTable, tankSensorIntegralPartSelectorsTable,
+                devicePossibleCommandIntervalsTable, troubleCodeEvalCommandsTable, parameterOptionListsTable,
+                gasEvaporativeSystemEvalCommandsTable, safeInitSequenceEvalResultsTable, safeAdapterEvalResultsTable,
+                safeProtocolEvalResultsTable, safeCommandEvalResultsTable, safeMonitorModeEvalResultsTable,
+                safeCommonIdEvalResultsTable, safeEvaporativeSystemEvalResultsTable, safeEgrEvalResultsTable,
+                safeGasEvaporativeSystemEvalResultsTable, safeTroubleCodeEvalResultsTable, safeSensoringEvalResultsTable,
+                safeBlinkyIndicatorEvalResultsTable, safeDeviceEvalResultsTable, safeDeviceInfosTable, gpsExtensionsTable,
+                deviceCommandIntervalsTable, parameterOptionsTable, sdPinMapsTable, gForceAdjustmentsTable, entry47Table,
+            };
+            return names[(int)kind];
         }
     }
 

@@ -14,7 +14,7 @@ namespace Protocol
         private DisplayUnit unit;
         private int precision;
         private double offset;
-        private double precalculatedScale;
+        private double? precalculatedScale;
         private double secondaryScale;
         private double lowerBound;
         private double upperBound;
@@ -23,5 +23,59 @@ namespace Protocol
         private long rangeStart;
         private long rangeEnd;
         private string label;
+
+        public double Factor
+        {
+            get { return factor; }
+            private set { factor = value; }
+        }
+
+        public string Label
+        {
+            get { return label; }
+            private set { label = value; }
+        }
+
+        public double LowerBound
+        {
+            get { return lowerBound; }
+            private set { lowerBound = value; }
+        }
+
+        public double Offset
+        {
+            get { return offset; }
+            private set { offset = value; }
+        }
+
+        public double? PrecalculatedScale
+        {
+            get { return precalculatedScale; }
+            private set { precalculatedScale = value; }
+        }
+
+        public long RangeEnd
+        {
+            get { return rangeEnd; }
+            private set { rangeEnd = value; }
+        }
+
+        public long RangeStart
+        {
+            get { return rangeStart; }
+            private set { rangeStart = value; }
+        }
+
+        public DisplayUnit Unit
+        {
+            get { return unit; }
+            private set { unit = value; }
+        }
+
+        public double SecondaryScale
+        {
+            get { return secondaryScale; }
+            private set { secondaryScale = value; }
+        }
     }
 }

@@ -28,5 +28,17 @@ namespace Protocol
         {
             return string.Format(StringTable.TroubleCodeFormat(), Code, Description);
         }
+
+        public string Code
+        {
+            get { return code; }
+            private set { code = value; }
+        }
+
+        public string Description
+        {
+            get { return description; }
+            private set { description = value; }
+        }
     }
 }

@@ -154,7 +154,7 @@ namespace Records
 		{
 			if (!this.Enabled)
 			{
-				throw new InvalidOperationException(StringTable.DecodeText45434Len80());
+				throw new InvalidOperationException((string)StringTable.DecodeText45434Len80());
 			}
 			// Throws NullReferenceException when Command is null. Repeated spaces give empty
 			// tokens.
@@ -162,9 +162,9 @@ namespace Records
 			{
 				' '
 			});
-			if (array.Length == 0 || !array[0].StartsWith(StringTable.DecodeText44040Len6(), StringComparison.OrdinalIgnoreCase))
+			if (array.Length == 0 || !array[0].StartsWith((string)StringTable.DecodeText44040Len6(), StringComparison.OrdinalIgnoreCase))
 			{
-				throw new Exception(StringTable.DecodeText56842Len100());
+				throw new Exception((string)StringTable.DecodeText56842Len100());
 			}
 			// Skips a fixed three characters. The prefix check above must match that length.
 			return array[0].Substring(3).Trim();
@@ -177,7 +177,7 @@ namespace Records
 		{
 			if (!this.Enabled)
 			{
-				throw new InvalidOperationException(StringTable.DecodeText61052Len90());
+				throw new InvalidOperationException((string)StringTable.DecodeText61052Len90());
 			}
 			string[] array = this.Command.Trim().Split(new char[]
 			{
@@ -185,7 +185,7 @@ namespace Records
 			});
 			if (array.Length < 2 || !array[1].StartsWith(StringTable.DecodeVersionPrefix(), StringComparison.OrdinalIgnoreCase))
 			{
-				throw new Exception(StringTable.DecodeText55694Len110());
+				throw new Exception((string)StringTable.DecodeText55694Len110());
 			}
 			return Version.Parse(array[1].Substring(1).Trim());
 		}

@@ -11,5 +11,6 @@ namespace Scheduling
         Rank3,
         Rank4,
         Rank5,
+        unknown,
     }
 }

@@ -102,6 +102,18 @@ namespace Telemetry
                 // and is shared by every interval.
                 offset = intervals[0].Offset;
             }
+
+            /// <summary>
+            /// Scales a raw reading by the interval it falls in: the last one whose lower bound it reaches,
+            /// or the first one when it lies below them all.
+            /// </summary>
+            public double Decode(double raw)
+            {
+                int i = lowerBounds.Length - 1;
+                while (i > 0 && raw < lowerBounds[i])
+                    i--;
+                return raw * scales[i] + offset;
+            }
         }
 
         private partial class ReadingSet
@@ -128,6 +140,46 @@ namespace Telemetry
                     Label = label;
                 }
             }
+        }
+
+        public DisplayUnit Unit
+        {
+            get { return unit; }
+            private set { unit = value; }
+        }
+
+        /// <summary>
+        /// The value a response's data bytes decode to, times the decoder's factor.
+        /// </summary>
+        public double Decode(byte[] data)
+        {
+            return decode(data) * factor;
+        }
+
+        /// <summary>
+        /// The data bytes as one unsigned number, high byte first.
+        /// </summary>
+        private static double ReadRaw(byte[] data)
+        {
+            double raw = 0;
+            foreach (byte b in data)
+                raw = raw * 256 + b;
+            return raw;
+        }
+
+        /// <summary>
+        /// One definition: the raw number times its scale (the precalculated one when it has it,
+        /// else its secondary one), plus its offset.
+        /// </summary>
+        private double DecodeSingle(byte[] data)
+        {
+            double scale = singleDefinition.PrecalculatedScale ?? singleDefinition.SecondaryScale;
+            return ReadRaw(data) * scale + singleDefinition.Offset;
+        }
+
+        private double DecodeCalibrated(byte[] data)
+        {
+            return calibrationTable.Decode(ReadRaw(data));
         }
     }
 }

@@ -1365,9 +1365,16 @@ namespace WelmeBex.Resources.General
         SetupText,
         TryNonOBD2ProtocolsCaption,
         /// <summary>
-        /// This is the last member, with value 1340, so the enum defines 1341 keys. A new key
-        /// appended after it gets 1341.
+        /// Value 1340. The keys appended after it (the KEY_ names, read by part 008's enums) start
+        /// at 1341.
         /// </summary>
-        TryNonOBD2ProtocolsDescriptionText
+        TryNonOBD2ProtocolsDescriptionText,
+        KEY_AUTO,
+        KEY_UNKNOWN,
+        KEY_VERY_LOW,
+        KEY_LOW,
+        KEY_MEDIUM,
+        KEY_MEDIUM_HIGH,
+        KEY_HIGH
     }
 }

@@ -278,6 +278,28 @@ namespace Vehicle.Diagnostics
         /// boost.
         /// </summary>
         private static readonly SystemClock staticSharedManager = new SystemClock(10);
+
+        /// <summary>
+        /// The time a collection starts at when none is given.
+        /// </summary>
+        internal static readonly DateTime defaultTime = DateTime.MinValue;
+
+        /// <summary>
+        /// The shared clock's time: the moment it last synchronized plus the time measured since.
+        /// </summary>
+        internal static DateTime Now
+        {
+            get { return staticSharedManager.lastRefTime.LocalDateTime + staticSharedManager.sleepPollingInitialBoostStopwatch.Elapsed; }
+        }
+
+        /// <summary>
+        /// Takes the system time as the new reference and measures from it anew.
+        /// </summary>
+        private void Synchronize()
+        {
+            lastRefTime = DateTimeOffset.Now;
+            sleepPollingInitialBoostStopwatch.Restart();
+        }
     }
 
     public partial class NamedParameter : DataItem
@@ -544,9 +566,9 @@ namespace Vehicle.Diagnostics
             this.minOrMaxValue = minOrMaxValue;
             this.value = value;
             if (this.min_or_max == LimitKind.min)
-                isValid = this.minOrMaxValue >= this.value - Tolerance;
-            else
                 isValid = this.minOrMaxValue <= this.value + Tolerance;
+            else
+                isValid = this.minOrMaxValue >= this.value - Tolerance;
         }
     }
 
@@ -631,7 +653,7 @@ namespace Vehicle.Diagnostics
             // returned bare.
             if (IsEngineActiveTestDatabase)
             {
-                return string.Format(StringTable.DecodeText80686Len10(), Title);
+                return string.Format((string)StringTable.DecodeText80686Len10(), Title);
             }
             return Title;
         }
@@ -654,7 +676,7 @@ namespace Vehicle.Diagnostics
 
         public override string ToString()
         {
-            return string.Format(StringTable.DecodeText75818Len46(), new object[]
+            return string.Format((string)StringTable.DecodeText75818Len46(), new object[]
             {
                 isOn ? WelmeBex.Resources.General.Strings.OnText : WelmeBex.Resources.General.Strings.OffText,
                 WelmeBex.Resources.General.Strings.TroubleCodesText,
@@ -766,7 +788,7 @@ namespace Vehicle.Diagnostics
 
         public override string ToString()
         {
-            return string.Format(StringTable.DecodeText74316Len40(), new object[]
+            return string.Format((string)StringTable.DecodeText74316Len40(), new object[]
             {
                 WelmeBex.Resources.General.Strings.AvailableText,
                 isAvailable,
@@ -900,7 +922,7 @@ namespace Vehicle.Diagnostics
 
     public class AdapterException : SeverityException
     {
-        internal AdapterException() : this(StringTable.DecodeText73362Len26())
+        internal AdapterException() : this((string)StringTable.DecodeText73362Len26())
         {
         }
 
@@ -922,7 +944,7 @@ namespace Vehicle.Diagnostics
 
     public class UnsupportedException : ProtocolException
     {
-        public UnsupportedException() : base(StringTable.DecodeText9116Len56())
+        public UnsupportedException() : base((string)StringTable.DecodeText9116Len56())
         {
         }
 
@@ -1042,7 +1064,7 @@ namespace Vehicle.Diagnostics
     {
         private Severity UnsupportedInterfaceVersionExceptionReason;
 
-        internal SeverityException(Severity UnsupportedInterfaceVersionExceptionReason) : base(StringTable.DecodeText73768Len56())
+        internal SeverityException(Severity UnsupportedInterfaceVersionExceptionReason) : base((string)StringTable.DecodeText73768Len56())
         {
             Level = UnsupportedInterfaceVersionExceptionReason;
         }
@@ -1096,7 +1118,7 @@ namespace Vehicle.Diagnostics
     {
         private string rawResponse;
 
-        public UnknownErrorException(string responseHex) : base(StringTable.DecodeText52894Len56(), StringTable.DecodeText112708Len220(), AdapterConnectionError.Unknown)
+        public UnknownErrorException(string responseHex) : base((string)StringTable.DecodeText52894Len56(), (string)StringTable.DecodeText112708Len220(), AdapterConnectionError.Unknown)
         {
             RawResponse = responseHex;
         }
@@ -1128,7 +1150,7 @@ namespace Vehicle.Diagnostics
         {
             // The default parameter reads volts with a linear scale of 1 and a valid range of 0 to
             // 24 V.
-            this.Default = new StandardParameter(ItemCatalog.Names.Key, 0, 0, true, new LinearScaling(1), ImpactLevel.MediumHigh, MeasurementUnit.Volts, new ValueFormat(new ValueRange(0d, 24d), MeasurementUnit.Volts), new UniqueId(StringTable.DecodeText108226Len12()));
+            this.Default = new StandardParameter(ItemCatalog.Names.Key, 0, 0, true, new LinearScaling(1), ImpactLevel.MediumHigh, MeasurementUnit.Volts, new ValueFormat(new ValueRange(0d, 24d), MeasurementUnit.Volts), new UniqueId((string)StringTable.DecodeText108226Len12()));
             // The dependency list holds only the default parameter.
             this.PIDDependencies = new StandardParameter[] { Default };
         }
@@ -1143,7 +1165,7 @@ namespace Vehicle.Diagnostics
         }
     }
 
-    public class TaggedParameter : DataItem
+    public partial class TaggedParameter : DataItem
     {
         private string abbreviation;
 
@@ -1153,6 +1175,16 @@ namespace Vehicle.Diagnostics
             // The metric conversion is built from the slope and intercept of the US conversion
             // values.
             this.MetricConversion = ParameterSet.getMetricConversionObject(metricConversionType, usMetricConversionValues.slope, usMetricConversionValues.intercept);
+        }
+
+        public override string Label
+        {
+            get { return abbreviation; }
+        }
+
+        public override SequenceStep Format
+        {
+            get { return SequenceStep.Step3; }
         }
     }
 
@@ -1330,7 +1362,7 @@ namespace Vehicle.Diagnostics
         }
     }
 
-    public class Poller : ProtocolHandlerBase
+    public partial class Poller : ProtocolHandlerBase
     {
         private RequestInfo connectionManager;
 
@@ -1434,7 +1466,7 @@ namespace Vehicle.Diagnostics
 
         public override string ToString()
         {
-            return string.Format(StringTable.DecodeText81730Len52(), this.PIDName, this.Description);
+            return string.Format((string)StringTable.DecodeText81730Len52(), this.PIDName, this.Description);
         }
     }
 
@@ -1478,7 +1510,7 @@ namespace Vehicle.Diagnostics
 
         static PidSummaryCatalog()
         {
-            yw = StringTable.DecodeText45746Len8();
+            yw = (string)StringTable.DecodeText45746Len8();
         }
     }
 

@@ -81,5 +81,75 @@ namespace Vehicle.Diagnostics
 				this.delay = delay;
 			}
 		}
+
+		public Poller Poller
+		{
+			get { return poller; }
+			private set { poller = value; }
+		}
+
+		public DataCollector Collector
+		{
+			get { return dataCollector; }
+			private set { dataCollector = value; }
+		}
+
+		public ConnectionMonitor Monitor
+		{
+			get { return connectionMonitor; }
+			private set { connectionMonitor = value; }
+		}
+
+		public UnitManager Units
+		{
+			get { return unitManager; }
+			private set { unitManager = value; }
+		}
+
+		public ParameterReader Reader
+		{
+			get { return parameterReader; }
+			private set { parameterReader = value; }
+		}
+
+		public ProtocolConnection ProtocolLink
+		{
+			get { return protocolConnection; }
+			private set { protocolConnection = value; }
+		}
+
+		public LiveDataService LiveData
+		{
+			get { return liveDataService; }
+			private set { liveDataService = value; }
+		}
+
+		public TroubleCodeService TroubleCodes
+		{
+			get { return troubleCodeService; }
+			private set { troubleCodeService = value; }
+		}
+
+		/// <summary>
+		/// Raised when a request for the supported PIDs is canceled.
+		/// </summary>
+		internal event EventHandler supportedPIDsRequestCanceled;
+
+		/// <summary>
+		/// The kind of link the device talks over.
+		/// </summary>
+		internal void SetConnectionType(RequestInfo connectionType)
+		{
+			connectionOptions.ConnectionType = connectionType;
+		}
+
+		/// <summary>
+		/// Each poll that elapses while no request is pending counts as a failed one.
+		/// </summary>
+		private void OnPollerElapsed(object sender, EventArgs e)
+		{
+			if (pendingRequests > 0)
+				failedRequests++;
+		}
 	}
 }

@@ -568,13 +568,15 @@ namespace Vehicle.Diagnostics
 	internal enum DisplayMode
 	{
 		Primary = 0,
-		Secondary = 1
+		Secondary = 1,
+		Hex
 	}
 
 	internal enum ScanMode
 	{
 		Off = 0,
-		On = 1
+		On = 1,
+		NONE
 	}
 
 	[Flags]
@@ -601,7 +603,9 @@ namespace Vehicle.Diagnostics
 	{
 		First = 0,
 		Second = 1,
-		Third = 2
+		Third = 2,
+		Unknown,
+		TimedOut
 	}
 
 	internal enum ResponseCode2

@@ -24,5 +24,8 @@ namespace Vehicle.Diagnostics
         ModeA = 0,
         ModeB,
         ModeC,
+        Physical,
+        Functional,
+        UNSPECIFIED,
     }
 }

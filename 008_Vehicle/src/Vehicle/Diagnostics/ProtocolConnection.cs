@@ -13,7 +13,7 @@ namespace Vehicle.Diagnostics
         private static readonly string firstText;
         private static readonly string secondText;
         private static readonly string thirdText;
-        private Level level = Level.Normal;
+        private Level level = Level.Medium;
 
         internal ProtocolConnection(Device device) : base(device)
         {
@@ -33,6 +33,21 @@ namespace Vehicle.Diagnostics
 
             public SessionState()
             {
+            }
+
+            public string DisplayName
+            {
+                get { return description; }
+            }
+
+            public string Tooltip
+            {
+                get { return description; }
+            }
+
+            public ByteBuffer Kind
+            {
+                get { return buffer; }
             }
         }
 

@@ -27,9 +27,9 @@ namespace Vehicle.Diagnostics
             iso9141FunctionalVariantAName = StringTable.Iso9141FunctionalVariantAName();
             // Variants A and B change only the ECU address of the functional base, to 0x33 and
             // 0x48.
-            Iso9141FunctionalVariantA = Iso9141Functional.Derive(iso9141FunctionalVariantAName, preset => preset.EcuAddress = 0x33);
+            Iso9141FunctionalVariantA = Iso9141Functional.Derive(iso9141FunctionalVariantAName, preset => preset.TargetAddress = 0x33);
             iso9141FunctionalVariantBName = StringTable.Iso9141FunctionalVariantBName();
-            Iso9141FunctionalVariantB = Iso9141Functional.Derive(iso9141FunctionalVariantBName, preset => preset.EcuAddress = 0x48);
+            Iso9141FunctionalVariantB = Iso9141Functional.Derive(iso9141FunctionalVariantBName, preset => preset.TargetAddress = 0x48);
             kwp2000PhysicalName = StringTable.Kwp2000PhysicalName();
             Kwp2000Physical = new ProtocolVariant(kwp2000PhysicalName)
             {
@@ -45,20 +45,20 @@ namespace Vehicle.Diagnostics
                 TargetAddress = 0x33,
             };
             kwp2000FunctionalVariantAName = StringTable.Kwp2000FunctionalVariantAName();
-            Kwp2000FunctionalVariantA = Kwp2000Functional.Derive(kwp2000FunctionalVariantAName, preset => preset.EcuAddress = 0x33);
+            Kwp2000FunctionalVariantA = Kwp2000Functional.Derive(kwp2000FunctionalVariantAName, preset => preset.TargetAddress = 0x33);
             kwp2000FunctionalVariantBName = StringTable.Kwp2000FunctionalVariantBName();
-            Kwp2000FunctionalVariantB = Kwp2000Functional.Derive(kwp2000FunctionalVariantBName, preset => preset.EcuAddress = 0x48);
+            Kwp2000FunctionalVariantB = Kwp2000Functional.Derive(kwp2000FunctionalVariantBName, preset => preset.TargetAddress = 0x48);
             kwp2000PhysicalVariantAName = StringTable.Kwp2000PhysicalVariantAName();
-            Kwp2000PhysicalVariantA = Kwp2000Physical.Derive(kwp2000PhysicalVariantAName, preset => preset.EcuAddress = 0x33);
+            Kwp2000PhysicalVariantA = Kwp2000Physical.Derive(kwp2000PhysicalVariantAName, preset => preset.TargetAddress = 0x33);
             kwp2000PhysicalVariantBName = StringTable.Kwp2000PhysicalVariantBName();
             // Variant B derives from variant A, and variant D from B, so each carries over
             // anything the step before it changed.
-            Kwp2000PhysicalVariantB = Kwp2000PhysicalVariantA.Derive(kwp2000PhysicalVariantBName, preset => preset.EcuAddress = 0x48);
+            Kwp2000PhysicalVariantB = Kwp2000PhysicalVariantA.Derive(kwp2000PhysicalVariantBName, preset => preset.TargetAddress = 0x48);
             kwp2000PhysicalVariantCName = StringTable.Kwp2000PhysicalVariantCName();
             // Variant C derives from the plain physical base, not from A or B.
-            Kwp2000PhysicalVariantC = Kwp2000Physical.Derive(kwp2000PhysicalVariantCName, preset => preset.EcuAddress = 0x48);
+            Kwp2000PhysicalVariantC = Kwp2000Physical.Derive(kwp2000PhysicalVariantCName, preset => preset.TargetAddress = 0x48);
             kwp2000PhysicalVariantDName = StringTable.Kwp2000PhysicalVariantDName();
-            Kwp2000PhysicalVariantD = Kwp2000PhysicalVariantB.Derive(kwp2000PhysicalVariantDName, preset => preset.EcuAddress = 0x57);
+            Kwp2000PhysicalVariantD = Kwp2000PhysicalVariantB.Derive(kwp2000PhysicalVariantDName, preset => preset.TargetAddress = 0x57);
             kwpFastPhysicalName = StringTable.KwpFastPhysicalName();
             // Fast presets set no target address, so it stays 0.
             KwpFastPhysical = new ProtocolVariant(kwpFastPhysicalName)
@@ -83,9 +83,9 @@ namespace Vehicle.Diagnostics
                 SendInitRequest = true,
             };
             kwpFastWithInitVariantAName = StringTable.KwpFastWithInitVariantAName();
-            KwpFastWithInitVariantA = KwpFastWithInit.Derive(kwpFastWithInitVariantAName, preset => preset.EcuAddress = 0x33);
+            KwpFastWithInitVariantA = KwpFastWithInit.Derive(kwpFastWithInitVariantAName, preset => preset.TargetAddress = 0x33);
             kwpFastWithInitVariantBName = StringTable.KwpFastWithInitVariantBName();
-            KwpFastWithInitVariantB = KwpFastWithInit.Derive(kwpFastWithInitVariantBName, preset => preset.EcuAddress = 0x48);
+            KwpFastWithInitVariantB = KwpFastWithInit.Derive(kwpFastWithInitVariantBName, preset => preset.TargetAddress = 0x48);
             kwpFastWithInitVariantCName = StringTable.KwpFastWithInitVariantCName();
             // Built from scratch rather than derived: it uses tester address 0xFC, which the last
             // byte of its init request also carries.

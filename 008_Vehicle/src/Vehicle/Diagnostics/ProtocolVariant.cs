@@ -1,3 +1,4 @@
+using System;
 using System.Text;
 using App.Strings;
 
@@ -62,6 +63,69 @@ namespace Vehicle.Diagnostics
             }
 
             return EnumText.GetText(ProtocolType);
+        }
+
+        public InitRequest InitRequest
+        {
+            get { return initRequest; }
+            internal set { initRequest = value; }
+        }
+
+        internal InternalMode Mode
+        {
+            get { return mode; }
+            set { mode = value; }
+        }
+
+        public DiagnosticProtocol2 ProtocolType
+        {
+            get { return protocolType; }
+            internal set { protocolType = value; }
+        }
+
+        public bool SendInitRequest
+        {
+            get { return sendInitRequest; }
+            internal set { sendInitRequest = value; }
+        }
+
+        public byte TargetAddress
+        {
+            get { return targetAddress; }
+            internal set { targetAddress = value; }
+        }
+
+        public byte TesterAddress
+        {
+            get { return testerAddress; }
+            internal set { testerAddress = value; }
+        }
+
+        /// <summary>
+        /// A new variant under the given name with this one's settings, then changed by the given
+        /// step.
+        /// </summary>
+        internal ProtocolVariant Derive(string paramConfigurationName, Action<ProtocolVariant> change)
+        {
+            ProtocolVariant variant = new ProtocolVariant(paramConfigurationName)
+            {
+                ProtocolType = ProtocolType,
+                Mode = Mode,
+                TargetAddress = TargetAddress,
+                InitRequest = InitRequest,
+                SendInitRequest = SendInitRequest,
+                TesterAddress = TesterAddress,
+            };
+            change(variant);
+            return variant;
+        }
+
+        /// <summary>
+        /// The addressing mode, shown after the protocol's title.
+        /// </summary>
+        private static string DescribeMode(InternalMode mode)
+        {
+            return " " + mode;
         }
     }
 }

@@ -14,5 +14,17 @@ namespace Vehicle.Diagnostics
 			this.State = state;
 			this.Settings = settings;
 		}
+
+		public PortSettings Settings
+		{
+			get { return settings; }
+			private set { settings = value; }
+		}
+
+		public ChannelState State
+		{
+			get { return state; }
+			private set { state = value; }
+		}
 	}
 }

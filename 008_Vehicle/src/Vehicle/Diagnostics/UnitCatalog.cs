@@ -765,7 +765,7 @@ namespace Vehicle.Diagnostics
             Parameter shortDistanceAlt = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gpz),
-                tju = StringTable.DecodeText12594Len14(),
+                tju = (string)StringTable.DecodeText12594Len14(),
                 tjw = new Func<string>(DelegateCache.Instance.qov)
             };
             UnitCatalog.ShortDistance = new ParameterSet(MeasurementUnit.ShortDistance, shortDistanceBase, shortDistanceAlt, new Parameter[0]);
@@ -779,7 +779,7 @@ namespace Vehicle.Diagnostics
             Parameter decibelHertz = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText6764Len10(),
+                tju = (string)StringTable.DecodeText6764Len10(),
                 tjw = new Func<string>(DelegateCache.Instance.qox)
             };
             UnitCatalog.DecibelHertz = new ParameterSet(MeasurementUnit.DecibelHertz, decibelHertz);
@@ -793,14 +793,14 @@ namespace Vehicle.Diagnostics
             Parameter revsPerSecondSquared = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText33476Len12(),
+                tju = (string)StringTable.DecodeText33476Len12(),
                 tjw = new Func<string>(DelegateCache.Instance.qoz)
             };
             UnitCatalog.RevsPerSecondSquared = new ParameterSet(MeasurementUnit.RevsPerSecondSquared, revsPerSecondSquared);
             Parameter speedPerRpmBase = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText13106Len16(),
+                tju = (string)StringTable.DecodeText13106Len16(),
                 tjw = new Func<string>(DelegateCache.Instance.qpa)
             };
             // This alternate reuses UnitConversion2.gob, the same conversion as the speed
@@ -808,20 +808,20 @@ namespace Vehicle.Diagnostics
             Parameter speedPerRpmAlt = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gob),
-                tju = StringTable.DecodeText108804Len14(),
+                tju = (string)StringTable.DecodeText108804Len14(),
                 tjw = new Func<string>(DelegateCache.Instance.qpb)
             };
             UnitCatalog.SpeedPerRpm = new ParameterSet(MeasurementUnit.SpeedPerRPM, speedPerRpmBase, speedPerRpmAlt, new Parameter[0]);
             Parameter inverseShortDistanceBase = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText87056Len18(),
+                tju = (string)StringTable.DecodeText87056Len18(),
                 tjw = new Func<string>(DelegateCache.Instance.qpc)
             };
             Parameter inverseShortDistanceAlt = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gqa),
-                tju = StringTable.DecodeText55880Len20(),
+                tju = (string)StringTable.DecodeText55880Len20(),
                 tjw = new Func<string>(DelegateCache.Instance.qpd)
             };
             // This alternate uses UnitConversion2.gqa. No other entry in the catalog uses it.
@@ -829,7 +829,7 @@ namespace Vehicle.Diagnostics
             Parameter energyEconomyBase = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText22916Len12(),
+                tju = (string)StringTable.DecodeText22916Len12(),
                 tjw = new Func<string>(DelegateCache.Instance.qpe)
             };
             // This alternate reuses UnitConversion2.god, the same conversion as the distance
@@ -837,49 +837,49 @@ namespace Vehicle.Diagnostics
             Parameter energyEconomyAlt = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.god),
-                tju = StringTable.DecodeText5204Len18(),
+                tju = (string)StringTable.DecodeText5204Len18(),
                 tjw = new Func<string>(DelegateCache.Instance.qpf)
             };
             UnitCatalog.EnergyEconomyDistancePerkWh = new ParameterSet(MeasurementUnit.EnergyEconomyDistancePerkWh, energyEconomyBase, energyEconomyAlt, new Parameter[0]);
             Parameter magneticFluxMicroWebers = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText93746Len6(),
+                tju = (string)StringTable.DecodeText93746Len6(),
                 tjw = new Func<string>(DelegateCache.Instance.qpg)
             };
             UnitCatalog.MagneticFluxMicroWebers = new ParameterSet(MeasurementUnit.MagneticFluxMicroWebers, magneticFluxMicroWebers);
             Parameter massPerCp = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText39682Len10(),
+                tju = (string)StringTable.DecodeText39682Len10(),
                 tjw = new Func<string>(DelegateCache.Instance.qph)
             };
             UnitCatalog.MassPerCp = new ParameterSet(MeasurementUnit.MassPerCp, massPerCp);
             Parameter massPerStroke = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText68620Len18(),
+                tju = (string)StringTable.DecodeText68620Len18(),
                 tjw = new Func<string>(DelegateCache.Instance.qpi)
             };
             UnitCatalog.MassPerStroke = new ParameterSet(MeasurementUnit.MassPerStroke, massPerStroke);
             Parameter positiveKineticEnergy = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText4448Len12(),
+                tju = (string)StringTable.DecodeText4448Len12(),
                 tjw = new Func<string>(DelegateCache.Instance.qpj)
             };
             UnitCatalog.PositiveKineticEnergy = new ParameterSet(MeasurementUnit.PositiveKineticEnergy, positiveKineticEnergy);
             Parameter angularAcceleration = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText4236Len12(),
+                tju = (string)StringTable.DecodeText4236Len12(),
                 tjw = new Func<string>(DelegateCache.Instance.qpk)
             };
             UnitCatalog.AngularAcceleration = new ParameterSet(MeasurementUnit.AngularAcceleration, angularAcceleration);
             Parameter smallPressureRate = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText99770Len8(),
+                tju = (string)StringTable.DecodeText99770Len8(),
                 tjw = new Func<string>(DelegateCache.Instance.qpl)
             };
             UnitCatalog.SmallPressureRate = new ParameterSet(MeasurementUnit.SmallPressureRate, smallPressureRate);
@@ -893,7 +893,7 @@ namespace Vehicle.Diagnostics
             Parameter temperatureRateBase = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText3854Len6(),
+                tju = (string)StringTable.DecodeText3854Len6(),
                 tjw = new Func<string>(DelegateCache.Instance.qpn)
             };
             // This alternate reuses UnitConversion2.goh, the same conversion as the temperature
@@ -901,14 +901,14 @@ namespace Vehicle.Diagnostics
             Parameter temperatureRateAlt = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.goh),
-                tju = StringTable.DecodeText74058Len6(),
+                tju = (string)StringTable.DecodeText74058Len6(),
                 tjw = new Func<string>(DelegateCache.Instance.qpo)
             };
             UnitCatalog.TemperatureRate = new ParameterSet(MeasurementUnit.TemperatureRate, temperatureRateBase, temperatureRateAlt, new Parameter[0]);
             Parameter voltsPerSecond = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText3592Len6(),
+                tju = (string)StringTable.DecodeText3592Len6(),
                 tjw = new Func<string>(DelegateCache.Instance.qpp)
             };
             UnitCatalog.VoltsPerSecond = new ParameterSet(MeasurementUnit.VoltsPerSecond, voltsPerSecond);
@@ -922,47 +922,47 @@ namespace Vehicle.Diagnostics
             Parameter capacitanceuF = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText3396Len4(),
+                tju = (string)StringTable.DecodeText3396Len4(),
                 tjw = new Func<string>(DelegateCache.Instance.qpr)
             };
             UnitCatalog.CapacitanceuF = new ParameterSet(MeasurementUnit.CapacitanceuF, capacitanceuF);
             Parameter rpmRate = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText60038Len10(),
+                tju = (string)StringTable.DecodeText60038Len10(),
                 tjw = new Func<string>(DelegateCache.Instance.qps)
             };
             UnitCatalog.RpmRate = new ParameterSet(MeasurementUnit.RPMRate, rpmRate);
             Parameter rpmPerSpeedBase = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText12548Len16(),
+                tju = (string)StringTable.DecodeText12548Len16(),
                 tjw = new Func<string>(DelegateCache.Instance.qpt)
             };
             Parameter rpmPerSpeedAlt = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.goa),
-                tju = StringTable.DecodeText80028Len14(),
+                tju = (string)StringTable.DecodeText80028Len14(),
                 tjw = new Func<string>(DelegateCache.Instance.qpu)
             };
             UnitCatalog.RpmPerSpeed = new ParameterSet(MeasurementUnit.RPMPerSpeed, rpmPerSpeedBase, rpmPerSpeedAlt, new Parameter[0]);
             Parameter density = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText2724Len10(),
+                tju = (string)StringTable.DecodeText2724Len10(),
                 tjw = new Func<string>(DelegateCache.Instance.qpv)
             };
             UnitCatalog.Density = new ParameterSet(MeasurementUnit.Density, density);
             Parameter co2RateBase = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.DecodeText2624Len8(),
+                tju = (string)StringTable.DecodeText2624Len8(),
                 tjw = new Func<string>(DelegateCache.Instance.qpw)
             };
             Parameter co2RateAlt = new Parameter
             {
                 tjz = new Func<double, double>(UnitConversion2.gqc),
-                tju = StringTable.DecodeText103390Len14(),
+                tju = (string)StringTable.DecodeText103390Len14(),
                 tjw = new Func<string>(DelegateCache.Instance.qpx)
             };
             // Co2Rate is the last assignment, so every other field is already set by the time this

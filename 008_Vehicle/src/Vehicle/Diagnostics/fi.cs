@@ -30,7 +30,7 @@ namespace Vehicle.Diagnostics
 		/// </summary>
 		public override string ToString()
 		{
-			return string.Format(StringTable.DecodeText27474Len18(), this.Description, this.Value);
+			return string.Format((string)StringTable.DecodeText27474Len18(), this.Description, this.Value);
 		}
 	}
 

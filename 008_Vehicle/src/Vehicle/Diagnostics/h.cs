@@ -77,7 +77,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// A sentinel for "no trouble code", with two zero code bytes and an empty raw buffer.
 		/// </summary>
-		public static readonly FaultEntry Unknown = new FaultEntry(new byte[2], TroubleCodeType.None, WelmeBex.Resources.General.Strings.NoneText, string.Empty, WelmeBex.Resources.General.Strings.NoTroubleCodesText, TroubleCodeStatus.None, new ByteBuffer(0), StringTable.DecodeText1320Len2());
+		public static readonly FaultEntry Unknown = new FaultEntry(new byte[2], TroubleCodeType.None, WelmeBex.Resources.General.Strings.NoneText, string.Empty, WelmeBex.Resources.General.Strings.NoTroubleCodesText, TroubleCodeStatus.None, new ByteBuffer(0), (string)StringTable.DecodeText1320Len2());
 		private byte[] codeBytes;
 		private TroubleCodeType type;
 		private string code;
@@ -92,12 +92,12 @@ namespace Vehicle.Diagnostics
 		{
 			if (codeBytes == null)
 			{
-				throw new ArgumentNullException(StringTable.DecodeText83324Len60());
+				throw new ArgumentNullException((string)StringTable.DecodeText83324Len60());
 			}
 			// Code bytes must number exactly 2 or 3. Any other length throws.
 			if (codeBytes.Length != 2 && codeBytes.Length != 3)
 			{
-				throw new ArgumentException(string.Format(StringTable.DecodeText20748Len86(), codeBytes.Length));
+				throw new ArgumentException(string.Format((string)StringTable.DecodeText20748Len86(), codeBytes.Length));
 			}
 			// Stores the caller's array without copying it, so later changes by the caller show
 			// through.
@@ -190,7 +190,7 @@ namespace Vehicle.Diagnostics
 		}
 	}
 
-	public static class UnitConversion2
+	public static partial class UnitConversion2
 	{
 		private static readonly double litersPerUsGallon = 3.785412;
 		private static readonly double litersPerImperialGallon = 4.54609;
@@ -218,8 +218,8 @@ namespace Vehicle.Diagnostics
 	{
 		private MeasurementUnit unit;
 		private System.Collections.Generic.Dictionary<string, Parameter> parameters = new System.Collections.Generic.Dictionary<string, Parameter>();
-		internal static readonly string keyPrefix = StringTable.DecodeText19968Len12();
-		internal static readonly string keySuffix = StringTable.DecodeText104270Len14();
+		internal static readonly string keyPrefix = (string)StringTable.DecodeText19968Len12();
+		internal static readonly string keySuffix = (string)StringTable.DecodeText104270Len14();
 		/// <summary>
 		/// Keys must be unique. Dictionary.Add throws on a duplicate key and on a null parameter.
 		/// </summary>

@@ -6,16 +6,16 @@ namespace Vehicle.Diagnostics
 {
 	public static class ResourceKeys
 	{
-		internal static readonly string key0Name = StringTable.DecodeText38880Len34();
-		internal static readonly string key1Name = StringTable.DecodeText38468Len20();
-		internal static readonly string key2Name = StringTable.DecodeText38140Len18();
-		internal static readonly string key3Name = StringTable.DecodeText37906Len12();
-		internal static readonly string key4Name = StringTable.DecodeText110174Len20();
-		internal static readonly string key5Name = StringTable.DecodeText37508Len20();
+		internal static readonly string key0Name = (string)StringTable.DecodeText38880Len34();
+		internal static readonly string key1Name = (string)StringTable.DecodeText38468Len20();
+		internal static readonly string key2Name = (string)StringTable.DecodeText38140Len18();
+		internal static readonly string key3Name = (string)StringTable.DecodeText37906Len12();
+		internal static readonly string key4Name = (string)StringTable.DecodeText110174Len20();
+		internal static readonly string key5Name = (string)StringTable.DecodeText37508Len20();
 		internal static readonly string key6Name = StringTable.DecodeKeyName6();
-		internal static readonly string key7Name = StringTable.DecodeText36700Len26();
-		internal static readonly string key8Name = StringTable.DecodeText68482Len22();
-		internal static readonly string key9Name = StringTable.DecodeText36010Len28();
+		internal static readonly string key7Name = (string)StringTable.DecodeText36700Len26();
+		internal static readonly string key8Name = (string)StringTable.DecodeText68482Len22();
+		internal static readonly string key9Name = (string)StringTable.DecodeText36010Len28();
 		/// <summary>
 		/// Every ResourceKey must have an entry here. The attributes index this table and throw
 		/// KeyNotFoundException on a missing key.

@@ -45,7 +45,7 @@ namespace Vehicle.Diagnostics
 		/// The culture is built once from a resource name and shared for formatting settings
 		/// values.
 		/// </summary>
-		internal static readonly CultureInfo invariantCulture = new CultureInfo(StringTable.DecodeText8740Len10());
+		internal static readonly CultureInfo invariantCulture = new CultureInfo((string)StringTable.DecodeText8740Len10());
 		private ToggleState toggle;
 		private bool enabled;
 		private ushort rate;
@@ -173,7 +173,7 @@ namespace Vehicle.Diagnostics
 		{
 			Descriptor.prefixes = new string[]
 			{
-				StringTable.DecodeText2342Len2(),
+				(string)StringTable.DecodeText2342Len2(),
 				StringTable.DecodeSecondPrefix()
 			};
 		}

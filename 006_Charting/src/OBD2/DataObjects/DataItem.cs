@@ -1,9 +1,0 @@
-namespace WelmeBex.OBD2.DataObjects
-{
-    /// <summary>
-    /// A value the vehicle reports, as a chart point plots it.
-    /// </summary>
-    public abstract class DataItem
-    {
-    }
-}

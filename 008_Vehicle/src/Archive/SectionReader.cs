@@ -1,0 +1,27 @@
+using App.Strings;
+using System;
+using Vehicle.Diagnostics;
+
+namespace Archive
+{
+	internal partial class SectionReader
+	{
+		public int Length
+		{
+			get { return length; }
+			private set { length = value; }
+		}
+
+		public int Offset
+		{
+			get { return offset; }
+			private set { offset = value; }
+		}
+
+		public Archive2 Owner
+		{
+			get { return owner; }
+			private set { owner = value; }
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using App.Strings;
+using System;
+using Vehicle.Diagnostics;
+
+namespace Archive
+{
+	public partial class VersionException
+	{
+		public VersionKind Version
+		{
+			get { return version; }
+			private set { version = value; }
+		}
+	}
+}

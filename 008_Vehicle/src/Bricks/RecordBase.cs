@@ -1,0 +1,9 @@
+namespace Bricks
+{
+    /// <summary>
+    /// The base of stored records.
+    /// </summary>
+    public abstract class RecordBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Filters
+{
+    /// <summary>
+    /// Decides which PID list requests are sent.
+    /// </summary>
+    public class RequestFilter
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Protocol
+{
+    /// <summary>
+    /// How a stored sensor definition turns raw bytes into a value.
+    /// </summary>
+    public enum ConversionRule
+    {
+        Linear,
+        Lookup
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using App.Strings;
+using Protocol;
+
+namespace Telemetry
+{
+    internal partial class SensorDecoder
+    {
+        private partial class ReadingSet
+        {
+            internal partial class ReadingPoint
+            {
+                public string Label
+                {
+                    get { return label; }
+                    private set { label = value; }
+                }
+            }
+        }
+    }
+}

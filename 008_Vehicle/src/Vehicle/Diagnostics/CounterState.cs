@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Globalization;
+using System.Xml.Serialization;
+using App.Strings;
+
+namespace Vehicle.Diagnostics
+{
+	public partial class CounterState
+	{
+		public bool IsActive
+		{
+			get { return active; }
+			private set { active = value; }
+		}
+
+		public bool IsTriggered
+		{
+			get { return triggered; }
+			private set { triggered = value; }
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace Vehicle.Diagnostics
+{
+    /// <summary>
+    /// Whether a test limit is a minimum or a maximum.
+    /// </summary>
+    public enum LimitKind
+    {
+        min,
+        max
+    }
+}

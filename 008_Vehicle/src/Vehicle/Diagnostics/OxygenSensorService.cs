@@ -1,0 +1,12 @@
+namespace Vehicle.Diagnostics
+{
+    /// <summary>
+    /// One of the device's services; it works through the device that hands itself in.
+    /// </summary>
+    public class OxygenSensorService : ProtocolHandlerBase
+    {
+        internal OxygenSensorService(Device OBD2Manager) : base(OBD2Manager)
+        {
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using App.Strings;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Xml;
+
+namespace Vehicle.Diagnostics
+{
+    public partial class ParameterResult
+    {
+        public CycleSlot Slot
+        {
+            get { return recordIndex; }
+            private set { recordIndex = value; }
+        }
+
+        public Unit Value
+        {
+            get { return recordDecodedValueOrNull; }
+            private set { recordDecodedValueOrNull = value; }
+        }
+
+        public Exception Error
+        {
+            get { return recordExceptionOrNull; }
+            private set { recordExceptionOrNull = value; }
+        }
+    }
+}

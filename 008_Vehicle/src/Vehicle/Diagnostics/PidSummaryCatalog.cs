@@ -1,0 +1,26 @@
+using App.Strings;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Xml;
+
+namespace Vehicle.Diagnostics
+{
+    public partial class PidSummaryCatalog
+    {
+        public string ZValue
+        {
+            get { return PID_6001_Z_value; }
+            private set { PID_6001_Z_value = value; }
+        }
+
+        public bool ZValueIsEngine
+        {
+            get { return PID_6001_Z_valueIsEngine; }
+            private set { PID_6001_Z_valueIsEngine = value; }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Vehicle.Diagnostics
+{
+    public class RecordSet
+    {
+    }
+}

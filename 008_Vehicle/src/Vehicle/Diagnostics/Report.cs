@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.IO.Ports;
+using WelmeBex.Resources.General;
+using App.Strings;
+
+namespace Vehicle.Diagnostics
+{
+	public partial class Report
+	{
+		public ReadingList Readings
+		{
+			get { return readings; }
+			private set { readings = value; }
+		}
+
+		public RecordSet RecordSet
+		{
+			get { return recordSet; }
+			private set { recordSet = value; }
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace Vehicle.Diagnostics
+{
+    /// <summary>
+    /// What a session expects back for its requests.
+    /// </summary>
+    public class ResponseInfo
+    {
+    }
+}

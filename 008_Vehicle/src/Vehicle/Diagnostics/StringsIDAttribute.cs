@@ -1,0 +1,19 @@
+using System.Globalization;
+using System.Resources;
+using WelmeBex.Resources;
+
+namespace Vehicle.Diagnostics
+{
+    /// <summary>
+    /// Names an enum member's display text by its key in the General string table.
+    /// </summary>
+    public class StringsIDAttribute : ResourcefulDescriptionAttribute
+    {
+        public StringsIDAttribute(string key)
+            : base(key)
+        { }
+
+        public override ResourceManager ResourceManager { get { return WelmeBex.Resources.General.Strings.ResourceManager; } }
+        public override CultureInfo Culture { get { return WelmeBex.Resources.General.Strings.Culture; } }
+    }
+}

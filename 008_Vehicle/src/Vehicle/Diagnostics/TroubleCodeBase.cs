@@ -1,0 +1,50 @@
+using System.Globalization;
+using WelmeBex.Resources;
+
+namespace Vehicle.Diagnostics
+{
+    public abstract partial class TroubleCodeBase
+    {
+        /// <summary>
+        /// The name of the tested monitor or value.
+        /// </summary>
+        public string Description { get; private set; }
+
+        /// <summary>
+        /// True when the tested value lies within its limits.
+        /// </summary>
+        public abstract bool IsPassed { get; }
+
+        /// <summary>
+        /// A standard test is named by the monitor's description.
+        /// </summary>
+        protected static string toDependentPIDValueText(ObdMonitorId monitor)
+        {
+            return ResourceUtilities.GetDescription(monitor);
+        }
+
+        /// <summary>
+        /// A manufacturer-defined test has no name of its own; it is named by its index.
+        /// </summary>
+        protected static string toDependentPIDValueText(int index)
+        {
+            return index.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The value shown with the number of digits all test results use.
+        /// </summary>
+        protected static string FormatValue(double value, CultureInfo ci)
+        {
+            return value.ToString("F" + displayDigits, ci);
+        }
+
+        /// <summary>
+        /// The text of the value type this test's value is read as.
+        /// </summary>
+        protected string ValueTypeText
+        {
+            get { return dependentPIDValueText; }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using App.Strings;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Xml;
+
+namespace Vehicle.Diagnostics
+{
+    public partial class TroubleCodeCollection
+    {
+        public bool IsConnectedECU
+        {
+            get { return isConnectedECU; }
+            private set { isConnectedECU = value; }
+        }
+    }
+}
