@@ -1,7 +1,3 @@
-using App.Strings;
-using System;
-using Vehicle.Diagnostics;
-
 namespace Archive
 {
 	internal partial class FileRecord

@@ -1,6 +1,4 @@
-using App.Strings;
 using System;
-using Vehicle.Diagnostics;
 
 namespace Archive
 {

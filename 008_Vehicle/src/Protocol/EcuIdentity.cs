@@ -41,7 +41,7 @@ namespace Protocol
         public string Name
         {
             get { return name; }
-            private set { name = value; }
+            set { name = value; }
         }
     }
 }

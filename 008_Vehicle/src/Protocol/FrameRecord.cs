@@ -28,25 +28,25 @@ namespace Protocol
         public int Index
         {
             get { return index; }
-            private set { index = value; }
+            set { index = value; }
         }
 
         public string Note
         {
             get { return note; }
-            private set { note = value; }
+            set { note = value; }
         }
 
         public string Payload
         {
             get { return payload; }
-            private set { payload = value; }
+            set { payload = value; }
         }
 
         public string Header
         {
             get { return header; }
-            private set { header = value; }
+            set { header = value; }
         }
     }
 }

@@ -27,55 +27,55 @@ namespace Protocol
         public double Factor
         {
             get { return factor; }
-            private set { factor = value; }
+            set { factor = value; }
         }
 
         public string Label
         {
             get { return label; }
-            private set { label = value; }
+            set { label = value; }
         }
 
         public double LowerBound
         {
             get { return lowerBound; }
-            private set { lowerBound = value; }
+            set { lowerBound = value; }
         }
 
         public double Offset
         {
             get { return offset; }
-            private set { offset = value; }
+            set { offset = value; }
         }
 
         public double? PrecalculatedScale
         {
             get { return precalculatedScale; }
-            private set { precalculatedScale = value; }
+            set { precalculatedScale = value; }
         }
 
         public long RangeEnd
         {
             get { return rangeEnd; }
-            private set { rangeEnd = value; }
+            set { rangeEnd = value; }
         }
 
         public long RangeStart
         {
             get { return rangeStart; }
-            private set { rangeStart = value; }
+            set { rangeStart = value; }
         }
 
         public DisplayUnit Unit
         {
             get { return unit; }
-            private set { unit = value; }
+            set { unit = value; }
         }
 
         public double SecondaryScale
         {
             get { return secondaryScale; }
-            private set { secondaryScale = value; }
+            set { secondaryScale = value; }
         }
     }
 }

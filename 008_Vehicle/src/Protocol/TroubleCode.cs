@@ -32,13 +32,13 @@ namespace Protocol
         public string Code
         {
             get { return code; }
-            private set { code = value; }
+            set { code = value; }
         }
 
         public string Description
         {
             get { return description; }
-            private set { description = value; }
+            set { description = value; }
         }
     }
 }

@@ -1,9 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.Linq;
-using App.Strings;
-using Protocol;
-
 namespace Telemetry
 {
     internal partial class SensorDecoder

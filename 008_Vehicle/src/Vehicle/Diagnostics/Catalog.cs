@@ -1,9 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.Globalization;
-using System.Xml.Serialization;
-using App.Strings;
 
 namespace Vehicle.Diagnostics
 {

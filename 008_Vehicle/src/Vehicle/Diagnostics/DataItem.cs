@@ -1,7 +1,3 @@
-using System.Collections.Generic;
-using System.IO.Ports;
-using System.Xml.Serialization;
-
 namespace Vehicle.Diagnostics
 {
 	public abstract partial class DataItem

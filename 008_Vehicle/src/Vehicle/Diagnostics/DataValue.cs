@@ -1,9 +1,3 @@
-using System;
-using System.IO.Ports;
-using WelmeBex.Resources;
-using WelmeBex.Resources.General;
-using App.Strings;
-
 namespace Vehicle.Diagnostics
 {
 	public abstract partial class DataValue
@@ -11,7 +5,7 @@ namespace Vehicle.Diagnostics
 		public double Value
 		{
 			get { return value; }
-			private set { value = value; }
+			private set { this.value = value; }
 		}
 	}
 }

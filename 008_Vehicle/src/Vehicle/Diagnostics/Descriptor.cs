@@ -1,10 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Globalization;
-using System.Xml.Serialization;
-using App.Strings;
-
 namespace Vehicle.Diagnostics
 {
 	public partial class Descriptor

@@ -1,9 +1,5 @@
 using System.Security.Cryptography;
 using System;
-using System.ComponentModel;
-using System.Text;
-using System.Xml.Serialization;
-using WelmeBex.Resources.General;
 
 namespace Vehicle.Diagnostics
 {

@@ -1,9 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.IO.Ports;
-using WelmeBex.Resources.General;
-using App.Strings;
-
 namespace Vehicle.Diagnostics
 {
 	public partial class Message

@@ -1,9 +1,4 @@
 using System.Linq;
-using System;
-using System.Collections.Generic;
-using System.IO.Ports;
-using WelmeBex.Resources.General;
-using App.Strings;
 
 namespace Vehicle.Diagnostics
 {

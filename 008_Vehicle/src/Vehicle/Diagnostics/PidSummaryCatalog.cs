@@ -1,11 +1,4 @@
-using App.Strings;
-using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Globalization;
-using System.Linq;
-using System.Text;
-using System.Xml;
 
 namespace Vehicle.Diagnostics
 {

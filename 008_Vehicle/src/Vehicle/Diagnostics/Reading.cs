@@ -1,7 +1,4 @@
 using System.Collections;
-using System.Collections.Generic;
-using WelmeBex.Resources.General;
-using App.Strings;
 
 namespace Vehicle.Diagnostics
 {
@@ -22,7 +19,7 @@ namespace Vehicle.Diagnostics
 		public int Value
 		{
 			get { return value; }
-			private set { value = value; }
+			private set { this.value = value; }
 		}
 	}
 }

@@ -1,8 +1,3 @@
-using System.ComponentModel;
-using System.Text;
-using System.Xml.Serialization;
-using WelmeBex.Resources.General;
-
 namespace Vehicle.Diagnostics
 {
 	public partial class Source

@@ -1,7 +1,3 @@
-using System.Collections.Generic;
-using System.IO.Ports;
-using System.Xml.Serialization;
-
 namespace Vehicle.Diagnostics
 {
 	public partial class UniqueId
@@ -9,7 +5,7 @@ namespace Vehicle.Diagnostics
 		public string Value
 		{
 			get { return value; }
-			private set { value = value; }
+			private set { this.value = value; }
 		}
 	}
 }

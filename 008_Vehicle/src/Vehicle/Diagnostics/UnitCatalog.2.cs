@@ -1,5 +1,3 @@
-using System;
-
 namespace Vehicle.Diagnostics
 {
     public static partial class UnitCatalog

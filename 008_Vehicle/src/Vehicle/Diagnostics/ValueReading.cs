@@ -1,9 +1,3 @@
-using System;
-using System.IO.Ports;
-using WelmeBex.Resources;
-using WelmeBex.Resources.General;
-using App.Strings;
-
 namespace Vehicle.Diagnostics
 {
 	public partial class ValueReading
