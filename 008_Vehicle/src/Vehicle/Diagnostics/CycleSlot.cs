@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace Vehicle.Diagnostics
 {
     public partial class CycleSlot
@@ -15,7 +13,5 @@ namespace Vehicle.Diagnostics
             get { return PID; }
             private set { PID = value; }
         }
-
-
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections;
-
 namespace Vehicle.Diagnostics
 {
     public partial class DetailedException
