@@ -7,6 +7,8 @@ using System.Windows.Forms;
 
 namespace App.Layout
 {
+    using Strings = WelmeBex.Resources.General.Strings;
+
     /// <summary>
     /// Summary description for WarningDialog.
     /// </summary>

@@ -1,0 +1,11 @@
+namespace Archive
+{
+	public partial class VersionException
+	{
+		public VersionKind Version
+		{
+			get { return version; }
+			private set { version = value; }
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace Vehicle.Diagnostics
+{
+    public partial class MonitorStatusReport
+    {
+        public bool MilIsOn
+        {
+            get { return milIsOn; }
+            private set { milIsOn = value; }
+        }
+    }
+}
