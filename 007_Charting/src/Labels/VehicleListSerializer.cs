@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Xml;
-using WelmeBex.OBD2.DataObjects;
+using Vehicle.Diagnostics;
 
 namespace Labels
 {

@@ -24,5 +24,29 @@ namespace Protocol
         {
             return string.Format(StringTable.FourFieldFormat(), Index, Header, Payload, Note);
         }
+
+        public int Index
+        {
+            get { return index; }
+            set { index = value; }
+        }
+
+        public string Note
+        {
+            get { return note; }
+            set { note = value; }
+        }
+
+        public string Payload
+        {
+            get { return payload; }
+            set { payload = value; }
+        }
+
+        public string Header
+        {
+            get { return header; }
+            set { header = value; }
+        }
     }
 }

@@ -8,6 +8,8 @@ using System.Windows.Forms;
 
 namespace App.Search
 {
+    using Strings = WelmeBex.Resources.General.Strings;
+
     public partial class VehicleSelectionPanel : System.Windows.Forms.UserControl, IHasDisplayOptions, IProvideButtons
     {
         /// <summary>
