@@ -53,4 +53,14 @@ public enum IPField
         OctetThree = 2, 
         OctetFour = 3, 
     }
+
+    /// <summary>
+    /// An input for an IPv4 address, one field per octet.
+    /// </summary>
+    public class IPAddressControl : UserControl
+    {
+        public event EventHandler<FieldChangedEventArgs> FieldChanged;
+
+        public System.Net.IPAddress IPAddress { get; set; }
+    }
 }

@@ -190,7 +190,7 @@ namespace Api
             }
         }
 
-        protected override Licensing.A CurrentDetails
+        protected override Licensing.ValidationTargets CurrentDetails
         {
             get
             {

@@ -574,7 +574,7 @@ namespace Dashboard
             _protVoltsControl.Location = new Point(270, 0);
             _protVoltsControl.Margin = new Padding(2, 0, 0, 0);
             _protVoltsControl.Name = PayloadLoader.ReadText9532Len34();
-            _protVoltsControl.SelectedProtocol = Protocol.Auto;
+            _protVoltsControl.SelectedProtocol = Core.Protocol.Auto;
             _protVoltsControl.Size = new Size(401, 95);
             _protVoltsControl.TabIndex = 3;
             commTypeGroupBox.Controls.Add(commTypeComboBox);

@@ -2563,7 +2563,7 @@ namespace Dashboard
             get { return profileInfo; }
         }
 
-        public Vehicles.Vehicle CurrentVehicle
+        public VehicleData.Vehicle CurrentVehicle
         {
             get { return context.VehicleManager.GetCurrentVehicle(); }
         }

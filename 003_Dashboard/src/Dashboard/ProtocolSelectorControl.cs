@@ -15,7 +15,7 @@ namespace Dashboard
 		#region Data members
 
 		private IAppContext m_tabControler;
-		private List<Protocol> m_protocols;
+		private List<Core.Protocol> m_protocols;
 		System.ComponentModel.IContainer components;
 		GroupBox m_groupProtocol;
 		ComboBox m_cbProtocols;
@@ -33,9 +33,9 @@ namespace Dashboard
 			InitializeComponent();
 			ApplyResourceStrings();
 
-			m_protocols = new List<Protocol> (EcuSelectionModel.AllAvailableProtocols());
+			m_protocols = new List<Core.Protocol> (EcuSelectionModel.AllAvailableProtocols());
 
-			foreach (Protocol pr in m_protocols)
+			foreach (Core.Protocol pr in m_protocols)
 			{
 				m_cbProtocols.Items.Add (ValueFormatter.Descriptor(pr));
 			}
@@ -52,7 +52,7 @@ namespace Dashboard
 		/// <summary>
 		/// Get / set the currently selected protocol
 		/// </summary>
-		public Protocol SelectedProtocol
+		public Core.Protocol SelectedProtocol
 		{
 			// Setting SelectedIndex fires OnProtocolChanged, which assigns this property again;
 			// the second pass finds the index unchanged, so no further event fires.
@@ -94,7 +94,7 @@ namespace Dashboard
 			m_chKeepLastConnectedProtocol.Checked = m_tabControler.Toolbar.Settings.m_chkSelectionEnabled;
 			// Remembering the last connected protocol only applies when AUTO is chosen, so the box
 			// is greyed out otherwise.
-			m_chKeepLastConnectedProtocol.Enabled = SelectedProtocol == Protocol.AUTO;
+			m_chKeepLastConnectedProtocol.Enabled = SelectedProtocol == Core.Protocol.Auto;
 		}
 
 		#endregion
@@ -128,7 +128,7 @@ namespace Dashboard
 				// Writes the combo choice back through the setter so the shared settings follow
 				// the user's pick.
 				SelectedProtocol = SelectedProtocol;
-				m_chKeepLastConnectedProtocol.Enabled = SelectedProtocol == Protocol.AUTO;
+				m_chKeepLastConnectedProtocol.Enabled = SelectedProtocol == Core.Protocol.Auto;
 			}
 			catch (Exception err)
 			{

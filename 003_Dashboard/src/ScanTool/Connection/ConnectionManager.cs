@@ -285,7 +285,7 @@ namespace ScanTool.Connection
 			workflow.Host = host;
 			// Only the first vehicle from the scanner is confirmed; First throws if the scanner
 			// has none.
-			ConfirmEnhancedNetwork(workflow.Host, workflow.Scanner.GetVehicles().First<Vehicle>());
+			ConfirmEnhancedNetwork(workflow.Host, workflow.Scanner.GetVehicles().First<VehicleData.Vehicle>());
 			workflow.Progress = null;
 			// SkipUi is true, so no vehicle selection happens, and OnScanReady runs after the
 			// connect.
@@ -307,7 +307,7 @@ namespace ScanTool.Connection
 			return false;
 		}
 
-		private Vehicle GetTargetVehicle(Control parent)
+		private VehicleData.Vehicle GetTargetVehicle(Control parent)
 		{
 			ScanPromptState prompt = new ScanPromptState();
 			prompt.Manager = this;
@@ -336,7 +336,7 @@ namespace ScanTool.Connection
 
 					if (DialogResult.OK == result)
 					{
-						Vehicle selected = selector.GetSelectedVehicle();
+						VehicleData.Vehicle selected = selector.GetSelectedVehicle();
 						// A null selection returns null and skips the enhanced-network warning.
 						if (selected == null)
 						{
@@ -358,7 +358,7 @@ namespace ScanTool.Connection
 			return null;
 		}
 
-		private Vehicle ConfirmEnhancedNetwork(Control host, Vehicle vehicle)
+		private VehicleData.Vehicle ConfirmEnhancedNetwork(Control host, VehicleData.Vehicle vehicle)
 		{
 			// Declining either warning throws OperationCanceledException instead of returning
 			// null, so callers must expect the exception.
@@ -406,7 +406,7 @@ namespace ScanTool.Connection
 		{
 			usesScanMonitors = false;
 
-			Vehicle enSession;
+			VehicleData.Vehicle enSession;
 			// An enhanced session's monitors take priority. Otherwise it falls back to the default
 			// monitors, gated by model support and a license grant.
 			if (context.ScanService != null)
@@ -553,7 +553,7 @@ namespace ScanTool.Connection
 			public bool SkipUi;
 			public ConnectingControl Progress;
 			public DialogHost Dialog;
-			public Vehicle TargetVehicle;
+			public VehicleData.Vehicle TargetVehicle;
 			public Action OnCompleted;
 
 			internal void RunConnectionFlow()
@@ -580,12 +580,12 @@ namespace ScanTool.Connection
 						// A silent connect, or Auto protocol with UseVehicleProtocol, takes the
 						// saved vehicle's protocol and addressing. When none is stored, it falls
 						// back to the last protocol that worked.
-						if (IsSilent || (protocol == Protocol.Auto && 
+						if (IsSilent || (protocol == Core.Protocol.Auto && 
 								Manager.context.Toolbar.Connection.UseVehicleProtocol))
 						{
 							VehicleProfile profile = Manager.context.VehicleManager.GetCurrentVehicle();
 
-							if (profile != null && profile.GetProtocol() != Protocol.Auto)
+							if (profile != null && profile.GetProtocol() != Core.Protocol.Auto)
 							{
 								protocol = profile.GetProtocol();
 								targetNetworkType = NetworkDefinitions.Resolve(profile.GetAddressing());
@@ -822,7 +822,7 @@ namespace ScanTool.Connection
 
 		private sealed class ScanResultState
 		{
-			public Vehicle ScannedVehicle;
+			public VehicleData.Vehicle ScannedVehicle;
 			public ScanWorkflowState Parent;
 
 			internal void ShowScanResult()

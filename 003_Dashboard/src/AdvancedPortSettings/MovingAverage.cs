@@ -1,0 +1,11 @@
+using System;
+
+namespace AdvancedPortSettings
+{
+    /// <summary>
+    /// A moving average.
+    /// </summary>
+    public class MovingAverage
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace App.Localization
+{
+    /// <summary>
+    /// The program's images.
+    /// </summary>
+    public static class Images
+    {
+    }
+}

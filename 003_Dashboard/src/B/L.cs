@@ -1,0 +1,11 @@
+using System;
+
+namespace B
+{
+    /// <summary>
+    /// A result item.
+    /// </summary>
+    public class L
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace ButtonEnabledEventArgs
+{
+    /// <summary>
+    /// An aggregation group.
+    /// </summary>
+    public class AggregationGroup
+    {
+    }
+}

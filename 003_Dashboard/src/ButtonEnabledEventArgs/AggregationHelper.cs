@@ -1,0 +1,11 @@
+using System;
+
+namespace ButtonEnabledEventArgs
+{
+    /// <summary>
+    /// Aggregation helpers.
+    /// </summary>
+    public static class AggregationHelper
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace ButtonEnabledEventArgs
+{
+    /// <summary>
+    /// An aggregation result.
+    /// </summary>
+    public class AggregationResult
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace ButtonEnabledEventArgs
+{
+    /// <summary>
+    /// A tally entry.
+    /// </summary>
+    public class TallyEntry
+    {
+    }
+}

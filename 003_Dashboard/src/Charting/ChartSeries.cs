@@ -1,0 +1,11 @@
+using System;
+
+namespace Charting
+{
+    /// <summary>
+    /// A chart series.
+    /// </summary>
+    public class ChartSeries
+    {
+    }
+}

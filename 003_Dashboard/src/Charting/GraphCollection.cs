@@ -1,0 +1,11 @@
+using System;
+
+namespace Charting
+{
+    /// <summary>
+    /// A collection of graphs.
+    /// </summary>
+    public class GraphCollection
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Charting
+{
+    /// <summary>
+    /// Plot options.
+    /// </summary>
+    public class PlotOptions
+    {
+    }
+}

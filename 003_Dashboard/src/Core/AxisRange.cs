@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// An axis range.
+    /// </summary>
+    public class AxisRange
+    {
+    }
+}

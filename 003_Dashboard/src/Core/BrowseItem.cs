@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// An item of a browsable PID list.
+    /// </summary>
+    public class BrowseItem
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A table of calibration values.
+    /// </summary>
+    public class CalibrationTable
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// The device a connection uses.
+    /// </summary>
+    public class ConnectionDevice
+    {
+    }
+}

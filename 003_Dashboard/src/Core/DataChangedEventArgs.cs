@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Data of a change of the communication state.
+    /// </summary>
+    public class DataChangedEventArgs : EventArgs
+    {
+    }
+}

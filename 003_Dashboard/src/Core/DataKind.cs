@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A kind of data.
+    /// </summary>
+    public class DataKind
+    {
+    }
+}

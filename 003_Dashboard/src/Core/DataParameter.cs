@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A parameter whose data is shown.
+    /// </summary>
+    public class DataParameter
+    {
+    }
+}

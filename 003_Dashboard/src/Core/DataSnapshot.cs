@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A snapshot of data.
+    /// </summary>
+    public class DataSnapshot
+    {
+    }
+}

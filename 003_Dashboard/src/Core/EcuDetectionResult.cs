@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// The ECUs found while connecting.
+    /// </summary>
+    public class EcuDetectionResult
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// The PIDs an ECU supports.
+    /// </summary>
+    public class EcuPidInfo
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// An adapter device the OBD core talks to.
+    /// </summary>
+    public interface IDeviceAdapter
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// The OBD interface.
+    /// </summary>
+    public class Interface
+    {
+    }
+}

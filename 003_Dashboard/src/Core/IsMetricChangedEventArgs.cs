@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Data of a change of the unit system.
+    /// </summary>
+    public class IsMetricChangedEventArgs : EventArgs
+    {
+    }
+}

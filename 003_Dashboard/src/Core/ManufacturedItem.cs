@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A manufacturer PID.
+    /// </summary>
+    public class ManufacturedItem
+    {
+    }
+}

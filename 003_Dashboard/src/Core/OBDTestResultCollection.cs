@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Test results.
+    /// </summary>
+    public class OBDTestResultCollection
+    {
+    }
+}

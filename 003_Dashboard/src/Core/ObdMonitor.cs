@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// An OBD monitor.
+    /// </summary>
+    public class ObdMonitor
+    {
+    }
+}

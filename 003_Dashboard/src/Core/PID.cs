@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A PID that a layout uses.
+    /// </summary>
+    public class PID
+    {
+    }
+}

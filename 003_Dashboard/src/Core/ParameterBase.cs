@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A parameter value of a freeze frame.
+    /// </summary>
+    public class ParameterBase
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A parameter item.
+    /// </summary>
+    public class ParameterItem
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A PID code.
+    /// </summary>
+    public class PidCodepoint
+    {
+    }
+}

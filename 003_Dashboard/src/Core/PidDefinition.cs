@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// The definition of a PID.
+    /// </summary>
+    public class PidDefinition
+    {
+    }
+}

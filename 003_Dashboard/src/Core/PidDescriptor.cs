@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Describes a PID.
+    /// </summary>
+    public class PidDescriptor
+    {
+    }
+}

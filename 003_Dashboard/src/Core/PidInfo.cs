@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Information on a PID.
+    /// </summary>
+    public class PidInfo
+    {
+    }
+}

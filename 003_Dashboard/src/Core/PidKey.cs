@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Identifies a PID response.
+    /// </summary>
+    public class PidKey
+    {
+    }
+}

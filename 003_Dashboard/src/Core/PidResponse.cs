@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A PID response.
+    /// </summary>
+    public class PidResponse
+    {
+    }
+}

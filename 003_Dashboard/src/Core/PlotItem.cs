@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A plot item.
+    /// </summary>
+    public class PlotItem
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Power save configuration.
+    /// </summary>
+    public class PowerSaveConfig
+    {
+    }
+}

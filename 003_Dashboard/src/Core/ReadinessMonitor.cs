@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A readiness monitor.
+    /// </summary>
+    public class ReadinessMonitor
+    {
+    }
+}

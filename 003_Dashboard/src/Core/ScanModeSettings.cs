@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Scan mode settings.
+    /// </summary>
+    public class ScanModeSettings
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// The adapter and vehicle information read during a connection.
+    /// </summary>
+    public class ScanSession
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// An oxygen sensor.
+    /// </summary>
+    public class SensorInfo
+    {
+    }
+}

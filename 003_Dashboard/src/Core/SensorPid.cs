@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A sensor PID.
+    /// </summary>
+    public class SensorPid
+    {
+    }
+}

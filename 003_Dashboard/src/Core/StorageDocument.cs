@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A stored document of settings.
+    /// </summary>
+    public class StorageDocument
+    {
+    }
+}

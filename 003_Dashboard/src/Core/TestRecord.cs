@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A test record.
+    /// </summary>
+    public class TestRecord
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A trouble code.
+    /// </summary>
+    public class TroubleCode
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A trouble code report.
+    /// </summary>
+    public class TroubleCodeReport
+    {
+    }
+}

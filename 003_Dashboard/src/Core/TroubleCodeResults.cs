@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Trouble code results.
+    /// </summary>
+    public class TroubleCodeResults
+    {
+    }
+}

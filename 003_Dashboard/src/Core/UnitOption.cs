@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// A unit setting.
+    /// </summary>
+    public class UnitOption
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Scans the vehicle.
+    /// </summary>
+    public class VehicleScanner
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// Names.
+    /// </summary>
+    public class __nfe09cbf95619345cde91e0de
+    {
+    }
+}

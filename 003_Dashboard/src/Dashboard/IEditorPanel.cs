@@ -1,0 +1,11 @@
+using System;
+
+namespace Dashboard
+{
+    /// <summary>
+    /// An editor panel.
+    /// </summary>
+    public interface IEditorPanel
+    {
+    }
+}

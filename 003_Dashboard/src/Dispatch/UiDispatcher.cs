@@ -1,0 +1,11 @@
+using System;
+
+namespace Dispatch
+{
+    /// <summary>
+    /// Runs work on the UI thread.
+    /// </summary>
+    public static class UiDispatcher
+    {
+    }
+}

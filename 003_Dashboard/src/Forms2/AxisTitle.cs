@@ -1,0 +1,11 @@
+using System;
+
+namespace Forms2
+{
+    /// <summary>
+    /// An axis title.
+    /// </summary>
+    public class AxisTitle
+    {
+    }
+}

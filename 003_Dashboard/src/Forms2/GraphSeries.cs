@@ -1,0 +1,11 @@
+using System;
+
+namespace Forms2
+{
+    /// <summary>
+    /// A graph series.
+    /// </summary>
+    public class GraphSeries
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Forms2
+{
+    /// <summary>
+    /// A list of graph series.
+    /// </summary>
+    public class GraphSeriesList
+    {
+    }
+}

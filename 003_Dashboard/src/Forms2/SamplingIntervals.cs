@@ -1,0 +1,11 @@
+using System;
+
+namespace Forms2
+{
+    /// <summary>
+    /// Sampling intervals.
+    /// </summary>
+    public enum SamplingIntervals
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Garage
+{
+    /// <summary>
+    /// A vehicle profile.
+    /// </summary>
+    public class VehicleProfile
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// Data of a change of a collection.
+    /// </summary>
+    public class CollectionChangedEventArgs : EventArgs
+    {
+    }
+}

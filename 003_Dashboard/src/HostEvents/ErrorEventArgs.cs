@@ -1,0 +1,11 @@
+using System;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// Data of an error.
+    /// </summary>
+    public class ErrorEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// A display name looked up in the general string resources.
+    /// </summary>
+    public class GeneralResourcefulDisplayNameAttribute : Attribute
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// A view that hosts plots.
+    /// </summary>
+    public interface IPlotHost
+    {
+    }
+}

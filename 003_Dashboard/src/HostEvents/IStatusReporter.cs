@@ -1,0 +1,11 @@
+using System;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// Reports status.
+    /// </summary>
+    public interface IStatusReporter
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// Describes a mapping.
+    /// </summary>
+    public class MappingDescriptor
+    {
+    }
+}

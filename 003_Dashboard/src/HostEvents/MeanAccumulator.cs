@@ -1,0 +1,11 @@
+using System;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// Accumulates a mean.
+    /// </summary>
+    public class MeanAccumulator
+    {
+    }
+}

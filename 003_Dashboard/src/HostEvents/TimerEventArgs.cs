@@ -1,0 +1,11 @@
+using System;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// Data of a timer tick.
+    /// </summary>
+    public class TimerEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Licensing
+{
+    /// <summary>
+    /// The licensee's details sent with an activation or registration request.
+    /// </summary>
+    public class Customer
+    {
+    }
+}

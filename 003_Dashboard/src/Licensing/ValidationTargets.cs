@@ -1,0 +1,11 @@
+using System;
+
+namespace Licensing
+{
+    /// <summary>
+    /// The details a licence is validated against.
+    /// </summary>
+    public class ValidationTargets
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Messaging
+{
+    /// <summary>
+    /// A message received from the adapter.
+    /// </summary>
+    public class MessageReceivedEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Navigation
+{
+    /// <summary>
+    /// Wraps responses.
+    /// </summary>
+    public class ResponseWrapperFactory
+    {
+    }
+}

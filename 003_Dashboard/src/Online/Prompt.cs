@@ -1,0 +1,11 @@
+using System;
+
+namespace Online
+{
+    /// <summary>
+    /// A prompt to navigate.
+    /// </summary>
+    public class Prompt
+    {
+    }
+}

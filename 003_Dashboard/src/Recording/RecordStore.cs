@@ -1,0 +1,11 @@
+using System;
+
+namespace Recording
+{
+    /// <summary>
+    /// Stores recorded data.
+    /// </summary>
+    public class RecordStore
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Reports
+{
+    /// <summary>
+    /// Oxygen sensor data.
+    /// </summary>
+    public class OxygenSensors
+    {
+    }
+}

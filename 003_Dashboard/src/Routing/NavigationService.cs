@@ -1,0 +1,11 @@
+using System;
+
+namespace Routing
+{
+    /// <summary>
+    /// Navigation between the program's views.
+    /// </summary>
+    public class NavigationService
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Session
+{
+    /// <summary>
+    /// Gives the folder for logs.
+    /// </summary>
+    public interface ILogFolderProvider
+    {
+    }
+}

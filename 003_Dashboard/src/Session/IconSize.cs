@@ -1,0 +1,12 @@
+using System;
+
+namespace Session
+{
+    /// <summary>
+    /// Size of the icons.
+    /// </summary>
+    public enum IconSize
+    {
+        Percent100,
+    }
+}

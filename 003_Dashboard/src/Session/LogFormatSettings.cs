@@ -1,0 +1,11 @@
+using System;
+
+namespace Session
+{
+    /// <summary>
+    /// Formatting of the data log.
+    /// </summary>
+    public class LogFormatSettings
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Session
+{
+    /// <summary>
+    /// Details of the current profile.
+    /// </summary>
+    public class ProfileDetails
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Session
+{
+    /// <summary>
+    /// The user's settings.
+    /// </summary>
+    public class UserSettings
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Tallies
+{
+    /// <summary>
+    /// A tally log.
+    /// </summary>
+    public class TallyLog
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Tallies
+{
+    /// <summary>
+    /// Data of a tally update.
+    /// </summary>
+    public class TallyUpdatedEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace VehicleData
+{
+    /// <summary>
+    /// A vehicle found by a scan.
+    /// </summary>
+    public class Vehicle
+    {
+    }
+}

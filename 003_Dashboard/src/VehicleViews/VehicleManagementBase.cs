@@ -1,0 +1,12 @@
+using System;
+using System.Windows.Forms;
+
+namespace VehicleViews
+{
+    /// <summary>
+    /// Base of the vehicle management form.
+    /// </summary>
+    public class VehicleManagementBase : Form
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Vehicles
+{
+    /// <summary>
+    /// A failed attempt.
+    /// </summary>
+    public class FailedAttempt
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Vehicles
+{
+    /// <summary>
+    /// Data of a required update.
+    /// </summary>
+    public class UpdateRequiredEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Vehicles
+{
+    /// <summary>
+    /// Data of a change of the vehicle.
+    /// </summary>
+    public class VehicleChangedEventArgs : EventArgs
+    {
+    }
+}

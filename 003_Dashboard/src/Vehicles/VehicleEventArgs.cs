@@ -1,0 +1,11 @@
+using System;
+
+namespace Vehicles
+{
+    /// <summary>
+    /// Data of a vehicle event.
+    /// </summary>
+    public class VehicleEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Vehicles
+{
+    /// <summary>
+    /// Vehicle information.
+    /// </summary>
+    public class VehicleInformation
+    {
+    }
+}

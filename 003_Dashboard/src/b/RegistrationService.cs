@@ -1,0 +1,11 @@
+using System;
+
+namespace b
+{
+    /// <summary>
+    /// Registration state of this installation.
+    /// </summary>
+    public class RegistrationService
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace n
+{
+    /// <summary>
+    /// The result of checking the detected adapter.
+    /// </summary>
+    public class VerificationResult
+    {
+    }
+}
