@@ -24,7 +24,7 @@ namespace Dashboard
     /// Collects the shared services in one object. All setters are private, so these references are
     /// fixed after construction.
     /// </summary>
-    internal DashboardContext(PreferenceStore bluetoothDevice, IErrorBanner transport, EcuSelectionModel autoConnect, IPidMonitor autoConnectDefaults, RecordStore configurationFile, string sLocationKey, string sDashboardNameKey, DeviceChangeWindow deviceHandler, IColorTheme colors, IWindowManager windowing, VehicleManagementForm activeResource, IRefreshable dashboardWarehouse, UserSettings passwordHandler, NavigationService pidDatabaseManager, MessageSink vehicleInfo)
+    internal DashboardContext(PreferenceStore bluetoothDevice, IErrorBanner transport, EcuSelectionModel autoConnect, IPidMonitor autoConnectDefaults, Recording.RecordStore configurationFile, string sLocationKey, string sDashboardNameKey, DeviceChangeWindow deviceHandler, IColorTheme colors, IWindowManager windowing, VehicleManagementForm activeResource, IRefreshable dashboardWarehouse, UserSettings passwordHandler, NavigationService pidDatabaseManager, MessageSink vehicleInfo)
     {
       this.Host = bluetoothDevice;
       this.Connection = transport;
@@ -101,7 +101,7 @@ namespace Dashboard
       }
     }
 
-    public RecordStore DataStore
+    public Recording.RecordStore DataStore
     {
       get
       {

@@ -1115,22 +1115,22 @@ namespace Dashboard
         /// <summary>
         /// PIDs used on this Dashboard.
         /// </summary>
-        public PID[] Assets
+        public Pid[] Assets
         {
             get
             {
-                List<PID> uiPIDs = new List<PID>();
+                List<Pid> uiPIDs = new List<Pid>();
 
                 foreach (WidgetLayout ls in widgets)
                 {
                     if (ls.Widget.PidSource != null)
                     {
-                        PID[] controlPIDs = ls.Widget.PidSource.GetPids();
+                        Pid[] controlPIDs = ls.Widget.PidSource.GetPids();
                         
                         // Widgets without a PID source or returning null contribute nothing.
                         if (controlPIDs != null)
                         {
-                            foreach (PID pid in controlPIDs)
+                            foreach (Pid pid in controlPIDs)
                             {
                                 // Duplicates across widgets are dropped using PID equality,
                                 // keeping first-seen order.

@@ -340,7 +340,7 @@ namespace Dashboard
 						page.Add(new HtmlParagraph(string.Format((string)PayloadLoader.dhb(), Strings.DateText, DateTime.Now)));
 						page.Add(new HtmlParagraph());
 						page.AddRange(HtmlTables.FromResults(testResults));
-						writer.Write(page.Render());
+						writer.Write(page.ToHtml());
 					}
 				}
 			}

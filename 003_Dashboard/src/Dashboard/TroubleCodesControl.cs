@@ -1043,12 +1043,12 @@ namespace Dashboard
         {
             try
             {
-                WarningPanel warning = new WarningPanel();
+                Warnings.OperationWarningPanel warning = new Warnings.OperationWarningPanel();
                 warning.SetMessage(WelmeBex.Resources.General.Strings.FunctionsAffectingVehicleOperationWarning);
                 // The "don't show again" choice is offered only when the connection does not
                 // require a warning. This matches ReadCodes, which ignores the option for such
                 // connections.
-                warning.SetCanSuppress(!this.context.Device.GetConnection().RequiresWarning());
+                warning.SetOptionEnabled(!this.context.Device.GetConnection().RequiresWarning());
 
                 using (DialogHost dialog = new DialogHost(false))
                 {
@@ -1058,7 +1058,7 @@ namespace Dashboard
                     {
                         // The show-again choice is stored only when the user answers Yes. Any
                         // other answer leaves the option unchanged and starts no read.
-                        this.context.Toolbar.Options.WarnBeforeReadingCodes = warning.GetShowAgain();
+                        this.context.Toolbar.Options.WarnBeforeReadingCodes = warning.IsWarningEnabled();
                         this.StartReading();
                     }
                 }

@@ -21,7 +21,7 @@ namespace Dashboard
         private readonly IErrorBanner errorDisplay;
         private readonly string securitySalt;
 
-        public VehicleManagementForm(IWin32Window owner, EcuSelectionModel gateway, IPidMonitor dependencies, RecordStore records, NavigationService navigation, IErrorBanner errorDisplay, string securitySalt, ResponseWrapperFactory responseWrapperFactory)
+        public VehicleManagementForm(IWin32Window owner, EcuSelectionModel gateway, IPidMonitor dependencies, Recording.RecordStore records, Routing.NavigationService navigation, IErrorBanner errorDisplay, string securitySalt, ResponseWrapperFactory responseWrapperFactory)
             : base(gateway, dependencies, records, navigation, responseWrapperFactory)
         {
             this.owner = owner;

@@ -1,11 +1,28 @@
 using System;
+using System.Globalization;
+using System.Xml;
+
+using Core;
 
 namespace HostEvents
 {
     /// <summary>
-    /// Maps a data source (PID) to a displayed value.
+    /// Maps a data source (PID) to a displayed value. Each kind of mapping names its own XML
+    /// element and writes its own content.
     /// </summary>
-    public class DataMapping
+    public abstract class DataMapping
     {
+        /// <summary>
+        /// The name of the XML element the mapping is stored under.
+        /// </summary>
+        public abstract string ElementName { get; }
+
+        public abstract void WriteContent(XmlWriter writer, CultureInfo uiCulture);
+
+        public abstract DataMapping Clone();
+
+        public abstract string GetTextFor(StorageDocument document);
+
+        public abstract PidCodepoint[] GetChildren();
     }
 }

@@ -7,5 +7,18 @@ namespace Session
     /// </summary>
     public class LogFormatSettings
     {
+        /// <summary>
+        /// How the time of a sample is written.
+        /// </summary>
+        public enum TimeFormat
+        {
+        }
+
+        /// <summary>
+        /// How many decimals a value is written with.
+        /// </summary>
+        public enum NumberOfDecimals
+        {
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace App.Activation
 	{
 		#region Fields
 
-		private ErrorHighlighter highlighter;
+		private __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter highlighter;
 		private Boolean keyValid;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.FlowLayoutPanel flowPanel;
@@ -28,7 +28,7 @@ namespace App.Activation
 
 		public LicenseKeyPanel()
 		{
-			highlighter = new ErrorHighlighter();
+			highlighter = new __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter();
 			InitializeComponent();
 			keyLabel.Text = PayloadLoader.ReadKeyPromptText();
 			// Forcing upper case keeps input uniform for the format check.

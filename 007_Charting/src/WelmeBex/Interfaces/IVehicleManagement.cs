@@ -10,5 +10,10 @@ namespace WelmeBex.Interfaces
         /// Shows the vehicle manager; swapping data sources is left to the core.
         /// </summary>
         void DisplayVehicleManager();
+
+        /// <summary>
+        /// The vehicle the program works with.
+        /// </summary>
+        Vehicles.VehicleInformation ActiveVehicle { get; }
     }
 }

@@ -3,9 +3,9 @@ using System;
 namespace Core
 {
     /// <summary>
-    /// Scans the vehicle.
+    /// A vehicle profile.
     /// </summary>
-    public class VehicleScanner
+    public class VehicleProfile
     {
     }
 }

@@ -3,9 +3,9 @@ using System;
 namespace Garage
 {
     /// <summary>
-    /// A vehicle profile.
+    /// Scans the vehicle.
     /// </summary>
-    public class VehicleProfile
+    public class VehicleScanner
     {
     }
 }

@@ -1,0 +1,11 @@
+using System;
+
+namespace ButtonEnabledEventArgs
+{
+    /// <summary>
+    /// The summary of one trip.
+    /// </summary>
+    public class TripSummary
+    {
+    }
+}
