@@ -77,7 +77,7 @@ namespace Api
         private ApiClient()
         {
             DirectoryInfo k = new DirectoryInfo(DataDirectory);
-            HostEvents.DirectoryHelper.__nfb86407bdd3769626f21ec8d(k);
+            HostEvents.DirectoryHelper.EnsureDirectoryExists(k.FullName);
         }
         #endregion
 

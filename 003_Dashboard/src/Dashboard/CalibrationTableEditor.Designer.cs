@@ -47,7 +47,7 @@ namespace Dashboard
             get
             {
                 string folder = System.IO.Path.Combine(this.context.ProductName, (string)PayloadLoader.SettingsFolderName());
-                DirectoryHelper.EnsureExists(folder);
+                DirectoryHelper.EnsureDirectoryExists(folder);
 
                 return System.IO.Path.Combine(folder, (string)PayloadLoader.SettingsFileName());
             }

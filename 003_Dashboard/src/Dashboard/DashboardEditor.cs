@@ -46,7 +46,7 @@ namespace Dashboard {
       get {
         // DataDirectory creates the folder if it is missing, on every read.
         string path = Path.Combine(MainForm.DocumentsDirectory, (string)PayloadLoader.ReadText59640Len20());
-        DirectoryHelper.EnsureDirectory(path);
+        DirectoryHelper.EnsureDirectoryExists(path);
         return path;
       }
     }

@@ -153,7 +153,7 @@ namespace Dashboard
 
                 try
                 {
-                    HostEvents.DirectoryHelper.EnsureDirectory(logPath);
+                    HostEvents.DirectoryHelper.EnsureDirectoryExists(logPath);
                 }
                 catch (Exception error)
                 {
@@ -256,7 +256,7 @@ namespace Dashboard
                 // not under logPath. Each read of this property creates that folder if needed and
                 // builds a new file name from the current time.
                 var base2 = System.IO.Path.Combine(context.ThemeName, "Logs");
-                HostEvents.DirectoryHelper.EnsureDirectory(base2);
+                HostEvents.DirectoryHelper.EnsureDirectoryExists(base2);
 
                 return System.IO.Path.Combine(base2, string.Format(global::App.PayloadLoader.ReadText56392Len46(), HostEvents.DirectoryHelper.FormatFileTimestamp(DateTime.Now), Logging.DatalogRecorder.FileExtension));
             }

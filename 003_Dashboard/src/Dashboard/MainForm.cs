@@ -1292,7 +1292,7 @@ namespace Dashboard
                 if (string.IsNullOrEmpty(dataDirectory))
                 {
                     string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), AppTitle);
-                    HostEvents.DirectoryHelper.EnsureDirectory(path);
+                    HostEvents.DirectoryHelper.EnsureDirectoryExists(path);
                     dataDirectory = path;
                 }
                 return dataDirectory;
@@ -2173,7 +2173,7 @@ namespace Dashboard
                     dialog.InitialDirectory = context.ThemeName;
                     dialog.DefaultExt = Session.MessageSink.FileExtension;
                     dialog.Filter = string.Format(PayloadLoader.ExportFilterFormat(), Session.MessageSink.FileExtension);
-                    dialog.FileName = string.Format(PayloadLoader.ExportFileNameFormat(), AppTitle, HostEvents.DirectoryHelper.FormatTimestamp(DateTime.Now), Session.MessageSink.FileExtension);
+                    dialog.FileName = string.Format(PayloadLoader.ExportFileNameFormat(), AppTitle, HostEvents.DirectoryHelper.FormatFileTimestamp(DateTime.Now), Session.MessageSink.FileExtension);
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
                         // The vehicle sequence is lazy. It is built while Export enumerates it,
@@ -2543,7 +2543,7 @@ namespace Dashboard
                 // per-vehicle subfolder, which is created if missing.
                 if (vehicle == null) return context.Toolbar.Logging.Folder;
                 string dirName = Path.Combine(context.Toolbar.Logging.Folder, vehicle.FolderName);
-                HostEvents.DirectoryHelper.EnsureDirectory(dirName);
+                HostEvents.DirectoryHelper.EnsureDirectoryExists(dirName);
                 return dirName;
             }
         }
@@ -3183,7 +3183,7 @@ namespace Dashboard
                 {
                     string path = DataDirectory;
                     path = Path.Combine(path, PayloadLoader.PluginFolderName());
-                    HostEvents.DirectoryHelper.EnsureDirectory(path);
+                    HostEvents.DirectoryHelper.EnsureDirectoryExists(path);
                     pluginDataFolder = path;
                 }
                 return pluginDataFolder;

@@ -36,7 +36,7 @@ namespace Dashboard {
             get {
                 string graphFolderPath = Path.Combine(Path.Combine(_appContext.ThemeName, (string) PayloadLoader.SettingsFolderName()),
                                                       (string) PayloadLoader.ConfigurationFolderName());
-                DirectoryHelper.EnsureExists(graphFolderPath);
+                DirectoryHelper.EnsureDirectoryExists(graphFolderPath);
                 return graphFolderPath;
             }
         }

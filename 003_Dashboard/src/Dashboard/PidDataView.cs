@@ -426,7 +426,7 @@ namespace Dashboard
             get
             {
                 string path = Path.Combine(this.context.ThemeName, (string)PayloadLoader.duk());
-                DirectoryHelper.EnsureExists(path);
+                DirectoryHelper.EnsureDirectoryExists(path);
                 return path;
             }
         }

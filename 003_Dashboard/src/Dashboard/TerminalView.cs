@@ -160,7 +160,7 @@ namespace Dashboard
                 saveFileDialog.InitialDirectory = _appContext.ThemeName;
                 saveFileDialog.DefaultExt = PayloadLoader.ReadText16742Len8();
                 saveFileDialog.Filter = PayloadLoader.ReadText33936Len48();
-                saveFileDialog.FileName = string.Format(PayloadLoader.ReadText72612Len42(), DirectoryHelper.__n8949256a3b153106bec49f19(DateTime.Now));
+                saveFileDialog.FileName = string.Format(PayloadLoader.ReadText72612Len42(), DirectoryHelper.FormatFileTimestamp(DateTime.Now));
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     using (var fs = new FileStream(saveFileDialog.FileName, FileMode.Create))

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 using WelmeBex;
 using WelmeBex.Controls;
-using WelmeBex.Graphing;
 using WelmeBex.Interfaces;
 using WelmeBex.Resources;
 using WelmeBex.Resources.General;
@@ -569,7 +568,7 @@ namespace Dashboard
                 string result = Path.Combine(MainForm.DocumentsDirectory, PayloadLoader.dys());
                 if (!Directory.Exists(result))
                 {
-                    HostEvents.DirectoryHelper.CreateDirectory(result);
+                    HostEvents.DirectoryHelper.EnsureDirectoryExists(result);
                     try
                     {
                         // This getter is called again from inside itself; it does not loop because

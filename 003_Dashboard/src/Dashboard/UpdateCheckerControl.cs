@@ -451,7 +451,7 @@ namespace Dashboard
         {
             if (!String.IsNullOrEmpty(FileName) && !webclient.IsBusy)
             {
-                DirectoryHelper.SafeCreateDir(TempUpdatePath);
+                DirectoryHelper.EnsureDirectoryExists(TempUpdatePath);
                 DoUpdate();
             }
         }

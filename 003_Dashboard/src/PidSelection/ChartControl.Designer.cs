@@ -70,7 +70,7 @@ namespace PidSelection
             get
             {
                 string folder = System.IO.Path.Combine(globals.ThemeName, (string)global::App.PayloadLoader.GetGraphFolderName());
-                HostEvents.DirectoryHelper.EnsureExists(folder);
+                HostEvents.DirectoryHelper.EnsureDirectoryExists(folder);
                 return folder;
             }
         }

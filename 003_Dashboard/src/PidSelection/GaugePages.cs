@@ -44,7 +44,7 @@ namespace PidSelection {
             get {
                 if (string.IsNullOrEmpty(storageDirectory)) {
                     string text = Path.Combine(Dashboard.MainForm.DataDirectory, PayloadLoader.ReadStorageFolderName());
-                    DirectoryHelper.EnsureExists(text);
+                    DirectoryHelper.EnsureDirectoryExists(text);
                     storageDirectory = text;
                 }
 

@@ -76,7 +76,7 @@ namespace PidSelection
                 // Each read makes sure the storage folder exists, so saving never fails on a
                 // missing directory.
                 var dirPath = Path.Combine(this.context.ProductName, (string)PayloadLoader.ReadPlotsFolderName());
-                DirectoryHelper.EnsureStorageLocation(dirPath);
+                DirectoryHelper.EnsureDirectoryExists(dirPath);
                 return Path.Combine(dirPath, (string)PayloadLoader.ReadPlotsFileName());
             }
         }

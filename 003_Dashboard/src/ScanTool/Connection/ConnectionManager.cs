@@ -34,7 +34,7 @@ namespace ScanTool.Connection
 			// rebuilt on every StorageDirectory read.
 			string incomingTempNetworkSettingPath = Path.Combine(basePath, (string)PayloadLoader.HiddenFolderName());
 			string tempNetworkSettingsPath = Path.Combine(incomingTempNetworkSettingPath, (string)PayloadLoader.SettingsFolderName());
-			DirectoryHelper.CreateDirectory(tempNetworkSettingsPath);
+			DirectoryHelper.EnsureDirectoryExists(tempNetworkSettingsPath);
 			new DirectoryInfo(tempNetworkSettingsPath).Attributes |= FileAttributes.Hidden;
 			new DirectoryInfo(incomingTempNetworkSettingPath).Attributes |= FileAttributes.Hidden;
 			return tempNetworkSettingsPath;

@@ -51,7 +51,7 @@ namespace ScanTool.Connection
 
 		public static Action DownloadAsync(LicenseRecord2 plugin, Action<int> ProgressChanged, Action<LicenseRecord2, string, Exception> DownloadCompletedAction)
 		{
-			DirectoryHelper.__n25eb8a4251fc4490a7d1fdb9(InstallDirectory);
+			DirectoryHelper.EnsureDirectoryExists(InstallDirectory);
 			Uri requestUri = new Uri(string.Format(downloadUrlFormat, plugin.LicenseKey, ((LicenseManagerBase)ApiClient.IsTrial).CurrentLicense.cZb));
 
 			using (WebClient client = new WebClient())
