@@ -12,9 +12,9 @@ namespace Dashboard {
       label = pi;
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayItem_CommonText_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.DisplayItem_CommonText_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Display)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Text)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_Text)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
     public String LabelText {
       get { return label.Text;  }
       // SetText rather than Text, so the parent area is repainted too and unchanged text is
@@ -22,9 +22,9 @@ namespace Dashboard {
       set { label.SetText(value); }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayItem_CommonFont_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.DisplayItem_CommonFont_Description)]
-    [CustomDashboardResourcefulCategory (StringsKeys.Category_Display)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Font)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_Font)]
+    [CustomDashboardResourcefulCategory (StringsKeys.Category_Appearance)]
     public Font LabelFont {
       get { return label.Font; }
       set {
@@ -37,17 +37,17 @@ namespace Dashboard {
       }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.Property_DashboardLabel_Alignment_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.Property_DashboardLabel_Alignment_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Display)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_TextAlign)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_TextAlign)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
     public ContentAlignment LabelAlignment {
       get { return label.TextAlignment; }
       set { label.TextAlignment = value; }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayItem_CommonFontColor_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.DisplayItem_CommonFontColor_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Display)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_TextColor)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_TextColor)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
     public Color LabelForeColor {
       get { return label.ForeColor; }
       set {

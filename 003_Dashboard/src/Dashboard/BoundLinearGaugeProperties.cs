@@ -12,17 +12,17 @@ namespace Dashboard {
       gauge =  pi;
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayItem_CommonDisplayName_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.DisplayItem_CommonDisplayName_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Display)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_DisplayName)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_DisplayName)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
     public String GaugeDisplayName {
       get { return gauge.DisplayName; }
       set { gauge.DisplayName = value; }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.Property_DashboardLinearGauge_MinValue_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.Property_DashboardLinearGauge_MinValue_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Value)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Min)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_Min)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Data)]
     public double MinimumValue {
       get { return gauge.MinValue; }
       set { 
@@ -33,9 +33,9 @@ namespace Dashboard {
       }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.Property_DashboardLinearGauge_MaxValue_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.Property_DashboardLinearGauge_MaxValue_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Value)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Max)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_Max)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Data)]
     public double MaximumValue {
       get { return gauge.MaxValue; }
       set { 
@@ -45,9 +45,9 @@ namespace Dashboard {
       }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.Property_DashboardLinearGauge_TickCountMajor_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.Property_DashboardLinearGauge_TickCountMajor_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_GraphicSetup)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_NumberOfMajorTicks)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_NumberOfMajorTicks)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_TickMarks)]
     public int MajorTickCount {
       get { return gauge.NumberOfMajorTicks; }
       set {
@@ -57,9 +57,9 @@ namespace Dashboard {
       }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.Property_DashboardLinearGauge_TickCountMinor_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.Property_DashboardLinearGauge_TickCountMinor_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_GraphicSetup)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_NumberOfMinorTicks)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_NumberOfMinorTicks)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_TickMarks)]
     public int MinorTickCount {
       get { return gauge.NumberOfMinorTicks; }
       set {
@@ -69,9 +69,9 @@ namespace Dashboard {
       }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.Property_DashboardLinearGauge_NumberOfDecimalsDisplay_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.Property_DashboardLinearGauge_NumberOfDecimalsDisplay_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Value)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_NumberOfDecimalsDisplay)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_NumberOfDecimalsDisplay)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Data)]
     public int DecimalPlaces {
       get { return gauge.NumberOfDecimalsDisplay; }
       set {
@@ -81,9 +81,9 @@ namespace Dashboard {
       }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.Property_DashboardLinearGauge_Orientation_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.Property_DashboardLinearGauge_Orientation_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Display)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Orientation)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_Orientation)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
     public Orientation GaugeOrientation {
       get { return gauge.Orientation; }
       set {
@@ -98,9 +98,9 @@ namespace Dashboard {
       }
     }
     
-    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayItem_CommonFont_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.DisplayItem_CommonFont_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Display)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Font)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_Font)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
     public Font GaugeFont {
       get { return gauge.Font; }
       set { 
@@ -109,9 +109,9 @@ namespace Dashboard {
       }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.Property_DashboardLinearGauge_NumberFont_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.DisplayItem_CommonFont_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Display)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_NumberFont)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_Font)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
     public Font NumberFont {
       get { return gauge.NumberFont; }
       set {
@@ -120,9 +120,9 @@ namespace Dashboard {
       }
     }
 
-    [CustomDashboardResourcefulDisplayName(StringsKeys.Property_DashboardLinearGauge_BorderWidth_DisplayName)]
-    [CustomDashboardResourcefulDescription(StringsKeys.Property_DashboardLinearGauge_BorderWidth_Description)]
-    [CustomDashboardResourcefulCategory(StringsKeys.Category_Display)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_BorderWidth)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_BorderWidth)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
     public int GaugeBorderWidth {
       get { return gauge.BorderWidth; }
       set { 

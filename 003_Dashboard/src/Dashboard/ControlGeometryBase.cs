@@ -20,9 +20,9 @@ namespace Dashboard
       this.panel = item;
     }
 
-    [CustomDashboardResourcefulCategory(StringsKeys.CustomDashboardLayoutCategory)]
-    [CustomDashboardResourcefulDescription(StringsKeys.CustomDashboardLayoutLocationDesc)]
-    [CustomDashboardResourcefulDisplayName(StringsKeys.CustomDashboardLayoutLocationName)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Layout)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_Location)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Location)]
     public Point Location
     {
       get
@@ -35,9 +35,9 @@ namespace Dashboard
       }
     }
 
-    [CustomDashboardResourcefulCategory(StringsKeys.CustomDashboardLayoutCategory)]
-    [CustomDashboardResourcefulDescription(StringsKeys.CustomDashboardLayoutSizeDesc)]
-    [CustomDashboardResourcefulDisplayName(StringsKeys.CustomDashboardLayoutSizeName)]
+    [CustomDashboardResourcefulCategory(StringsKeys.Category_Layout)]
+    [CustomDashboardResourcefulDescription(StringsKeys.Description_Size)]
+    [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Size)]
     public Size Size
     {
       get

@@ -222,14 +222,14 @@ namespace Dashboard
         /// <summary>
         /// Invalidate forces a repaint so the property grid change shows at once.
         /// </summary>
-        [CustomDashboardResourcefulDescriptionAttribute(StringsKeys.PropertyGrid_FontDescription)]
-        [CustomDashboardResourcefulCategoryAttribute(StringsKeys.PropertyGrid_AppearanceGroup)]
-        [CustomDashboardResourcefulDisplayNameAttribute(StringsKeys.PropertyGrid_dcdFont)]
+        [CustomDashboardResourcefulDescriptionAttribute(StringsKeys.Description_Font)]
+        [CustomDashboardResourcefulCategoryAttribute(StringsKeys.Category_Appearance)]
+        [CustomDashboardResourcefulDisplayNameAttribute(StringsKeys.DisplayName_Font)]
         public Font HostFont { get { return this.display.Font; } set { this.display.Font = value; this.display.Invalidate(); } }
 
-        [CustomDashboardResourcefulDescriptionAttribute(StringsKeys.PropertyGrid_FontDescription)]
-        [CustomDashboardResourcefulCategoryAttribute(StringsKeys.PropertyGrid_AppearanceGroup)]
-        [CustomDashboardResourcefulDisplayNameAttribute(StringsKeys.PropertyGrid_LabelOfflineFont)]
+        [CustomDashboardResourcefulDescriptionAttribute(StringsKeys.Description_Font)]
+        [CustomDashboardResourcefulCategoryAttribute(StringsKeys.Category_Appearance)]
+        [CustomDashboardResourcefulDisplayNameAttribute(StringsKeys.DisplayName_TitleFont)]
         public Font DisplayFont { get { return this.display.ComponentFont; } set { this.display.ComponentFont = value; this.display.Invalidate(); } }
     }
 }

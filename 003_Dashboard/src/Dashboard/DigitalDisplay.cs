@@ -309,18 +309,18 @@ namespace Dashboard
             this.mNumberDisplay = disp;
         }
 
-        [CustomDashboardResourcefulDescription(StringsKeys.ItemDescriptions_Name)]
-        [CustomDashboardResourcefulCategory(StringsKeys.Appearance)]
-        [CustomDashboardResourcefulDisplayName(StringsKeys.ItemProperties_Name)]
+        [CustomDashboardResourcefulDescription(StringsKeys.Description_DisplayName)]
+        [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
+        [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_DisplayName)]
         public String Label
         {
             get { return this.mNumberDisplay.Name; }
             set { this.mNumberDisplay.Name = value; }
         }
 
-        [CustomDashboardResourcefulDescription(StringsKeys.ItemDescriptions_COC)]
-        [CustomDashboardResourcefulCategory(StringsKeys.Data)]
-        [CustomDashboardResourcefulDisplayName(StringsKeys.ItemProperties_Cap)]
+        [CustomDashboardResourcefulDescription(StringsKeys.Description_NumberOfDecimalsDisplay)]
+        [CustomDashboardResourcefulCategory(StringsKeys.Category_Data)]
+        [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_NumberOfDecimalsDisplay)]
         public int Decimals
         {
             get { return this.mNumberDisplay.DecimalPlaces; }
@@ -334,9 +334,9 @@ namespace Dashboard
             }
         }
 
-        [CustomDashboardResourcefulDescription(StringsKeys.ItemDescriptions_Font)]
-        [CustomDashboardResourcefulCategory(StringsKeys.Appearance)]
-        [CustomDashboardResourcefulDisplayName(StringsKeys.ItemProperties_Font)]
+        [CustomDashboardResourcefulDescription(StringsKeys.Description_Font)]
+        [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
+        [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Font)]
         public Font Font
         {
             get { return this.mNumberDisplay.Font; }
@@ -344,18 +344,18 @@ namespace Dashboard
             set { this.mNumberDisplay.Font = value; this.mNumberDisplay.Invalidate(); }
         }
 
-        [CustomDashboardResourcefulDescription(StringsKeys.ItemDescriptions_Font)]
-        [CustomDashboardResourcefulCategory(StringsKeys.Appearance)]
-        [CustomDashboardResourcefulDisplayName(StringsKeys.ItemProperties_TitleFont)]
+        [CustomDashboardResourcefulDescription(StringsKeys.Description_Font)]
+        [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
+        [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_TitleFont)]
         public Font TitleFont
         {
             get { return this.mNumberDisplay.TitleFont; }
             set { this.mNumberDisplay.TitleFont = value; this.mNumberDisplay.Invalidate(); }
         }
 
-        [CustomDashboardResourcefulDescription(StringsKeys.ItemDescriptions_BorderWidthDescription)]
-        [CustomDashboardResourcefulCategory(StringsKeys.Appearance)]
-        [CustomDashboardResourcefulDisplayName(StringsKeys.ItemProperties_BorderWidth)]
+        [CustomDashboardResourcefulDescription(StringsKeys.Description_BorderWidth)]
+        [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
+        [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_BorderWidth)]
         public int BorderWidth
         {
             get { return this.mNumberDisplay.BorderWidth; }

@@ -240,17 +240,17 @@ namespace Dashboard
         /// <summary>
         /// Gets or sets the font for the trip display.
         /// </summary>
-        [CustomDashboardResourcefulDescriptionAttribute(StringsKeys.PropertyGrid_FontDescription)]
-        [CustomDashboardResourcefulCategoryAttribute(StringsKeys.PropertyGrid_AppearanceGroup)]
-        [CustomDashboardResourcefulDisplayNameAttribute(StringsKeys.PropertyGrid_dcdFont)]
+        [CustomDashboardResourcefulDescriptionAttribute(StringsKeys.Description_Font)]
+        [CustomDashboardResourcefulCategoryAttribute(StringsKeys.Category_Appearance)]
+        [CustomDashboardResourcefulDisplayNameAttribute(StringsKeys.DisplayName_Font)]
         public Font HostFont { get { return this.mainPanel.Font; } set { this.mainPanel.Font = value; this.mainPanel.Invalidate(); } }
 
         /// <summary>
         /// Gets or sets the title font of the trip display.
         /// </summary>
-        [CustomDashboardResourcefulDescriptionAttribute(StringsKeys.PropertyGrid_FontDescription)]
-        [CustomDashboardResourcefulCategoryAttribute(StringsKeys.PropertyGrid_AppearanceGroup)]
-        [CustomDashboardResourcefulDisplayNameAttribute(StringsKeys.PropertyGrid_LabelOfflineFont)]
+        [CustomDashboardResourcefulDescriptionAttribute(StringsKeys.Description_Font)]
+        [CustomDashboardResourcefulCategoryAttribute(StringsKeys.Category_Appearance)]
+        [CustomDashboardResourcefulDisplayNameAttribute(StringsKeys.DisplayName_TitleFont)]
         public Font DisplayFont { get { return this.mainPanel.ComponentFont; } set { this.mainPanel.ComponentFont = value; this.mainPanel.Invalidate(); } }
 
     }

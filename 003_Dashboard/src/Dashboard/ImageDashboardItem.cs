@@ -180,9 +180,9 @@ namespace Dashboard
 
         [Editor(typeof(ImageItemEditor), typeof(System.Drawing.Design.UITypeEditor))]
         [TypeConverter(typeof(ImageItemConverter))]
-        [CustomDashboardResourcefulDescription(StringsKeys.ImageSetupTooltip)]
-        [CustomDashboardResourcefulCategory(StringsKeys.AppearanceCategory)]
-        [CustomDashboardResourcefulDisplayName(StringsKeys.ImageSetupText)]
+        [CustomDashboardResourcefulDescription(StringsKeys.Description_Image)]
+        [CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance)]
+        [CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Image)]
         public ImageBackground Item
         {
             get

@@ -21,9 +21,9 @@ namespace Dashboard
     /// </summary>
     [TypeConverter(typeof (ItemTypeConverter))]
     [Editor(typeof (SelectionEditor), typeof (System.Drawing.Design.UITypeEditor))]
-    [CustomDashboardResourcefulDescription(WelmeBex.Resources.CustomDashboard.StringsKeys.CustomDashboardParameterChooserDesc)]
+    [CustomDashboardResourcefulDescription(WelmeBex.Resources.CustomDashboard.StringsKeys.Description_PID)]
     [Category("OBD-II")]
-    [GeneralResourcefulDisplayName(WelmeBex.Resources.General.StringsKeys.CustomDashboardParameterChooserName)]
+    [GeneralResourcefulDisplayName(WelmeBex.Resources.General.StringsKeys.PidText)]
     public DataMapping LoggableItem
     {
       get

@@ -254,9 +254,9 @@ namespace Dashboard
         #endregion
 
         [
-            CustomDashboardResourcefulDescription(StringsKeys.Prop_FontDesc),
-            CustomDashboardResourcefulCategory(StringsKeys.CatName_Appearance),
-            CustomDashboardResourcefulDisplayName(StringsKeys.Prop_Font)
+            CustomDashboardResourcefulDescription(StringsKeys.Description_Font),
+            CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance),
+            CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Font)
         ]
         public Font LabelFont
         {
@@ -269,9 +269,9 @@ namespace Dashboard
         }
 
         [
-            CustomDashboardResourcefulDescription(StringsKeys.Prop_ContentAlignmentDesc),
-            CustomDashboardResourcefulCategory(StringsKeys.CatName_Appearance),
-            CustomDashboardResourcefulDisplayName(StringsKeys.Prop_ContentAlignment)
+            CustomDashboardResourcefulDescription(StringsKeys.Description_TextAlign),
+            CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance),
+            CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_TextAlign)
         ]
         public ContentAlignment Alignment
         {
@@ -282,9 +282,9 @@ namespace Dashboard
         }
 
         [
-            CustomDashboardResourcefulDescription(StringsKeys.Prop_ColorDesc),
-            CustomDashboardResourcefulCategory(StringsKeys.CatName_Appearance),
-            CustomDashboardResourcefulDisplayName(StringsKeys.Prop_Color)
+            CustomDashboardResourcefulDescription(StringsKeys.Description_TextColor),
+            CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance),
+            CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_TextColor)
         ]
         public Color TextColor
         {
@@ -298,7 +298,7 @@ namespace Dashboard
 
         [
             CustomDashboardResourcefulDescription(StringsKeys.Prop_RemoveTrailingZerosDesc),
-            CustomDashboardResourcefulCategory(StringsKeys.CatName_Appearance),
+            CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance),
             CustomDashboardResourcefulDisplayName(StringsKeys.Prop_RemoveTrailingZeros)
         ]
         public bool RoundValues
@@ -309,9 +309,9 @@ namespace Dashboard
         }
 
         [
-            CustomDashboardResourcefulDescription(StringsKeys.Prop_RoundedDecimalPlacesDesc),
-            CustomDashboardResourcefulCategory(StringsKeys.CatName_Range),
-            CustomDashboardResourcefulDisplayName(StringsKeys.Prop_RoundedDecimalPlaces)
+            CustomDashboardResourcefulDescription(StringsKeys.Description_NumberOfDecimalsDisplay),
+            CustomDashboardResourcefulCategory(StringsKeys.Category_Data),
+            CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_NumberOfDecimalsDisplay)
         ]
         public int DecimalPlaces
         {

@@ -299,9 +299,9 @@ namespace Dashboard
         #region Category_Range
 
         [
-            CustomDashboardResourcefulDescription(StringsKeys.Prop_RangeMinDesc),
-            CustomDashboardResourcefulCategory(StringsKeys.CatName_Range),
-            CustomDashboardResourcefulDisplayName(StringsKeys.Prop_RangeMin)
+            CustomDashboardResourcefulDescription(StringsKeys.Description_Min),
+            CustomDashboardResourcefulCategory(StringsKeys.Category_Data),
+            CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Min)
         ]
         public double Minimum
         {
@@ -320,9 +320,9 @@ namespace Dashboard
         }
 
         [
-            CustomDashboardResourcefulDescription(StringsKeys.Prop_RangeMaxDesc),
-            CustomDashboardResourcefulCategory(StringsKeys.CatName_Range),
-            CustomDashboardResourcefulDisplayName(StringsKeys.Prop_RangeMax)
+            CustomDashboardResourcefulDescription(StringsKeys.Description_Max),
+            CustomDashboardResourcefulCategory(StringsKeys.Category_Data),
+            CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Max)
         ]
         public double Maximum
         {
@@ -342,9 +342,9 @@ namespace Dashboard
         #region Category_Appearance
 
         [
-            CustomDashboardResourcefulDescription(StringsKeys.Prop_TextDesc),
-            CustomDashboardResourcefulCategory(StringsKeys.CatName_Appearance),
-            CustomDashboardResourcefulDisplayName(StringsKeys.Prop_Text)
+            CustomDashboardResourcefulDescription(StringsKeys.Description_Text),
+            CustomDashboardResourcefulCategory(StringsKeys.Category_Appearance),
+            CustomDashboardResourcefulDisplayName(StringsKeys.DisplayName_Text)
         ]
         public string Label
         {

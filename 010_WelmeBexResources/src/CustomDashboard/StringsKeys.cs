@@ -104,5 +104,7 @@ namespace WelmeBex.Resources.CustomDashboard
         ItemName_PIDLabel,
         ItemName_PowerBar,
         ItemName_TripDisplay,
+        Prop_RemoveTrailingZeros,
+        Prop_RemoveTrailingZerosDesc,
     }
 }

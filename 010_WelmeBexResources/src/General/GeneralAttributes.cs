@@ -15,4 +15,17 @@ namespace WelmeBex.Resources.General
         public override ResourceManager ResourceManager { get { return Strings.ResourceManager; } }
         public override CultureInfo Culture { get { return Strings.Culture; } }
     }
+
+    /// <summary>
+    /// Same binding as the description attribute, applied to property display names.
+    /// </summary>
+    public class GeneralResourcefulDisplayNameAttribute : ResourcefulDisplayNameAttribute
+    {
+        public GeneralResourcefulDisplayNameAttribute(StringsKeys key)
+            : base(key)
+        { }
+
+        public override ResourceManager ResourceManager { get { return Strings.ResourceManager; } }
+        public override CultureInfo Culture { get { return Strings.Culture; } }
+    }
 }

@@ -1375,6 +1375,12 @@ namespace WelmeBex.Resources.General
         KEY_LOW,
         KEY_MEDIUM,
         KEY_MEDIUM_HIGH,
-        KEY_HIGH
+        KEY_HIGH,
+        NOT_VALID_RULE,
+        NOT_DEFINED,
+        NO_LOGIN,
+        NO_RULE,
+        NO_RULES,
+        RULE_IGNORED
     }
 }
