@@ -147,12 +147,12 @@ namespace Dashboard {
       }
     }
 
-    public virtual string LabelTypeName {
+    public virtual string Heading {
       get { return Strings.ItemName_Label; }
     }
 
-    public virtual string DisplayLabel {
-      get { return String.Format(PayloadLoader.ReadNameFormatText(), LabelTypeName, this.Text); }
+    public virtual string Caption {
+      get { return String.Format(PayloadLoader.ReadNameFormatText(), Heading, this.Text); }
     }
 
     public virtual DataMapping ValueSource {
@@ -202,12 +202,12 @@ namespace Dashboard {
       }
     }
 
-    public Control HostControl {
+    public Control Panel {
       get { return this; }
     }
 
     private ControlGeometryBase descriptor = null;
-    public virtual ControlGeometryBase Descriptor {
+    public virtual ControlGeometryBase Layout {
       get {
         // The property object is created on first use and then reused for the item's lifetime.
         if (descriptor == null) descriptor = new AlignedLabelProperties(this);

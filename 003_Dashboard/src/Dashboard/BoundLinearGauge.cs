@@ -121,12 +121,12 @@ namespace Dashboard {
       }
     }
 
-    public string GaugeTypeName {
+    public string Heading {
       get { return Strings.ItemName_LinearGuage; }
     }
 
-    public string GaugeLabel {
-      get { return String.Format(PayloadLoader.ReadNameFormatText(), GaugeTypeName, mh.ToString()); }
+    public string Caption {
+      get { return String.Format(PayloadLoader.ReadNameFormatText(), Heading, mh.ToString()); }
     }
 
     public void ApplyTheme(IAppContext pb) {
@@ -246,12 +246,12 @@ namespace Dashboard {
       if (ValueSource == null) ValueSource = new BoundValueSource((DataDefinition)DataDefinition.GetCatalog().Default);
     }
 
-    public Control HostControl {
+    public Control Panel {
       get { return this; }
     }
 
     private ControlGeometryBase descriptor = null;
-    public ControlGeometryBase Descriptor {
+    public ControlGeometryBase Layout {
       get {
         if (descriptor == null) descriptor = new BoundLinearGaugeProperties(this);
 

@@ -49,6 +49,81 @@ namespace Dashboard
       this.StatusLog = new StatusLogger(vehicleInfo);
     }
 
+    // IAppContext reads the same fields under its own names: ThemeName is the documents folder
+    // passed as the location key (Title), ProductName the data folder passed as the dashboard name
+    // key (Description).
+    public IErrorBanner ErrorBanner
+    {
+      get
+      {
+        return this.connection;
+      }
+    }
+
+    public string ThemeName
+    {
+      get
+      {
+        return this.title;
+      }
+    }
+
+    public string ProductName
+    {
+      get
+      {
+        return this.description;
+      }
+    }
+
+    public IColorTheme ColorTheme
+    {
+      get
+      {
+        return this.theme;
+      }
+    }
+
+    public PreferenceStore Toolbar
+    {
+      get
+      {
+        return this.host;
+      }
+    }
+
+    public DeviceChangeWindow Menu
+    {
+      get
+      {
+        return this.deviceWindow;
+      }
+    }
+
+    public IWindowManager Windows
+    {
+      get
+      {
+        return this.windowManager;
+      }
+    }
+
+    public IRefreshable Refresher
+    {
+      get
+      {
+        return this.storage;
+      }
+    }
+
+    public StatusLogger Status
+    {
+      get
+      {
+        return this.statusLog;
+      }
+    }
+
     /// <summary>
     /// Each property below is a plain wrapper over its field, with no validation or change
     /// notification.

@@ -77,9 +77,9 @@ namespace Dashboard
             return ret;
         }
 
-        public string FuelEfficiencyDisplayName { get { return WelmeBex.Resources.CustomDashboard.Strings.ItemName_FuelEfficiencyDisplay; } }
+        public string Heading { get { return WelmeBex.Resources.CustomDashboard.Strings.ItemName_FuelEfficiencyDisplay; } }
 
-        public string Title { get { return this.FuelEfficiencyDisplayName; } }
+        public string Caption { get { return this.Heading; } }
 
         /// <summary>
         /// Always returns null and ignores assignment, because this display has no single bound
@@ -107,7 +107,7 @@ namespace Dashboard
             summaryPanel.BindDataSource(appContext);
         }
 
-        public Control AsControl { get { return this; } }
+        public Control Panel { get { return this; } }
 
         /// <summary>
         /// Hides the base Dispose so that callers using the interface still reach
@@ -160,7 +160,7 @@ namespace Dashboard
         /// Created lazily on first request and reused afterwards, so the property grid always edits
         /// the same proxy.
         /// </summary>
-        public ControlGeometryBase PropertyProvider
+        public ControlGeometryBase Layout
         {
             get
             {

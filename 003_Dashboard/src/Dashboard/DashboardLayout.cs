@@ -66,7 +66,7 @@ namespace Dashboard
         /// <summary>
         /// String that identifies this type.
         /// </summary>
-        public string Title2
+        public string Title
         {
             get
             {
@@ -77,7 +77,7 @@ namespace Dashboard
         /// <summary>
         /// Controls on this Dashboard.
         /// </summary>
-        public List<WidgetLayout> Items
+        public List<WidgetLayout> Entries
         {
             get
             {

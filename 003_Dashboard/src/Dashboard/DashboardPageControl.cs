@@ -221,7 +221,7 @@ namespace Dashboard
             // default.
             _app.Toolbar.Settings.DashboardSettings.DashboardFullFileName = dashboardControl.FilePath;
 
-            // A dashboard is registered only while this page is active; see Active.
+            // A dashboard is registered only while this page is active; see PageActive.
             if (isSubscribed)
             {
                 _app.PlotRegistry.Register(CurrentDashboardControl);
@@ -401,7 +401,7 @@ namespace Dashboard
         {
             if (dashboard != null)
             {
-                foreach (var item in dashboard.Items)
+                foreach (var item in dashboard.Entries)
                 {
                     var hasDisplayOptions = item.Widget.Payload;
                     if (hasDisplayOptions != null)
@@ -426,7 +426,7 @@ namespace Dashboard
             }
         }
 
-        public bool Active {
+        public bool PageActive {
             get {
                 return isSubscribed;
             }

@@ -140,16 +140,16 @@ namespace Dashboard
             }
         }
 
-        public String ElementName
+        public String Heading
         {
             get { return WelmeBex.Resources.CustomDashboard.Strings.ItemName_DigitalDisplay; }
         }
 
-        public String DisplayPlugin
+        public String Caption
         {
             get
             {
-                return String.Format(PayloadLoader.ReadNameFormat(), ElementName, m_PID.ToString());
+                return String.Format(PayloadLoader.ReadNameFormat(), Heading, m_PID.ToString());
             }
         }
 
@@ -259,7 +259,7 @@ namespace Dashboard
             get { return this; }
         }
 
-        public ControlGeometryBase PropertyEditorSource
+        public ControlGeometryBase Layout
         {
             get
             {

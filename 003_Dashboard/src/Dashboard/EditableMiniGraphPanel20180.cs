@@ -90,9 +90,9 @@ namespace Dashboard
         }
         #endregion
 
-        public string TripDisplayName { get { return WelmeBex.Resources.CustomDashboard.Strings.ItemName_TripDisplay; } }
+        public string Heading { get { return WelmeBex.Resources.CustomDashboard.Strings.ItemName_TripDisplay; } }
 
-        public string Title { get { return this.TripDisplayName; } }
+        public string Caption { get { return this.Heading; } }
 
         /// <summary>
         /// Gets the data item shown by this display.
@@ -121,7 +121,7 @@ namespace Dashboard
             meterPanel.Bind(appContext);
         }
 
-        public Control AsControl { get { return this; } }
+        public Control Panel { get { return this; } }
 
         /// <summary>
         /// Hides the base Dispose and calls Component.Dispose, which runs Dispose(true).
@@ -171,7 +171,7 @@ namespace Dashboard
 		/// <summary>
 		/// Gets the property grid provider for this object.
 		/// </summary>	
-		public ControlGeometryBase PropertyProvider
+		public ControlGeometryBase Layout
 		{
 			// Built on first use so that repeated requests share one proxy.
 			get

@@ -42,7 +42,7 @@ namespace Dashboard
         }
 
         /// <summary>
-        /// The copy goes through the XML round trip, so only what WriteToXml saves is carried over;
+        /// The copy goes through the XML round trip, so only what WriteXml saves is carried over;
         /// Size is copied separately because the XML does not hold it.
         /// </summary>
         public IDataView Clone() {
@@ -56,15 +56,15 @@ namespace Dashboard
             return cloneItem;
         }
 
-        public virtual string ItemName {
+        public virtual string Heading {
             get {
                 return Strings.ItemName_Image;
             }
         }
 
-        public virtual string DisplayName {
+        public virtual string Caption {
             get {
-                return ItemName;
+                return Heading;
             }
         }
 
@@ -84,7 +84,7 @@ namespace Dashboard
         /// Writes a single wrapper element holding the image settings; ReadXml looks for the same
         /// element name, so both must stay in step.
         /// </summary>
-        public virtual void WriteToXml(XmlWriter writer, CultureInfo culture) {
+        public virtual void WriteXml(XmlWriter writer, CultureInfo culture) {
             writer.WriteStartElement((string)PayloadLoader.ReadText1606Len10());
             _imagePropertyHandler.WriteXml(writer, culture);
             writer.WriteEndElement();
@@ -103,7 +103,7 @@ namespace Dashboard
             }
         }
 
-        public System.Windows.Forms.Control Control {
+        public System.Windows.Forms.Control Panel {
             get {
                 return this;
             }
@@ -112,7 +112,7 @@ namespace Dashboard
         /// <summary>
         /// Created lazily on first access and then reused.
         /// </summary>
-        public virtual ControlGeometryBase Descriptor {
+        public virtual ControlGeometryBase Layout {
             get {
                 if (smartTag1 == null) {
                     smartTag1 = new ImageResources(this);
@@ -124,14 +124,23 @@ namespace Dashboard
         public void Configure(Skin skin) {
         }
 
-        public List<WidgetLayout> Children {
+        public List<WidgetLayout> Entries {
             get {
                 return _childItemNamesAndLocations;
             }
         }
 
         /// <summary>
-        /// The layout entry and the child control are added together, so Children and Controls stay
+        /// Text of this item's node in the editor's tree; the same as its Caption.
+        /// </summary>
+        public string Title {
+            get {
+                return Caption;
+            }
+        }
+
+        /// <summary>
+        /// The layout entry and the child control are added together, so Entries and Controls stay
         /// matched.
         /// </summary>
         public void AddChild(IDataView dashboardItem) {

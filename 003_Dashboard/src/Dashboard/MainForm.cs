@@ -859,7 +859,7 @@ namespace Dashboard
         }
 
         /// <summary>
-        /// The button strip and every page take the skin before ThemeChanged is raised, so
+        /// The button strip and every page take the skin before ColorThemeChanged is raised, so
         /// listeners see already-themed pages.
         /// </summary>
         private void ApplySkin(Skin skin)
@@ -904,7 +904,7 @@ namespace Dashboard
                     // message skips this and clears the error cell.
                     message = message.Replace(PayloadLoader.ErrorPrefix(), string.Empty).Replace(PayloadLoader.ErrorSuffix(), string.Empty);
                 }
-                ErrorText = message;
+                ErrorMessage = message;
             }
         }
 
@@ -1066,25 +1066,25 @@ namespace Dashboard
             }
         }
 
-        public void ToggleWindowMode(Layouts.WindowMode onWindowMode)
+        public void ToggleWindowMode(Shell.WindowMode onWindowMode)
         {
-            if (onWindowMode == Layouts.WindowMode.ListView)
+            if (onWindowMode == Shell.WindowMode.ListViewPanel)
             {
                 ListViewVisible = !ListViewVisible;
             }
-            else if (onWindowMode == Layouts.WindowMode.StatusBar)
+            else if (onWindowMode == Shell.WindowMode.StatusBar)
             {
                 StatusBarVisible = !StatusBarVisible;
             }
         }
 
-        public void SetWindowMode(Layouts.WindowMode windowMode, bool isOn)
+        public void SetWindowMode(Shell.WindowMode windowMode, bool isOn)
         {
-            if (windowMode == Layouts.WindowMode.ListView)
+            if (windowMode == Shell.WindowMode.ListViewPanel)
             {
                 ListViewVisible = isOn;
             }
-            else if (windowMode == Layouts.WindowMode.StatusBar)
+            else if (windowMode == Shell.WindowMode.StatusBar)
             {
                 StatusBarVisible = isOn;
             }
@@ -1368,7 +1368,7 @@ namespace Dashboard
             StatusText = string.Concat(WelmeBex.Resources.General.Strings.PlayingBackDataText, PayloadLoader.PlaybackSeparator(), fileName);
         }
 
-        private string ErrorText
+        public string ErrorMessage
         {
             set
             {
@@ -1843,7 +1843,7 @@ namespace Dashboard
         {
             try
             {
-                ToggleWindowMode(Layouts.WindowMode.StatusBar);
+                ToggleWindowMode(Shell.WindowMode.StatusBar);
             }
             catch (Exception ex)
             {
@@ -1855,7 +1855,7 @@ namespace Dashboard
         {
             try
             {
-                ToggleWindowMode(Layouts.WindowMode.ListView);
+                ToggleWindowMode(Shell.WindowMode.ListViewPanel);
             }
             catch (Exception ex)
             {
@@ -2498,10 +2498,10 @@ namespace Dashboard
             ThemeManager.ApplyToChildren(control, ColorTheme);
         }
 
-        public event EventHandler<EventArgs> ThemeChanged;
+        public event EventHandler<EventArgs> ColorThemeChanged;
         protected void OnThemeChanged(StatusArgs e)
         {
-            EventHandler<EventArgs> handler = this.ThemeChanged;
+            EventHandler<EventArgs> handler = this.ColorThemeChanged;
             if (handler != null)
             {
                 handler(this, e);
@@ -3159,10 +3159,10 @@ namespace Dashboard
             DisplayError(ex);
         }
 
-        public event EventHandler ShutdownRequested;
+        public event EventHandler ApplicationClosing;
         protected void OnShutdown(EventArgs e)
         {
-            EventHandler handler = this.ShutdownRequested;
+            EventHandler handler = this.ApplicationClosing;
             if (handler != null)
             {
                 handler(this, e);
@@ -3174,7 +3174,7 @@ namespace Dashboard
             get { return this; }
         }
 
-        public string PluginDataFolder
+        public string PIDPluginDataPath
         {
             get
             {
@@ -3228,7 +3228,7 @@ namespace Dashboard
 
         private void ClearErrorText()
         {
-            ErrorText = string.Empty;
+            ErrorMessage = string.Empty;
         }
 
         /// <summary>

@@ -145,7 +145,7 @@ namespace Dashboard {
                 bool oldEnabled = this.ButtonEnabled;
                 this.awe.__n4bf5122f344554c53bde2ebb(control, message);
                 if ((oldEnabled != this.ButtonEnabled)) {
-                    OnButtonEnabledChanged(new Forms2.ButtonStateEventArgs(this.ButtonEnabled));
+                    OnButtonEnabledChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
                 }
             }
             catch (global::System.Exception ex) {
@@ -157,7 +157,7 @@ namespace Dashboard {
             bool oldEnabled = this.ButtonEnabled;
             this.awe.__ndbc1b4c900ffe48d575b5da5(control);
             if ((oldEnabled != this.ButtonEnabled)) {
-                OnButtonEnabledChanged(new Forms2.ButtonStateEventArgs(this.ButtonEnabled));
+                OnButtonEnabledChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
             }
         }
 
@@ -435,10 +435,10 @@ namespace Dashboard {
         /// <summary>
         /// Signals that the ButtonEnabled value has changed.
         /// </summary>
-        public event global::System.EventHandler<Forms2.ButtonStateEventArgs> ButtonEnabledChanged;
+        public event global::System.EventHandler<global::Dialogs.FlagEventArgs> SetButtonState;
 
-        private void OnButtonEnabledChanged(Forms2.ButtonStateEventArgs e) {
-            global::System.EventHandler<Forms2.ButtonStateEventArgs> temp = this.ButtonEnabledChanged;
+        private void OnButtonEnabledChanged(global::Dialogs.FlagEventArgs e) {
+            global::System.EventHandler<global::Dialogs.FlagEventArgs> temp = this.SetButtonState;
             if ((temp != null)) {
                 temp(this, e);
             }

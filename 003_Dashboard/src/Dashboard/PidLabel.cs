@@ -41,7 +41,7 @@ namespace Dashboard
         /// Despite its name this holds the decimal count passed to Math.Round;
         /// PidLabelProperties.DecimalPlaces rejects negatives before setting it.
         /// </summary>
-        public new int LabelTypeName
+        public int LabelTypeName
         {
             get { return roundedDecimalPlaces; }
             set { roundedDecimalPlaces = value; }
@@ -127,19 +127,17 @@ namespace Dashboard
 
         #region Properties
 
-        public override string DisplayLabel
+        public override string Heading
         {
             get { return Strings.ItemName_PIDLabel; }
         }
 
-        public override string ValueSource
+        public override string Caption
         {
-            // base.LabelTypeName is used because the member declared here hides it and returns the
-            // decimal count.
-            get { return string.Format((string)global::App.PayloadLoader.ReadTypeNameFormat(), base.LabelTypeName, pidCode.ToString()); }
+            get { return string.Format((string)global::App.PayloadLoader.ReadTypeNameFormat(), Heading, pidCode.ToString()); }
         }
 
-        public override DataMapping HostControl
+        public override DataMapping ValueSource
         {
             get { return pidCode; }
             set
@@ -167,7 +165,7 @@ namespace Dashboard
             }
         }
 
-        public override ControlGeometryBase Descriptor
+        public override ControlGeometryBase Layout
         {
             get
             {

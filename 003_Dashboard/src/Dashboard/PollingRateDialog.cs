@@ -59,7 +59,7 @@ namespace Dashboard
             // The confirm button is enabled only while some text is present, so Value does not
             // parse an empty string.
             this.buttonEnabled = !String.IsNullOrEmpty(rateTextBox.Text);
-            RaiseButtonEnabledChanged(new ButtonStateEventArgs(this.buttonEnabled));
+            RaiseButtonEnabledChanged(new global::Dialogs.FlagEventArgs(this.buttonEnabled));
         }
 
         bool buttonEnabled;
@@ -110,11 +110,11 @@ namespace Dashboard
             get { return this.buttonEnabled; }
         }
 
-        public event EventHandler<ButtonStateEventArgs> ButtonEnabledChanged;
+        public event EventHandler<global::Dialogs.FlagEventArgs> SetButtonState;
 
-        protected void RaiseButtonEnabledChanged(ButtonStateEventArgs butEnabled)
+        protected void RaiseButtonEnabledChanged(global::Dialogs.FlagEventArgs butEnabled)
         {
-            EventHandler<ButtonStateEventArgs> tumbler = this.ButtonEnabledChanged;
+            EventHandler<global::Dialogs.FlagEventArgs> tumbler = this.SetButtonState;
             if (tumbler != null)
                 tumbler(this, butEnabled);
         }

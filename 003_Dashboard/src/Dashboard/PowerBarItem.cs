@@ -157,14 +157,14 @@ namespace Dashboard
 
         #region Properties
 
-        public string ItemName
+        public string Heading
         {
             get { return Strings.ItemName_PowerBar; }
         }
 
-        public string DisplayName
+        public string Caption
         {
-            get { return string.Format((string)global::App.PayloadLoader.ReadTypeNameFormat(), ItemName, pidCode.ToString()); }
+            get { return string.Format((string)global::App.PayloadLoader.ReadTypeNameFormat(), Heading, pidCode.ToString()); }
         }
 
         #endregion
@@ -254,12 +254,12 @@ namespace Dashboard
             }
         }
 
-        public Control AsControl
+        public Control Panel
         {
             get { return this; }
         }
 
-        public ControlGeometryBase TypeDescriptor
+        public ControlGeometryBase Layout
         {
             get
             {

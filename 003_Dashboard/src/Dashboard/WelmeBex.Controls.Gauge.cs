@@ -164,18 +164,18 @@ namespace Dashboard
             }
         }
 
-        public string TypeName
+        public string Heading
         {
             get { return WelmeBex.Resources.CustomDashboard.Strings.ItemName_Gauge; }
         }
 
-        public string DisplayText
+        public string Caption
         {
             get
             {
                 // The format string comes from PayloadLoader and gets the type name and the source
                 // text as arguments 0 and 1.
-                return string.Format(App.PayloadLoader.ReadDisplayTextFormat(), this.TypeName, this.valueSource.ToString());
+                return string.Format(App.PayloadLoader.ReadDisplayTextFormat(), this.Heading, this.valueSource.ToString());
             }
         }
 
@@ -431,13 +431,13 @@ namespace Dashboard
 
         #endregion
 
-        public Control SelfControl { get { return this; } }
+        public Control Panel { get { return this; } }
 
         /// <summary>
         /// The property panel is created on first use and reused after that, so edits always act on
         /// this gauge.
         /// </summary>
-        public ControlGeometryBase PropertyProvider
+        public ControlGeometryBase Layout
         {
             get
             {

@@ -255,7 +255,7 @@ namespace PidSelection {
                 bool wasEnabled = this.ButtonEnabled;
                 this.ccv.__n4bf5122f344554c53bde2ebb(control, null);
                 if ((wasEnabled != this.ButtonEnabled)) {
-                    this.OnButtonStateChanged(new Forms2.ButtonStateEventArgs(this.ButtonEnabled));
+                    this.OnButtonStateChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
                 }
             }
             catch (System.Exception ex) {
@@ -267,7 +267,7 @@ namespace PidSelection {
             bool wasEnabled = this.ButtonEnabled;
             this.ccv.__ndbc1b4c900ffe48d575b5da5(control);
             if ((wasEnabled != this.ButtonEnabled)) {
-                this.OnButtonStateChanged(new Forms2.ButtonStateEventArgs(this.ButtonEnabled));
+                this.OnButtonStateChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
             }
         }
         
@@ -525,31 +525,31 @@ namespace PidSelection {
             }
         }
         
-        public event System.EventHandler<Forms2.ButtonStateEventArgs> ButtonStateChanged {
+        public event System.EventHandler<global::Dialogs.FlagEventArgs> SetButtonState {
             add {
-                System.EventHandler<Forms2.ButtonStateEventArgs> current = this.ccw;
-                System.EventHandler<Forms2.ButtonStateEventArgs> previous;
+                System.EventHandler<global::Dialogs.FlagEventArgs> current = this.ccw;
+                System.EventHandler<global::Dialogs.FlagEventArgs> previous;
                 do {
                     previous = current;
-                    System.EventHandler<Forms2.ButtonStateEventArgs> combined = ((System.EventHandler<Forms2.ButtonStateEventArgs>)(System.Delegate.Combine(previous, value)));
+                    System.EventHandler<global::Dialogs.FlagEventArgs> combined = ((System.EventHandler<global::Dialogs.FlagEventArgs>)(System.Delegate.Combine(previous, value)));
                     current = System.Threading.Interlocked.CompareExchange(ref this.ccw, combined, previous);
                 }
                 while ((current != previous));
             }
             remove {
-                System.EventHandler<Forms2.ButtonStateEventArgs> current = this.ccw;
-                System.EventHandler<Forms2.ButtonStateEventArgs> previous;
+                System.EventHandler<global::Dialogs.FlagEventArgs> current = this.ccw;
+                System.EventHandler<global::Dialogs.FlagEventArgs> previous;
                 do {
                     previous = current;
-                    System.EventHandler<Forms2.ButtonStateEventArgs> remaining = ((System.EventHandler<Forms2.ButtonStateEventArgs>)(System.Delegate.Remove(previous, value)));
+                    System.EventHandler<global::Dialogs.FlagEventArgs> remaining = ((System.EventHandler<global::Dialogs.FlagEventArgs>)(System.Delegate.Remove(previous, value)));
                     current = System.Threading.Interlocked.CompareExchange(ref this.ccw, remaining, previous);
                 }
                 while ((current != previous));
             }
         }
         
-        private void OnButtonStateChanged(Forms2.ButtonStateEventArgs args) {
-            System.EventHandler<Forms2.ButtonStateEventArgs> handler = this.ccw;
+        private void OnButtonStateChanged(global::Dialogs.FlagEventArgs args) {
+            System.EventHandler<global::Dialogs.FlagEventArgs> handler = this.ccw;
             if ((handler != null)) {
                 handler(this, args);
             }

@@ -13,7 +13,7 @@ namespace App.Devices
 {
     /// <summary>
     /// Lists paired adapters in a grid and keeps the row the user ticks as the application's
-    /// selected data link device; busy state is reported through SelectionChanged.
+    /// selected data link device; busy state is reported through StateChanged.
     /// </summary>
     public class DeviceSelector : 
         UserControl,
@@ -98,7 +98,7 @@ namespace App.Devices
         {
             // Set before the read so the grid is disabled and listeners are told loading has
             // begun; ShowDevices or the error path clears it.
-            IsBusy = true ;
+            IsActive = true ;
 
             Dispatch.UiDispatcher.InvokeOnUi( new MethodInvoker( ReadPairedDevices ) ) ;
         }
@@ -112,7 +112,7 @@ namespace App.Devices
 
         // ********** Events
 
-        public event EventHandler<EnabledChangedEventArgs> SelectionChanged
+        public event EventHandler<EnabledChangedEventArgs> StateChanged
         {
             add
             {
@@ -168,7 +168,7 @@ namespace App.Devices
 
 		// ********** Public Properties
 
-		public bool IsBusy
+		public bool IsActive
 		{
 			get
 			{
@@ -198,7 +198,7 @@ namespace App.Devices
 
  			// While loading, the skin is only stored; UpdateLoadingState applies it once busy is
  			// cleared.
- 			if( !IsBusy )
+ 			if( !IsActive )
 			{
 				ThemeManager.ApplyToControl( this, k, true ) ;
 			}
@@ -349,7 +349,7 @@ namespace App.Devices
 
                 // Only the failure path clears busy here; on success ShowDevices clears it after
                 // filling the list.
-                IsBusy = false ;
+                IsActive = false ;
             }
         }
 
@@ -408,7 +408,7 @@ namespace App.Devices
                         // always cleared.
                         this._DeviceListData.ResumeBinding() ;
 
-                        this.IsBusy = false;
+                        this.IsActive = false;
             		}
                 }
                 catch( Exception exc )
