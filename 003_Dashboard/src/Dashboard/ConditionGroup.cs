@@ -175,7 +175,7 @@ namespace Dashboard
                 xmlDoc.XmlResolver = null;
                 xmlDoc.Load(fileStream);
 
-                XmlNode node = XmlHelper.FindChild(Properties_Resources.XmlKeyData, xmlDoc.ChildNodes);
+                XmlNode node = Support.XmlNodeLocator.FindNode(Properties_Resources.XmlKeyData, xmlDoc.ChildNodes);
                 // A file without the data root element yields null rather than an exception.
                 if (node != null)
                 {

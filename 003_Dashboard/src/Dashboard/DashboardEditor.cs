@@ -16,6 +16,7 @@ namespace Dashboard {
   public partial class DashboardEditor : UserControl, IHasDisplayOptions, IApplyResources {
     IErrorBanner errorBanner;
     DashboardPageControl pageControl;
+    DashboardLayout mx;
 
     public DashboardEditor() {
       InitializeComponent();

@@ -550,7 +550,7 @@ namespace Dashboard
                 // constructor default of Transparent.
                 if (BackgroundColor != Color.Transparent)
                 {
-                    xtw.WriteAttributeString((string)PayloadLoader.ReadText77064Len30(), ColorFormatter.Convert(BackgroundColor));
+                    xtw.WriteAttributeString((string)PayloadLoader.ReadText77064Len30(), Styling.ColorText.ToText(BackgroundColor));
                 }
 
                 WriteContent(xtw, myCulture);
@@ -613,7 +613,7 @@ namespace Dashboard
                 xmlDocument.XmlResolver = null;
                 xmlDocument.Load(fileStream);
 
-                XmlNode rootNode = XmlHelper.FindNode((string)PayloadLoader.ReadText1482Len18(), xmlDocument.ChildNodes);
+                XmlNode rootNode = Support.XmlNodeLocator.FindNode((string)PayloadLoader.ReadText1482Len18(), xmlDocument.ChildNodes);
 
                 if (rootNode != null)
                 {
@@ -644,17 +644,17 @@ namespace Dashboard
 
                     if (rootNode.Attributes[(string)PayloadLoader.ReadText77064Len30()] != null)
                     {
-                        dashboard.BackgroundColor = ColorFormatter.Convert(rootNode.Attributes[(string)PayloadLoader.ReadText77064Len30()].Value);
+                        dashboard.BackgroundColor = Styling.ColorText.FromText(rootNode.Attributes[(string)PayloadLoader.ReadText77064Len30()].Value);
                     }
 
-                    XmlNode backgroundNode = XmlHelper.FindNode((string)PayloadLoader.ReadText1584Len20(), rootNode.ChildNodes);
+                    XmlNode backgroundNode = Support.XmlNodeLocator.FindNode((string)PayloadLoader.ReadText1584Len20(), rootNode.ChildNodes);
 
                     if (backgroundNode != null)
                     {
                         dashboard.LoadBackground(backgroundNode);
                     }
 
-                    XmlNode controlsNode = XmlHelper.FindNode((string)PayloadLoader.ReadText50692Len20(), rootNode.ChildNodes);
+                    XmlNode controlsNode = Support.XmlNodeLocator.FindNode((string)PayloadLoader.ReadText50692Len20(), rootNode.ChildNodes);
 
                     if (controlsNode != null)
                     {

@@ -29,6 +29,8 @@ namespace Dashboard
         private WindowModeToolbar dashboardController;
         private Panel panel;
         private TableLayoutPanel tableLayoutPanel1;
+        private DashboardLayout CurrentDashboardControl;
+        private Dictionary<string, DashboardLayout> _childDashboardNamesAndControls;
 
         public DashboardPageControl(IAppContext app)
         {
@@ -102,7 +104,7 @@ namespace Dashboard
             var dashboardFiles = DashboardEditor.LoadDashboards();
             for (int i = 0; i < dashboardFiles.Length; i++)
             {
-                if (Equals(dashboardFiles[i].FullName, _app.Toolbar.Settings.DashboardSettings.DashboardFullFileName))
+                if (Equals(dashboardFiles[i].FullName, _app.Toolbar.Editor.Filters.FilePath))
                 {
                     currentIndex = i;
                     break;
@@ -128,11 +130,11 @@ namespace Dashboard
                 currentIndex = 0;
             }
 
-            _app.Toolbar.Settings.DashboardSettings.DashboardFullFileName = dashboardFiles[currentIndex].FullName;
+            _app.Toolbar.Editor.Filters.FilePath = dashboardFiles[currentIndex].FullName;
 
             // If the chosen dashboard has not been marked as opened, the default dashboard file is
             // loaded instead.
-            if (_app.Toolbar.Settings.DashboardSettings.ThisDashboardWasOpened)
+            if (_app.Toolbar.Editor.Filters.FileExists)
             {
                 SetCurrentDashboard();
             }
@@ -143,7 +145,7 @@ namespace Dashboard
         }
 
         private void SetDefaultDashboard() {
-            _app.Toolbar.Settings.DashboardSettings.DashboardFullFileName = DatabasePath;
+            _app.Toolbar.Editor.Filters.FilePath = DatabasePath;
             SetCurrentDashboard();
         }
 
@@ -152,18 +154,18 @@ namespace Dashboard
         /// fails, the error goes to the caller.
         /// </summary>
         private void SetCurrentDashboard() {
-            if (!_app.Toolbar.Settings.DashboardSettings.ThisDashboardWasOpened)
+            if (!_app.Toolbar.Editor.Filters.FileExists)
             {
-                _app.Toolbar.Settings.DashboardSettings.DashboardFullFileName = DatabasePath;
+                _app.Toolbar.Editor.Filters.FilePath = DatabasePath;
             }
             try
             {
-                LoadDashboard(_app.Toolbar.Settings.DashboardSettings.DashboardFullFileName);
+                LoadDashboard(_app.Toolbar.Editor.Filters.FilePath);
             }
             catch
             {
-                _app.Toolbar.Settings.DashboardSettings.DashboardFullFileName = DatabasePath;
-                LoadDashboard(_app.Toolbar.Settings.DashboardSettings.DashboardFullFileName);
+                _app.Toolbar.Editor.Filters.FilePath = DatabasePath;
+                LoadDashboard(_app.Toolbar.Editor.Filters.FilePath);
             }
         }
 
@@ -219,7 +221,7 @@ namespace Dashboard
 
             // The setting follows whatever file was actually loaded, including the fallback
             // default.
-            _app.Toolbar.Settings.DashboardSettings.DashboardFullFileName = dashboardControl.FilePath;
+            _app.Toolbar.Editor.Filters.FilePath = dashboardControl.FilePath;
 
             // A dashboard is registered only while this page is active; see PageActive.
             if (isSubscribed)
@@ -354,9 +356,9 @@ namespace Dashboard
                         var selectedDashboardFile = selector.GetSelectedDashboard();
                         if (selectedDashboardFile != null)
                         {
-                            _app.Toolbar.Settings.DashboardSettings.DashboardFullFileName = selectedDashboardFile.FullName;
+                            _app.Toolbar.Editor.Filters.FilePath = selectedDashboardFile.FullName;
 
-                            if (_app.Toolbar.Settings.DashboardSettings.ThisDashboardWasOpened)
+                            if (_app.Toolbar.Editor.Filters.FileExists)
                             {
                                 SetCurrentDashboard();
                             }

@@ -14,6 +14,13 @@ namespace PidSelection
     /// </summary>
     public partial class ColorScheme : Charting.__ne77b9a9ae9e30b0dbdb6f510
     {
+        private Color cpz;
+        private Color cqa;
+        private Color cqb;
+        private Color cqc;
+        private static readonly string a;
+        private static readonly string BZa;
+
         #region ColorScheme Public Properties
         /// <summary>
         /// Color of PID aquisition points
@@ -161,7 +168,7 @@ namespace PidSelection
                 XmlDocument p = new XmlDocument();
                 p.Load(o);
 
-                XmlNode q = HostEvents.XmlHelper.__n5e62d638b7c6b7b7a9a27065(PayloadLoader.dhc(), p.ChildNodes);
+                XmlNode q = Support.XmlNodeLocator.FindNode(PayloadLoader.dhc(), p.ChildNodes);
                 if (q != null)
                 {
                     // The culture name comes from the file. A missing attribute throws
@@ -180,12 +187,12 @@ namespace PidSelection
             ColorScheme o = new ColorScheme();
             // Each colour element must be present. The indexer returns null for a missing child,
             // and reading InnerText from it then throws.
-            o.cpz = __ne77b9a9ae9e30b0dbdb6f510.__n26c6993d26cec79b863510ed.__n4bf5122f344554c53bde2ebb(m[PayloadLoader.fvd()].InnerText);
-            o.cqa = __ne77b9a9ae9e30b0dbdb6f510.__n26c6993d26cec79b863510ed.__n4bf5122f344554c53bde2ebb(m[PayloadLoader.fve()].InnerText);
+            o.cpz = Styling.ColorText.FromText(m[PayloadLoader.fvd()].InnerText);
+            o.cqa = Styling.ColorText.FromText(m[PayloadLoader.fve()].InnerText);
             // Going through the property has the same effect as assigning the field, because the
             // setter only stores the value.
-            o.TextColor = __ne77b9a9ae9e30b0dbdb6f510.__n26c6993d26cec79b863510ed.__n4bf5122f344554c53bde2ebb(m[PayloadLoader.dxw()].InnerText);
-            o.cqc = __ne77b9a9ae9e30b0dbdb6f510.__n26c6993d26cec79b863510ed.__n4bf5122f344554c53bde2ebb(m[PayloadLoader.fvf()].InnerText);
+            o.TextColor = Styling.ColorText.FromText(m[PayloadLoader.dxw()].InnerText);
+            o.cqc = Styling.ColorText.FromText(m[PayloadLoader.fvf()].InnerText);
 
             // The remaining settings belong to the base class. They are read from their own nested
             // element using the culture stored in the file.
@@ -198,19 +205,19 @@ namespace PidSelection
             // FromXml looks children up by name, not by position, so the order of these elements
             // can change without breaking loading.
             m.WriteStartElement(PayloadLoader.fvd());
-            m.WriteString(__ne77b9a9ae9e30b0dbdb6f510.__n26c6993d26cec79b863510ed.__n4bf5122f344554c53bde2ebb(cpz));
+            m.WriteString(Styling.ColorText.ToText(cpz));
             m.WriteEndElement();
 
             m.WriteStartElement(PayloadLoader.fve());
-            m.WriteString(__ne77b9a9ae9e30b0dbdb6f510.__n26c6993d26cec79b863510ed.__n4bf5122f344554c53bde2ebb(cqa));
+            m.WriteString(Styling.ColorText.ToText(cqa));
             m.WriteEndElement();
 
             m.WriteStartElement(PayloadLoader.dxw());
-            m.WriteString(__ne77b9a9ae9e30b0dbdb6f510.__n26c6993d26cec79b863510ed.__n4bf5122f344554c53bde2ebb(cqb));
+            m.WriteString(Styling.ColorText.ToText(cqb));
             m.WriteEndElement();
 
             m.WriteStartElement(PayloadLoader.fvf());
-            m.WriteString(__ne77b9a9ae9e30b0dbdb6f510.__n26c6993d26cec79b863510ed.__n4bf5122f344554c53bde2ebb(cqc));
+            m.WriteString(Styling.ColorText.ToText(cqc));
             m.WriteEndElement();
 
             m.WriteStartElement(PayloadLoader.fvg());

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 namespace PidSelection {
     public partial class ColorSettingsPanel : UserControl, IProvideButtons, IHasDisplayOptions {
         private IAppContext appContext;
+        private ColorScheme colorScheme;
         private IContainer components;
         private TableLayoutPanel mainTableLayoutPanel;
         private GroupBox colorsGroupBox;

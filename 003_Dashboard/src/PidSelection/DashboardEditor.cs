@@ -124,7 +124,7 @@ namespace PidSelection
                     m_Layouts = ((AxisKind[]) Enum.GetValues(typeof(AxisKind)));
                     foreach (AxisKind layout in m_Layouts)
                     {
-                        int index = m_LayoutComboBox.Items.Add(ValueFormatter.ToDescription(layout));
+                        int index = m_LayoutComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(layout));
                         // The enum's zero value is selected at first. This is the layout shown
                         // before any page has been selected.
                         if (layout == 0)

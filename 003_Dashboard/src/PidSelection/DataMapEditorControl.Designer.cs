@@ -7,6 +7,9 @@ namespace PidSelection {
     public partial class DataMapEditorControl : System.Windows.Forms.UserControl, WelmeBex.IHasDisplayOptions, WelmeBex.IEnablesButton, WelmeBex.Resources.IApplyResources {
         private global::Dashboard.IAppContext appContext;
         private GaugePage config;
+        private __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter ccv;
+        private Charting.AxisKind[] ccu;
+        private System.EventHandler<global::Dialogs.FlagEventArgs> ccw;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TableLayoutPanel rowsLayout;
         private System.Windows.Forms.Label rowItemLabel;
@@ -87,7 +90,7 @@ namespace PidSelection {
                 this.displayComboBox.Items.Clear();
                 this.ccu = ((Charting.AxisKind[])(System.Enum.GetValues(typeof(Charting.AxisKind))));
                 foreach (Charting.AxisKind kind in this.ccu) {
-                    int index = this.displayComboBox.Items.Add(Core.ValueFormatter.__n513656e82d9cb22f107ca2ba(kind));
+                    int index = this.displayComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(kind));
                     if ((kind == default(Charting.AxisKind))) {
                         this.displayComboBox.SelectedIndex = index;
                     }
@@ -145,14 +148,14 @@ namespace PidSelection {
             this.CellItem = this.config.BottomLabel;
             this.SelectOrAddValue(this.cellPrecisionComboBox, this.config.DigitCount);
             this.displayComboBox.SelectedIndex = System.Array.IndexOf<Charting.AxisKind>(this.ccu, this.config.Style);
-            this.minimumTextBox.Text = this.config.Bands.cZA[0].ToString();
-            this.midLowTextBox.Text = this.config.Bands.cZA[1].ToString();
-            this.midHighTextBox.Text = this.config.Bands.cZA[2].ToString();
-            this.maximumTextBox.Text = this.config.Bands.cZA[3].ToString();
-            this.minimumColorPicker.Color = this.config.Bands.cZb[0];
-            this.midLowColorPicker.Color = this.config.Bands.cZb[1];
-            this.midHighColorPicker.Color = this.config.Bands.cZb[2];
-            this.maximumColorPicker.Color = this.config.Bands.cZb[3];
+            this.minimumTextBox.Text = this.config.Bands.Stops[0].ToString();
+            this.midLowTextBox.Text = this.config.Bands.Stops[1].ToString();
+            this.midHighTextBox.Text = this.config.Bands.Stops[2].ToString();
+            this.maximumTextBox.Text = this.config.Bands.Stops[3].ToString();
+            this.minimumColorPicker.Color = this.config.Bands.Colors[0];
+            this.midLowColorPicker.Color = this.config.Bands.Colors[1];
+            this.midHighColorPicker.Color = this.config.Bands.Colors[2];
+            this.maximumColorPicker.Color = this.config.Bands.Colors[3];
         }
         
         public void ApplyResourceStrings() {
@@ -190,10 +193,10 @@ namespace PidSelection {
             this.config.SecondIndex = int.Parse(this.columnPrecisionComboBox.SelectedItem.ToString());
             this.config.DigitCount = int.Parse(this.cellPrecisionComboBox.SelectedItem.ToString());
             this.config.Style = this.ccu[this.displayComboBox.SelectedIndex];
-            this.config.Bands.bUB(0, this.minimumColorPicker.Color);
-            this.config.Bands.bUB(1, this.midLowColorPicker.Color);
-            this.config.Bands.bUB(2, this.midHighColorPicker.Color);
-            this.config.Bands.bUB(3, this.maximumColorPicker.Color);
+            this.config.Bands.SetColor(0, this.minimumColorPicker.Color);
+            this.config.Bands.SetColor(1, this.midLowColorPicker.Color);
+            this.config.Bands.SetColor(2, this.midHighColorPicker.Color);
+            this.config.Bands.SetColor(3, this.maximumColorPicker.Color);
             return this.config;
         }
         
@@ -438,7 +441,7 @@ namespace PidSelection {
             try {
                 double value;
                 if (double.TryParse(this.minimumTextBox.Text, out value)) {
-                    this.config.Bands.bUB(0, value);
+                    this.config.Bands.SetStop(0, value);
                     this.MarkValid(this.minimumTextBox);
                 }
                 else {
@@ -454,7 +457,7 @@ namespace PidSelection {
             try {
                 double value;
                 if (double.TryParse(this.midLowTextBox.Text, out value)) {
-                    this.config.Bands.bUB(1, value);
+                    this.config.Bands.SetStop(1, value);
                     this.MarkValid(this.midLowTextBox);
                 }
                 else {
@@ -470,7 +473,7 @@ namespace PidSelection {
             try {
                 double value;
                 if (double.TryParse(this.midHighTextBox.Text, out value)) {
-                    this.config.Bands.bUB(2, value);
+                    this.config.Bands.SetStop(2, value);
                     this.MarkValid(this.midHighTextBox);
                 }
                 else {
@@ -486,7 +489,7 @@ namespace PidSelection {
             try {
                 double value;
                 if (double.TryParse(this.maximumTextBox.Text, out value)) {
-                    this.config.Bands.bUB(3, value);
+                    this.config.Bands.SetStop(3, value);
                     this.MarkValid(this.maximumTextBox);
                 }
                 else {

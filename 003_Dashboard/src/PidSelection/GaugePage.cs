@@ -19,10 +19,16 @@ namespace PidSelection {
         private static readonly string documentVersion = PayloadLoader.ReadDocumentVersion();
         public static readonly string FileExtension = PayloadLoader.ReadFileExtension();
         private string name;
+        private AxisRange primaryRangeValue;
+        private AxisRange secondaryRangeValue;
+        private DataMapping topLabel;
+        private DataMapping middleLabel;
+        private DataMapping bottomLabel;
         private ColorBands bands;
         private int firstIndex;
         private int secondIndex;
         private int digitCount;
+        private AxisKind style;
         private int radius;
         private int thickness;
         private DateTime timestamp;
@@ -288,7 +294,7 @@ namespace PidSelection {
             // the file.
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(stream);
-            XmlNode xmlNode = XmlHelper.FindNode(PayloadLoader.ReadRootTag(), xmlDocument.ChildNodes);
+            XmlNode xmlNode = Support.XmlNodeLocator.FindNode(PayloadLoader.ReadRootTag(), xmlDocument.ChildNodes);
             // Throws if the root element or its culture attribute is missing. GaugePages catches
             // this and skips the file.
             CultureInfo myCulture = CultureInfo.GetCultureInfo(xmlNode.Attributes[PayloadLoader.ReadCultureAttribute()].Value);
