@@ -23,6 +23,7 @@ namespace Dashboard {
     /// </summary>
     private double scale = 1;
     private string displayName = null;
+    private DataMapping mh;
     private IContainer components;
 
     public BoundLinearGauge() : base() {
@@ -153,7 +154,7 @@ namespace Dashboard {
 
     public void WriteXml(XmlWriter writer, System.Globalization.CultureInfo culture) {
       writer.WriteStartElement(PayloadLoader.ReadDefaultDataElementText());
-        DataMapping.Save(mh, writer, culture);
+        DataMapping.WriteXml(mh, writer, culture);
       writer.WriteEndElement();
 
       writer.WriteStartElement(PayloadLoader.ReadMinValueElementText());
@@ -238,7 +239,7 @@ namespace Dashboard {
         ValueSource = new BoundValueSource(DataDefinition.FromXml(node[PayloadLoader.ReadTitleElementText()], culture));
       } 
       else {
-        ValueSource = DataMapping.Load(node[PayloadLoader.ReadDefaultDataElementText()], culture);
+        ValueSource = DataMapping.ReadXml(node[PayloadLoader.ReadDefaultDataElementText()], culture);
       }
 
       // A missing or unloadable source falls back to the catalogue default so the gauge is never

@@ -60,7 +60,7 @@ namespace Dashboard
         /// </summary>
         public virtual bool TryRead(XmlNode node, CultureInfo culture)
         {
-            DataMapping item = DataMapping.Read(node[PayloadLoader.EntryItemElement()], culture);
+            DataMapping item = DataMapping.ReadXml(node[PayloadLoader.EntryItemElement()], culture);
             if (item == null)
                 return false;
 
@@ -76,7 +76,7 @@ namespace Dashboard
         public void Write(XmlWriter writer, CultureInfo culture)
         {
             writer.WriteStartElement(PayloadLoader.EntryItemElement());
-            DataMapping.Write(Item, writer, culture);
+            DataMapping.WriteXml(Item, writer, culture);
             writer.WriteEndElement();
 
             writer.WriteStartElement(PayloadLoader.EntryEnabledElement());

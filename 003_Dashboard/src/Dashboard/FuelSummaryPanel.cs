@@ -25,6 +25,8 @@ namespace Dashboard
         private IAppContext _vehicleInformation;
         private double _instantFuelEconomy;
         private double _averageFuelEconomy;
+        private Core.StorageDocument _units;
+        private __n5ea6d85d0fbe5fe428c0ac09 _fuelSystemStatus;
         private System.ComponentModel.IContainer components;
         private GaugeLabel _instantFuelEconomyDisplay;
         private GaugeLabel _totalFuelEconomyDisplay;

@@ -23,6 +23,7 @@ namespace Dashboard
         private bool removeTrailingZeros;
         private int roundedDecimalPlaces;
         private ControlGeometryBase descriptor;
+        private DataMapping pidCode;
         private IContainer components;
 
         #region Public Interface

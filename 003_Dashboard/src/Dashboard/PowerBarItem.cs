@@ -16,6 +16,7 @@ namespace Dashboard
         private IAppContext appContext;
         private IErrorBanner errorBanner;
         private ControlGeometryBase descriptor;
+        private DataMapping pidCode;
 
         #region Auto Generated Code
 

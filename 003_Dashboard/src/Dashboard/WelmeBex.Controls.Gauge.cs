@@ -13,6 +13,7 @@ namespace Dashboard
         private ImageBackground zones;
 
         private ControlGeometryBase propertyProvider;
+        private HostEvents.DataMapping valueSource;
         private System.ComponentModel.IContainer components;
 
         public AnalogGauge() :
@@ -224,7 +225,7 @@ namespace Dashboard
             // The value source is always saved under the value source key. The parameter key is
             // only read back, never written here.
             writer.WriteStartElement(App.PayloadLoader.ReadValueSourceKey());
-            HostEvents.DataMapping.Serialize(this.valueSource, writer, culture);
+            HostEvents.DataMapping.WriteXml(this.valueSource, writer, culture);
             writer.WriteEndElement();
 
             writer.WriteStartElement(App.PayloadLoader.ReadMinValueKey());
@@ -417,7 +418,7 @@ namespace Dashboard
             }
             else
             {
-                this.ValueSource = HostEvents.DataMapping.Deserialize(node[App.PayloadLoader.ReadValueSourceKey()], culture);
+                this.ValueSource = HostEvents.DataMapping.ReadXml(node[App.PayloadLoader.ReadValueSourceKey()], culture);
             }
 
             // If neither element yields a mapping, the gauge falls back to the same empty default

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Xml;
 
@@ -24,5 +25,55 @@ namespace HostEvents
         public abstract string GetTextFor(StorageDocument document);
 
         public abstract PidCodepoint[] GetChildren();
+
+        private static readonly Dictionary<string, MappingDescriptor> descriptors = new Dictionary<string, MappingDescriptor>();
+
+        /// <summary>
+        /// Makes a kind of mapping readable. A later descriptor for the same element name replaces
+        /// the earlier one.
+        /// </summary>
+        public static void Register(MappingDescriptor descriptor)
+        {
+            lock (descriptors)
+            {
+                descriptors[descriptor.ElementName] = descriptor;
+            }
+        }
+
+        /// <summary>
+        /// Writes the mapping as an element named by its kind, holding the kind's own content.
+        /// </summary>
+        public static void WriteXml(DataMapping mapping, XmlWriter writer, CultureInfo culture)
+        {
+            writer.WriteStartElement(mapping.ElementName);
+            mapping.WriteContent(writer, culture);
+            writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Reads the mapping stored inside the node: the first child element whose name a
+        /// registered kind claims. Returns null when the node is missing, holds no such element,
+        /// or the kind cannot rebuild it.
+        /// </summary>
+        public static DataMapping ReadXml(XmlNode node, CultureInfo culture)
+        {
+            if (node == null)
+            {
+                return null;
+            }
+            foreach (XmlNode child in node.ChildNodes)
+            {
+                MappingDescriptor descriptor;
+                lock (descriptors)
+                {
+                    descriptors.TryGetValue(child.Name, out descriptor);
+                }
+                if (descriptor != null)
+                {
+                    return descriptor.Read(child, culture);
+                }
+            }
+            return null;
+        }
     }
 }

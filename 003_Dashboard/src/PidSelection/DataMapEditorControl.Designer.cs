@@ -107,7 +107,7 @@ namespace PidSelection {
             }
             set {
                 this.config.TopLabel = value;
-                this.rowItemTextBox.Text = this.config.TopLabel.__n83891d7fe85c33e52c8b4e58();
+                this.rowItemTextBox.Text = this.config.TopLabel.ToString();
             }
         }
         
@@ -117,7 +117,7 @@ namespace PidSelection {
             }
             set {
                 this.config.MiddleLabel = value;
-                this.columnItemTextBox.Text = this.config.MiddleLabel.__n83891d7fe85c33e52c8b4e58();
+                this.columnItemTextBox.Text = this.config.MiddleLabel.ToString();
             }
         }
         
@@ -127,7 +127,7 @@ namespace PidSelection {
             }
             set {
                 this.config.BottomLabel = value;
-                this.cellItemTextBox.Text = this.config.BottomLabel.__n83891d7fe85c33e52c8b4e58();
+                this.cellItemTextBox.Text = this.config.BottomLabel.ToString();
             }
         }
         

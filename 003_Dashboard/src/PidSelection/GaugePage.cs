@@ -170,9 +170,9 @@ namespace PidSelection {
         public static GaugePage FromXml(XmlNode node, CultureInfo culture) {
             GaugePage page = new GaugePage();
             page.Name = node[PayloadLoader.ReadNameTag()].InnerText;
-            page.TopLabel = DataMapping.FromXml(node[PayloadLoader.ReadTopLabelTag()], culture);
-            page.MiddleLabel = DataMapping.FromXml(node[PayloadLoader.ReadMiddleLabelTag()], culture);
-            page.BottomLabel = DataMapping.FromXml(node[PayloadLoader.ReadBottomLabelTag()], culture);
+            page.TopLabel = DataMapping.ReadXml(node[PayloadLoader.ReadTopLabelTag()], culture);
+            page.MiddleLabel = DataMapping.ReadXml(node[PayloadLoader.ReadMiddleLabelTag()], culture);
+            page.BottomLabel = DataMapping.ReadXml(node[PayloadLoader.ReadBottomLabelTag()], culture);
             page.Bands = ColorBands.FromXml(node[PayloadLoader.ReadBandsTag()], culture);
             page.FirstIndex = int.Parse(node[PayloadLoader.ReadFirstIndexTag()].InnerText, culture);
             page.SecondIndex = int.Parse(node[PayloadLoader.ReadSecondIndexTag()].InnerText, culture);

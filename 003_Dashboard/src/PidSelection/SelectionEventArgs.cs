@@ -4,6 +4,7 @@ namespace PidSelection {
     internal partial class SelectionEventArgs : EventArgs {
         #region Fields
         private bool isSelected;
+        private HostEvents.DataMapping item;
         #endregion
 
         #region Constructors
