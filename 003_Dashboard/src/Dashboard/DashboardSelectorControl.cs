@@ -53,7 +53,7 @@ namespace Dashboard
 
                 // The row whose full name matches the active dashboard file becomes current; with
                 // no match, no row is selected explicitly.
-                if (Equals(dashboardInfo.FullName, _app.Toolbar.Settings.DashboardSettings.DashboardFullFileName)) {
+                if (Equals(dashboardInfo.FullName, _app.Toolbar.Editor.Filters.FilePath)) {
                     selectedIndex = index;
                 }
 

@@ -1,5 +1,8 @@
 using System;
+using System.Globalization;
+using System.Xml;
 
+using App;
 using Core;
 
 namespace HostEvents
@@ -7,11 +10,17 @@ namespace HostEvents
     /// <summary>
     /// A value source bound to one PID.
     /// </summary>
-    public abstract class BoundValueSource : DataMapping
+    public class BoundValueSource : DataMapping
     {
+        /// <summary>
+        /// The element a plain bound source is stored under; the list and plug-in kinds derived
+        /// from it store under their own names.
+        /// </summary>
+        private const string BoundElementName = "BoundValueSource";
+
         private readonly PidCodepoint pid;
 
-        protected BoundValueSource(PidCodepoint pid)
+        public BoundValueSource(PidCodepoint pid)
         {
             this.pid = pid;
         }
@@ -28,6 +37,49 @@ namespace HostEvents
         {
             // Phase B: needs the OBD core's value conversion of a PID.
             throw new NotImplementedException();
+        }
+
+        public override string ElementName
+        {
+            get { return BoundElementName; }
+        }
+
+        /// <summary>
+        /// Writes the bound PID inside a PID element, as the list entries do.
+        /// </summary>
+        public override void WriteContent(XmlWriter writer, CultureInfo uiCulture)
+        {
+            writer.WriteStartElement((string)PayloadLoader.PidKey());
+            pid.WriteXml(writer, uiCulture);
+            writer.WriteEndElement();
+        }
+
+        public override DataMapping Clone()
+        {
+            return new BoundValueSource(pid);
+        }
+
+        public override PidCodepoint[] GetChildren()
+        {
+            return new PidCodepoint[] { pid };
+        }
+
+        public override string ToString()
+        {
+            return pid.ToString();
+        }
+
+        /// <summary>
+        /// Reads a plain bound source back from its element.
+        /// </summary>
+        public static MappingDescriptor CreateDescriptor()
+        {
+            return new MappingDescriptor(BoundElementName, new Func<XmlNode, CultureInfo, DataMapping>(ReadItem));
+        }
+
+        private static DataMapping ReadItem(XmlNode node, CultureInfo uiCulture)
+        {
+            return new BoundValueSource((PidCodepoint)PidCodepoint.FromXml(node[(string)PayloadLoader.PidKey()], uiCulture));
         }
     }
 }

@@ -81,7 +81,7 @@ namespace PidSelection
                         // load.
                         if (GaugePages.Count == 0)
                         {
-                            GaugePages.RegisterDashboard(GaugePage.Default);
+                            GaugePages.Add(GaugePage.Default);
                         }
                         foreach (GaugePage page in GaugePages.GetAll())
                         {
@@ -271,7 +271,7 @@ namespace PidSelection
                     {
                         data = ui.CollectConfig();
                         // The page is registered only on OK. If the user cancels, nothing is kept.
-                        GaugePages.RegisterDashboard(data);
+                        GaugePages.Add(data);
 
                         TabPage newTab = AddTabPage(data);
                         // Selecting the new tab raises the selection handler. That handler binds

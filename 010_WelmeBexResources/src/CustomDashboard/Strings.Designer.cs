@@ -591,5 +591,17 @@ namespace WelmeBex.Resources.CustomDashboard {
                 return ResourceManager.GetString("ItemName_TripDisplay", resourceCulture);
             }
         }
+        
+        public static string ThemeXmlString_Font {
+            get {
+                return ResourceManager.GetString("ThemeXmlString_Font", resourceCulture);
+            }
+        }
+        
+        public static string ThemeXmlString_OfflineFont {
+            get {
+                return ResourceManager.GetString("ThemeXmlString_OfflineFont", resourceCulture);
+            }
+        }
     }
 }
