@@ -100,7 +100,7 @@ namespace Dashboard {
           DataItem item = e.GetData() as DataItem;
           // The data bus sends every value to every handler, so each item is checked against this
           // gauge's definition and others are ignored.
-          if (item != null && ((IDefinedItem)item).GetDefinition().Matches(((BoundValueSource)mh).GetDefinition())) {
+          if (item != null && ((IDefinedItem)item).GetDefinition().Matches(((BoundValueSource)mh).GetPid())) {
             base.CurrentValue = scale * item.GetValue();
             UpdateDisplayName(item.GetName());
           }

@@ -55,7 +55,7 @@ namespace Dashboard
         {
             BoundValueSource source = item as BoundValueSource;
             if (source != null)
-                return Find(source.GetParameter());
+                return Find(source.GetPid());
             return null;
         }
 
@@ -75,7 +75,7 @@ namespace Dashboard
         public bool Evaluate(DataMapping item)
         {
             BoundValueSource source = item as BoundValueSource;
-            return source != null && Evaluate(source.GetParameter());
+            return source != null && Evaluate(source.GetPid());
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Dashboard
             {
                 if (entry.Item != null && entry.Enabled)
                 {
-                    DataParameter[] parameters = entry.Item.GetParameters();
+                    DataParameter[] parameters = entry.Item.GetChildren();
                     if (parameters != null)
                     {
                         foreach (DataParameter parameter in parameters)

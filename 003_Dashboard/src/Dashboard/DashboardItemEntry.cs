@@ -51,7 +51,7 @@ namespace Dashboard
         {
             // Only parameter-bound items can match. Any other mapping kind never matches.
             BoundValueSource source = Item as BoundValueSource;
-            return source != null && source.GetParameter().Matches(parameter);
+            return source != null && source.GetPid().Matches(parameter);
         }
 
         /// <summary>

@@ -277,7 +277,7 @@ namespace Dashboard
 
         public void Reset()
         {
-            _app.Status.SetText((string)PayloadLoader.ReadText59640Len20());
+            _app.Status.SetMessage((string)PayloadLoader.ReadText59640Len20());
         }
 
         private void HandleDashboardClick(object sender, EventArgs e)

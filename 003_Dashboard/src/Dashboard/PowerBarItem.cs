@@ -123,7 +123,7 @@ namespace Dashboard
                                 .GetIdentifier()
                                 .
                                 Matches(((BoundValueSource)pidCode)
-                                           .GetIdentifier()
+                                           .GetPid()
                             )
                     )
                     {

@@ -24,5 +24,13 @@ namespace Dashboard
     {
       this.sink.Post((string) global::App.PayloadLoader.DetailPrefix() + message);
     }
+
+    /// <summary>
+    /// Posts the status text as it is, without a prefix.
+    /// </summary>
+    internal void SetMessage(string message)
+    {
+      this.sink.Post(message);
+    }
   }
 }

@@ -128,7 +128,7 @@ namespace Dashboard
                     // Only readings whose parameter matches the bound one are applied. Other items
                     // on the shared data hub are ignored, and so is anything that is not a
                     // Core.DataItem.
-                    if (item != null && ((Core.ParameterItem)item).GetParameter().Matches(((HostEvents.BoundValueSource)this.valueSource).GetParameter()))
+                    if (item != null && ((Core.ParameterItem)item).GetParameter().Matches(((HostEvents.BoundValueSource)this.valueSource).GetPid()))
                     {
                         // Scales the raw reading for the needle and the digital readout. A
                         // multiplier of 10 turns a raw 3500 into 350. The property panel rejects a

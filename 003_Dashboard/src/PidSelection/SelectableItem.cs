@@ -19,7 +19,7 @@ namespace PidSelection
             // so only bound mappings can be listed.
             HostEvents.BoundValueSource pid = (HostEvents.BoundValueSource)m;
             // Display name comes from the mapping's response label, not from the mapping itself.
-            Name = PidResponseItem.GetLabel(pid.GetResponse());
+            Name = PidResponseItem.GetLabel(pid.GetPid());
             Description = m.GetDescription();
         }
         /// <summary>
