@@ -8,6 +8,7 @@ namespace WelmeBex.Controls
     {
         private double weight;
         private double average;
+        private bool started = true;
 
         public SimpleMovingAverage(double weight)
         {
@@ -29,6 +30,29 @@ namespace WelmeBex.Controls
         public void Reset(double value)
         {
             average = value;
+            started = true;
+        }
+
+        /// <summary>
+        /// Adds a value and returns the new average. The first value after Reset() starts the
+        /// average.
+        /// </summary>
+        public double Add(double value)
+        {
+            if (!started)
+            {
+                Reset(value);
+                return average;
+            }
+            return Filter(value);
+        }
+
+        /// <summary>
+        /// Forgets the average; the next added value starts it again.
+        /// </summary>
+        public void Reset()
+        {
+            started = false;
         }
     }
 }

@@ -10,7 +10,7 @@ namespace Dashboard {
                     EULA eula = new EULA();
                     eula.TheText = WelmeBex.Resources.General.Strings.DisclaimerWarningMessage;
                     eula.DisplayAgreeDisagreeButtons = true;
-                    f.SetDisplayControl(eula);
+                    f.SetContent(eula);
                     f.ShowDialog(owner);
                     if (!eula.DisclaimerAccepted) {
                         mru.Editor.DisclaimerAccepted = DISC_ACCEPTED;

@@ -452,9 +452,9 @@ namespace Dashboard
             deviceWindow = new DeviceChangeWindow();
             pages = new Dictionary<string, Control>();
             pageMenuItems = new Dictionary<string, ToolStripMenuItem>();
-            rateAverage = new AdvancedPortSettings.MovingAverage(new double[] { 0.9 });
+            rateAverage = new WelmeBex.Controls.SimpleMovingAverage(0.9);
             persistentError = string.Empty;
-            rateThrottle = new HostEvents.Throttle(250);
+            rateThrottle = new WelmeBex.Controls.TimedFlag(250);
 
             isLoading = true;
             //Prevent visibility until form is finalized for display
@@ -987,12 +987,12 @@ namespace Dashboard
 
         private void UpdateThemeForTime(DateTime now)
         {
-            if (preferences != null && preferences.Editor.NightSchedule.Enabled)
+            if (preferences != null && preferences.Editor.Layout.IsEnabled)
             {
                 ThemeMode mode;
                 // Times inside [Start, End) count as Day, and everything else as Night. With a
                 // window of 07:00–19:00, 18:59 is Day and 19:00 is Night.
-                if (now.TimeOfDay >= preferences.Editor.NightSchedule.Start.TimeOfDay && now.TimeOfDay < preferences.Editor.NightSchedule.End.TimeOfDay)
+                if (now.TimeOfDay >= preferences.Editor.Layout.StartTime.TimeOfDay && now.TimeOfDay < preferences.Editor.Layout.EndTime.TimeOfDay)
                 {
                     mode = ThemeMode.Day;
                 }
@@ -1002,9 +1002,9 @@ namespace Dashboard
                 }
                 // The skin is reapplied only when the mode actually changes, so the one-second
                 // timer does not re-theme every tick.
-                if (mode != preferences.Editor.ThemeMode)
+                if (mode != preferences.Editor.Unit)
                 {
-                    preferences.Editor.ThemeMode = mode;
+                    preferences.Editor.Unit = mode;
                     ApplySkin(ColorTheme);
                 }
             }
@@ -1265,7 +1265,7 @@ namespace Dashboard
         {
             if (((LicenseManagerBase)ApiClient.IsTrial).IsValid && preferences.Editor.CheckForUpdates)
             {
-                if ((DateTime.UtcNow - preferences.Editor.LastUpdateCheck).Days >= 7)
+                if ((DateTime.UtcNow - preferences.Editor.LastChecked).Days >= 7)
                 {
                     UiDispatcher.InvokeOnUi(new MethodInvoker(CheckForUpdates));
                 }
@@ -1672,9 +1672,9 @@ namespace Dashboard
                 double average = rateAverage.Add((double)e.Elapsed.Milliseconds);
                 // The throttle limits status updates to one per 250 ms, which is about four per
                 // second, while the average still takes every cycle.
-                if (rateThrottle.IsDue())
+                if (rateThrottle.IsActive())
                 {
-                    if (preferences.Editor.RateDisplay == HostEvents.RateDisplayMode.ResponseTime)
+                    if (preferences.Editor.Mode == HostEvents.__n4c989e7b0bdd8d9c81d6e18d.ResponseTime)
                     {
                         ProgressValue = (int)Math.Round(average);
                     }
@@ -2006,9 +2006,9 @@ namespace Dashboard
                     {
                         // The old mode is read before SaveSettings, so a mode change made in the
                         // panel can be detected and the skin reapplied.
-                        ThemeMode previousMode = preferences.Editor.ThemeMode;
+                        ThemeMode previousMode = preferences.Editor.Unit;
                         panel.SaveSettings();
-                        if (previousMode != preferences.Editor.ThemeMode)
+                        if (previousMode != preferences.Editor.Unit)
                         {
                             ApplySkin(ColorTheme);
                         }
@@ -2485,7 +2485,7 @@ namespace Dashboard
 
         public Skin ColorTheme
         {
-            get { return ThemeManager.LoadSkin(preferences.Editor.ThemeMode); }
+            get { return ThemeManager.LoadSkin(preferences.Editor.Unit); }
         }
 
         public void SetControlColorTheme(Control control)
@@ -3242,7 +3242,7 @@ namespace Dashboard
                 UpdateDownloader update = UpdateFetcher.Fetch(false);
                 if (!update.IsUpdateAvailable)
                 {
-                    preferences.Editor.LastUpdateCheck = DateTime.UtcNow;
+                    preferences.Editor.LastChecked = DateTime.UtcNow;
                 }
                 else
                 {
@@ -3388,8 +3388,8 @@ namespace Dashboard
         private CalibrationTableEditor calibrationEditor;
         private Dictionary<string, Control> pages;
         private Dictionary<string, ToolStripMenuItem> pageMenuItems;
-        private AdvancedPortSettings.MovingAverage rateAverage;
-        private HostEvents.Throttle rateThrottle;
+        private WelmeBex.Controls.SimpleMovingAverage rateAverage;
+        private WelmeBex.Controls.TimedFlag rateThrottle;
         private Form loadingForm;
         private TrialState trialState;
         private Action pendingAction;

@@ -165,7 +165,7 @@ namespace Dashboard
                     using (DialogHost htmlform = new DialogHost())
                     {
                         webbrowser.Size = new Size(640, 480);
-                        htmlform.Add(webbrowser);
+                        htmlform.SetContent(webbrowser);
                         webbrowser.Navigate(filename);
                         htmlform.Text = title;
                         htmlform.ShowDialog();

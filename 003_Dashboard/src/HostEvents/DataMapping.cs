@@ -24,5 +24,22 @@ namespace HostEvents
         public abstract string GetTextFor(StorageDocument document);
 
         public abstract PidCodepoint[] GetChildren();
+
+        /// <summary>
+        /// The known kinds of mapping, by the element name they are stored under.
+        /// </summary>
+        protected static readonly System.Collections.Generic.Dictionary<string, MappingDescriptor> descriptors = new System.Collections.Generic.Dictionary<string, MappingDescriptor>();
+
+        /// <summary>
+        /// Makes a kind of mapping known, so that stored mappings of that kind can be read. A later
+        /// registration under the same element name replaces the earlier one.
+        /// </summary>
+        public static void Register(MappingDescriptor descriptor)
+        {
+            lock (descriptors)
+            {
+                descriptors[descriptor.ElementName] = descriptor;
+            }
+        }
     }
 }

@@ -7,5 +7,11 @@ namespace HostEvents
     /// </summary>
     public class ErrorEventArgs : EventArgs
     {
+        public ErrorEventArgs(Exception exception)
+        {
+            this.Exception = exception;
+        }
+
+        public Exception Exception { get; private set; }
     }
 }

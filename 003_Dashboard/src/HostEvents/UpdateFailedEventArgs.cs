@@ -7,5 +7,16 @@ namespace HostEvents
     /// </summary>
     public class UpdateFailedEventArgs : EventArgs
     {
+        private readonly Exception error;
+
+        public UpdateFailedEventArgs(Exception error)
+        {
+            this.error = error;
+        }
+
+        public Exception GetError()
+        {
+            return this.error;
+        }
     }
 }

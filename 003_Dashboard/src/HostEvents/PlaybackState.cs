@@ -1,0 +1,67 @@
+using System;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// The playback of a recorded log: which file plays and how much of it is left.
+    /// </summary>
+    public class PlaybackState
+    {
+        private string fileName;
+        private DateTime endTime;
+
+        public event EventHandler<StateEventArgs> StateChanged;
+
+        public bool IsPlaying
+        {
+            get { return this.fileName != null; }
+        }
+
+        /// <summary>
+        /// The file being played; null when nothing plays.
+        /// </summary>
+        public string FileName
+        {
+            get { return this.fileName; }
+        }
+
+        /// <summary>
+        /// Seconds until the playing file ends; 0 when nothing plays.
+        /// </summary>
+        public double RemainingSeconds
+        {
+            get
+            {
+                if (!IsPlaying)
+                    return 0d;
+                return Math.Max(0d, (this.endTime - DateTime.Now).TotalSeconds);
+            }
+        }
+
+        /// <summary>
+        /// Starts playing a file whose records span the given duration.
+        /// </summary>
+        public void Start(string fileName, TimeSpan duration)
+        {
+            this.fileName = fileName;
+            this.endTime = DateTime.Now + duration;
+            OnStateChanged(new StateEventArgs(true, fileName));
+        }
+
+        public void Stop()
+        {
+            if (!IsPlaying)
+                return;
+            string file = this.fileName;
+            this.fileName = null;
+            OnStateChanged(new StateEventArgs(false, file));
+        }
+
+        protected virtual void OnStateChanged(StateEventArgs e)
+        {
+            EventHandler<StateEventArgs> handler = StateChanged;
+            if (handler != null)
+                handler(this, e);
+        }
+    }
+}
