@@ -425,6 +425,11 @@ namespace Dashboard
             get { return string.Format(PayloadLoader.AboutFormat(), AppTitle); }
         }
 
+        public static Version AppVersion
+        {
+            get { return appVersion; }
+        }
+
         public static Form MainWindow
         {
             get { return mainWindow; }
@@ -541,7 +546,7 @@ namespace Dashboard
             recordStore.ErrorOccurred += new EventHandler<HostEvents.ErrorEventArgs>(OnComponentError);
             Vehicles.VehicleStore.Initialize(HostEvents.DirectoryHelper.GetVehicleFolder());
 
-            Online.NavigationService navigation;
+            Routing.NavigationService navigation;
             VehicleManagementForm vehicleManager;
             // A failed database upgrade is reported but does not stop startup.
             try
@@ -553,7 +558,7 @@ namespace Dashboard
                 HandleError(ex);
             }
             UpdateManager.Initialize(DataDirectory);
-            navigation = new Online.NavigationService(UpdateManager.InstallDirectory, ApiClient.IsTrial, new Action<Online.Prompt>(OnNavigationPrompt));
+            navigation = new Routing.NavigationService(UpdateManager.InstallDirectory, ApiClient.IsTrial, new Action<Online.Prompt>(OnNavigationPrompt));
             Vehicles.Catalog.Instance.Initialize(DataDirectory);
             vehicleManager = new VehicleManagementForm(this, ecuModel, pidMonitor, recordStore, navigation, this, DocumentsDirectory, this);
             vehicleManager.VehicleChanged += new EventHandler<Vehicles.VehicleEventArgs>(OnVehicleChanged);
@@ -570,9 +575,9 @@ namespace Dashboard
             CreatePluginContext();
             vehicleManager.LoadVehicles();
             ConnectionManager.Initialize(context);
-            context.VehicleManager.VehicleSelected += new EventHandler(OnVehicleSelected);
+            context.RefreshScheduler.VehicleSelected += new EventHandler(OnVehicleSelected);
             ButtonEnabledEventArgs.Reports.SetDirectory(DataDirectory);
-            ButtonEnabledEventArgs.Cloud.Initialize(context.Monitor, context.Sensors, context.Gauges, (Core.IDataSource)null, vehicleManager);
+            ButtonEnabledEventArgs.Cloud.Initialize(context.Adapter, context.ResourceSource, context.DataStore, (Core.IDataSource)null, vehicleManager);
             ButtonEnabledEventArgs.Cloud.Load(DataDirectory);
             ButtonEnabledEventArgs.Cloud.ErrorOccurred += new EventHandler<HostEvents.ErrorEventArgs>(OnComponentError);
             try
@@ -591,12 +596,12 @@ namespace Dashboard
                 LoadPidPlugins();
                 calibrationEditor = new CalibrationTableEditor();
                 calibrationEditor.AttachHost(context);
-                context.Monitor.EnableFeature(Core.Feature.Customization);
+                context.Adapter.EnableFeature(Core.Feature.Customization);
             }
 
             try
             {
-                context.MessageCenter.Start();
+                context.Navigation.Start();
             }
             catch (Exception ex)
             {
@@ -622,7 +627,7 @@ namespace Dashboard
 
             VerifyAssemblies();
             UpdateUploadState();
-            context.Monitor.Sharing.SetEnabled(context.Toolbar.Options.ShareData);
+            context.Adapter.Sharing.SetEnabled(context.Toolbar.Options.ShareData);
 
             // The saved page may belong to a plugin that did not load this time, for example
             // without a license, so an unknown key falls back to Settings.
@@ -889,13 +894,13 @@ namespace Dashboard
                 }
                 if (exception is Core.NoDataException || exception is TimeoutException || exception is Core.BusBusyException)
                 {
-                    context.Log.Write(new Session.OutputLine(Session.LineKind.Error, exception.Message));
+                    context.Messages.Write(new Session.OutputLine(Session.LineKind.Error, exception.Message));
                     return;
                 }
                 if (context != null)
                 {
-                    context.Log.Write(new Session.OutputLine(Session.LineKind.Error, exception.Message));
-                    context.Log.WriteException(exception);
+                    context.Messages.Write(new Session.OutputLine(Session.LineKind.Error, exception.Message));
+                    context.Messages.WriteException(exception);
                 }
                 string message = exception.Message;
                 if (!string.IsNullOrEmpty(message))
@@ -1121,7 +1126,7 @@ namespace Dashboard
                 NativeLoader.Initialize(DataDirectory);
                 if (context != null)
                 {
-                    context.Monitor.EnableFeature(Core.Feature.Customization);
+                    context.Adapter.EnableFeature(Core.Feature.Customization);
                 }
             }
             else
@@ -1129,7 +1134,7 @@ namespace Dashboard
                 NativeLoader.Shutdown();
                 if (context != null)
                 {
-                    context.Monitor.DisableFeature(Core.Feature.Customization);
+                    context.Adapter.DisableFeature(Core.Feature.Customization);
                 }
             }
             if ((context != null))
@@ -1146,7 +1151,7 @@ namespace Dashboard
                 {
                     // Losing the license drops the editor and turns off the simulator.
                     calibrationEditor = null;
-                    context.Monitor.Simulator.SetEnabled(false);
+                    context.Adapter.Simulator.SetEnabled(false);
                 }
             }
         }
@@ -1223,7 +1228,7 @@ namespace Dashboard
         {
             if (context != null)
             {
-                Vehicles.Vehicle vehicle = context.VehicleManager.GetCurrentVehicle();
+                Vehicles.Vehicle vehicle = context.RefreshScheduler.GetCurrentVehicle();
                 if (vehicle != null)
                 {
                     string name = vehicle.Name;
@@ -1251,7 +1256,7 @@ namespace Dashboard
             // calls this method once more. On that second pass Checked no longer changes, so the
             // recursion stops.
             uploadEnabledMenuItem.Checked = enabled;
-            context.Log.SetUploadEnabled(enabled);
+            context.Messages.SetUploadEnabled(enabled);
             exportDataMenuItem.Enabled = enabled;
             statusPanel.UploadActive = enabled;
         }
@@ -1554,14 +1559,14 @@ namespace Dashboard
             }
             try
             {
-                context.MessageCenter.Close();
+                context.Navigation.Close();
             }
             catch
             {
             }
             try
             {
-                context.Log.Close();
+                context.Messages.Close();
             }
             catch
             {
@@ -1759,11 +1764,11 @@ namespace Dashboard
             {
                 if (e.IsConnected)
                 {
-                    context.Log.Write(new Session.OutputLine(Session.LineKind.Info, PayloadLoader.ConnectedText()));
+                    context.Messages.Write(new Session.OutputLine(Session.LineKind.Info, PayloadLoader.ConnectedText()));
                 }
                 else
                 {
-                    context.Log.Write(new Session.OutputLine(Session.LineKind.Info, PayloadLoader.DisconnectedText()));
+                    context.Messages.Write(new Session.OutputLine(Session.LineKind.Info, PayloadLoader.DisconnectedText()));
                 }
                 UiDispatcher.InvokeOnUi(this, new MethodInvoker(() =>
                 {
@@ -1933,9 +1938,9 @@ namespace Dashboard
             try
             {
                 ClearError();
-                if (context.VehicleManager != null)
+                if (context.RefreshScheduler != null)
                 {
-                    context.VehicleManager.DisplayVehicleManager();
+                    context.RefreshScheduler.DisplayVehicleManager();
                     UpdateVehicleStatus();
                 }
             }
@@ -2217,7 +2222,7 @@ namespace Dashboard
                                 }
                             }
                         }
-                        context.Log.Export(dialog.FileName, false, (IEnumerable<Reporting.ItemLayout>)null, (Dictionary<string, string>)null, vehicles, products);
+                        context.Messages.Export(dialog.FileName, false, (IEnumerable<Reporting.ItemLayout>)null, (Dictionary<string, string>)null, vehicles, products);
                     }
                 }
             }
@@ -2347,9 +2352,9 @@ namespace Dashboard
             try
             {
                 ClearError();
-                if (context.VehicleManager != null)
+                if (context.RefreshScheduler != null)
                 {
-                    context.VehicleManager.DisplayVehicleManager();
+                    context.RefreshScheduler.DisplayVehicleManager();
                     UpdateVehicleStatus();
                 }
             }
@@ -2363,8 +2368,8 @@ namespace Dashboard
         {
             try
             {
-                context.VehicleManager.Reload();
-                context.VehicleManager.RefreshLicense();
+                context.RefreshScheduler.Reload();
+                context.RefreshScheduler.RefreshLicense();
                 UiDispatcher.InvokeOnUi(this, new MethodInvoker(OnLicenseChangedUi));
             }
             catch (Exception ex)
@@ -2425,7 +2430,7 @@ namespace Dashboard
                 {
                     if (!trialState.Reported)
                     {
-                        context.Log.WriteDebug(tamperMessage);
+                        context.Messages.WriteDebug(tamperMessage);
                         trialState.Reported = true;
                     }
                     TrialExpired = true;
@@ -2442,7 +2447,7 @@ namespace Dashboard
                 {
                     ShowPlaybackStatus(pidMonitor.Playback.FileName);
                 }
-                else if (context.VehicleManager.IsLoading)
+                else if (context.RefreshScheduler.IsLoading)
                 {
                     StatusText = WelmeBex.Resources.General.Strings.LoadingVehicleDataText;
                 }
@@ -2450,14 +2455,14 @@ namespace Dashboard
                 {
                     StatusText = WelmeBex.Resources.General.Strings.SystemReadyText;
                 }
-                if (context.VehicleManager.IsLoading)
+                if (context.RefreshScheduler.IsLoading)
                 {
                     // loadingForm is assigned before the modal ShowDialog. Ticks that arrive while
                     // the notice is open find it already set, and they hide and dispose it once
                     // loading ends.
                     if (loadingForm == null)
                     {
-                        string text = string.Format(PayloadLoader.LoadingVehicleFormat(), context.VehicleManager.GetCurrentVehicle().Name);
+                        string text = string.Format(PayloadLoader.LoadingVehicleFormat(), context.RefreshScheduler.GetCurrentVehicle().Name);
                         loadingForm = new Notices.LoadingNotice(text).CreateForm();
                         loadingForm.StartPosition = FormStartPosition.CenterParent;
                         loadingForm.ShowDialog(this);
@@ -2510,12 +2515,12 @@ namespace Dashboard
 
         public void ShowInfoMessage(string message)
         {
-            context.Log.Write(new Session.OutputLine(Session.LineKind.Info, message));
+            context.Messages.Write(new Session.OutputLine(Session.LineKind.Info, message));
         }
 
         public void LogMessage(string message)
         {
-            context.Log.WriteDebug(message);
+            context.Messages.WriteDebug(message);
         }
 
         public void ReportException(Exception ex)
@@ -2538,7 +2543,7 @@ namespace Dashboard
         {
             get
             {
-                Vehicles.Vehicle vehicle = context.VehicleManager.GetCurrentVehicle();
+                Vehicles.Vehicle vehicle = context.RefreshScheduler.GetCurrentVehicle();
                 // With no current vehicle, logs go to the base folder. Otherwise they go to a
                 // per-vehicle subfolder, which is created if missing.
                 if (vehicle == null) return context.Toolbar.Logging.Folder;
@@ -2565,7 +2570,7 @@ namespace Dashboard
 
         public VehicleData.Vehicle CurrentVehicle
         {
-            get { return context.VehicleManager.GetCurrentVehicle(); }
+            get { return context.RefreshScheduler.GetCurrentVehicle(); }
         }
 
         public Core.DataKind[] SupportedTypes
@@ -3059,7 +3064,7 @@ namespace Dashboard
 
         private void CreatePluginContext()
         {
-            Context = new PluginContext(context.Toolbar, context.ErrorBanner, context.Monitor, context.Sensors, context.ThemeName, context.ProductName, context.Menu, context.ColorTheme, context.Windows, context.VehicleManager);
+            Context = new PluginContext(context.Toolbar, context.ErrorBanner, context.Adapter, context.ResourceSource, context.ThemeName, context.ProductName, context.Menu, context.ColorTheme, context.Windows, context.RefreshScheduler);
         }
 
         /// <summary>
@@ -3208,7 +3213,7 @@ namespace Dashboard
 
         private void OnVehicleSelected(object sender, EventArgs e)
         {
-            context.MessageCenter.Refresh();
+            context.Navigation.Refresh();
         }
 
         private void RegisterInstallation()

@@ -59,6 +59,29 @@ namespace Forms2
         }
 
         /// <summary>
+        /// A dialog shown the given way: Close offers only a close button, Progress no button,
+        /// Resizable lets the user size it and Topmost keeps it above other windows.
+        /// </summary>
+        public DialogHost(OverlayMode mode)
+            : this(mode != OverlayMode.Progress)
+        {
+            switch (mode)
+            {
+                case OverlayMode.Topmost:
+                    this.TopMost = true;
+                    break;
+                case OverlayMode.Close:
+                    this.okButton.Visible = false;
+                    this.AcceptButton = this.cancelButton;
+                    break;
+                case OverlayMode.Resizable:
+                    this.FormBorderStyle = FormBorderStyle.Sizable;
+                    this.MaximizeBox = true;
+                    break;
+            }
+        }
+
+        /// <summary>
         /// Hosts the control, sizing the dialog to it. A control already hosted is taken out
         /// first, not disposed.
         /// </summary>
