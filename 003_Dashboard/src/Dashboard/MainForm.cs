@@ -522,8 +522,8 @@ namespace Dashboard
 
             // Exit is never restored as the start page. An empty value, or remembering turned off,
             // also falls back to Settings.
-            if (preferences.Search.CurrentPage == PageKeys.Exit || !preferences.Search.RememberPage || string.IsNullOrEmpty(preferences.Search.CurrentPage))
-                preferences.Search.CurrentPage = PageKeys.Settings;
+            if (preferences.Search.LayoutName == PageKeys.Exit || !preferences.Search.RememberState || string.IsNullOrEmpty(preferences.Search.LayoutName))
+                preferences.Search.LayoutName = PageKeys.Settings;
 
             ecuModel = new Core.EcuSelectionModel();
             ecuModel.Initialize(Protection.Guard.GetToken());
@@ -631,10 +631,10 @@ namespace Dashboard
 
             // The saved page may belong to a plugin that did not load this time, for example
             // without a license, so an unknown key falls back to Settings.
-            if (!pages.ContainsKey(preferences.Search.CurrentPage))
-                preferences.Search.CurrentPage = PageKeys.Settings;
-            SelectView(preferences.Search.CurrentPage);
-            buttonStrip.SelectButton(preferences.Search.CurrentPage);
+            if (!pages.ContainsKey(preferences.Search.LayoutName))
+                preferences.Search.LayoutName = PageKeys.Settings;
+            SelectView(preferences.Search.LayoutName);
+            buttonStrip.SelectButton(preferences.Search.LayoutName);
             try
             {
                 pidMonitor.LoadState(DataDirectory);
@@ -1201,7 +1201,7 @@ namespace Dashboard
                         ((WelmeBex.Interfaces.IPage)oldControl).PageActive = false;
                 }
                 newControl.Visible = true;
-                this.preferences.Search.CurrentPage = option;
+                this.preferences.Search.LayoutName = option;
                 foreach (KeyValuePair<string, ToolStripMenuItem> pair in this.pageMenuItems)
                 {
                     pair.Value.Checked = pair.Key.Equals(option);
@@ -1458,7 +1458,7 @@ namespace Dashboard
                     Dialogs.ShowDisclaimer(this, preferences);
                     Dialogs.PromptAnonymousUsage(this, preferences);
                     base.OnLoad(e);
-                    if (preferences.Search.WindowSaved)
+                    if (preferences.Search.StartHidden)
                     {
                         this.SuspendLayout();
                         Size = preferences.Search.WindowSize;
@@ -1538,7 +1538,7 @@ namespace Dashboard
             if (!close)
             {
                 e.Cancel = true;
-                buttonStrip.SelectButton(preferences.Search.CurrentPage);
+                buttonStrip.SelectButton(preferences.Search.LayoutName);
                 return;
             }
             base.OnClosing(e);
@@ -1575,7 +1575,7 @@ namespace Dashboard
             // Only the window state is read here. Size and location were kept up to date while the
             // window was Normal.
             preferences.Search.WindowState = WindowState;
-            preferences.Search.WindowSaved = true;
+            preferences.Search.StartHidden = true;
             preferences.Save();
             pidMonitor.SaveState(DataDirectory);
             if (ApiClient.IsTrial.CurrentLicense.IsValid)
