@@ -1,12 +1,118 @@
 using System;
 using System.Windows.Forms;
+using WelmeBex.Interfaces;
+using PidSelection;
+using WelmeBex.Resources.General;
 
 namespace Dashboard
 {
     /// <summary>
-    /// The logs page.
+    /// The logs page: tabs with the data logger, the graphs and the fuel report, each bound to the
+    /// program's context.
     /// </summary>
-    public class DataTabsControl : UserControl
+    public class DataTabsControl : UserControl, IPage, IConfigurable, WelmeBex.Resources.IApplyResources
     {
+        private readonly IAppContext context;
+        private readonly TabControl tabControl;
+        private readonly TabPage loggerPage;
+        private readonly TabPage graphPage;
+        private readonly TabPage fuelPage;
+        private readonly DataLoggerView dataLogger;
+        private readonly PlotPanel plots;
+        private readonly FuelReportControl fuelReport;
+        private bool pageActive;
+
+        public DataTabsControl(IAppContext appContext)
+        {
+            context = appContext;
+            tabControl = new TabControl() { Dock = DockStyle.Fill };
+            loggerPage = new TabPage();
+            graphPage = new TabPage();
+            fuelPage = new TabPage();
+            dataLogger = new DataLoggerView() { Dock = DockStyle.Fill };
+            plots = new PlotPanel() { Dock = DockStyle.Fill };
+            fuelReport = new FuelReportControl() { Dock = DockStyle.Fill };
+            loggerPage.Controls.Add(dataLogger);
+            graphPage.Controls.Add(plots);
+            fuelPage.Controls.Add(fuelReport);
+            tabControl.TabPages.Add(loggerPage);
+            tabControl.TabPages.Add(graphPage);
+            tabControl.TabPages.Add(fuelPage);
+            tabControl.SelectedIndexChanged += new EventHandler(OnSelectedTabChanged);
+            Controls.Add(tabControl);
+            ApplyResourceStrings();
+            dataLogger.Attach(context);
+            plots.Initialize(context);
+            fuelReport.Initialize(context);
+        }
+
+        /// <summary>
+        /// The data logger view, which tells whether a log is being recorded.
+        /// </summary>
+        public DataLoggerView DataLoggingView
+        {
+            get { return dataLogger; }
+        }
+
+        /// <summary>
+        /// Redraws the views, so they show the state after a change such as closing the connection.
+        /// </summary>
+        public void RefreshViews()
+        {
+            dataLogger.Refresh();
+            plots.Refresh();
+            fuelReport.Refresh();
+        }
+
+        public void ApplyResourceStrings()
+        {
+            loggerPage.Text = Strings.DataLoggingText;
+            graphPage.Text = Strings.GraphsText;
+            fuelPage.Text = Strings.FuelText;
+            dataLogger.ApplyResourceStrings();
+            fuelReport.ApplyResourceStrings();
+        }
+
+        public void Configure(Skin skin)
+        {
+            ThemeManager.ApplyTheme(this, skin);
+            plots.Configure(skin);
+            fuelReport.Configure(skin);
+        }
+
+        public bool PageActive
+        {
+            get { return pageActive; }
+            set
+            {
+                pageActive = value;
+                UpdateActiveTabs();
+            }
+        }
+
+        public void PageReactivated()
+        {
+        }
+
+        /// <summary>
+        /// The fuel report runs only while its tab is shown on the active page.
+        /// </summary>
+        private void UpdateActiveTabs()
+        {
+            fuelReport.IsReportActive = pageActive && tabControl.SelectedTab == fuelPage;
+        }
+
+        private void OnSelectedTabChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                context.ErrorBanner.ClearError();
+                UpdateActiveTabs();
+            }
+            catch (Exception ex)
+            {
+                context.ErrorBanner.DisplayError(ex);
+            }
+        }
     }
 }

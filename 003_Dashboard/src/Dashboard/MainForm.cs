@@ -1987,7 +1987,7 @@ namespace Dashboard
                 }
                 using (DialogHost dialog = new DialogHost(OverlayMode.Close))
                 {
-                    UserPidEditor editor = new UserPidEditor(context);
+                    UserDefinedPidViewer editor = new UserDefinedPidViewer(context);
                     dialog.SetContent(editor);
                     dialog.ShowDialog(this);
                 }
@@ -2439,7 +2439,7 @@ namespace Dashboard
                         ShutDown();
                     }
                 }
-                if (logsPage.DataLoggingView.IsRecording && ecuModel.Status.IsConnected)
+                if (logsPage.DataLoggingView.IsRunning && ecuModel.Status.IsConnected)
                 {
                     StatusText = WelmeBex.Resources.General.Strings.RecordingDataText;
                 }
