@@ -2531,7 +2531,7 @@ namespace Dashboard
         public bool CanExport
         {
             // Export is possible only when notifications are enabled and the format is All or Csv.
-            get { return (preferences.Notifications.Format == ExportFormat.All || preferences.Notifications.Format == ExportFormat.Csv) && preferences.Notifications.Enabled; }
+            get { return (preferences.Notifications.SortOrder == ExportFormat.All || preferences.Notifications.SortOrder == ExportFormat.Csv) && preferences.Notifications.Enabled; }
         }
 
         public bool IsSupported
