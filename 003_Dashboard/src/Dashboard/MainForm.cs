@@ -425,6 +425,11 @@ namespace Dashboard
             get { return string.Format(PayloadLoader.AboutFormat(), AppTitle); }
         }
 
+        public static Version AppVersion
+        {
+            get { return appVersion; }
+        }
+
         public static Form MainWindow
         {
             get { return mainWindow; }
@@ -452,9 +457,9 @@ namespace Dashboard
             deviceWindow = new DeviceChangeWindow();
             pages = new Dictionary<string, Control>();
             pageMenuItems = new Dictionary<string, ToolStripMenuItem>();
-            rateAverage = new AdvancedPortSettings.MovingAverage(new double[] { 0.9 });
+            rateAverage = new WelmeBex.Controls.SimpleMovingAverage(0.9);
             persistentError = string.Empty;
-            rateThrottle = new HostEvents.Throttle(250);
+            rateThrottle = new WelmeBex.Controls.TimedFlag(250);
 
             isLoading = true;
             //Prevent visibility until form is finalized for display
@@ -517,8 +522,8 @@ namespace Dashboard
 
             // Exit is never restored as the start page. An empty value, or remembering turned off,
             // also falls back to Settings.
-            if (preferences.Search.CurrentPage == PageKeys.Exit || !preferences.Search.RememberPage || string.IsNullOrEmpty(preferences.Search.CurrentPage))
-                preferences.Search.CurrentPage = PageKeys.Settings;
+            if (preferences.Search.LayoutName == PageKeys.Exit || !preferences.Search.RememberState || string.IsNullOrEmpty(preferences.Search.LayoutName))
+                preferences.Search.LayoutName = PageKeys.Settings;
 
             ecuModel = new Core.EcuSelectionModel();
             ecuModel.Initialize(Protection.Guard.GetToken());
@@ -541,7 +546,7 @@ namespace Dashboard
             recordStore.ErrorOccurred += new EventHandler<HostEvents.ErrorEventArgs>(OnComponentError);
             Vehicles.VehicleStore.Initialize(HostEvents.DirectoryHelper.GetVehicleFolder());
 
-            Online.NavigationService navigation;
+            Routing.NavigationService navigation;
             VehicleManagementForm vehicleManager;
             // A failed database upgrade is reported but does not stop startup.
             try
@@ -553,7 +558,7 @@ namespace Dashboard
                 HandleError(ex);
             }
             UpdateManager.Initialize(DataDirectory);
-            navigation = new Online.NavigationService(UpdateManager.InstallDirectory, ApiClient.IsTrial, new Action<Online.Prompt>(OnNavigationPrompt));
+            navigation = new Routing.NavigationService(UpdateManager.InstallDirectory, ApiClient.IsTrial, new Action<Online.Prompt>(OnNavigationPrompt));
             Vehicles.Catalog.Instance.Initialize(DataDirectory);
             vehicleManager = new VehicleManagementForm(this, ecuModel, pidMonitor, recordStore, navigation, this, DocumentsDirectory, this);
             vehicleManager.VehicleChanged += new EventHandler<Vehicles.VehicleEventArgs>(OnVehicleChanged);
@@ -570,9 +575,9 @@ namespace Dashboard
             CreatePluginContext();
             vehicleManager.LoadVehicles();
             ConnectionManager.Initialize(context);
-            context.VehicleManager.VehicleSelected += new EventHandler(OnVehicleSelected);
+            context.RefreshScheduler.VehicleSelected += new EventHandler(OnVehicleSelected);
             ButtonEnabledEventArgs.Reports.SetDirectory(DataDirectory);
-            ButtonEnabledEventArgs.Cloud.Initialize(context.Monitor, context.Sensors, context.Gauges, (Core.IDataSource)null, vehicleManager);
+            ButtonEnabledEventArgs.Cloud.Initialize(context.Adapter, context.ResourceSource, context.DataStore, (Core.IDataSource)null, vehicleManager);
             ButtonEnabledEventArgs.Cloud.Load(DataDirectory);
             ButtonEnabledEventArgs.Cloud.ErrorOccurred += new EventHandler<HostEvents.ErrorEventArgs>(OnComponentError);
             try
@@ -591,12 +596,12 @@ namespace Dashboard
                 LoadPidPlugins();
                 calibrationEditor = new CalibrationTableEditor();
                 calibrationEditor.AttachHost(context);
-                context.Monitor.EnableFeature(Core.Feature.Customization);
+                context.Adapter.EnableFeature(Core.Feature.Customization);
             }
 
             try
             {
-                context.MessageCenter.Start();
+                context.Navigation.Start();
             }
             catch (Exception ex)
             {
@@ -622,14 +627,14 @@ namespace Dashboard
 
             VerifyAssemblies();
             UpdateUploadState();
-            context.Monitor.Sharing.SetEnabled(context.Toolbar.Options.ShareData);
+            context.Adapter.Sharing.SetEnabled(context.Toolbar.Options.ShareData);
 
             // The saved page may belong to a plugin that did not load this time, for example
             // without a license, so an unknown key falls back to Settings.
-            if (!pages.ContainsKey(preferences.Search.CurrentPage))
-                preferences.Search.CurrentPage = PageKeys.Settings;
-            SelectView(preferences.Search.CurrentPage);
-            buttonStrip.SelectButton(preferences.Search.CurrentPage);
+            if (!pages.ContainsKey(preferences.Search.LayoutName))
+                preferences.Search.LayoutName = PageKeys.Settings;
+            SelectView(preferences.Search.LayoutName);
+            buttonStrip.SelectButton(preferences.Search.LayoutName);
             try
             {
                 pidMonitor.LoadState(DataDirectory);
@@ -889,13 +894,13 @@ namespace Dashboard
                 }
                 if (exception is Core.NoDataException || exception is TimeoutException || exception is Core.BusBusyException)
                 {
-                    context.Log.Write(new Session.OutputLine(Session.LineKind.Error, exception.Message));
+                    context.Messages.Write(new Session.OutputLine(Session.LineKind.Error, exception.Message));
                     return;
                 }
                 if (context != null)
                 {
-                    context.Log.Write(new Session.OutputLine(Session.LineKind.Error, exception.Message));
-                    context.Log.WriteException(exception);
+                    context.Messages.Write(new Session.OutputLine(Session.LineKind.Error, exception.Message));
+                    context.Messages.WriteException(exception);
                 }
                 string message = exception.Message;
                 if (!string.IsNullOrEmpty(message))
@@ -987,12 +992,12 @@ namespace Dashboard
 
         private void UpdateThemeForTime(DateTime now)
         {
-            if (preferences != null && preferences.Editor.NightSchedule.Enabled)
+            if (preferences != null && preferences.Editor.Layout.IsEnabled)
             {
                 ThemeMode mode;
                 // Times inside [Start, End) count as Day, and everything else as Night. With a
                 // window of 07:00–19:00, 18:59 is Day and 19:00 is Night.
-                if (now.TimeOfDay >= preferences.Editor.NightSchedule.Start.TimeOfDay && now.TimeOfDay < preferences.Editor.NightSchedule.End.TimeOfDay)
+                if (now.TimeOfDay >= preferences.Editor.Layout.StartTime.TimeOfDay && now.TimeOfDay < preferences.Editor.Layout.EndTime.TimeOfDay)
                 {
                     mode = ThemeMode.Day;
                 }
@@ -1002,9 +1007,9 @@ namespace Dashboard
                 }
                 // The skin is reapplied only when the mode actually changes, so the one-second
                 // timer does not re-theme every tick.
-                if (mode != preferences.Editor.ThemeMode)
+                if (mode != preferences.Editor.Unit)
                 {
-                    preferences.Editor.ThemeMode = mode;
+                    preferences.Editor.Unit = mode;
                     ApplySkin(ColorTheme);
                 }
             }
@@ -1121,7 +1126,7 @@ namespace Dashboard
                 NativeLoader.Initialize(DataDirectory);
                 if (context != null)
                 {
-                    context.Monitor.EnableFeature(Core.Feature.Customization);
+                    context.Adapter.EnableFeature(Core.Feature.Customization);
                 }
             }
             else
@@ -1129,7 +1134,7 @@ namespace Dashboard
                 NativeLoader.Shutdown();
                 if (context != null)
                 {
-                    context.Monitor.DisableFeature(Core.Feature.Customization);
+                    context.Adapter.DisableFeature(Core.Feature.Customization);
                 }
             }
             if ((context != null))
@@ -1146,7 +1151,7 @@ namespace Dashboard
                 {
                     // Losing the license drops the editor and turns off the simulator.
                     calibrationEditor = null;
-                    context.Monitor.Simulator.SetEnabled(false);
+                    context.Adapter.Simulator.SetEnabled(false);
                 }
             }
         }
@@ -1196,7 +1201,7 @@ namespace Dashboard
                         ((WelmeBex.Interfaces.IPage)oldControl).PageActive = false;
                 }
                 newControl.Visible = true;
-                this.preferences.Search.CurrentPage = option;
+                this.preferences.Search.LayoutName = option;
                 foreach (KeyValuePair<string, ToolStripMenuItem> pair in this.pageMenuItems)
                 {
                     pair.Value.Checked = pair.Key.Equals(option);
@@ -1223,7 +1228,7 @@ namespace Dashboard
         {
             if (context != null)
             {
-                Vehicles.Vehicle vehicle = context.VehicleManager.GetCurrentVehicle();
+                Vehicles.Vehicle vehicle = context.RefreshScheduler.GetCurrentVehicle();
                 if (vehicle != null)
                 {
                     string name = vehicle.Name;
@@ -1251,7 +1256,7 @@ namespace Dashboard
             // calls this method once more. On that second pass Checked no longer changes, so the
             // recursion stops.
             uploadEnabledMenuItem.Checked = enabled;
-            context.Log.SetUploadEnabled(enabled);
+            context.Messages.SetUploadEnabled(enabled);
             exportDataMenuItem.Enabled = enabled;
             statusPanel.UploadActive = enabled;
         }
@@ -1265,7 +1270,7 @@ namespace Dashboard
         {
             if (((LicenseManagerBase)ApiClient.IsTrial).IsValid && preferences.Editor.CheckForUpdates)
             {
-                if ((DateTime.UtcNow - preferences.Editor.LastUpdateCheck).Days >= 7)
+                if ((DateTime.UtcNow - preferences.Editor.LastChecked).Days >= 7)
                 {
                     UiDispatcher.InvokeOnUi(new MethodInvoker(CheckForUpdates));
                 }
@@ -1453,7 +1458,7 @@ namespace Dashboard
                     Dialogs.ShowDisclaimer(this, preferences);
                     Dialogs.PromptAnonymousUsage(this, preferences);
                     base.OnLoad(e);
-                    if (preferences.Search.WindowSaved)
+                    if (preferences.Search.StartHidden)
                     {
                         this.SuspendLayout();
                         Size = preferences.Search.WindowSize;
@@ -1533,7 +1538,7 @@ namespace Dashboard
             if (!close)
             {
                 e.Cancel = true;
-                buttonStrip.SelectButton(preferences.Search.CurrentPage);
+                buttonStrip.SelectButton(preferences.Search.LayoutName);
                 return;
             }
             base.OnClosing(e);
@@ -1554,14 +1559,14 @@ namespace Dashboard
             }
             try
             {
-                context.MessageCenter.Close();
+                context.Navigation.Close();
             }
             catch
             {
             }
             try
             {
-                context.Log.Close();
+                context.Messages.Close();
             }
             catch
             {
@@ -1570,7 +1575,7 @@ namespace Dashboard
             // Only the window state is read here. Size and location were kept up to date while the
             // window was Normal.
             preferences.Search.WindowState = WindowState;
-            preferences.Search.WindowSaved = true;
+            preferences.Search.StartHidden = true;
             preferences.Save();
             pidMonitor.SaveState(DataDirectory);
             if (ApiClient.IsTrial.CurrentLicense.IsValid)
@@ -1672,9 +1677,9 @@ namespace Dashboard
                 double average = rateAverage.Add((double)e.Elapsed.Milliseconds);
                 // The throttle limits status updates to one per 250 ms, which is about four per
                 // second, while the average still takes every cycle.
-                if (rateThrottle.IsDue())
+                if (rateThrottle.IsActive())
                 {
-                    if (preferences.Editor.RateDisplay == HostEvents.RateDisplayMode.ResponseTime)
+                    if (preferences.Editor.Mode == HostEvents.__n4c989e7b0bdd8d9c81d6e18d.ResponseTime)
                     {
                         ProgressValue = (int)Math.Round(average);
                     }
@@ -1726,7 +1731,7 @@ namespace Dashboard
                 }
                 // BeginInvoke returns at once, so the thread raising the event is not held while
                 // the modal selector is open.
-                UiDispatcher.BeginInvokeOnUi(this, new MethodInvoker(() =>
+                UiDispatcher.InvokeOnUi(this, new MethodInvoker(() =>
                 {
                     try
                     {
@@ -1759,11 +1764,11 @@ namespace Dashboard
             {
                 if (e.IsConnected)
                 {
-                    context.Log.Write(new Session.OutputLine(Session.LineKind.Info, PayloadLoader.ConnectedText()));
+                    context.Messages.Write(new Session.OutputLine(Session.LineKind.Info, PayloadLoader.ConnectedText()));
                 }
                 else
                 {
-                    context.Log.Write(new Session.OutputLine(Session.LineKind.Info, PayloadLoader.DisconnectedText()));
+                    context.Messages.Write(new Session.OutputLine(Session.LineKind.Info, PayloadLoader.DisconnectedText()));
                 }
                 UiDispatcher.InvokeOnUi(this, new MethodInvoker(() =>
                 {
@@ -1933,9 +1938,9 @@ namespace Dashboard
             try
             {
                 ClearError();
-                if (context.VehicleManager != null)
+                if (context.RefreshScheduler != null)
                 {
-                    context.VehicleManager.DisplayVehicleManager();
+                    context.RefreshScheduler.DisplayVehicleManager();
                     UpdateVehicleStatus();
                 }
             }
@@ -1982,7 +1987,7 @@ namespace Dashboard
                 }
                 using (DialogHost dialog = new DialogHost(OverlayMode.Close))
                 {
-                    UserPidEditor editor = new UserPidEditor(context);
+                    UserDefinedPidViewer editor = new UserDefinedPidViewer(context);
                     dialog.SetContent(editor);
                     dialog.ShowDialog(this);
                 }
@@ -2006,9 +2011,9 @@ namespace Dashboard
                     {
                         // The old mode is read before SaveSettings, so a mode change made in the
                         // panel can be detected and the skin reapplied.
-                        ThemeMode previousMode = preferences.Editor.ThemeMode;
+                        ThemeMode previousMode = preferences.Editor.Unit;
                         panel.SaveSettings();
-                        if (previousMode != preferences.Editor.ThemeMode)
+                        if (previousMode != preferences.Editor.Unit)
                         {
                             ApplySkin(ColorTheme);
                         }
@@ -2217,7 +2222,7 @@ namespace Dashboard
                                 }
                             }
                         }
-                        context.Log.Export(dialog.FileName, false, (IEnumerable<Reporting.ItemLayout>)null, (Dictionary<string, string>)null, vehicles, products);
+                        context.Messages.Export(dialog.FileName, false, (IEnumerable<Reporting.ItemLayout>)null, (Dictionary<string, string>)null, vehicles, products);
                     }
                 }
             }
@@ -2347,9 +2352,9 @@ namespace Dashboard
             try
             {
                 ClearError();
-                if (context.VehicleManager != null)
+                if (context.RefreshScheduler != null)
                 {
-                    context.VehicleManager.DisplayVehicleManager();
+                    context.RefreshScheduler.DisplayVehicleManager();
                     UpdateVehicleStatus();
                 }
             }
@@ -2363,8 +2368,8 @@ namespace Dashboard
         {
             try
             {
-                context.VehicleManager.Reload();
-                context.VehicleManager.RefreshLicense();
+                context.RefreshScheduler.Reload();
+                context.RefreshScheduler.RefreshLicense();
                 UiDispatcher.InvokeOnUi(this, new MethodInvoker(OnLicenseChangedUi));
             }
             catch (Exception ex)
@@ -2425,7 +2430,7 @@ namespace Dashboard
                 {
                     if (!trialState.Reported)
                     {
-                        context.Log.WriteDebug(tamperMessage);
+                        context.Messages.WriteDebug(tamperMessage);
                         trialState.Reported = true;
                     }
                     TrialExpired = true;
@@ -2434,7 +2439,7 @@ namespace Dashboard
                         ShutDown();
                     }
                 }
-                if (logsPage.DataLoggingView.IsRecording && ecuModel.Status.IsConnected)
+                if (logsPage.DataLoggingView.IsRunning && ecuModel.Status.IsConnected)
                 {
                     StatusText = WelmeBex.Resources.General.Strings.RecordingDataText;
                 }
@@ -2442,7 +2447,7 @@ namespace Dashboard
                 {
                     ShowPlaybackStatus(pidMonitor.Playback.FileName);
                 }
-                else if (context.VehicleManager.IsLoading)
+                else if (context.RefreshScheduler.IsLoading)
                 {
                     StatusText = WelmeBex.Resources.General.Strings.LoadingVehicleDataText;
                 }
@@ -2450,14 +2455,14 @@ namespace Dashboard
                 {
                     StatusText = WelmeBex.Resources.General.Strings.SystemReadyText;
                 }
-                if (context.VehicleManager.IsLoading)
+                if (context.RefreshScheduler.IsLoading)
                 {
                     // loadingForm is assigned before the modal ShowDialog. Ticks that arrive while
                     // the notice is open find it already set, and they hide and dispose it once
                     // loading ends.
                     if (loadingForm == null)
                     {
-                        string text = string.Format(PayloadLoader.LoadingVehicleFormat(), context.VehicleManager.GetCurrentVehicle().Name);
+                        string text = string.Format(PayloadLoader.LoadingVehicleFormat(), context.RefreshScheduler.GetCurrentVehicle().Name);
                         loadingForm = new Notices.LoadingNotice(text).CreateForm();
                         loadingForm.StartPosition = FormStartPosition.CenterParent;
                         loadingForm.ShowDialog(this);
@@ -2485,7 +2490,7 @@ namespace Dashboard
 
         public Skin ColorTheme
         {
-            get { return ThemeManager.LoadSkin(preferences.Editor.ThemeMode); }
+            get { return ThemeManager.LoadSkin(preferences.Editor.Unit); }
         }
 
         public void SetControlColorTheme(Control control)
@@ -2510,12 +2515,12 @@ namespace Dashboard
 
         public void ShowInfoMessage(string message)
         {
-            context.Log.Write(new Session.OutputLine(Session.LineKind.Info, message));
+            context.Messages.Write(new Session.OutputLine(Session.LineKind.Info, message));
         }
 
         public void LogMessage(string message)
         {
-            context.Log.WriteDebug(message);
+            context.Messages.WriteDebug(message);
         }
 
         public void ReportException(Exception ex)
@@ -2526,7 +2531,7 @@ namespace Dashboard
         public bool CanExport
         {
             // Export is possible only when notifications are enabled and the format is All or Csv.
-            get { return (preferences.Notifications.Format == ExportFormat.All || preferences.Notifications.Format == ExportFormat.Csv) && preferences.Notifications.Enabled; }
+            get { return (preferences.Notifications.SortOrder == ExportFormat.All || preferences.Notifications.SortOrder == ExportFormat.Csv) && preferences.Notifications.Enabled; }
         }
 
         public bool IsSupported
@@ -2538,7 +2543,7 @@ namespace Dashboard
         {
             get
             {
-                Vehicles.Vehicle vehicle = context.VehicleManager.GetCurrentVehicle();
+                Vehicles.Vehicle vehicle = context.RefreshScheduler.GetCurrentVehicle();
                 // With no current vehicle, logs go to the base folder. Otherwise they go to a
                 // per-vehicle subfolder, which is created if missing.
                 if (vehicle == null) return context.Toolbar.Logging.Folder;
@@ -2565,7 +2570,7 @@ namespace Dashboard
 
         public VehicleData.Vehicle CurrentVehicle
         {
-            get { return context.VehicleManager.GetCurrentVehicle(); }
+            get { return context.RefreshScheduler.GetCurrentVehicle(); }
         }
 
         public Core.DataKind[] SupportedTypes
@@ -3059,7 +3064,7 @@ namespace Dashboard
 
         private void CreatePluginContext()
         {
-            Context = new PluginContext(context.Toolbar, context.ErrorBanner, context.Monitor, context.Sensors, context.ThemeName, context.ProductName, context.Menu, context.ColorTheme, context.Windows, context.VehicleManager);
+            Context = new PluginContext(context.Toolbar, context.ErrorBanner, context.Adapter, context.ResourceSource, context.ThemeName, context.ProductName, context.Menu, context.ColorTheme, context.Windows, context.RefreshScheduler);
         }
 
         /// <summary>
@@ -3208,7 +3213,7 @@ namespace Dashboard
 
         private void OnVehicleSelected(object sender, EventArgs e)
         {
-            context.MessageCenter.Refresh();
+            context.Navigation.Refresh();
         }
 
         private void RegisterInstallation()
@@ -3242,7 +3247,7 @@ namespace Dashboard
                 UpdateDownloader update = UpdateFetcher.Fetch(false);
                 if (!update.IsUpdateAvailable)
                 {
-                    preferences.Editor.LastUpdateCheck = DateTime.UtcNow;
+                    preferences.Editor.LastChecked = DateTime.UtcNow;
                 }
                 else
                 {
@@ -3388,8 +3393,8 @@ namespace Dashboard
         private CalibrationTableEditor calibrationEditor;
         private Dictionary<string, Control> pages;
         private Dictionary<string, ToolStripMenuItem> pageMenuItems;
-        private AdvancedPortSettings.MovingAverage rateAverage;
-        private HostEvents.Throttle rateThrottle;
+        private WelmeBex.Controls.SimpleMovingAverage rateAverage;
+        private WelmeBex.Controls.TimedFlag rateThrottle;
         private Form loadingForm;
         private TrialState trialState;
         private Action pendingAction;

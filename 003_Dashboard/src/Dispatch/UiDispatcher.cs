@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Dispatch
@@ -8,13 +9,37 @@ namespace Dispatch
     /// </summary>
     public static class UiDispatcher
     {
+        private static SynchronizationContext uiContext;
+
+        /// <summary>
+        /// Queues the work on the UI thread's message loop; it runs after the caller returns. The
+        /// UI thread is the first thread that called here with a Windows Forms context; before
+        /// there is one, the work runs at once.
+        /// </summary>
+        public static void InvokeOnUi(MethodInvoker method)
+        {
+            SynchronizationContext context = uiContext;
+            if (context == null)
+            {
+                context = SynchronizationContext.Current as WindowsFormsSynchronizationContext;
+                if (context != null)
+                    uiContext = context;
+            }
+            if (context == null)
+            {
+                method();
+                return;
+            }
+            context.Post(delegate { method(); }, null);
+        }
+
         /// <summary>
         /// Runs the work on the control's UI thread: at once when already there (or when the
         /// control has no window yet), else queued without waiting. A disposed control skips it.
         /// </summary>
         public static void InvokeOnUi(Control control, MethodInvoker work)
         {
-            if (control.IsDisposed)
+            if (control == null || control.IsDisposed)
             {
                 return;
             }
@@ -33,7 +58,7 @@ namespace Dispatch
         /// </summary>
         public static void InvokeAndWait(Control control, MethodInvoker work)
         {
-            if (control.IsDisposed)
+            if (control == null || control.IsDisposed)
             {
                 return;
             }

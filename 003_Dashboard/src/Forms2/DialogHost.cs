@@ -5,15 +5,19 @@ using System.Windows.Forms;
 namespace Forms2
 {
     /// <summary>
-    /// A form that hosts a dialog.
+    /// A form that hosts a dialog. The hosted control fills the form; its title comes from
+    /// IHasDisplayOptions, extra buttons from IProvideButtons, and it may veto closing through
+    /// IValidateClose or disable OK through IEnablesButton.
     /// </summary>
     public class DialogHost : Form
     {
-        private readonly Panel contentPanel;
         private readonly FlowLayoutPanel buttonPanel;
+        private readonly Button okButton;
+        private readonly Button cancelButton;
+        private Control content;
 
         /// <summary>
-        /// A host with OK and Cancel buttons under its content.
+        /// A dialog with OK and Cancel buttons.
         /// </summary>
         public DialogHost()
             : this(true)
@@ -21,79 +25,137 @@ namespace Forms2
         }
 
         /// <summary>
-        /// A host whose OK and Cancel buttons show only when showButtons is true; without them the
-        /// hosted control closes the dialog itself.
+        /// A dialog with OK and Cancel buttons, or with none when the hosted control brings its
+        /// own buttons that carry a DialogResult.
         /// </summary>
         public DialogHost(bool showButtons)
         {
-            this.StartPosition = FormStartPosition.CenterParent;
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MinimizeBox = false;
             this.MaximizeBox = false;
+            this.MinimizeBox = false;
             this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
 
-            this.contentPanel = new Panel();
-            this.contentPanel.Dock = DockStyle.Fill;
-
-            this.buttonPanel = new FlowLayoutPanel();
-            this.buttonPanel.Dock = DockStyle.Bottom;
-            this.buttonPanel.FlowDirection = FlowDirection.RightToLeft;
-            this.buttonPanel.AutoSize = true;
-            Button cancel = new Button();
-            cancel.Text = WelmeBex.Resources.General.Strings.CancelText;
-            cancel.DialogResult = DialogResult.Cancel;
-            Button ok = new Button();
-            ok.Text = WelmeBex.Resources.General.Strings.OKText;
-            ok.DialogResult = DialogResult.OK;
-            this.buttonPanel.Controls.Add(cancel);
-            this.buttonPanel.Controls.Add(ok);
-            this.buttonPanel.Visible = showButtons;
+            this.okButton = new Button() { Text = WelmeBex.Resources.General.Strings.OKText, DialogResult = DialogResult.OK };
+            this.cancelButton = new Button() { Text = WelmeBex.Resources.General.Strings.CancelText, DialogResult = DialogResult.Cancel };
+            this.okButton.Click += new EventHandler(OnOkClick);
+            this.cancelButton.Click += new EventHandler(OnCancelClick);
+            this.buttonPanel = new FlowLayoutPanel()
+            {
+                Dock = DockStyle.Bottom,
+                FlowDirection = FlowDirection.RightToLeft,
+                AutoSize = true,
+                Padding = new Padding(4),
+                Visible = showButtons
+            };
+            this.buttonPanel.Controls.Add(this.cancelButton);
+            this.buttonPanel.Controls.Add(this.okButton);
+            this.Controls.Add(this.buttonPanel);
             if (showButtons)
             {
-                this.AcceptButton = ok;
-                this.CancelButton = cancel;
+                this.AcceptButton = this.okButton;
+                this.CancelButton = this.cancelButton;
             }
-
-            this.Controls.Add(this.contentPanel);
-            this.Controls.Add(this.buttonPanel);
         }
 
         /// <summary>
-        /// Shows the control as the dialog's content, sized to fit it, with its text as the caption.
+        /// A dialog shown the given way: Close offers only a close button, Progress no button,
+        /// Resizable lets the user size it and Topmost keeps it above other windows.
         /// </summary>
-        public void SetContent(Control content)
+        public DialogHost(OverlayMode mode)
+            : this(mode != OverlayMode.Progress)
         {
-            this.contentPanel.Controls.Clear();
-            content.Dock = DockStyle.Fill;
-            Size size = content.Size;
-            this.contentPanel.Controls.Add(content);
-            int buttons = this.buttonPanel.Visible ? this.buttonPanel.PreferredSize.Height : 0;
-            this.ClientSize = new Size(size.Width, size.Height + buttons);
-            if (!string.IsNullOrEmpty(content.Text))
+            switch (mode)
             {
-                this.Text = content.Text;
+                case OverlayMode.Topmost:
+                    this.TopMost = true;
+                    break;
+                case OverlayMode.Close:
+                    this.okButton.Visible = false;
+                    this.AcceptButton = this.cancelButton;
+                    break;
+                case OverlayMode.Resizable:
+                    this.FormBorderStyle = FormBorderStyle.Sizable;
+                    this.MaximizeBox = true;
+                    break;
             }
         }
 
-        public void AddControl(Control content)
+        /// <summary>
+        /// Hosts the control, sizing the dialog to it. A control already hosted is taken out
+        /// first, not disposed.
+        /// </summary>
+        public void SetContent(Control control)
         {
-            this.SetContent(content);
+            ClearContent();
+            this.content = control;
+            if (control == null)
+                return;
+
+            this.ClientSize = new Size(control.Width, control.Height + (this.buttonPanel.Visible ? this.buttonPanel.PreferredSize.Height : 0));
+            control.Dock = DockStyle.Fill;
+            this.Controls.Add(control);
+            control.BringToFront();
+
+            WelmeBex.IHasDisplayOptions options = control as WelmeBex.IHasDisplayOptions;
+            if (options != null)
+            {
+                this.Text = options.TitleText;
+                if (options.Icon != null)
+                    this.Icon = options.Icon;
+            }
+            WelmeBex.IProvideButtons provider = control as WelmeBex.IProvideButtons;
+            if (provider != null)
+            {
+                foreach (Button button in provider.GetButtons())
+                    this.buttonPanel.Controls.Add(button);
+            }
+            WelmeBex.IEnablesButton enabler = control as WelmeBex.IEnablesButton;
+            if (enabler != null)
+            {
+                this.okButton.Enabled = enabler.ButtonEnabled;
+                enabler.SetButtonState += new EventHandler<Dialogs.FlagEventArgs>(OnSetButtonState);
+            }
         }
 
         /// <summary>
-        /// Shows the control with OK and Cancel buttons under it.
+        /// Takes the hosted control out of the dialog without disposing it, so it can be hosted
+        /// again later.
         /// </summary>
-        public void SetOkCancelForm(Control content)
+        public void ClearContent()
         {
-            this.buttonPanel.Visible = true;
-            this.AcceptButton = (IButtonControl)this.buttonPanel.Controls[1];
-            this.CancelButton = (IButtonControl)this.buttonPanel.Controls[0];
-            this.SetContent(content);
+            if (this.content == null)
+                return;
+            WelmeBex.IEnablesButton enabler = this.content as WelmeBex.IEnablesButton;
+            if (enabler != null)
+                enabler.SetButtonState -= new EventHandler<Dialogs.FlagEventArgs>(OnSetButtonState);
+            WelmeBex.IProvideButtons provider = this.content as WelmeBex.IProvideButtons;
+            if (provider != null)
+            {
+                foreach (Button button in provider.GetButtons())
+                    this.buttonPanel.Controls.Remove(button);
+            }
+            this.Controls.Remove(this.content);
+            this.content = null;
         }
 
-        public void __n4bf5122f344554c53bde2ebb(Control content)
+        private void OnSetButtonState(object sender, Dialogs.FlagEventArgs e)
         {
-            this.SetContent(content);
+            this.okButton.Enabled = ((WelmeBex.IEnablesButton)sender).ButtonEnabled;
+        }
+
+        private void OnOkClick(object sender, EventArgs e)
+        {
+            WelmeBex.IValidateClose validator = this.content as WelmeBex.IValidateClose;
+            if (validator != null && !validator.ValidateCloseOnOK())
+                this.DialogResult = DialogResult.None;
+        }
+
+        private void OnCancelClick(object sender, EventArgs e)
+        {
+            WelmeBex.IValidateClose validator = this.content as WelmeBex.IValidateClose;
+            if (validator != null && !validator.ValidateCloseOnCancel())
+                this.DialogResult = DialogResult.None;
         }
     }
 }
