@@ -383,7 +383,7 @@ namespace Dashboard
                 using (var form = new Forms2.DialogHost(false))
                 {
                     var dlg = new DeviceDetectionDialog(iz);
-                    form.__n4bf5122f344554c53bde2ebb(dlg);
+                    form.SetContent(dlg);
                     form.ControlBox = false;
                     DialogResult result = form.ShowDialog(this);
 
@@ -438,7 +438,7 @@ namespace Dashboard
                 {
                     AdvancedCommunicationPanel dlg = new AdvancedCommunicationPanel();
                     dlg.LoadSettings(_appContext);
-                    form.__n4bf5122f344554c53bde2ebb(dlg);
+                    form.SetContent(dlg);
                     // With no AcceptButton, Enter does not close the dialog, so the settings are
                     // saved only through an explicit OK.
                     form.AcceptButton = null;

@@ -350,7 +350,7 @@ namespace Dashboard
                 using (var form = new DialogHost())
                 {
                     var selector = new DashboardSelectorControl(_app);
-                    form.AddControl(selector);
+                    form.SetContent(selector);
                     if (form.ShowDialog(this) == DialogResult.OK)
                     {
                         var selectedDashboardFile = selector.GetSelectedDashboard();

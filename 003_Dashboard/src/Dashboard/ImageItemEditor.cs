@@ -34,7 +34,7 @@ namespace Dashboard
                         control.ImagePath = propertyHandler.ImagePath;
                         control.SourceMode = propertyHandler.StorageMode;
 
-                        form.AddControl(control);
+                        form.SetContent(control);
 
                         // The handler is changed only on OK; cancelling leaves all three settings
                         // as they were.

@@ -379,7 +379,7 @@ namespace Dashboard
             {
                 ReasonsBrowser tab = new ReasonsBrowser();
                 tab.Navigate(reportFile);
-                dlg.__n4bf5122f344554c53bde2ebb(tab);
+                dlg.SetContent(tab);
                 dlg.ShowDialog(this);
             }
         } // ShowReasons(List<string>)
@@ -1135,7 +1135,7 @@ namespace Dashboard
                     {
                         StandardOptionsPanel c = new StandardOptionsPanel();
                         c.Standard = currentGroup;
-                        ucGroups.__n4bf5122f344554c53bde2ebb(c);
+                        ucGroups.SetContent(c);
                         if (ucGroups.ShowDialog(this) == System.Windows.Forms.DialogResult.Cancel)
                             return;
                         Direction ucGroupsResult = c.SelectedOption;
@@ -1159,7 +1159,7 @@ namespace Dashboard
                                 ucGroup.Options = new ModuleInfo((string)PayloadLoader.dkb(), String.Empty, (string)PayloadLoader.dda(), false, false, false, false, false, false, 2);
                             using (var ucGroupDialog = new DialogHost())
                             {
-                                ucGroupDialog.__n4bf5122f344554c53bde2ebb(ucGroup);
+                                ucGroupDialog.SetContent(ucGroup);
                                 if (ucGroupDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                                 {
                                     __n39ba007e4f3123afdea23f20.__n17fbdbab1e8f59241a329ad6(ucGroup.Options);

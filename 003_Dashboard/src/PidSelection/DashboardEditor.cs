@@ -265,7 +265,7 @@ namespace PidSelection
                 {
                     DataMapEditorControl ui = new DataMapEditorControl();
                     ui.Load(m_Facilities, data);
-                    dialog.SetOkCancelForm(ui);
+                    dialog.SetContent(ui);
 
                     if (dialog.ShowDialog(this) == DialogResult.OK)
                     {
@@ -313,7 +313,7 @@ namespace PidSelection
                         // The dialog edits a clone. If the user cancels, or declines the prompt,
                         // the live settings stay untouched.
                         ui.Load(m_Facilities, control.Settings.Clone());
-                        dialog.SetOkCancelForm(ui);
+                        dialog.SetContent(ui);
 
                         if (dialog.ShowDialog(this) == DialogResult.OK)
                         {

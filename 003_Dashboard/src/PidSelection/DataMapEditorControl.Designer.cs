@@ -280,7 +280,7 @@ namespace PidSelection {
                 selector.LoadSession(this.appContext);
                 selector.MultiSelect = false;
                 using (Forms2.DialogHost host = new Forms2.DialogHost()) {
-                    host.__n4bf5122f344554c53bde2ebb(selector);
+                    host.SetContent(selector);
                     if ((host.ShowDialog(this) == DialogResult.OK)) {
                         HostEvents.DataMapping[] selected = selector.GetSelectedPids();
                         if (((selected != null) 
@@ -302,7 +302,7 @@ namespace PidSelection {
                 selector.LoadSession(this.appContext);
                 selector.MultiSelect = false;
                 using (Forms2.DialogHost host = new Forms2.DialogHost()) {
-                    host.__n4bf5122f344554c53bde2ebb(selector);
+                    host.SetContent(selector);
                     if ((host.ShowDialog(this) == DialogResult.OK)) {
                         HostEvents.DataMapping[] selected = selector.GetSelectedPids();
                         if (((selected != null) 
@@ -324,7 +324,7 @@ namespace PidSelection {
                 selector.LoadSession(this.appContext);
                 selector.MultiSelect = false;
                 using (Forms2.DialogHost host = new Forms2.DialogHost()) {
-                    host.__n4bf5122f344554c53bde2ebb(selector);
+                    host.SetContent(selector);
                     if ((host.ShowDialog(this) == DialogResult.OK)) {
                         HostEvents.DataMapping[] selected = selector.GetSelectedPids();
                         if (((selected != null) 
