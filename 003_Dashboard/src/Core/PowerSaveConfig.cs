@@ -7,5 +7,26 @@ namespace Core
     /// </summary>
     public class PowerSaveConfig
     {
+        private ScanModeSettings scanModeSettings;
+        private PowerSaveState powerSaveState;
+
+        /// <summary>
+        /// Creates a configuration; either part is null where the scan tool doesn't support it.
+        /// </summary>
+        public PowerSaveConfig(ScanModeSettings scanModeSettings, PowerSaveState powerSaveState)
+        {
+            this.scanModeSettings = scanModeSettings;
+            this.powerSaveState = powerSaveState;
+        }
+
+        public ScanModeSettings GetScanModeSettings()
+        {
+            return scanModeSettings;
+        }
+
+        public PowerSaveState GetPowerSaveState()
+        {
+            return powerSaveState;
+        }
     }
 }

@@ -653,7 +653,7 @@ namespace Dashboard
                 message.__nee9040f65c341855e070ff43(!this.appContext.cZDAiA.__ne7e9063bebff03565aebe6f0().__nfe74407430b121ceee35c902());
                 using (Forms2.DialogHost host = new Forms2.DialogHost(false))
                 {
-                    host.__n4bf5122f344554c53bde2ebb(message);
+                    host.SetContent(message);
                     if (host.ShowDialog(this) == DialogResult.Yes)
                     {
                         // Stores the choice made in the dialog in the toolbar flag. RequestRead

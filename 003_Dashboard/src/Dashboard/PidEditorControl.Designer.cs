@@ -143,7 +143,7 @@ namespace Dashboard {
             try {
                  
                 bool oldEnabled = this.ButtonEnabled;
-                this.awe.__n4bf5122f344554c53bde2ebb(control, message);
+                this.awe.SetContent(control, message);
                 if ((oldEnabled != this.ButtonEnabled)) {
                     OnButtonEnabledChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
                 }
@@ -385,7 +385,7 @@ namespace Dashboard {
                 settings.HideCalculatedPidsTab();
                 settings.HidePidPluginsTab();
                 using (Forms2.DialogHost dialog = new Forms2.DialogHost()) {
-                    dialog.__n4bf5122f344554c53bde2ebb(settings);
+                    dialog.SetContent(settings);
                     settings.PidChosen += (sender1, its) => {
                         dialog.DialogResult = global::System.Windows.Forms.DialogResult.OK;
                     };

@@ -106,7 +106,7 @@ namespace Dashboard
                 using (Forms2.DialogHost dlg = new Forms2.DialogHost())
                 {
 					PollingRateDialog pp = new PollingRateDialog(p.GetPid(), p.UpdateRate);
-					dlg.SetControl(pp);
+					dlg.SetContent(pp);
 
 					// if the dialog result is OK, then we need to update the selected PidInfo
 					if (dlg.ShowDialog(this) == DialogResult.OK)

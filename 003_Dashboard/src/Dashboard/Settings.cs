@@ -796,5 +796,63 @@ namespace Dashboard {
             }
             return result;
         }
+        // The monitor's polling options, as the polling settings panel reads and writes them.
+        private int dwellTime;
+        private bool pollingEnabled;
+        private bool keepAliveEnabled;
+        private bool attemptUnsupportedPids;
+        private bool fastPolling;
+        private HostEvents.UpdateMode updateMode;
+        /// <summary>
+        /// The pause between PID requests, in milliseconds.
+        /// </summary>
+        public int cZB {
+            get {
+                return dwellTime;
+            }
+            set {
+                dwellTime = value;
+            }
+        }
+        public bool cZc {
+            get {
+                return pollingEnabled;
+            }
+            set {
+                pollingEnabled = value;
+            }
+        }
+        public bool cZC {
+            get {
+                return keepAliveEnabled;
+            }
+            set {
+                keepAliveEnabled = value;
+            }
+        }
+        public bool cZd {
+            get {
+                return attemptUnsupportedPids;
+            }
+            set {
+                attemptUnsupportedPids = value;
+            }
+        }
+        public bool cZe {
+            get {
+                return fastPolling;
+            }
+            set {
+                fastPolling = value;
+            }
+        }
+        public HostEvents.UpdateMode cZD {
+            get {
+                return updateMode;
+            }
+            set {
+                updateMode = value;
+            }
+        }
     }
 }

@@ -334,19 +334,19 @@ namespace PidPlugins
             UpdateFrequency frequency = UpdateFrequency.None;
             switch (info.Priority)
             {
-                case PIDPluginPriority.Highest:
+                case PIDPluginPriority.High:
                     frequency = UpdateFrequency.HighestFrequency;
                     break;
-                case PIDPluginPriority.High:
+                case PIDPluginPriority.MediumHigh:
                     frequency = UpdateFrequency.HighFrequency;
                     break;
-                case PIDPluginPriority.Normal:
+                case PIDPluginPriority.Medium:
                     frequency = UpdateFrequency.MediumFrequency;
                     break;
                 case PIDPluginPriority.Low:
                     frequency = UpdateFrequency.LowFrequency;
                     break;
-                case PIDPluginPriority.Lowest:
+                case PIDPluginPriority.VeryLow:
                     frequency = UpdateFrequency.LowestFrequency;
                     break;
             }

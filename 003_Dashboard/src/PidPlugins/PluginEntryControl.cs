@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using WelmeBex.Resources;
 using WelmeBex.Plugin;
+using General = WelmeBex.Resources.General;
 using Dashboard;
 
 namespace PidPlugins

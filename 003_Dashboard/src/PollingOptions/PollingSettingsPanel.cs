@@ -25,6 +25,10 @@ namespace PollingOptions
 
         private PreferenceStore mPreferences;
 
+        private HostEvents.IPidMonitor bgi;
+
+        private Core.EcuSelectionModel bgj;
+
         private System.ComponentModel.IContainer components;
         private TableLayoutPanel tableLayoutPanel1;
         private GroupBox mMonitorGroupBox;
