@@ -26,6 +26,7 @@ namespace Dashboard
         /// </summary>
         private int readConnectionId = -1;
         private IAppContext appContext;
+        private Core.__n53b181dd3a9626422d9f3e29 bav;
         private bool isReading;
         private ImageCycler busyIndicator;
         private bool isActive;
@@ -172,7 +173,7 @@ namespace Dashboard
             this.splitContainer.Dock = DockStyle.Fill;
             this.splitContainer.Location = new Point(0, 0);
             this.splitContainer.Name = PayloadLoader.dhn();
-            this.splitContainer.Orientation = Orientation.Horizontal;
+            this.splitContainer.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitContainer.Panel1.Controls.Add(this.infoTable);
             this.splitContainer.Panel2.Controls.Add(this.trackingTable);
             this.splitContainer.Size = new Size(0x2b0, 0x187);
@@ -868,6 +869,7 @@ namespace Dashboard
         private sealed partial class CalibrationBinder
         {
             public CalibrationView Owner;
+            public Core.__n0ad8e0b335efc1a90ca24b03 BZA;
 
             internal void BindCalibrationRows()
             {
@@ -925,6 +927,7 @@ namespace Dashboard
         private sealed partial class CounterBinder
         {
             public CalibrationView Owner;
+            public Core.__n8155675d252720b1ca30eca6 BZA;
 
             internal void BindCounterRows()
             {
@@ -955,6 +958,7 @@ namespace Dashboard
         private sealed partial class RefreshStateUpdater
         {
             public CalibrationView Owner;
+            public Core.DataChangedEventArgs BZA;
 
             internal void UpdateRefreshState()
             {

@@ -7,5 +7,19 @@ namespace Forms2
     /// </summary>
     public class KeypadEventArgs : EventArgs
     {
+        private readonly Key pressed;
+
+        public KeypadEventArgs(Key pressed)
+        {
+            this.pressed = pressed;
+        }
+
+        /// <summary>
+        /// The key that was pressed.
+        /// </summary>
+        public Key Pressed
+        {
+            get { return pressed; }
+        }
     }
 }
