@@ -143,7 +143,7 @@ namespace Dashboard {
             try {
                  
                 bool oldEnabled = this.ButtonEnabled;
-                this.awe.__n4bf5122f344554c53bde2ebb(control, message);
+                this.awe.SetContent(control, message);
                 if ((oldEnabled != this.ButtonEnabled)) {
                     OnButtonEnabledChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
                 }

@@ -139,6 +139,26 @@ namespace Forms2
             this.content = null;
         }
 
+        /// <summary>
+        /// Hosts a preference editor; ApplyPreferences commits it after the dialog closes.
+        /// </summary>
+        public void SetPreferenceEditor(Control editor)
+        {
+            SetContent(editor);
+        }
+
+        /// <summary>
+        /// After OK, validates the hosted editor so its controls commit their values; then takes
+        /// the editor out of the dialog.
+        /// </summary>
+        public void ApplyPreferences()
+        {
+            ContainerControl container = this.content as ContainerControl;
+            if (this.DialogResult == DialogResult.OK && container != null)
+                container.ValidateChildren();
+            ClearContent();
+        }
+
         private void OnSetButtonState(object sender, Dialogs.FlagEventArgs e)
         {
             this.okButton.Enabled = ((WelmeBex.IEnablesButton)sender).ButtonEnabled;
