@@ -12,7 +12,7 @@ namespace PidSelection
         private string plotFileDirectory;
         private bool initialized;
         private bool plotSessionActive;
-        private Charting.PlotOptions mGraphConfig;
+        private Charting.ChartAxes mGraphConfig;
         private Dashboard.IAppContext globals;
         private Charting.GraphCollection graphCollection;
         private Charting.GraphCollection thawedGraphCollection;
@@ -44,7 +44,7 @@ namespace PidSelection
 
         public ChartControl()
         {
-            mGraphConfig = new Charting.PlotOptions();
+            mGraphConfig = new Charting.ChartAxes();
             InitializeComponent();
             ApplyResourceStrings();
         }
@@ -61,7 +61,7 @@ namespace PidSelection
         {
             get
             {
-                return System.IO.Path.Combine(globals.ProductName, string.Format((string)global::App.PayloadLoader.GetOptionsFileFormat(), Charting.PlotOptions.DefaultName));
+                return System.IO.Path.Combine(globals.ProductName, string.Format((string)global::App.PayloadLoader.GetOptionsFileFormat(), Charting.ChartAxes.SettingsRootName));
             }
         }
 
@@ -120,7 +120,7 @@ namespace PidSelection
                 {
                     if (System.IO.File.Exists(OptionsFilePath))
                     {
-                        mGraphConfig = Charting.PlotOptions.Load(OptionsFilePath);
+                        mGraphConfig = Charting.ChartAxes.Load(OptionsFilePath);
                     }
                 }
                 catch
@@ -188,9 +188,9 @@ namespace PidSelection
 
         private void SetGraphOptions()
         {
-            Charting.PlotOptions.AllowCursors = global::Api.ApiClient.IsTrial.CurrentLicense.AdvancedPlotting;
-            Charting.PlotOptions.AllowCombiningYAxes = global::Api.ApiClient.IsTrial.CurrentLicense.AdvancedPlotting;
-            Charting.PlotOptions.AllowManualYAxisScaling = global::Api.ApiClient.IsTrial.CurrentLicense.AdvancedPlotting;
+            Charting.ChartAxes.AllowCursors = global::Api.ApiClient.IsTrial.CurrentLicense.AdvancedPlotting;
+            Charting.ChartAxes.AllowCombiningYAxes = global::Api.ApiClient.IsTrial.CurrentLicense.AdvancedPlotting;
+            Charting.ChartAxes.AllowManualYAxisScaling = global::Api.ApiClient.IsTrial.CurrentLicense.AdvancedPlotting;
         }
 
         private void DisplayError(System.Exception exception)
@@ -580,7 +580,7 @@ namespace PidSelection
                     if (lStandardForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
                         ((Forms2.IGraphing)graphCollection).SetSeries(lGraphConfigUserControl.BuildGraphItem());
-                        Charting.PlotOptions lGraphSettings = lGraphConfigUserControl.ReadSettings();
+                        Charting.ChartAxes lGraphSettings = lGraphConfigUserControl.ReadSettings();
                         Charting.GraphCollection localGraphCollection = this.DisplayedGraphCollection;
 
                         bool localLocationOrFontInfoChanged = false;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using WelmeBex;
 using WelmeBex.Controls;
 using WelmeBex.Resources;
+using General = WelmeBex.Resources.General;
 
 using Charting;
 using Dashboard;
@@ -101,6 +102,16 @@ namespace PidSelection
         /// Remeberes if the user is setting the text in code.
         /// </summary>
         private bool _isSettingText;
+
+        /// <summary>
+        /// Settings for the generic graph control, changed in place by ReadSettings.
+        /// </summary>
+        private ChartAxes _generalSettings;
+
+        /// <summary>
+        /// Settings of the real time signals, changed in place by BuildGraphItem.
+        /// </summary>
+        private GraphSeriesList _currentSignalSettings;
 
         private Button _resetButton;
         private ToolStripLabel _samplingLabel;
@@ -284,7 +295,7 @@ namespace PidSelection
         /// <param name="generalSettings">
         /// >Settings for generic all purpose graphic control.
         /// </param>
-        internal void LoadConfiguration(IAppContext context, GraphSeriesList settings, PlotOptions generalSettings)
+        internal void LoadConfiguration(IAppContext context, GraphSeriesList settings, ChartAxes generalSettings)
         {
             _context = context;
 
@@ -305,8 +316,8 @@ namespace PidSelection
             _generalPidsControl.PidChosen += new EventHandler<PidEventArgs>(SelectPid);
             // Whether these option boxes show depends on static capability flags, not on the
             // loaded settings.
-            _showLineCheckBox.Visible = PlotOptions.AllowCursors;
-            _overlapYAxisCheckBox.Visible = PlotOptions.AllowCombiningYAxes;
+            _showLineCheckBox.Visible = ChartAxes.AllowCursors;
+            _overlapYAxisCheckBox.Visible = ChartAxes.AllowCombiningYAxes;
         }
 
         /// <summary>
@@ -466,7 +477,7 @@ namespace PidSelection
         /// >Settings to controls the created graph image.
         /// </param>
         //===========================================================
-        private void LoadGeneralSettings(PlotOptions settings)
+        private void LoadGeneralSettings(ChartAxes settings)
         {
             _showXLabelsCheckBox.Checked = settings.GetShowXLabel();
             _showXAxisDataPointsCheckBox.Checked = settings.GetShowXDataValuesValue();
@@ -499,10 +510,10 @@ namespace PidSelection
         /// Updates the graph settings from the controls.
         /// </summary>
         /// <returns>
-        /// The <see cref="PlotOptions"/> object with all the settings configured.
+        /// The <see cref="ChartAxes"/> object with all the settings configured.
         /// </returns>
         //===========================================================
-        public PlotOptions ReadSettings()
+        public ChartAxes ReadSettings()
         {
             // The same options object passed to LoadConfiguration is changed in place and
             // returned.
@@ -721,7 +732,7 @@ namespace PidSelection
 
                     if (dlg.ShowDialog(this) == DialogResult.OK)
                     {
-                        _currentSignalSettings.SaveGraph(dlg.FileName);
+                        _currentSignalSettings.Save(dlg.FileName);
                     }
                 }
             }

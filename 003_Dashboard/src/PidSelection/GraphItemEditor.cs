@@ -104,15 +104,15 @@ namespace PidSelection {
 			this.offset = this.graphSeries.OffsetValue;
 			this.axisMin = this.graphSeries.AxisScaling.Min;
 			this.axisMax = this.graphSeries.AxisScaling.Max;
-			this.axisScalingLabel.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.manualRadioButton.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.autoRadioButton.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.axisMinLabel.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.axisMinTextBox.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.axisMaxLabel.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.axisMaxTextBox.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.suggestButton.Visible = hasDisplayRange && PlotOptions.AllowManualYAxisScaling;
-			this.suggestButton.Enabled = this.manualRadioButton.Checked && PlotOptions.AllowManualYAxisScaling;
+			this.axisScalingLabel.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.manualRadioButton.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.autoRadioButton.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.axisMinLabel.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.axisMinTextBox.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.axisMaxLabel.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.axisMaxTextBox.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.suggestButton.Visible = hasDisplayRange && ChartAxes.AllowManualYAxisScaling;
+			this.suggestButton.Enabled = this.manualRadioButton.Checked && ChartAxes.AllowManualYAxisScaling;
 		}
 		
 		public void ApplyResourceStrings() {
