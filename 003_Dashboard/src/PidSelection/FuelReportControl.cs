@@ -50,6 +50,8 @@ namespace PidSelection
 		private DataGridViewTextBoxColumn m_averageSpeedColumn;
 		private DataGridViewTextBoxColumn m_maxSpeedColumn;
 		private BindingSource m_entriesBindingSource;
+		private Charting.ChartView m_aggregationLineChart;
+		private ColorScheme m_settings;
 
 		/// <summary>
 		/// The chart is the default view, so delete starts hidden until the table view is chosen.
@@ -208,7 +210,7 @@ namespace PidSelection
 		private void UpdateChart(ButtonEnabledEventArgs.AggregationResult aggregationData)
 		{
 			HostEvents.GroupingPeriod groupingMode = this.GroupingMode;
-			Charting.ChartSeries series = new Charting.ChartSeries();
+			Charting.SeriesData series = new Charting.SeriesData();
 			series.SetStyle(this.VisualSettings);
 			series.SetGrouping(groupingMode);
 			series.MinDate = aggregationData.GetMinDate();
@@ -271,7 +273,7 @@ namespace PidSelection
 				this.m_entriesBindingSource.ResumeBinding();
 			}
 		}
-		private void FormatTitle(Charting.ChartSeries series, ButtonEnabledEventArgs.TallyMetric target)
+		private void FormatTitle(Charting.SeriesData series, ButtonEnabledEventArgs.TallyMetric target)
 		{
 			string dateRangeToString = ButtonEnabledEventArgs.AggregationHelper.FormatPeriod(series.GetGrouping(), series.MinDate, series.MaxDate);
 			string text = Core.ValueFormatter.GetDisplayName(target);
@@ -688,7 +690,7 @@ namespace PidSelection
 			this.components = new System.ComponentModel.Container();
 			DataGridViewCellStyle headerCellStyle = new DataGridViewCellStyle();
 			this.m_chartLayoutPanel = new TableLayoutPanel();
-			this.m_aggregationLineChart = new Charting.AggregationChart();
+			this.m_aggregationLineChart = new Charting.ChartView();
 			this.m_targetLayoutPanel = new TableLayoutPanel();
 			this.m_dataGroupRadioPanel = new TableLayoutPanel();
 			this.m_maxSpeedRadioButton = new RadioButton();

@@ -21,6 +21,12 @@ namespace PidSelection
 		private VerticalLabel sideLabel;
 		private TableLayoutPanel outerPanel;
 		private VerticalLabel titleLabel;
+		private Core.StorageDocument units;
+		private Charting.AxisKind axis;
+		private HostEvents.DataMapping xMapping;
+		private HostEvents.DataMapping yMapping;
+		private HostEvents.DataMapping zMapping;
+		private Charting.ScaledTable table;
 
 		public PointGridView()
 		{
@@ -68,7 +74,7 @@ namespace PidSelection
 				}
 				// The secondary range is passed first and the primary range second; BuildTable
 				// takes columns from the table's data values and rows from its row data.
-				this.table = new Charting.PointTable(this.settings.SecondaryRange, this.settings.PrimaryRange);
+				this.table = new Charting.ScaledTable(this.settings.SecondaryRange, this.settings.PrimaryRange);
 				this.table.GetData().TablePointUpdated += this.OnTablePointUpdated;
 				// The grid must be rebuilt before any point can be drawn, since UpdateCell indexes
 				// existing rows and columns.
@@ -92,7 +98,7 @@ namespace PidSelection
 					this.axis = value;
 					// The new kind is written back to the table definition.
 					this.settings.Style = this.axis;
-					Charting.PointTableData data = this.table.GetData();
+					Charting.PointGrid data = this.table.GetData();
 					for (int i = 0; i < data.XScale.NumberOfPoints; i++)
 					{
 						for (int j = 0; j < data.YScale.NumberOfPoints; j++)

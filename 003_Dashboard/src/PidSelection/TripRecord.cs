@@ -11,7 +11,7 @@ namespace PidSelection
         /// </summary>
         private string _group, _startTime, _endTime, _fuelEconomy, _fuel, _fuelRate;
         private string _distance, _averageSpeed, _maxSpeed;
-        private ButtonEnabledEventArgs.TripSummary _trip;
+        private ButtonEnabledEventArgs.TallyEntry _trip;
 
         /// <summary>
         /// Group has no rule tying it to the other fields; it is stored exactly as assigned.
@@ -128,7 +128,7 @@ namespace PidSelection
         /// This holds the structured summary next to the display strings. Nothing here keeps the
         /// two in step, so whoever sets them must keep them consistent.
         /// </summary>
-        internal ButtonEnabledEventArgs.TripSummary Details
+        internal ButtonEnabledEventArgs.TallyEntry Details
         {
             get
             {

@@ -34,5 +34,34 @@ namespace Charting
 		public ChartSettings()
 		{
 		}
+
+		internal ChartType ChartType
+		{
+			get { return _chartType; }
+		}
+
+		internal Color BackColor
+		{
+			get { return _backColor; }
+		}
+
+		internal Color GraphBackColor
+		{
+			get { return _graphBackColor; }
+		}
+
+		internal bool ShowPoints
+		{
+			get { return _showPoints; }
+		}
+
+		/// <summary>
+		/// Takes the chart's background from the scheme and tells the listeners.
+		/// </summary>
+		public void ApplyColors(PidSelection.ColorScheme scheme)
+		{
+			_backColor = scheme.BackColor;
+			SettingsChanged?.Invoke(this, EventArgs.Empty);
+		}
 	}
 }

@@ -100,5 +100,60 @@ namespace Charting
 
 			base.Dispose(disposing);
 		}
+
+		public void SetErrorDisplay(IErrorDisplay errorDisplay)
+		{
+			_errorDisplay = errorDisplay;
+		}
+
+		/// <summary>
+		/// The settings the chart is drawn with.
+		/// </summary>
+		public ChartSettings GetPlot()
+		{
+			return _settings;
+		}
+
+		/// <summary>
+		/// Removes every series, leaving the empty axes.
+		/// </summary>
+		public void ClearSeries()
+		{
+			MarkGraphAsIdle();
+		}
+
+		/// <summary>
+		/// Draws the series on the pane with the given index: its points over dates from MinDate to
+		/// MaxDate, as bars or a line as the settings' chart type says, in the series' colours.
+		/// </summary>
+		public void AddSeries(SeriesData series, int paneIndex)
+		{
+			GraphPane pane = _zedGraph.MasterPane.PaneList[paneIndex];
+			pane.Fill = new Fill(_settings.BackColor);
+			pane.Chart.Fill = new Fill(_settings.GraphBackColor);
+			pane.Title.Text = series.Title;
+			pane.Title.IsVisible = !string.IsNullOrEmpty(series.Title);
+			pane.XAxis.Type = AxisType.Date;
+			pane.XAxis.Scale.Min = new XDate(series.MinDate);
+			pane.XAxis.Scale.Max = new XDate(series.MaxDate);
+			pane.YAxis.Title.Text = series.GetStyle() == null ? string.Empty : series.GetStyle().ToString();
+
+			if (_settings.ChartType == ChartType.Bar)
+			{
+				BarItem bar = pane.AddBar(series.Title, series.GetPoints(), series.GetLineColor());
+				bar.Bar.Fill = new Fill(series.GetFillColor());
+			}
+			else
+			{
+				LineItem line = pane.AddCurve(series.Title, series.GetPoints(), series.GetLineColor(), _settings.ShowPoints ? SymbolType.Circle : SymbolType.None);
+				if (_settings.ChartType == ChartType.LineArea)
+				{
+					line.Line.Fill = new Fill(series.GetFillColor());
+				}
+			}
+
+			_zedGraph.AxisChange();
+			_zedGraph.Invalidate();
+		}
 	}
 }
