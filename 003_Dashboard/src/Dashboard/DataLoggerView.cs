@@ -11,6 +11,7 @@ namespace Dashboard
         private string logPath;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private PreferenceStore preferences;
+        private Core.EcuSelectionModel scannerService;
         private static readonly string DefaultLogFolderName;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripContainer toolStripContainer;
@@ -140,9 +141,9 @@ namespace Dashboard
             protocolTranslator = data.ProtocolTranslator;
 
             // Path
-            if (!string.IsNullOrEmpty(context.Toolbar.Notifications.LogPath) && System.IO.Directory.Exists(context.Toolbar.Notifications.LogPath))
+            if (!string.IsNullOrEmpty(context.Toolbar.Notifications.SortColumn) && System.IO.Directory.Exists(context.Toolbar.Notifications.SortColumn))
             {
-                logPath = context.Toolbar.Notifications.LogPath;
+                logPath = context.Toolbar.Notifications.SortColumn;
             }
             else
             {
@@ -159,10 +160,10 @@ namespace Dashboard
                 {
                     DisplayError(error);
                 }
-                context.Toolbar.Notifications.LogPath = logPath;
+                context.Toolbar.Notifications.SortColumn = logPath;
             }
             UpdatePath();
-            switch (preferences.Notifications.LogType)
+            switch (preferences.Notifications.SortOrder)
             {
                 case ExportFormat.Datalog:
                 default:
@@ -181,12 +182,12 @@ namespace Dashboard
             OnCheckedChanged();
             // Playback is offered only while no scanner connection is open.
             btnPlay.Enabled = !scannerService.GetConnection().IsConnected();
-            btnRecord.Checked = preferences.Notifications.IsRecording;
+            btnRecord.Checked = preferences.Notifications.AutoRefresh;
             // IndexOf returns -1 when the stored value is not in the list. Setting SelectedIndex
             // raises the SelectedIndexChanged handlers, which write the value back into
             // preferences.
-            cboLoggingTrigger.SelectedIndex = LoggingTriggers.ToList().IndexOf(preferences.Notifications.LoggingTrigger);
-            cboSaveDatetime.SelectedIndex = CsvDatalogSaveDatetimes.ToList().IndexOf(preferences.Notifications.SaveDatetime);
+            cboLoggingTrigger.SelectedIndex = LoggingTriggers.ToList().IndexOf(preferences.Notifications.Layout);
+            cboSaveDatetime.SelectedIndex = CsvDatalogSaveDatetimes.ToList().IndexOf(preferences.Notifications.IconDimension);
             // The time format is set while the decimals combo still has no selection. The guard in
             // UpdateSampleTime therefore skips Configure until the next line selects a decimals
             // value too.
@@ -276,21 +277,21 @@ namespace Dashboard
         {
             if (rbtnCsv.Checked)
             {
-                preferences.Notifications.LogType = ExportFormat.Csv;
+                preferences.Notifications.SortOrder = ExportFormat.Csv;
             }
             else if (rbtnDataAndCsv.Checked)
             {
-                preferences.Notifications.LogType = ExportFormat.All;
+                preferences.Notifications.SortOrder = ExportFormat.All;
             }
             else
             {
-                preferences.Notifications.LogType = ExportFormat.Datalog;
+                preferences.Notifications.SortOrder = ExportFormat.Datalog;
             }
         }
 
         private void OnCheckedChanged()
         {
-            layoutCsvSettings.Enabled = (preferences.Notifications.LogType == ExportFormat.All) || (preferences.Notifications.LogType == ExportFormat.Csv);
+            layoutCsvSettings.Enabled = (preferences.Notifications.SortOrder == ExportFormat.All) || (preferences.Notifications.SortOrder == ExportFormat.Csv);
         }
 
         public void ImportLogFile(System.Windows.Forms.IWin32Window window, string basePath)
@@ -347,9 +348,9 @@ namespace Dashboard
         {
             // The log type, item list and folder are locked while recording is on, so they cannot
             // change under a running recorder.
-            layoutLogType.Enabled = !preferences.Notifications.IsRecording;
-            layoutLoggedDataItems.Enabled = !preferences.Notifications.IsRecording;
-            btnBrowseFiles.Enabled = !preferences.Notifications.IsRecording;
+            layoutLogType.Enabled = !preferences.Notifications.AutoRefresh;
+            layoutLoggedDataItems.Enabled = !preferences.Notifications.AutoRefresh;
+            btnBrowseFiles.Enabled = !preferences.Notifications.AutoRefresh;
         }
 
         private void StartLoggingIfNecessary()
@@ -358,7 +359,7 @@ namespace Dashboard
             // includes the binary datalog (Datalog or All), the scanner is connected, no recorder
             // is already logging, and at least one item is selected. A CSV-only log type never
             // creates a recorder here.
-            if ((preferences.Notifications.IsRecording) && ((preferences.Notifications.LogType == ExportFormat.Datalog) || (preferences.Notifications.LogType == ExportFormat.All)) && (scannerService.GetConnection().IsConnected()) && (!IsRunning) && (context.LogSettings.GetItems().Any()))
+            if ((preferences.Notifications.AutoRefresh) && ((preferences.Notifications.SortOrder == ExportFormat.Datalog) || (preferences.Notifications.SortOrder == ExportFormat.All)) && (scannerService.GetConnection().IsConnected()) && (!IsRunning) && (context.LogSettings.GetItems().Any()))
             {
                 // An existing recorder is reused. LogError is subscribed only when a new one is
                 // built, so a reused recorder never gets the handler attached twice.
@@ -411,7 +412,7 @@ namespace Dashboard
                 }
                 else
                 {
-                    preferences.Notifications.IsRecording = btnRecord.Checked;
+                    preferences.Notifications.AutoRefresh = btnRecord.Checked;
                     // Any running recorder is stopped before the controls are refreshed.
                     // StartLoggingIfNecessary runs last, so it sees the updated IsRecording flag.
                     if (!btnRecord.Checked)
@@ -588,7 +589,7 @@ namespace Dashboard
                     if (dialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
                         logPath = dialog.SelectedPath;
-                        context.Toolbar.Notifications.LogPath = logPath;
+                        context.Toolbar.Notifications.SortColumn = logPath;
                         UpdatePath();
                     }
                 }
@@ -642,9 +643,9 @@ namespace Dashboard
         {
             try
             {
-                preferences.Notifications.LoggingTrigger = LoggingTriggers[cboLoggingTrigger.SelectedIndex];
+                preferences.Notifications.Layout = LoggingTriggers[cboLoggingTrigger.SelectedIndex];
                 // The sample time choice is enabled only for the OnDtc trigger.
-                cboSaveDatetime.Enabled = preferences.Notifications.LoggingTrigger == Session.ItemLayout.OnDtc;
+                cboSaveDatetime.Enabled = preferences.Notifications.Layout == Session.ItemLayout.OnDtc;
             }
             catch (Exception error)
             {
@@ -656,7 +657,7 @@ namespace Dashboard
         {
             try
             {
-                preferences.Notifications.SaveDatetime = CsvDatalogSaveDatetimes[cboSaveDatetime.SelectedIndex];
+                preferences.Notifications.IconDimension = CsvDatalogSaveDatetimes[cboSaveDatetime.SelectedIndex];
             }
             catch (Exception error)
             {
@@ -1502,6 +1503,8 @@ namespace Dashboard
                     return Item.GetModule();
                 }
             }
+
+            private readonly Core.EcuSelectionModel _scannerService;
 
             public HostEvents.DataMapping Item { get; private set; }
 

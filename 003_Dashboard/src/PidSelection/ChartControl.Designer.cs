@@ -576,7 +576,7 @@ namespace PidSelection
                 {
                     GraphConfigPanel lGraphConfigUserControl = new GraphConfigPanel();
                     lGraphConfigUserControl.LoadConfiguration(globals, ((Forms2.IGraphing)graphCollection).GetSeries().Clone(), mGraphConfig.Clone());
-                    lStandardForm.AddControl(lGraphConfigUserControl);
+                    lStandardForm.SetContent(lGraphConfigUserControl);
                     if (lStandardForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                     {
                         ((Forms2.IGraphing)graphCollection).SetSeries(lGraphConfigUserControl.BuildGraphItem());
@@ -679,7 +679,7 @@ namespace PidSelection
                     {
                         ResultControls.ResultPropertiesControl lGraphResultPropertiesUserControl = new ResultControls.ResultPropertiesControl();
                         lGraphResultPropertiesUserControl.SetDefaultDescription((string)global::App.PayloadLoader.GetDefaultResultDescription());
-                        lStandardForm.AddControl(lGraphResultPropertiesUserControl);
+                        lStandardForm.SetContent(lGraphResultPropertiesUserControl);
                         if (lStandardForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                         {
                             string localDescriptionText = lGraphResultPropertiesUserControl.GetDescription();
@@ -714,7 +714,7 @@ namespace PidSelection
                     {
                         StoredResultsUi.StoredResultsControl lStoredResultsUserControl = new StoredResultsUi.StoredResultsControl();
                         lStoredResultsUserControl.Initialize(globals.ErrorBanner, localMadb, localResults, global::App.Localization.Images.BitmapImage073);
-                        lStandardForm.AddControl(lStoredResultsUserControl);
+                        lStandardForm.SetContent(lStoredResultsUserControl);
                         if (lStandardForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                         {
                             Storage.StoredResult localStoredResult = lStoredResultsUserControl.GetSelectedResult();

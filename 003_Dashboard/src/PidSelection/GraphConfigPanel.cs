@@ -621,7 +621,7 @@ namespace PidSelection
             {
                 GraphItemEditor customControl = new GraphItemEditor();
                 customControl.LoadGraphSeries(_context, itemToEdit);
-                settingsForm.AddContentToDialog(customControl);
+                settingsForm.SetContent(customControl);
 
                 if (settingsForm.ShowDialog(this) == DialogResult.OK)
                 {

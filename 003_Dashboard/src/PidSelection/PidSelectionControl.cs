@@ -37,6 +37,8 @@ namespace PidSelection {
         private System.Windows.Forms.DataGridViewTextBoxColumn colDisplayText;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDescription;
         private System.Windows.Forms.BindingSource bsPIDs;
+        private List<Core.Pid> supportedPids;
+        private Func<IEnumerable<HostEvents.DataMapping>> selectedItemsProvider;
         #endregion
 
         #region Constructors
@@ -686,6 +688,8 @@ namespace PidSelection {
             internal static Func<DataGridViewRow, Pair<DataGridViewRow, SelectableItem>> selectRowFunc;
 
             internal static Func<Pair<DataGridViewRow, SelectableItem>, bool> selectedPairFunc;
+
+            internal static Func<Pair<DataGridViewRow, SelectableItem>, Core.Pid> pidFunc;
 
             internal Pair<DataGridViewRow, SelectableItem> CreatePair(DataGridViewRow row) {
                 return new Pair<DataGridViewRow, SelectableItem>(row, (SelectableItem)row.DataBoundItem);

@@ -554,7 +554,7 @@ namespace PidSelection
                 if(view.Size.Width > this.Size.Width) { w = this.Size.Width; }
                 view.Size = new Size(w, h);
 
-                form.Add(view);
+                form.SetContent(view);
             
                 if (form.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
@@ -669,7 +669,7 @@ namespace PidSelection
         {
             try
             {
-                if (e.IsChanged() && e.GetState() == SessionState.Started)
+                if (e.IsChanged() && e.GetState() == PlaybackState.Started)
                 {
                     // Connection events may arrive off the UI thread, so the reset is marshalled
                     // through UiDispatcher.

@@ -206,6 +206,14 @@ namespace Charting
 		}
 
 		/// <summary>
+		/// Puts every setting back to its default.
+		/// </summary>
+		public void ResetSettings()
+		{
+			CopyFrom(new ChartAxes());
+		}
+
+		/// <summary>
 		/// Writes the options to the file, numbers in the invariant culture.
 		/// </summary>
 		public void Save(string path)
