@@ -30,10 +30,9 @@ namespace Dashboard
         private bool monitoring;
         private readonly Dictionary<PidKey, PidResponseItem> responseCache = new Dictionary<PidKey, PidResponseItem>();
         /// <summary>
-        /// Limits grid repaints for updates to existing rows. The argument is passed to Throttle as
-        /// it stands.
+        /// Limits grid repaints for updates to existing rows to one each 100 ms.
         /// </summary>
-        private readonly Throttle throttle = new Throttle(100);
+        private readonly Support.SyncGate throttle = new Support.SyncGate(100);
         private IAppContext context;
         private DoubleBufferedGrid responseGrid;
         internal DataGridViewTextBoxColumn minColumn;
@@ -522,7 +521,7 @@ namespace Dashboard
             this.toolStripContainer.SuspendLayout();
             this.toolStrip.SuspendLayout();
             ((ISupportInitialize)this.responseGrid).BeginInit();
-            this.responseBindings.BeginInit();
+            ((ISupportInitialize)this.responseBindings).BeginInit();
             base.SuspendLayout();
             this.toolStripContainer.ContentPanel.Controls.Add(this.responseGrid);
             this.toolStripContainer.ContentPanel.Margin = new Padding(6);
@@ -658,7 +657,7 @@ namespace Dashboard
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
             ((ISupportInitialize)this.responseGrid).EndInit();
-            this.responseBindings.EndInit();
+            ((ISupportInitialize)this.responseBindings).EndInit();
             base.ResumeLayout(false);
         }
 
@@ -823,7 +822,7 @@ namespace Dashboard
                     if (this.owner.responseCache.ContainsKey(this.args.GetResponse().GetPid()))
                     {
                         this.owner.responseCache[this.args.GetResponse().GetPid()].PIDResponse = this.args.GetResponse();
-                        if (this.owner.monitoring && this.owner.throttle.ShouldRun())
+                        if (this.owner.monitoring && this.owner.throttle.TryPass())
                         {
                             this.owner.responseGrid.Refresh();
                         }

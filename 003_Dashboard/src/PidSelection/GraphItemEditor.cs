@@ -82,7 +82,7 @@ namespace PidSelection {
 			bool hasDisplayRange = false;
 			// The Suggest button is only meaningful for a bound source whose Pid has a default
 			// range.
-			hasDisplayRange = series.Item is BoundValueSource && ((BoundValueSource) series.Item).Pid.DefaultRange != null;
+			hasDisplayRange = series.Item is BoundValueSource && ((BoundValueSource) series.Item).GetPid().DefaultRange != null;
 			this.graphNumberTextBox.Text = this.graphSeries.GraphNumber.ToString();
 			this.colorPicker.Color = this.graphSeries.PlotColor;
 			this.scaleFactorTextBox.Text = this.graphSeries.ScaleFactor.ToString();
@@ -271,7 +271,7 @@ namespace PidSelection {
 			try {
 				var source = this.graphSeries.Item as BoundValueSource;
 				if (source != null) {
-					AxisRange range = this.context.Services.PidRanges.Find(source.Pid).Find(this.context.Services.Settings.UnitSystem);
+					AxisRange range = this.context.Services.PidRanges.Find(source.GetPid()).Find(this.context.Services.Settings.UnitSystem);
 					this.axisMinTextBox.Text = RoundForDisplay(range.Minimum).ToString();
 					this.axisMaxTextBox.Text = RoundForDisplay(range.Maximum).ToString();
 					// Repaints the boxes at once so the suggested values show before other work on
