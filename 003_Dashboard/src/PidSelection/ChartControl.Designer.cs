@@ -17,7 +17,7 @@ namespace PidSelection
         private Charting.GraphCollection graphCollection;
         private Charting.GraphCollection thawedGraphCollection;
         private bool usingGraphCollection;
-        private Charting.GraphControl graphControl;
+        private Charting.ChartControl graphControl;
         private Core.DataSnapshot snapshotDataSource;
 
         private System.ComponentModel.IContainer components;
@@ -240,14 +240,14 @@ namespace PidSelection
         {
             int localGraphCount = ((Forms2.IGraphing)qGraphCollection).GraphCount();
             ToolStripContainer.ContentPanel.Controls.Clear();
-            graphControl = new Charting.GraphControl(localGraphCount);
+            graphControl = new Charting.ChartControl(localGraphCount);
             graphControl.SetErrorDisplay(globals.ErrorBanner);
             graphControl.Margin = new Padding(0);
 
             graphControl.BackColor = ToolStripContainer.ContentPanel.BackColor;
             ToolStripContainer.ContentPanel.Controls.Add(graphControl);
             graphControl.Dock = DockStyle.Fill;
-            graphControl.GetPlotters().ApplyOptions(mGraphConfig);
+            graphControl.GetPlotters().CopyFrom(mGraphConfig);
             graphControl.SetTimeWindow(((Forms2.IGraphing)qGraphCollection).GetSeries().GetTimeSpan());
 
             ZoomToolStripButton.Checked = false;
@@ -256,10 +256,10 @@ namespace PidSelection
 
             try
             {
-                foreach (Charting.Graph localGraph in ((Forms2.IGraphing)qGraphCollection).GetGraphs())
+                foreach (Charting.ChartCurve localGraph in ((Forms2.IGraphing)qGraphCollection).GetGraphs())
                 {
                     Forms2.GraphSeries localPlot = ((Forms2.IGraphing)qGraphCollection).GetPlot(localGraph);
-                    if (localPlot.IsLegal() && ((Forms2.GraphItem)localGraph).GetYAxis() != null)
+                    if (localPlot.IsLegal() && ((Labels.PPL)localGraph).GetYAxis() != null)
                     {
                         graphControl.Plot(localGraph, localPlot.GetValues());
                     }
@@ -604,7 +604,7 @@ namespace PidSelection
                         }
                         else
                         {
-                            graphControl.GetPlotters().ApplyOptions(mGraphConfig);
+                            graphControl.GetPlotters().CopyFrom(mGraphConfig);
                         }
 
                         Dispatch.UiDispatcher.InvokeOnUi(new MethodInvoker(SaveConfiguration));
@@ -1027,10 +1027,10 @@ namespace PidSelection
         {
             try
             {
-                foreach (System.Collections.Generic.KeyValuePair<Forms2.GraphSeries, Forms2.GraphItem> localPair in ((Forms2.IGraphing)graphCollection).GetPlotPairs())
+                foreach (System.Collections.Generic.KeyValuePair<Forms2.GraphSeries, Labels.PPL> localPair in ((Forms2.IGraphing)graphCollection).GetPlotPairs())
                 {
                     Forms2.GraphSeries localPlot = localPair.Key;
-                    Charting.Graph localGraph = localPair.Value as Charting.Graph;
+                    Charting.ChartCurve localGraph = localPair.Value as Charting.ChartCurve;
                     if (localPlot.IsLegal() && localGraph != null)
                     {
                         graphControl.Plot(localGraph, localPlot.GetValues());

@@ -158,12 +158,13 @@ namespace Charting
     }
 
     /// <summary>
-    /// Redraws the chart when the axis settings change.
+    /// Redraws the chart with the axis settings when they change.
     /// </summary>
     private void lf(object sender, EventArgs e)
     {
       try
       {
+        ApplyAxes();
         lh();
       }
       catch (Exception ex)
@@ -246,6 +247,150 @@ namespace Charting
     {
       graph.AxisChange();
       graph.Invalidate();
+    }
+
+    /// <summary>
+    /// Puts the options of the axes onto every pane: colours, legend, labels and grid lines.
+    /// </summary>
+    private void ApplyAxes()
+    {
+      foreach (GraphPane gp in graph.MasterPane.PaneList)
+      {
+        gp.Fill = new Fill(axes.GetBackgroundColor());
+        gp.Chart.Fill = new Fill(axes.GetChartAreaBackgroundColor());
+        gp.Legend.IsVisible = axes.GetShowLegend();
+        gp.Legend.Fill = new Fill(axes.GetLegendBackColor());
+        gp.Legend.FontSpec.FontColor = axes.GetLegendForeColor();
+        gp.XAxis.Title.IsVisible = axes.GetShowXLabel();
+        gp.YAxis.Title.IsVisible = axes.GetShowYLabel();
+        gp.XAxis.Scale.IsVisible = axes.GetShowXDataValuesValue();
+        gp.YAxis.Scale.IsVisible = axes.GetShowYDataValuesValue();
+        gp.XAxis.MajorGrid.IsVisible = axes.XAxisGridSettings.GetMajorEnabled();
+        gp.XAxis.MinorGrid.IsVisible = axes.XAxisGridSettings.GetMinorEnabled();
+        gp.YAxis.MajorGrid.IsVisible = axes.YAxisGridSettings.GetMajorEnabled();
+        gp.YAxis.MinorGrid.IsVisible = axes.YAxisGridSettings.GetMinorEnabled();
+        gp.XAxis.MajorGrid.Color = axes.GetGridColor();
+        gp.YAxis.MajorGrid.Color = axes.GetGridColor();
+        gp.XAxis.Color = axes.GetGridColor();
+        gp.YAxis.Color = axes.GetGridColor();
+      }
+    }
+
+    public void SetErrorDisplay(WelmeBex.Interfaces.IErrorDisplay display)
+    {
+      errorDisplay = display;
+    }
+
+    /// <summary>
+    /// The options the panes are drawn with; a change to them redraws the chart.
+    /// </summary>
+    public ChartAxes GetPlotters()
+    {
+      return axes;
+    }
+
+    /// <summary>
+    /// The number of panes, one a graph.
+    /// </summary>
+    public int PlotterCount()
+    {
+      return panes.Count;
+    }
+
+    /// <summary>
+    /// Sets how much of X the chart shows, ending at the curves' last X.
+    /// </summary>
+    public void SetTimeWindow(TimeSpan window)
+    {
+      defaultRange = window.TotalSeconds;
+      lh();
+    }
+
+    /// <summary>
+    /// Removes every curve from every pane and starts a run of Plot calls that is drawn once, at
+    /// EndAddPlotters.
+    /// </summary>
+    public void ClearPlotters()
+    {
+      lock (syncRoot)
+      {
+        isUpdating = true;
+        km.Clear();
+        foreach (GraphPane gp in graph.MasterPane.PaneList)
+        {
+          gp.CurveList.Clear();
+        }
+      }
+    }
+
+    /// <summary>
+    /// Shows the values as the curve, on the pane of the curve's PaneIndex; a curve already shown
+    /// takes the new values in place.
+    /// </summary>
+    public void Plot(ChartCurve curve, IPointList values)
+    {
+      lock (syncRoot)
+      {
+        GraphPane gp = graph.MasterPane.PaneList[Math.Min(Math.Max(curve.PaneIndex, 0), graph.MasterPane.PaneList.Count - 1)];
+        CurveItem item = gp.CurveList.Find(c => c.Tag == curve);
+        if (item == null)
+        {
+          item = gp.AddCurve(curve.Title, values, curve.Color, SymbolType.None);
+          item.Tag = curve;
+          km.Add(curve);
+        }
+        else
+        {
+          item.Points = values;
+        }
+      }
+
+      if (!isUpdating)
+      {
+        lh();
+      }
+    }
+
+    /// <summary>
+    /// Ends a run of Plot calls that started with ClearPlotters, and draws them all at once.
+    /// </summary>
+    public void EndAddPlotters()
+    {
+      isUpdating = false;
+      lh();
+    }
+
+    public void EnablePanning(bool enable)
+    {
+      graph.IsEnableHPan = enable;
+      graph.IsEnableVPan = enable;
+    }
+
+    public void EnableZoom(bool enable)
+    {
+      graph.IsEnableHZoom = enable;
+      graph.IsEnableVZoom = enable;
+    }
+
+    /// <summary>
+    /// Leaves any zoom or pan and shows the last time window again.
+    /// </summary>
+    public void ResetView()
+    {
+      foreach (GraphPane gp in graph.MasterPane.PaneList)
+      {
+        gp.ZoomStack.Clear();
+        gp.YAxis.Scale.MinAuto = true;
+        gp.YAxis.Scale.MaxAuto = true;
+      }
+
+      isZoomed = false;
+      lh();
+    }
+
+    public void Redraw()
+    {
+      lh();
     }
 
     protected override void Dispose(bool disposing)

@@ -39,5 +39,14 @@ namespace Charting
 
         }
         #endregion
+
+        /// <summary>
+        /// The index of the pane the curve is drawn on.
+        /// </summary>
+        public int PaneIndex { get; set; }
+
+        public Color Color { get; set; }
+
+        public string Title { get; set; }
     }
 }

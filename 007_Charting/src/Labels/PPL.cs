@@ -27,6 +27,14 @@ namespace Labels
         }
 
         /// <summary>
+        /// The value the curve's Y is bound to.
+        /// </summary>
+        public BindingValue GetYAxis()
+        {
+            return yBinding;
+        }
+
+        /// <summary>
         /// The label that shows the latest value.
         /// </summary>
         public IsY2TextObj TextObj { get; protected set; }
