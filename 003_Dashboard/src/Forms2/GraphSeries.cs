@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using HostEvents;
+using ZedGraph;
 
 namespace Forms2
 {
@@ -10,6 +11,8 @@ namespace Forms2
     /// </summary>
     public class GraphSeries
     {
+        private readonly PointPairList values = new PointPairList();
+
         public GraphSeries(DataMapping item, Color plotColor)
         {
             this.Item = item;
@@ -54,9 +57,20 @@ namespace Forms2
             return copy;
         }
 
-        internal void SetAxisScaling(AxisScaling scaling)
+        /// <summary>
+        /// A series can be drawn when it is active and draws an item.
+        /// </summary>
+        public bool IsLegal()
         {
-            this.AxisScaling = scaling;
+            return this.IsActive && this.Item != null;
+        }
+
+        /// <summary>
+        /// The collected points: seconds since the collection started, and the scaled value.
+        /// </summary>
+        public PointPairList GetValues()
+        {
+            return this.values;
         }
     }
 }
