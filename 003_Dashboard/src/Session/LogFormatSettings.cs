@@ -7,6 +7,25 @@ namespace Session
     /// </summary>
     public class LogFormatSettings
     {
+        private readonly TimeFormat timeFormat;
+        private readonly NumberOfDecimals numberOfDecimals;
+
+        public LogFormatSettings(TimeFormat timeFormat, NumberOfDecimals numberOfDecimals)
+        {
+            this.timeFormat = timeFormat;
+            this.numberOfDecimals = numberOfDecimals;
+        }
+
+        public TimeFormat GetTimeFormat()
+        {
+            return this.timeFormat;
+        }
+
+        public NumberOfDecimals GetNumberOfDecimals()
+        {
+            return this.numberOfDecimals;
+        }
+
         /// <summary>
         /// How the time of a sample is written.
         /// </summary>
