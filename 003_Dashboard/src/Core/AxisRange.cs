@@ -8,44 +8,30 @@ namespace Core
     /// An axis range: the lowest and highest value of an axis and how many points it is divided
     /// into.
     /// </summary>
-    public class AxisRange
+    public class AxisRange : Charting.Axis2
     {
         private const string MinElement = "Min";
         private const string MaxElement = "Max";
         private const string PointsElement = "NumberOfPoints";
 
-        private double min;
-        private double max;
-        private int numberOfPoints;
-
-        public AxisRange(double min, double max)
-            : this(min, max, 0)
+        public AxisRange(double minimum, double maximum)
+            : this(minimum, maximum, 2)
         {
         }
 
-        public AxisRange(double min, double max, int numberOfPoints)
+        public AxisRange(double minimum, double maximum, int numberOfPoints)
+            : base(minimum, maximum, numberOfPoints)
         {
-            this.min = min;
-            this.max = max;
-            this.numberOfPoints = numberOfPoints;
         }
 
-        public double Min
+        public double Minimum
         {
-            get { return min; }
-            set { min = value; }
+            get { return this.Min; }
         }
 
-        public double Max
+        public double Maximum
         {
-            get { return max; }
-            set { max = value; }
-        }
-
-        public int NumberOfPoints
-        {
-            get { return numberOfPoints; }
-            set { numberOfPoints = value; }
+            get { return this.Max; }
         }
 
         /// <summary>
@@ -53,7 +39,7 @@ namespace Core
         /// </summary>
         public double __n7ca19a2994e0f667ba5e504e()
         {
-            return min;
+            return this.Min;
         }
 
         /// <summary>
@@ -61,12 +47,12 @@ namespace Core
         /// </summary>
         public double __n22bc4de3a478ac1fc40d8817()
         {
-            return max;
+            return this.Max;
         }
 
         public AxisRange Clone()
         {
-            return new AxisRange(min, max, numberOfPoints);
+            return new AxisRange(this.Min, this.Max, this.NumberOfPoints);
         }
 
         /// <summary>
@@ -74,9 +60,9 @@ namespace Core
         /// </summary>
         public void WriteXml(XmlWriter writer, CultureInfo culture)
         {
-            writer.WriteElementString(MinElement, min.ToString(culture));
-            writer.WriteElementString(MaxElement, max.ToString(culture));
-            writer.WriteElementString(PointsElement, numberOfPoints.ToString(culture));
+            writer.WriteElementString(MinElement, this.Min.ToString(culture));
+            writer.WriteElementString(MaxElement, this.Max.ToString(culture));
+            writer.WriteElementString(PointsElement, this.NumberOfPoints.ToString(culture));
         }
 
         public static AxisRange FromXml(XmlNode node, CultureInfo culture)

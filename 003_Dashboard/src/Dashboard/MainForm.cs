@@ -1701,7 +1701,7 @@ namespace Dashboard
             {
                 try
                 {
-                    if (e.IsActive)
+                    if (e.IsActive())
                     {
                         ShowPlaybackStatus(e.FileName);
                     }
@@ -1710,7 +1710,7 @@ namespace Dashboard
                         StatusText = WelmeBex.Resources.General.Strings.SystemReadyText;
                         ProgressValue = 0;
                     }
-                    statusPanel.PlaybackVisible = e.IsActive;
+                    statusPanel.PlaybackVisible = e.IsActive();
                     UpdateConnectionMenu();
                 }
                 catch (Exception ex)

@@ -10,7 +10,7 @@ namespace HostEvents
     {
         private readonly Core.EcuSelectionModel model;
         private readonly Session.MessageSink messageSink;
-        private readonly PlaybackState playback = new PlaybackState();
+        private readonly Playback playback = new Playback();
         private CultureInfo culture = CultureInfo.CurrentCulture;
         private IPlotHost plotHost;
         private volatile bool running;
@@ -28,7 +28,7 @@ namespace HostEvents
         /// <summary>
         /// The playback of a recorded log through this monitor.
         /// </summary>
-        public PlaybackState Playback
+        public Playback Playback
         {
             get { return this.playback; }
         }

@@ -3,24 +3,49 @@ using System;
 namespace HostEvents
 {
     /// <summary>
-    /// Data of a change of state.
+    /// Data of a change of state: the state before and after, and while a log plays, its file and
+    /// the snapshot of the data it replays.
     /// </summary>
     public class StateEventArgs : EventArgs
     {
-        public StateEventArgs(bool isActive, string fileName)
+        private readonly PlaybackState previousState;
+        private readonly PlaybackState state;
+        private readonly Core.DataSnapshot snapshot;
+
+        public StateEventArgs(PlaybackState previousState, PlaybackState state, Core.DataSnapshot snapshot, string fileName)
         {
-            this.IsActive = isActive;
+            this.previousState = previousState;
+            this.state = state;
+            this.snapshot = snapshot;
             this.FileName = fileName;
         }
 
-        /// <summary>
-        /// Whether the state is now on (for playback: a file is playing).
-        /// </summary>
-        public bool IsActive { get; private set; }
+        public string FileName { get; private set; }
+
+        public PlaybackState GetState()
+        {
+            return this.state;
+        }
 
         /// <summary>
-        /// The file the state concerns, when there is one.
+        /// True when the state differs from the one before.
         /// </summary>
-        public string FileName { get; private set; }
+        public bool IsChanged()
+        {
+            return this.previousState != this.state;
+        }
+
+        /// <summary>
+        /// True while started or paused.
+        /// </summary>
+        public bool IsActive()
+        {
+            return this.state != PlaybackState.Stopped;
+        }
+
+        public Core.DataSnapshot GetSnapshot()
+        {
+            return this.snapshot;
+        }
     }
 }

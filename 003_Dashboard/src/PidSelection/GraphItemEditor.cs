@@ -82,7 +82,7 @@ namespace PidSelection {
 			bool hasDisplayRange = false;
 			// The Suggest button is only meaningful for a bound source whose Pid has a default
 			// range.
-			hasDisplayRange = series.Item is BoundValueSource && ((BoundValueSource) series.Item).Pid.DefaultRange != null;
+			hasDisplayRange = series.Item is BoundValueSource && ((BoundValueSource) series.Item).GetPid().DefaultRange != null;
 			this.graphNumberTextBox.Text = this.graphSeries.GraphNumber.ToString();
 			this.colorPicker.Color = this.graphSeries.PlotColor;
 			this.scaleFactorTextBox.Text = this.graphSeries.ScaleFactor.ToString();
@@ -104,15 +104,15 @@ namespace PidSelection {
 			this.offset = this.graphSeries.OffsetValue;
 			this.axisMin = this.graphSeries.AxisScaling.Min;
 			this.axisMax = this.graphSeries.AxisScaling.Max;
-			this.axisScalingLabel.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.manualRadioButton.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.autoRadioButton.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.axisMinLabel.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.axisMinTextBox.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.axisMaxLabel.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.axisMaxTextBox.Visible = PlotOptions.AllowManualYAxisScaling;
-			this.suggestButton.Visible = hasDisplayRange && PlotOptions.AllowManualYAxisScaling;
-			this.suggestButton.Enabled = this.manualRadioButton.Checked && PlotOptions.AllowManualYAxisScaling;
+			this.axisScalingLabel.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.manualRadioButton.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.autoRadioButton.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.axisMinLabel.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.axisMinTextBox.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.axisMaxLabel.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.axisMaxTextBox.Visible = ChartAxes.AllowManualYAxisScaling;
+			this.suggestButton.Visible = hasDisplayRange && ChartAxes.AllowManualYAxisScaling;
+			this.suggestButton.Enabled = this.manualRadioButton.Checked && ChartAxes.AllowManualYAxisScaling;
 		}
 		
 		public void ApplyResourceStrings() {
@@ -271,7 +271,7 @@ namespace PidSelection {
 			try {
 				var source = this.graphSeries.Item as BoundValueSource;
 				if (source != null) {
-					AxisRange range = this.context.Services.PidRanges.Find(source.Pid).Find(this.context.Services.Settings.UnitSystem);
+					AxisRange range = this.context.Services.PidRanges.Find(source.GetPid()).Find(this.context.Services.Settings.UnitSystem);
 					this.axisMinTextBox.Text = RoundForDisplay(range.Minimum).ToString();
 					this.axisMaxTextBox.Text = RoundForDisplay(range.Maximum).ToString();
 					// Repaints the boxes at once so the suggested values show before other work on
