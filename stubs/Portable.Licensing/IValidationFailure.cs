@@ -8,5 +8,9 @@ namespace Portable.Licensing.Validation
     /// </summary>
     public interface IValidationFailure
     {
+        /// <summary>
+        /// What failed.
+        /// </summary>
+        string Message { get; }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Xml.Serialization;
 using System.Web;
 using System.Net;
@@ -65,6 +66,10 @@ namespace Api
             ctm = PayloadLoader.fma();
             ctn = PayloadLoader.fmb();
             cto = PayloadLoader.dvr();
+            // The program's settings (App.config) may point the services at another server.
+            ctl = ConfigurationManager.AppSettings["ApiServerUrl"] ?? ctl;
+            ctm = ConfigurationManager.AppSettings["WebServiceUrl"] ?? ctm;
+            Licensing.LicenseManagerBase.ServerUrl = ConfigurationManager.AppSettings["LicenseServerUrl"] ?? Licensing.LicenseManagerBase.ServerUrl;
             ctp = new ApiClient();
         }
         #endregion
@@ -450,5 +455,15 @@ namespace Api
                 return l;
             }
         }
+
+        #region ApiClient Private Fields
+        private static string ctl;
+        private static string ctm;
+        private static string ctn;
+        private static string cto;
+        private static readonly ApiClient ctp;
+        private ItemSnapshot ctq;
+        private int? ctr;
+        #endregion
     }
 }

@@ -1528,5 +1528,8 @@ namespace App
         internal static string gje() { return "gje"; }
         internal static string gjf() { return "gjf"; }
         internal static string gjg() { return "gjg"; }
+        internal static string LicensePublicKeyText() { return "LicensePublicKeyText"; }
+        internal static string RequestSigningKeyText() { return "RequestSigningKeyText"; }
+        internal static string SignatureHeaderName() { return "SignatureHeaderName"; }
     }
 }

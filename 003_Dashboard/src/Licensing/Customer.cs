@@ -7,5 +7,10 @@ namespace Licensing
     /// </summary>
     public class Customer
     {
+        public string Name { get; set; }
+
+        public string Company { get; set; }
+
+        public string Email { get; set; }
     }
 }

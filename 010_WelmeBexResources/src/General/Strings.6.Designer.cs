@@ -153,5 +153,107 @@ namespace WelmeBex.Resources.General {
                 return ResourceManager.GetString("ZoomText", resourceCulture);
             }
         }
+        
+        public static string ActivationEnterOfflineManuallyText {
+            get {
+                return ResourceManager.GetString("ActivationEnterOfflineManuallyText", resourceCulture);
+            }
+        }
+        
+        public static string ActivationImportOffline {
+            get {
+                return ResourceManager.GetString("ActivationImportOffline", resourceCulture);
+            }
+        }
+        
+        public static string ActivationInstructionsText {
+            get {
+                return ResourceManager.GetString("ActivationInstructionsText", resourceCulture);
+            }
+        }
+        
+        public static string ActivationLabelText {
+            get {
+                return ResourceManager.GetString("ActivationLabelText", resourceCulture);
+            }
+        }
+        
+        public static string ActivationOptionOfflineText {
+            get {
+                return ResourceManager.GetString("ActivationOptionOfflineText", resourceCulture);
+            }
+        }
+        
+        public static string ActivationRequiredFormatString {
+            get {
+                return ResourceManager.GetString("ActivationRequiredFormatString", resourceCulture);
+            }
+        }
+        
+        public static string ContactResetCompletionInstructionsText {
+            get {
+                return ResourceManager.GetString("ContactResetCompletionInstructionsText", resourceCulture);
+            }
+        }
+        
+        public static string CopyToClipboardLabel {
+            get {
+                return ResourceManager.GetString("CopyToClipboardLabel", resourceCulture);
+            }
+        }
+        
+        public static string CopyrightLabelText {
+            get {
+                return ResourceManager.GetString("CopyrightLabelText", resourceCulture);
+            }
+        }
+        
+        public static string HiddenInformationCreditsText {
+            get {
+                return ResourceManager.GetString("HiddenInformationCreditsText", resourceCulture);
+            }
+        }
+        
+        public static string LiveReportsCreditsText {
+            get {
+                return ResourceManager.GetString("LiveReportsCreditsText", resourceCulture);
+            }
+        }
+        
+        public static string NumberCruncherText {
+            get {
+                return ResourceManager.GetString("NumberCruncherText", resourceCulture);
+            }
+        }
+        
+        public static string ProductCopyrightText {
+            get {
+                return ResourceManager.GetString("ProductCopyrightText", resourceCulture);
+            }
+        }
+        
+        public static string RetrievingDeliveryCodesCaption {
+            get {
+                return ResourceManager.GetString("RetrievingDeliveryCodesCaption", resourceCulture);
+            }
+        }
+        
+        public static string SocketCommunicationCreditsText {
+            get {
+                return ResourceManager.GetString("SocketCommunicationCreditsText", resourceCulture);
+            }
+        }
+        
+        public static string SplashScreenImageCreditsText {
+            get {
+                return ResourceManager.GetString("SplashScreenImageCreditsText", resourceCulture);
+            }
+        }
+        
+        public static string StandardDatabaseCreditsText {
+            get {
+                return ResourceManager.GetString("StandardDatabaseCreditsText", resourceCulture);
+            }
+        }
     }
 }

@@ -640,5 +640,35 @@ namespace WelmeBex.Resources.OBDLink {
                 return ResourceManager.GetString("VoltageChangeWakeupTriggerCaption", resourceCulture);
             }
         }
+        
+        public static string EnterInfoInTextBelowOrClickMainText {
+            get {
+                return ResourceManager.GetString("EnterInfoInTextBelowOrClickMainText", resourceCulture);
+            }
+        }
+        
+        public static string OBDLinkRegistrationHasBeenCompletedMessage {
+            get {
+                return ResourceManager.GetString("OBDLinkRegistrationHasBeenCompletedMessage", resourceCulture);
+            }
+        }
+        
+        public static string OBDLinkRegistrationInformationMismatchMessage {
+            get {
+                return ResourceManager.GetString("OBDLinkRegistrationInformationMismatchMessage", resourceCulture);
+            }
+        }
+        
+        public static string OBDLinkRegistrationPromptAppendedMessage {
+            get {
+                return ResourceManager.GetString("OBDLinkRegistrationPromptAppendedMessage", resourceCulture);
+            }
+        }
+        
+        public static string UnableToRetrieveRecordStillNeedRegistrationText {
+            get {
+                return ResourceManager.GetString("UnableToRetrieveRecordStillNeedRegistrationText", resourceCulture);
+            }
+        }
     }
 }

@@ -13,6 +13,8 @@ using ScanTool.Connection;
 
 namespace App.Activation
 {
+	using Strings = WelmeBex.Resources.General.Strings;
+
 	/// <summary>
 	/// Panel shown while a license request runs; it reports the outcome and exposes busy and
 	/// licensed state to the host through StatusChanged.
@@ -196,7 +198,7 @@ namespace App.Activation
 							// Expiry is converted to local time before subtracting from local now.
 							// TimeSpan.Days truncates, so 2.9 days left shows as 2, and an expired
 							// license gives a negative value that is clamped to 0.
-							Int32 daysLeft = (((LicenseManagerBase)ApiClient.IsTrial).CurrentLicense.ExpirationDate.ToLocalTime()
+							Int32 daysLeft = (((LicenseManagerBase)ApiClient.IsTrial).CurrentLicense.Expiration.ToLocalTime()
 							              - DateTime.Now).Days;
 							if (daysLeft < 0)
 							{
@@ -216,7 +218,7 @@ namespace App.Activation
 						// Licensed is set even if the hardware warning below follows; the warning
 						// does not undo activation.
 						licensed = true;
-						if (ApiClient.IsTrial.CurrentLicense.Records.Any(record => record.IsActivated && !UpdateManager.IsInstalled(record)))
+						if (ApiClient.IsTrial.CurrentLicense.Items.Any(record => record.IsActivated && !UpdateManager.IsInstalled(record)))
 						{
 							const String warning = "The selected hardware does not match the license information. " +
 							                 "You may experience problems later when trying to connect to the scanner.";

@@ -11,6 +11,8 @@ using WelmeBex.Resources.General;
 
 namespace App.Activation
 {
+	using Strings = WelmeBex.Resources.General.Strings;
+
 	/// <summary>
 	/// Shared base for activation pages. Defaults are busy and not licensed until a page overrides
 	/// them.

@@ -8,6 +8,8 @@ using System.Windows.Forms;
 
 namespace App.Activation
 {
+    using Strings = WelmeBex.Resources.General.Strings;
+
     /// <summary>
     /// Represents a panel that retrieves a new activation code and displays the result
     /// </summary>

@@ -17,6 +17,8 @@ using App.Localization;
 
 namespace App.Activation
 {
+   using Strings = WelmeBex.Resources.General.Strings;
+
    /// <summary>
    /// Modal dialog listing the current licence and its add-on products. The list is rebuilt from
    /// the licence manager on load, after a licence fetch and after a download run.
@@ -123,7 +125,7 @@ namespace App.Activation
 
             if( license.LicenseType == LicenseType2.Trial )
             {
-               var expires = license.IssueDate.ToLocalTime( );
+               var expires = license.Expiration.ToLocalTime( );
                item = new ListViewItem( new [] { Strings.ExpiresOnCaption, expires.ToShortDateString( ) } );
                this.infoListView.Items.Add( item );
                licenseGroup.Items.Add( item );

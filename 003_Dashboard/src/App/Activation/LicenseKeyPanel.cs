@@ -90,11 +90,11 @@ namespace App.Activation
 				keyValid = valid;
 				if (valid)
 				{
-					highlighter.MarkValid(keyTextBox);
+					highlighter.__ndbc1b4c900ffe48d575b5da5(keyTextBox);
 				}
 				else
 				{
-					highlighter.MarkInvalid(keyTextBox, null);
+					highlighter.__n4bf5122f344554c53bde2ebb(keyTextBox, null);
 				}
 				RaiseValueChanged(EventArgs.Empty);
 			}

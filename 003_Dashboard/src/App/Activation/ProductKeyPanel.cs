@@ -11,6 +11,7 @@ namespace App.Activation
 	{
 		private bool _emailIsValid;
 		private bool _licenseCodeIsValid;
+		private __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter Validator;
 
 		#region WizardDesignerGenerated
 
@@ -26,7 +27,7 @@ namespace App.Activation
 
 		public ProductKeyPanel()
 		{
-			this.Validator = new ErrorHighlighter();
+			this.Validator = new __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter();
 			// An empty second key counts as valid, so this starts true to match the empty box.
 			_licenseCodeIsValid = true;
 			InitializeComponent();
@@ -86,9 +87,9 @@ namespace App.Activation
 			{
 				_emailIsValid = isValid;
 				if (isValid)
-					this.Validator.ClearError(emailText);
+					this.Validator.__ndbc1b4c900ffe48d575b5da5(emailText);
 				else
-					this.Validator.SetError(emailText, null);
+					this.Validator.__n4bf5122f344554c53bde2ebb(emailText, null);
 			}
 
 			if (isComplete != IsBusy)
@@ -110,9 +111,9 @@ namespace App.Activation
 			{
 				_licenseCodeIsValid = isValid;
 				if (isValid)
-					this.Validator.ClearError(licensingCodeText);
+					this.Validator.__ndbc1b4c900ffe48d575b5da5(licensingCodeText);
 				else
-					this.Validator.SetError(licensingCodeText, null);
+					this.Validator.__n4bf5122f344554c53bde2ebb(licensingCodeText, null);
 			}
 
 			if (isComplete != IsBusy)

@@ -17,6 +17,8 @@ using WelmeBex.Utilities;
 
 namespace App.Registration
 {
+    using Strings = WelmeBex.Resources.OBDLink.Strings;
+
     public partial class RegistrationDialog : UserControl, IHasDisplayOptions
     {
         #region Fields

@@ -33,7 +33,7 @@ namespace App.Registration
                 // The count of remaining activations fills the format string, and the fixed device
                 // prompt is appended after a blank line.
                 string message =
-                    String.Format(RegistrationDialog.Strings.ActivationRequiredFormatString, numberOfActivationsRemaining) +
+                    String.Format(WelmeBex.Resources.General.Strings.ActivationRequiredFormatString, numberOfActivationsRemaining) +
                     Environment.NewLine + Environment.NewLine +
                     WelmeBex.Resources.OBDLink.Strings.OBDLinkRegistrationPromptAppendedMessage;
 
@@ -79,7 +79,7 @@ namespace App.Registration
         /// </summary>
         internal static void ShowActivationRequired(Control control)
         {
-            System.Windows.Forms.MessageBox.Show(control, String.Format(RegistrationDialog.Strings.ActivationThankYouFormatString, MainForm.AppTitle),
+            System.Windows.Forms.MessageBox.Show(control, String.Format(WelmeBex.Resources.General.Strings.ActivationThankYouFormatString, MainForm.AppTitle),
                 WelmeBex.Resources.General.Strings.ActivationRequiredText,
                 System.Windows.Forms.MessageBoxButtons.OK,
                 System.Windows.Forms.MessageBoxIcon.Asterisk);
