@@ -40,15 +40,15 @@ namespace App.Activation
 			stoppingRadio.Enabled = false;
 			runningRadio.Text = PayloadLoader.ReadRunningOptionText();
 
-			// With no valid license and no current license at all, a saved trip state with a name
+			// With no valid license and no current license at all, a stored customer with a name
 			// preselects the starting option, or else a stored activation code preselects the
 			// stopped option. The running option is hidden in this case.
 			if (!((LicenseManagerBase) ApiClient.IsTrial).IsValid
 			    && ((LicenseManagerBase) ApiClient.IsTrial).CurrentLicense == null)
 			{
-				TripStorage.StoredState state = TripStorage.LoadState();
+				Customer state = ((LicenseManagerBase) ApiClient.IsTrial).StoredLicense;
 				if (state != null
-				    && state.HasName)
+				    && !String.IsNullOrEmpty(state.Name))
 				{
 					startingRadio.Checked = true;
 				}
