@@ -8,9 +8,10 @@ using System.Threading;
 namespace WebServices
 {
     /// <summary>
-    /// Answers every POST (activation, deactivation, registration and activation-code requests)
-    /// with 403 Forbidden, so each request is refused, and every GET (the update check) with an
-    /// update document that names version 0.0.0.0, so no update is offered.
+    /// Answers every GET (the update check) with an update document that names version 0.0.0.0,
+    /// so no update is offered, and every other request (activation, deactivation, registration
+    /// and activation-code requests, whatever method name they carry) with 403 Forbidden, so
+    /// each is refused.
     /// </summary>
     public sealed class StandInServer : IDisposable
     {
@@ -75,17 +76,17 @@ namespace WebServices
             }
 
             string text;
-            if (request.HttpMethod == "POST")
-            {
-                response.StatusCode = (int)HttpStatusCode.Forbidden;
-                response.ContentType = "text/plain; charset=utf-8";
-                text = RefusalText;
-            }
-            else
+            if (request.HttpMethod == "GET")
             {
                 response.StatusCode = (int)HttpStatusCode.OK;
                 response.ContentType = "text/xml; charset=utf-8";
                 text = UpdateDocument;
+            }
+            else
+            {
+                response.StatusCode = (int)HttpStatusCode.Forbidden;
+                response.ContentType = "text/plain; charset=utf-8";
+                text = RefusalText;
             }
             byte[] bytes = Encoding.UTF8.GetBytes(text);
             response.ContentLength64 = bytes.Length;
