@@ -362,7 +362,7 @@ namespace Dashboard
 
 				// If the root element is absent, itemNode is null and LoadFrame returns null. A
 				// missing culture attribute throws NullReferenceException.
-				XmlNode itemNode = HostEvents.XmlHelper.FindNode( (string)global::App.PayloadLoader.dhc(), xmlDoc.ChildNodes );
+				XmlNode itemNode = Support.XmlNodeLocator.FindNode( (string)global::App.PayloadLoader.dhc(), xmlDoc.ChildNodes );
 
 				if ( itemNode != null )
 				{

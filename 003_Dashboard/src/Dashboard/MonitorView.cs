@@ -324,7 +324,7 @@ namespace Dashboard
 				// External entities and DTDs in an opened file are not resolved.
 				doc.XmlResolver = null;
 				doc.Load(fs);
-				System.Xml.XmlNode xn = XmlHelper.__n5e62d638b7c6b7b7a9a27065((string)PayloadLoader.dhc(), doc.ChildNodes);
+				System.Xml.XmlNode xn = Support.XmlNodeLocator.FindNode((string)PayloadLoader.dhc(), doc.ChildNodes);
 				if (xn != null)
 				{
 					// Throws if the root element lacks the culture attribute; the caller shows the

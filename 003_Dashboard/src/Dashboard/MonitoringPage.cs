@@ -310,7 +310,7 @@ namespace Dashboard
 				// parsing the chosen file.
 				document.XmlResolver = null;
 				document.Load(stream);
-				XmlNode node = XmlHelper.FindNode((string)PayloadLoader.dhc(), document.ChildNodes);
+				XmlNode node = Support.XmlNodeLocator.FindNode((string)PayloadLoader.dhc(), document.ChildNodes);
 				if (node != null)
 				{
 					// The stored culture name is read back to parse values; a file without this

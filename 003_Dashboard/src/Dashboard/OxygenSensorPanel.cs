@@ -429,7 +429,7 @@ namespace Dashboard
 				xd.Load(fs);
 
 				// Returns null data when the root element is absent.
-				XmlNode xn = XmlHelper.GetNodeByName(XML_DOCUMENT_ELEMENT_NAME, xd.ChildNodes);
+				XmlNode xn = Support.XmlNodeLocator.FindNode(XML_DOCUMENT_ELEMENT_NAME, xd.ChildNodes);
 
 				if (xn != null)
 				{

@@ -20,7 +20,7 @@ namespace Dashboard
       IAppContext configurator,
       Action<bool> asyncCallback)
     {
-      List<ModuleInfo> availablePids;
+      List<ObdMonitor> availablePids;
       bool hadCheckError;
       // A null module list means no choice is offered, so clearing starts with a null report.
       if ((availablePids = global::ScanTool.Connection.ConnectionManager.Instance.LoadAvailableModules(out hadCheckError)) != null)
@@ -32,10 +32,10 @@ namespace Dashboard
           unsupportedPidPromptForm.SetContent((Control) disabledNotification);
           if (unsupportedPidPromptForm.ShowDialog((IWin32Window) host) == DialogResult.OK)
           {
-            TroubleCodeReport disabledAnswers = disabledNotification.BuildReport();
+            TroubleCodeReport disabledAnswers = disabledNotification.GetReport();
             // Proceeds only if all modules or at least one module was chosen. Otherwise falls
             // through to report false.
-            if (disabledAnswers.IncludesAll() || disabledAnswers.SelectedModules().Count > 0)
+            if (disabledAnswers.GetReadObdCodes() || disabledAnswers.GetModules().Count > 0)
             {
               TroubleCodeClearer.StartClear(host, configurator, asyncCallback, disabledAnswers);
               return;

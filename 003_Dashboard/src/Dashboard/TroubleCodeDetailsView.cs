@@ -5,6 +5,7 @@ namespace Dashboard
     using System.IO;
     using System.Windows.Forms;
     using Core;
+    using Html;
     using __nee9040f65c341855e070ff43;
     using wms = WelmeBex.Resources.General.Strings;
 
@@ -85,7 +86,7 @@ namespace Dashboard
                     paragraph.Class = (string)global::App.PayloadLoader.ddu();
                 }
 
-                htmlDocument.AddNode(paragraph);
+                htmlDocument.Add(paragraph);
 
                 // The table, spacing paragraphs and online hints appear only for a real code, not
                 // for the None placeholder.
@@ -106,16 +107,16 @@ namespace Dashboard
                         table.AddRow((string)global::App.PayloadLoader.dea(), text2);
                     }
 
-                    htmlDocument.AddNode(table);
+                    htmlDocument.Add(table);
 
-                    htmlDocument.AddNode(new HtmlParagraph());
-                    htmlDocument.AddNode(new HtmlParagraph());
+                    htmlDocument.Add(new HtmlParagraph());
+                    htmlDocument.Add(new HtmlParagraph());
 
                     var paragraph2 = new HtmlParagraph(string.Format((string)global::App.PayloadLoader.deb(), wms.OnlineResourcesText));
-                    htmlDocument.AddNode(paragraph2);
+                    htmlDocument.Add(paragraph2);
 
                     var paragraph3 = new HtmlParagraph(string.Format((string)global::App.PayloadLoader.dec(), dtc.Code));
-                    htmlDocument.AddNode(paragraph3);
+                    htmlDocument.Add(paragraph3);
                 }
             }
             // Every instance writes to the same temp file, so two views rendering at once
@@ -123,7 +124,7 @@ namespace Dashboard
             var text3 = HtmlFilePath;
             using (var streamWriter = new StreamWriter(text3))
             {
-                streamWriter.Write(htmlDocument.HtmlSource);
+                streamWriter.Write(htmlDocument.ToHtml());
             }
             // Script errors in the generated page are suppressed so no error dialogs appear over
             // the panel.

@@ -32,6 +32,8 @@ namespace Dashboard
         private bool isReading;
         private ImageCycler imageCycler;
         private bool readRequested;
+        private EcuSelectionModel device;
+        private TroubleCodeResults codeResults;
 
         // -------------------------------------------------------------------------------------------
 
@@ -302,7 +304,7 @@ namespace Dashboard
         private TroubleCodeRequest GetReadRequest()
         {
             bool supportsCodeTypes;
-            List<VehicleModule> availableModules = ConnectionManager.Instance.LoadAvailableModules(out supportsCodeTypes);
+            List<ObdMonitor> availableModules = ConnectionManager.Instance.LoadAvailableModules(out supportsCodeTypes);
 
             if (availableModules != null)
             {
@@ -542,7 +544,7 @@ namespace Dashboard
 
                 // If the root element is not found, null is returned and DisplayCodes shows the
                 // no-codes placeholder.
-                XmlNode dtcElement = XmlHelper.FindNode(PayloadLoader.dhc(), xmlDoc.ChildNodes);
+                XmlNode dtcElement = Support.XmlNodeLocator.FindNode(PayloadLoader.dhc(), xmlDoc.ChildNodes);
 
                 if (dtcElement != null)
                 {

@@ -12,6 +12,8 @@ namespace Html
     {
         private readonly string title;
         private readonly List<string> parts = new List<string>();
+        private int? backgroundColor;
+        private int? contentSize;
 
         public HtmlPage(string title)
         {
@@ -36,15 +38,51 @@ namespace Html
             StringBuilder builder = new StringBuilder();
             builder.Append("<html><head><meta charset=\"utf-8\"><title>");
             builder.Append(WebUtility.HtmlEncode(title));
-            builder.Append("</title></head><body><h1>");
-            builder.Append(WebUtility.HtmlEncode(title));
-            builder.Append("</h1>");
+            builder.Append("</title></head><body");
+            if (backgroundColor.HasValue || contentSize.HasValue)
+            {
+                builder.Append(" style=\"");
+                if (backgroundColor.HasValue)
+                    builder.Append("background-color:#").Append((backgroundColor.Value & 0xFFFFFF).ToString("X6")).Append(";");
+                if (contentSize.HasValue)
+                    builder.Append("font-size:").Append(contentSize.Value).Append("px;");
+                builder.Append("\"");
+            }
+            builder.Append(">");
+            // A page without a title, such as the trouble code details, has no heading.
+            if (!string.IsNullOrEmpty(title))
+            {
+                builder.Append("<h1>");
+                builder.Append(WebUtility.HtmlEncode(title));
+                builder.Append("</h1>");
+            }
             foreach (string part in parts)
             {
                 builder.Append(part);
             }
             builder.Append("</body></html>");
             return builder.ToString();
+        }
+
+        public void Add(HtmlTable table)
+        {
+            parts.Add(table.ToHtml());
+        }
+
+        /// <summary>
+        /// Sets the page's background colour, given as ARGB; the alpha part is ignored.
+        /// </summary>
+        public void SetBackgroundColor(int argb)
+        {
+            backgroundColor = argb;
+        }
+
+        /// <summary>
+        /// Sets the size of the page's text, in pixels.
+        /// </summary>
+        public void SetContentSize(int size)
+        {
+            contentSize = size;
         }
     }
 }

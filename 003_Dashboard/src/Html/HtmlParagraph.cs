@@ -20,8 +20,16 @@ namespace Html
             this.text = text ?? string.Empty;
         }
 
+        /// <summary>
+        /// The paragraph's style class; none when null or empty.
+        /// </summary>
+        public string Class { get; set; }
+
         public string ToHtml()
         {
+            if (!string.IsNullOrEmpty(Class))
+                return "<p class=\"" + WebUtility.HtmlEncode(Class) + "\">" + WebUtility.HtmlEncode(text) + "</p>";
+
             return "<p>" + WebUtility.HtmlEncode(text) + "</p>";
         }
     }

@@ -438,6 +438,18 @@ namespace WelmeBex.Resources.General {
                 return ResourceManager.GetString("TestIdText", resourceCulture);
             }
         }
+        
+        public static string TestNotAvailableText {
+            get {
+                return ResourceManager.GetString("TestNotAvailableText", resourceCulture);
+            }
+        }
+        
+        public static string Mode08TestIdLongText {
+            get {
+                return ResourceManager.GetString("Mode08TestIdLongText", resourceCulture);
+            }
+        }
 
         public static string TestResultsText {
             get {

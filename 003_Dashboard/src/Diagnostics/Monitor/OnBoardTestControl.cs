@@ -49,6 +49,11 @@ namespace Diagnostics.Monitor
 		private Boolean initialized;
 
 		/// <summary>
+		/// The tests read from the vehicle by the last read.
+		/// </summary>
+		private List<TestRecord> testRecords;
+
+		/// <summary>
 		/// The designer components.
 		/// </summary>
 		private IContainer components;

@@ -20,6 +20,11 @@ namespace Diagnostics.Monitor
 		private String csu;
 
 		/// <summary>
+		/// The test this row shows.
+		/// </summary>
+		private TestRecord test;
+
+		/// <summary>
 		/// Initializes a new instance of the TestRow class.
 		/// </summary>
 		/// <param name="record">
