@@ -22,6 +22,8 @@ namespace Dashboard
 		static readonly string FileExtension = (string)PayloadLoader.elw();
 		static readonly string FileFilter = string.Format((string)PayloadLoader.elx(), FileExtension);
 		IAppContext appContext;
+		EcuSelectionModel uh;
+		__n2347f5a2b07e8617c56ff8a8 uj;
 		bool updatingStandards;
 		static readonly string TrialExpiredMessage = (string)PayloadLoader.ely();
 		object syncRoot = new object();
@@ -244,14 +246,14 @@ namespace Dashboard
                     if (System.IO.Path.GetExtension(filePath).ToLower().Equals((string)PayloadLoader.dxe()))
                     {
                         // Create and format the report text.
-                        var report = new __nee9040f65c341855e070ff43.HtmlPage(WelmeBex.Resources.General.Strings.MonitorStatusReportText);
-                        report.__n62c5e5f8411632eb7f39af42(new __nee9040f65c341855e070ff43.HtmlParagraph());
-                        report.__n62c5e5f8411632eb7f39af42(new __nee9040f65c341855e070ff43.HtmlParagraph(String.Format((string)PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, System.DateTime.Now)));
-                        report.__n62c5e5f8411632eb7f39af42(new __nee9040f65c341855e070ff43.HtmlParagraph());
-                        report.__ncf47191168d05494f4c4377d(__nee9040f65c341855e070ff43.__ne77b9a9ae9e30b0dbdb6f510.__n294315fdc00345643cc05a82(status, SelectedStandard));
+                        var report = new Html.HtmlPage(WelmeBex.Resources.General.Strings.MonitorStatusReportText);
+                        report.Add(new Html.HtmlParagraph());
+                        report.Add(new Html.HtmlParagraph(String.Format((string)PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, System.DateTime.Now)));
+                        report.Add(new Html.HtmlParagraph());
+                        report.AddRange(__nee9040f65c341855e070ff43.__ne77b9a9ae9e30b0dbdb6f510.__n294315fdc00345643cc05a82(status, SelectedStandard));
 
                         // Write the report text to the output file.
-                        sw.Write(report.__nc47ef14ff0f40a821cadef8c());
+                        sw.Write(report.ToHtml());
                     }
 
                     // Handle text format.
@@ -266,7 +268,7 @@ namespace Dashboard
                         sw.WriteLine(PayloadLoader.emz());
                         // One row per monitor, using the same column format string as the header
                         // row so the columns line up.
-                        foreach (__n067dba1d4cb3765f24fcd163 m in status.__n9625ce1c0a2c4c1d9680c7a3().__n8d7342ef58aca7314ec2d8fa())
+                        foreach (ReadinessMonitor m in status.__n9625ce1c0a2c4c1d9680c7a3().__n8d7342ef58aca7314ec2d8fa())
                         {
                             var monitor = new ItemStatus(m);
                             sw.WriteLine(String.Format((string)PayloadLoader.emy(), monitor.Name, monitor.Continuous, YesNoText(monitor.IsAvailable), YesNoText(monitor.IsComplete)));
@@ -363,15 +365,15 @@ namespace Dashboard
         void ShowReasons(List<string> reasons)
         {
             // Create and format the report text.
-            var report = new __nee9040f65c341855e070ff43.HtmlPage(null);
-            report.__nb6c080f7f14116f2698d2235(1);
-            report.__ncf47191168d05494f4c4377d(__nee9040f65c341855e070ff43.__ne77b9a9ae9e30b0dbdb6f510.__n7e4e8917586a3a50f2bd47d3(reasons));
+            var report = new Html.HtmlPage(null);
+            report.SetContentSize(1);
+            report.AddRange(__nee9040f65c341855e070ff43.__ne77b9a9ae9e30b0dbdb6f510.__n7e4e8917586a3a50f2bd47d3(reasons));
 
             // Write the report to a temporary file.
             string reportFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), (string)PayloadLoader.emu());
             using (var sw = new System.IO.StreamWriter(reportFile))
             {
-                sw.Write(report.__nc47ef14ff0f40a821cadef8c());
+                sw.Write(report.ToHtml());
             }
 
             // Create, initialize, and display the dialog box.
@@ -420,7 +422,7 @@ namespace Dashboard
 				try
 				{
 					monitorsBindingSource.Clear();
-					foreach (__n067dba1d4cb3765f24fcd163 m in uj.__n9625ce1c0a2c4c1d9680c7a3().__n8d7342ef58aca7314ec2d8fa())
+					foreach (ReadinessMonitor m in uj.__n9625ce1c0a2c4c1d9680c7a3().__n8d7342ef58aca7314ec2d8fa())
 						monitorsBindingSource.Add(new ItemStatus(m));
 				}
 				finally

@@ -45,7 +45,7 @@ namespace Html
                 if (backgroundColor.HasValue)
                     builder.Append("background-color:#").Append((backgroundColor.Value & 0xFFFFFF).ToString("X6")).Append(";");
                 if (contentSize.HasValue)
-                    builder.Append("font-size:").Append(contentSize.Value).Append("px;");
+                    builder.Append("margin:").Append(contentSize.Value).Append("px;");
                 builder.Append("\"");
             }
             builder.Append(">");
@@ -78,7 +78,7 @@ namespace Html
         }
 
         /// <summary>
-        /// Sets the size of the page's text, in pixels.
+        /// Sets the space around the page's content, in pixels.
         /// </summary>
         public void SetContentSize(int size)
         {

@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Text;
+using Core;
+using Html;
+
+namespace __nee9040f65c341855e070ff43
+{
+    /// <summary>
+    /// Builds the HTML parts of the monitor status report and of the readiness reasons.
+    /// </summary>
+    public static class __ne77b9a9ae9e30b0dbdb6f510
+    {
+        /// <summary>
+        /// The monitor table, then the lamp, the stored code count and the readiness verdict under
+        /// the standard.
+        /// </summary>
+        public static IEnumerable<string> __n294315fdc00345643cc05a82(__n2347f5a2b07e8617c56ff8a8 status, ModuleInfo standard)
+        {
+            List<string> parts = new List<string>();
+
+            StringBuilder table = new StringBuilder();
+            table.Append("<table><tr>");
+            AppendCell(table, "th", WelmeBex.Resources.General.Strings.NameText);
+            AppendCell(table, "th", WelmeBex.Resources.General.Strings.ContinuousText);
+            AppendCell(table, "th", WelmeBex.Resources.General.Strings.AvailableText);
+            AppendCell(table, "th", WelmeBex.Resources.General.Strings.CompleteText);
+            table.Append("</tr>");
+            foreach (ReadinessMonitor monitor in status.__n9625ce1c0a2c4c1d9680c7a3().__n8d7342ef58aca7314ec2d8fa())
+            {
+                table.Append("<tr>");
+                AppendCell(table, "td", monitor.GetName());
+                AppendCell(table, "td", YesNo(monitor.GetIsContinuous()));
+                AppendCell(table, "td", YesNo(monitor.GetIsAvailable()));
+                AppendCell(table, "td", YesNo(monitor.GetIsComplete()));
+                table.Append("</tr>");
+            }
+            table.Append("</table>");
+            parts.Add(table.ToString());
+
+            HtmlTable summary = new HtmlTable();
+            summary.AddRow(WelmeBex.Resources.General.Strings.MILText, status.__n9b7a7a357d42027f6c1a3559() ? WelmeBex.Resources.General.Strings.OnText : WelmeBex.Resources.General.Strings.OffText);
+            summary.AddRow(WelmeBex.Resources.General.Strings.NumberOfStoredCodesText, status.__n52432bbbf7ea4029124859f1().ToString());
+
+            List<string> reasons;
+            bool ready = status.__n6d9d1333a8a4fc21ee84d35f(standard, out reasons);
+            summary.AddRow(WelmeBex.Resources.General.Strings.ReadinessStandardText, standard != null ? standard.ToString() : string.Empty);
+            summary.AddRow(string.Empty, ready ? WelmeBex.Resources.General.Strings.ReadinessVehicleReady : WelmeBex.Resources.General.Strings.ReadinessVehicleNotReady);
+            parts.Add(summary.ToHtml());
+
+            if (reasons.Count > 0)
+                parts.AddRange(__n7e4e8917586a3a50f2bd47d3(reasons));
+
+            return parts;
+        }
+
+        /// <summary>
+        /// The reasons as a list, one item each.
+        /// </summary>
+        public static IEnumerable<string> __n7e4e8917586a3a50f2bd47d3(List<string> reasons)
+        {
+            StringBuilder list = new StringBuilder();
+            list.Append("<ul>");
+            foreach (string reason in reasons)
+                list.Append("<li>").Append(WebUtility.HtmlEncode(reason ?? string.Empty)).Append("</li>");
+            list.Append("</ul>");
+            return new string[] { list.ToString() };
+        }
+
+        private static void AppendCell(StringBuilder builder, string tag, string text)
+        {
+            builder.Append('<').Append(tag).Append('>');
+            builder.Append(WebUtility.HtmlEncode(text ?? string.Empty));
+            builder.Append("</").Append(tag).Append('>');
+        }
+
+        private static string YesNo(bool value)
+        {
+            return value ? WelmeBex.Resources.General.Strings.YesText : WelmeBex.Resources.General.Strings.NoText;
+        }
+    }
+}
