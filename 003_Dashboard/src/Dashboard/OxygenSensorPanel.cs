@@ -15,6 +15,7 @@ using App.Localization;
 using Core;
 using Dispatch;
 using HostEvents;
+using Html;
 using Reports;
 
 namespace Dashboard
@@ -409,7 +410,7 @@ namespace Dashboard
 						doc.Add(new HtmlParagraph());
 						doc.AddRange(HtmlContent.GetContentFrom(data));
 
-						sw.Write(doc.GetText());
+						sw.Write(doc.ToHtml());
 					}
 				}
 			}
