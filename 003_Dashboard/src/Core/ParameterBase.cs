@@ -3,9 +3,14 @@ using System;
 namespace Core
 {
     /// <summary>
-    /// A parameter value of a freeze frame.
+    /// A parameter value of a freeze frame or of a monitor status: the PID it is a value of, and
+    /// its text.
     /// </summary>
-    public class ParameterBase
+    public abstract class ParameterBase
     {
+        /// <summary>
+        /// The PID the value belongs to.
+        /// </summary>
+        public abstract Pid DescriptionInfo { get; }
     }
 }

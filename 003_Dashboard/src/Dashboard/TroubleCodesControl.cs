@@ -659,11 +659,11 @@ namespace Dashboard
                         this.additionalInfoListView.Items.Add(item);
                     }
 
-                    foreach (DataGroup group in status.GetDataGroups())
+                    foreach (Snapshot group in status.GetDataGroups())
                     {
-                        foreach (DataValue value in group)
+                        foreach (ParameterBase value in group)
                         {
-                            item = new ListViewItem(ValueFormatter.Format(value.GetParameter()));
+                            item = new ListViewItem(ValueFormatter.Format(value.DescriptionInfo));
 
                             string text;
                             if (value is DataItem)
@@ -672,7 +672,7 @@ namespace Dashboard
                                 StorageDocument storage = this.context.Device.GetUserSettings().GetStorage();
                                 text = string.Format(
                                     PayloadLoader.dtn(),
-                                    Math.Round(dataItem.GetValue(storage), dataItem.GetParameter().GetDecimalPlaces()),
+                                    Math.Round(dataItem.GetValue(storage), dataItem.DescriptionInfo.GetDecimalPlaces()),
                                     dataItem.GetUnits(storage));
                             }
                             else
