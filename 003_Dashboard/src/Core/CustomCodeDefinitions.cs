@@ -11,14 +11,6 @@ namespace Core
         private static string filePath;
 
         /// <summary>
-        /// The definitions file; null when custom definitions are off.
-        /// </summary>
-        public static string FilePath
-        {
-            get { return filePath; }
-        }
-
-        /// <summary>
         /// Sets the definitions file; null turns custom definitions off.
         /// </summary>
         public static void SetFilePath(string path)

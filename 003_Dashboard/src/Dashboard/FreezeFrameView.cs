@@ -37,6 +37,16 @@ namespace Dashboard
 
 		private IErrorBanner errorBanner = null;
 		private IAppContext context = null;
+		private Core.EcuSelectionModel controller = null;
+		private Core.EcuSelectionModel session = null;
+		/// <summary>
+		/// The frame shown and saved; set through CurrentFrame.
+		/// </summary>
+		private Core.FreezeFrame currentFrame = null;
+		/// <summary>
+		/// The frame of the last read, or null when it found no data.
+		/// </summary>
+		private Core.FreezeFrame readFrame = null;
 		/// <summary>
 		/// Keeps StartRead from starting a second read. ReadFrame's finally clears it, and so does
 		/// a disconnect in OnNewMessage.
@@ -271,7 +281,7 @@ namespace Dashboard
 					htmlDocument.AddRange(
 						Html.ReportBuilder.CreateNodes( tmpControl ) );
 
-					sr.Write( htmlDocument.Render() );
+					sr.Write( htmlDocument.ToHtml() );
 
 					return;
 				} // if ( Path.GetExtension( sFileName ) ...

@@ -33,6 +33,8 @@ namespace Dashboard
 		private static readonly string FileFilter = string.Format((string)PayloadLoader.dga(), DefaultExtension);
 		private IErrorBanner errorBanner;
 		private IAppContext appContext;
+		private EcuSelectionModel session;
+		private Vehicle.Diagnostics.TroubleCodeCollection results;
 		private int lastConnectionId = -1;
 		private bool isReading;
 		private ImageCycler statusImageCycler;
@@ -102,7 +104,7 @@ namespace Dashboard
 		/// </summary>
 		private bool IsOutdated => lastConnectionId != session.GetConnection().GetConnectionId();
 
-		private OBDTestResultCollection Results
+		private Vehicle.Diagnostics.TroubleCodeCollection Results
 		{
 			get => results;
 			set
@@ -199,7 +201,7 @@ namespace Dashboard
 			}
 		}
 
-		private void PopulateResults(OBDTestResultCollection testResults)
+		private void PopulateResults(Vehicle.Diagnostics.TroubleCodeCollection testResults)
 		{
 			resultsList.Items.Clear();
 			resultsList.Groups.Clear();
@@ -211,7 +213,7 @@ namespace Dashboard
 				try
 				{
 					Dictionary<string, ListViewGroup> groups = new Dictionary<string, ListViewGroup>();
-					foreach (OBDTestResult testResult in testResults)
+					foreach (Vehicle.Diagnostics.TroubleCodeBase testResult in testResults)
 					{
 						string groupName = testResult.GetGroupName();
 						string description = testResult.GetDescription();
@@ -235,7 +237,7 @@ namespace Dashboard
 						// Spark tests that are not complete show as incomplete rather than fail,
 						// but their colour still follows Passed, so an incomplete test may appear
 						// red or green.
-						if ((testResult is OBDTestResult_Spark spark) && !spark.IsComplete())
+						if ((testResult is Vehicle.Diagnostics.RangedTroubleCode spark) && !spark.IsValid)
 						{
 							result = Strings.IncompleteText;
 						}
@@ -276,7 +278,7 @@ namespace Dashboard
 
 		private void SaveResults(string fileName)
 		{
-			OBDTestResultCollection testResults = Results;
+			Vehicle.Diagnostics.TroubleCodeCollection testResults = Results;
 			if (testResults != null)
 			{
 				using (FileStream stream = new FileStream(fileName, FileMode.Create))
@@ -300,9 +302,9 @@ namespace Dashboard
 			}
 		}
 
-		private OBDTestResultCollection LoadResults(string fileName)
+		private Vehicle.Diagnostics.TroubleCodeCollection LoadResults(string fileName)
 		{
-			OBDTestResultCollection testResults = null;
+			Vehicle.Diagnostics.TroubleCodeCollection testResults = null;
 			using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
 			{
 				XmlDocument document = new XmlDocument();
@@ -316,7 +318,7 @@ namespace Dashboard
 					// The stored culture name is read back to parse values; a file without this
 					// attribute throws here and the error is shown in the banner.
 					CultureInfo culture = CultureInfo.GetCultureInfo(node.Attributes[(string)PayloadLoader.dhd()].Value);
-					testResults = OBDTestResultCollection.FromXml(node, culture);
+					testResults = Vehicle.Diagnostics.TroubleCodeCollection.FromXml(node, culture);
 				}
 			}
 			// Returns null when the root element is missing, which clears the list and disables
@@ -326,7 +328,7 @@ namespace Dashboard
 
 		private void ExportResults(string fileName)
 		{
-			OBDTestResultCollection testResults = Results;
+			Vehicle.Diagnostics.TroubleCodeCollection testResults = Results;
 			if (testResults != null)
 			{
 				using (FileStream stream = new FileStream(fileName, FileMode.Create))
@@ -799,7 +801,7 @@ namespace Dashboard
 		private sealed class ResultsContext
 		{
 			public LoadContext context;
-			public OBDTestResultCollection results;
+			public Vehicle.Diagnostics.TroubleCodeCollection results;
 
 			internal void PopulateResultsSafely()
 			{

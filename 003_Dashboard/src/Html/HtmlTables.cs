@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
-
-using Core;
+using System.Net;
+using System.Text;
+using Vehicle.Diagnostics;
 
 namespace Html
 {
@@ -10,10 +11,62 @@ namespace Html
     /// </summary>
     public static class HtmlTables
     {
-        public static IEnumerable<string> FromResults(OBDTestResultCollection results)
+        /// <summary>
+        /// One table per group of results, in the order the groups first appear; each row holds
+        /// a test's value, limits, units and result.
+        /// </summary>
+        public static IEnumerable<string> FromResults(TroubleCodeCollection results)
         {
-            // Phase B: needs the OBD core's test result members.
-            throw new NotImplementedException();
+            List<string> groupNames = new List<string>();
+            Dictionary<string, StringBuilder> tables = new Dictionary<string, StringBuilder>();
+
+            foreach (TroubleCodeBase result in results)
+            {
+                string groupName = result.GetGroupName() ?? string.Empty;
+                StringBuilder table;
+                if (!tables.TryGetValue(groupName, out table))
+                {
+                    table = new StringBuilder();
+                    table.Append("<h2>").Append(WebUtility.HtmlEncode(groupName)).Append("</h2>");
+                    table.Append("<table><tr>");
+                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
+                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
+                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.MinText);
+                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.MaxText);
+                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.UnitsText);
+                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.ResultText);
+                    table.Append("</tr>");
+                    tables.Add(groupName, table);
+                    groupNames.Add(groupName);
+                }
+
+                // A ranged test without a valid value has not completed, as the page shows it.
+                RangedTroubleCode ranged = result as RangedTroubleCode;
+                string outcome = (ranged != null && !ranged.IsValid)
+                    ? WelmeBex.Resources.General.Strings.IncompleteText
+                    : (result.Passed() ? WelmeBex.Resources.General.Strings.PassText : WelmeBex.Resources.General.Strings.FailText);
+
+                table.Append("<tr>");
+                AppendCell(table, "td", result.GetDescription());
+                AppendCell(table, "td", result.GetValue());
+                AppendCell(table, "td", result.GetMinimum());
+                AppendCell(table, "td", result.GetMaximum());
+                AppendCell(table, "td", result.GetUnits());
+                AppendCell(table, "td", outcome);
+                table.Append("</tr>");
+            }
+
+            List<string> parts = new List<string>();
+            foreach (string groupName in groupNames)
+                parts.Add(tables[groupName].Append("</table>").ToString());
+            return parts;
+        }
+
+        private static void AppendCell(StringBuilder builder, string tag, string text)
+        {
+            builder.Append('<').Append(tag).Append('>');
+            builder.Append(WebUtility.HtmlEncode(text ?? string.Empty));
+            builder.Append("</").Append(tag).Append('>');
         }
     }
 }

@@ -55,5 +55,31 @@ namespace Vehicle.Diagnostics
             xmlWriter.WriteAttributeString("Valid", IsValid.ToString());
             xmlWriter.WriteEndElement();
         }
+    
+
+        public override string GetMinimum()
+        {
+            return FormatValue(minValue, CultureInfo.CurrentCulture);
+        }
+
+        public override string GetMaximum()
+        {
+            return FormatValue(maxValue, CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>
+        /// Reads a result that WriteXml wrote into the node.
+        /// </summary>
+        internal static RangedTroubleCode ReadXml(XmlNode node, ValueKind kind, CultureInfo ci)
+        {
+            return new RangedTroubleCode(
+                (ObdMonitorId)System.Enum.Parse(typeof(ObdMonitorId), node.Attributes["Monitor"].Value),
+                kind,
+                int.Parse(node.Attributes["Index"].Value, ci),
+                double.Parse(node.Attributes["Min"].Value, ci),
+                double.Parse(node.Attributes["Max"].Value, ci),
+                double.Parse(node.Attributes["Value"].Value, ci),
+                bool.Parse(node.Attributes["Valid"].Value));
+        }
     }
 }

@@ -47,5 +47,35 @@ namespace Vehicle.Diagnostics
             xmlWriter.WriteAttributeString("Value", value.ToString(ci));
             xmlWriter.WriteEndElement();
         }
+    
+
+        /// <summary>
+        /// The limit when it is a minimum; empty otherwise.
+        /// </summary>
+        public override string GetMinimum()
+        {
+            return min_or_max == LimitKind.min ? FormatValue(minOrMaxValue, CultureInfo.CurrentCulture) : string.Empty;
+        }
+
+        /// <summary>
+        /// The limit when it is a maximum; empty otherwise.
+        /// </summary>
+        public override string GetMaximum()
+        {
+            return min_or_max == LimitKind.max ? FormatValue(minOrMaxValue, CultureInfo.CurrentCulture) : string.Empty;
+        }
+
+        /// <summary>
+        /// Reads a result that WriteXml wrote into the node.
+        /// </summary>
+        internal static ThresholdTroubleCode ReadXml(XmlNode node, ValueKind kind, CultureInfo ci)
+        {
+            return new ThresholdTroubleCode(
+                kind,
+                int.Parse(node.Attributes["Index"].Value, ci),
+                (LimitKind)System.Enum.Parse(typeof(LimitKind), node.Attributes["Limit"].Value),
+                double.Parse(node.Attributes["LimitValue"].Value, ci),
+                double.Parse(node.Attributes["Value"].Value, ci));
+        }
     }
 }

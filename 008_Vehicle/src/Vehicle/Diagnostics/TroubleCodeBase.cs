@@ -46,5 +46,64 @@ namespace Vehicle.Diagnostics
         {
             get { return dependentPIDValueText; }
         }
+    
+
+        /// <summary>
+        /// The group the result is listed under: the tested monitor, or the index of a
+        /// manufacturer-defined test.
+        /// </summary>
+        public string GetGroupName()
+        {
+            return GetTitle();
+        }
+
+        /// <summary>
+        /// What the result is: the kind of its value, or that it is manufacturer defined.
+        /// </summary>
+        public string GetDescription()
+        {
+            return GetSubtitle();
+        }
+
+        /// <summary>
+        /// The value read; empty when the vehicle reported none.
+        /// </summary>
+        public string GetValue()
+        {
+            return HasValue() ? GetResultText() : string.Empty;
+        }
+
+        public abstract string GetMinimum();
+
+        public abstract string GetMaximum();
+
+        /// <summary>
+        /// The unit system the result is shown in.
+        /// </summary>
+        public string GetUnits()
+        {
+            return ResourceUtilities.GetDescription(outputEquipmentUnitType);
+        }
+
+        /// <summary>
+        /// Shows the result in the given unit system.
+        /// </summary>
+        public void ConvertUnits(ValueUnit unitSystem)
+        {
+            outputEquipmentUnitType = unitSystem;
+        }
+
+        public bool Passed()
+        {
+            return IsPassed;
+        }
+
+        /// <summary>
+        /// The kind the value is read as, for writing the result with it.
+        /// </summary>
+        internal ValueKind GetKind()
+        {
+            return Kind;
+        }
     }
 }
