@@ -15,6 +15,11 @@ namespace Dashboard
 		internal partial class FrameRow
 		{
 			/// <summary>
+			/// The parameter the row shows.
+			/// </summary>
+			private readonly Core.ParameterBase PID;
+
+			/// <summary>
 			/// Name and Description are fixed here, while Value and Units are read from PID on each
 			/// get, so option changes show up after ApplyOptions.
 			/// </summary>
@@ -24,7 +29,7 @@ namespace Dashboard
 
 				// Strings will never change, never need for a refresh
 				Name = PID.DescriptionInfo.Name;
-				Description = Core.ValueFormatter.Describe( PID.DescriptionInfo );
+				Description = Core.ValueFormatter.Format( PID.DescriptionInfo );
 			} // FrameRow
 
 			public string Name { get; private set; }

@@ -307,7 +307,7 @@ namespace Dashboard
 				List< FreezeFrameView.FrameRow > lstMachItems = new List< FreezeFrameView.FrameRow >();
 
 				if ( tmpControl.CodeData != null )
-					lstMachItems.Add( new FrameRow( new Core.TroubleCodePid( Core.ValueKind.Float, DateTime.UtcNow, tmpControl.CodeData ) ) ); 
+					lstMachItems.Add( new FrameRow( new Core.TroubleCodePid( Vehicle.Diagnostics.ValueKind.Float, DateTime.UtcNow, tmpControl.CodeData ) ) ); 
 
 				foreach ( Core.Snapshot tmpSnapShot in tmpControl.Snapshots )
 				foreach ( Core.ParameterBase tmpPID in tmpSnapShot )
@@ -450,8 +450,8 @@ namespace Dashboard
 				{
 					// The trouble-code row always comes before the snapshot parameters.
 					if ( dataBlock.CodeData != null )
-						bindingSource.Add( new FreezeFrameView.FrameRow( new Core.TroubleCodePid( Core.ValueKind.Float,
-																												Core.Clock.UtcNow, dataBlock.CodeData ) ) ); 
+						bindingSource.Add( new FreezeFrameView.FrameRow( new Core.TroubleCodePid( Vehicle.Diagnostics.ValueKind.Float,
+																												DateTime.UtcNow, dataBlock.CodeData ) ) ); 
 
 					foreach ( Core.Snapshot tmpSnapshot in dataBlock.Snapshots )
 					foreach ( Core.ParameterBase tmpResult in tmpSnapshot )
