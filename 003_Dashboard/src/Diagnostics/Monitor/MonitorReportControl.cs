@@ -34,6 +34,7 @@ namespace Diagnostics.Monitor
         private ImageCycler m_throbberControl;
         private string m_initialDirectory;
         private bool m_userVisible;
+        private MonitorStatusReport m_monitorStatusReport;
         private static string s_tempFile;
         private bool m_initialized = false;
         private System.ComponentModel.IContainer m_components;
