@@ -16,6 +16,7 @@ namespace Dashboard
         private IAppContext appContext;
         private IErrorBanner errorBanner;
         private ControlGeometryBase descriptor;
+        private DataMapping pidCode;
 
         #region Auto Generated Code
 
@@ -122,7 +123,7 @@ namespace Dashboard
                                 .GetIdentifier()
                                 .
                                 Matches(((BoundValueSource)pidCode)
-                                           .GetIdentifier()
+                                           .GetPid()
                             )
                     )
                     {

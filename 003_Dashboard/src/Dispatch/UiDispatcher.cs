@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using WelmeBex.Utilities.MainThreadDispatching;
 
 namespace Dispatch
 {
@@ -10,13 +9,44 @@ namespace Dispatch
     public static class UiDispatcher
     {
         /// <summary>
-        /// Runs the work on the thread that owns the control; nothing runs once the control is
-        /// disposed.
+        /// Runs the work on the control's UI thread: at once when already there (or when the
+        /// control has no window yet), else queued without waiting. A disposed control skips it.
         /// </summary>
         public static void InvokeOnUi(Control control, MethodInvoker work)
         {
-            control.ThreadSafeInvoke(work);
+            if (control.IsDisposed)
+            {
+                return;
+            }
+            if (control.InvokeRequired)
+            {
+                control.BeginInvoke(work);
+            }
+            else
+            {
+                work();
+            }
         }
+
+        /// <summary>
+        /// Runs the work on the control's UI thread and returns when it has finished.
+        /// </summary>
+        public static void InvokeAndWait(Control control, MethodInvoker work)
+        {
+            if (control.IsDisposed)
+            {
+                return;
+            }
+            if (control.InvokeRequired)
+            {
+                control.Invoke(work);
+            }
+            else
+            {
+                work();
+            }
+        }
+    
 
         /// <summary>
         /// Posts the work to the UI thread of the main window, so the caller returns before it runs.
@@ -28,17 +58,6 @@ namespace Dispatch
 
             if (mainForm != null && mainForm.IsHandleCreated && !mainForm.IsDisposed)
                 mainForm.BeginInvoke(work);
-            else
-                work();
-        }
-
-        /// <summary>
-        /// Runs the work on the thread that owns the control and returns when it is done.
-        /// </summary>
-        public static void InvokeAndWait(Control control, MethodInvoker work)
-        {
-            if (control.InvokeRequired)
-                control.Invoke(work);
             else
                 work();
         }

@@ -81,7 +81,7 @@ namespace PidSelection
                         // load.
                         if (GaugePages.Count == 0)
                         {
-                            GaugePages.RegisterDashboard(GaugePage.Default);
+                            GaugePages.Add(GaugePage.Default);
                         }
                         foreach (GaugePage page in GaugePages.GetAll())
                         {
@@ -124,7 +124,7 @@ namespace PidSelection
                     m_Layouts = ((AxisKind[]) Enum.GetValues(typeof(AxisKind)));
                     foreach (AxisKind layout in m_Layouts)
                     {
-                        int index = m_LayoutComboBox.Items.Add(ValueFormatter.ToDescription(layout));
+                        int index = m_LayoutComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(layout));
                         // The enum's zero value is selected at first. This is the layout shown
                         // before any page has been selected.
                         if (layout == 0)
@@ -271,7 +271,7 @@ namespace PidSelection
                     {
                         data = ui.CollectConfig();
                         // The page is registered only on OK. If the user cancels, nothing is kept.
-                        GaugePages.RegisterDashboard(data);
+                        GaugePages.Add(data);
 
                         TabPage newTab = AddTabPage(data);
                         // Selecting the new tab raises the selection handler. That handler binds

@@ -19,10 +19,16 @@ namespace PidSelection {
         private static readonly string documentVersion = PayloadLoader.ReadDocumentVersion();
         public static readonly string FileExtension = PayloadLoader.ReadFileExtension();
         private string name;
+        private AxisRange primaryRangeValue;
+        private AxisRange secondaryRangeValue;
+        private DataMapping topLabel;
+        private DataMapping middleLabel;
+        private DataMapping bottomLabel;
         private ColorBands bands;
         private int firstIndex;
         private int secondIndex;
         private int digitCount;
+        private AxisKind style;
         private int radius;
         private int thickness;
         private DateTime timestamp;
@@ -164,9 +170,9 @@ namespace PidSelection {
         public static GaugePage FromXml(XmlNode node, CultureInfo culture) {
             GaugePage page = new GaugePage();
             page.Name = node[PayloadLoader.ReadNameTag()].InnerText;
-            page.TopLabel = DataMapping.FromXml(node[PayloadLoader.ReadTopLabelTag()], culture);
-            page.MiddleLabel = DataMapping.FromXml(node[PayloadLoader.ReadMiddleLabelTag()], culture);
-            page.BottomLabel = DataMapping.FromXml(node[PayloadLoader.ReadBottomLabelTag()], culture);
+            page.TopLabel = DataMapping.ReadXml(node[PayloadLoader.ReadTopLabelTag()], culture);
+            page.MiddleLabel = DataMapping.ReadXml(node[PayloadLoader.ReadMiddleLabelTag()], culture);
+            page.BottomLabel = DataMapping.ReadXml(node[PayloadLoader.ReadBottomLabelTag()], culture);
             page.Bands = ColorBands.FromXml(node[PayloadLoader.ReadBandsTag()], culture);
             page.FirstIndex = int.Parse(node[PayloadLoader.ReadFirstIndexTag()].InnerText, culture);
             page.SecondIndex = int.Parse(node[PayloadLoader.ReadSecondIndexTag()].InnerText, culture);
@@ -288,7 +294,7 @@ namespace PidSelection {
             // the file.
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(stream);
-            XmlNode xmlNode = XmlHelper.FindNode(PayloadLoader.ReadRootTag(), xmlDocument.ChildNodes);
+            XmlNode xmlNode = Support.XmlNodeLocator.FindNode(PayloadLoader.ReadRootTag(), xmlDocument.ChildNodes);
             // Throws if the root element or its culture attribute is missing. GaugePages catches
             // this and skips the file.
             CultureInfo myCulture = CultureInfo.GetCultureInfo(xmlNode.Attributes[PayloadLoader.ReadCultureAttribute()].Value);
