@@ -46,7 +46,6 @@ namespace Dispatch
                 work();
             }
         }
-    
 
         /// <summary>
         /// Posts the work to the UI thread of the main window, so the caller returns before it runs.
