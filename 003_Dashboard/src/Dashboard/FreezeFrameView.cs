@@ -37,6 +37,16 @@ namespace Dashboard
 
 		private IErrorBanner errorBanner = null;
 		private IAppContext context = null;
+		private Core.EcuSelectionModel controller = null;
+		private Core.EcuSelectionModel session = null;
+		/// <summary>
+		/// The frame shown and saved; set through CurrentFrame.
+		/// </summary>
+		private Core.FreezeFrame currentFrame = null;
+		/// <summary>
+		/// The frame of the last read, or null when it found no data.
+		/// </summary>
+		private Core.FreezeFrame readFrame = null;
 		/// <summary>
 		/// Keeps StartRead from starting a second read. ReadFrame's finally clears it, and so does
 		/// a disconnect in OnNewMessage.
@@ -271,7 +281,7 @@ namespace Dashboard
 					htmlDocument.AddRange(
 						Html.ReportBuilder.CreateNodes( tmpControl ) );
 
-					sr.Write( htmlDocument.Render() );
+					sr.Write( htmlDocument.ToHtml() );
 
 					return;
 				} // if ( Path.GetExtension( sFileName ) ...
@@ -297,7 +307,7 @@ namespace Dashboard
 				List< FreezeFrameView.FrameRow > lstMachItems = new List< FreezeFrameView.FrameRow >();
 
 				if ( tmpControl.CodeData != null )
-					lstMachItems.Add( new FrameRow( new Core.TroubleCodePid( Core.ValueKind.Float, DateTime.UtcNow, tmpControl.CodeData ) ) ); 
+					lstMachItems.Add( new FrameRow( new Core.TroubleCodePid( Vehicle.Diagnostics.ValueKind.Float, DateTime.UtcNow, tmpControl.CodeData ) ) ); 
 
 				foreach ( Core.Snapshot tmpSnapShot in tmpControl.Snapshots )
 				foreach ( Core.ParameterBase tmpPID in tmpSnapShot )
@@ -362,7 +372,7 @@ namespace Dashboard
 
 				// If the root element is absent, itemNode is null and LoadFrame returns null. A
 				// missing culture attribute throws NullReferenceException.
-				XmlNode itemNode = HostEvents.XmlHelper.FindNode( (string)global::App.PayloadLoader.dhc(), xmlDoc.ChildNodes );
+				XmlNode itemNode = Support.XmlNodeLocator.FindNode( (string)global::App.PayloadLoader.dhc(), xmlDoc.ChildNodes );
 
 				if ( itemNode != null )
 				{
@@ -440,8 +450,8 @@ namespace Dashboard
 				{
 					// The trouble-code row always comes before the snapshot parameters.
 					if ( dataBlock.CodeData != null )
-						bindingSource.Add( new FreezeFrameView.FrameRow( new Core.TroubleCodePid( Core.ValueKind.Float,
-																												Core.Clock.UtcNow, dataBlock.CodeData ) ) ); 
+						bindingSource.Add( new FreezeFrameView.FrameRow( new Core.TroubleCodePid( Vehicle.Diagnostics.ValueKind.Float,
+																												DateTime.UtcNow, dataBlock.CodeData ) ) ); 
 
 					foreach ( Core.Snapshot tmpSnapshot in dataBlock.Snapshots )
 					foreach ( Core.ParameterBase tmpResult in tmpSnapshot )

@@ -15,6 +15,7 @@ using App.Localization;
 using Core;
 using Dispatch;
 using HostEvents;
+using Html;
 using Reports;
 
 namespace Dashboard
@@ -409,7 +410,7 @@ namespace Dashboard
 						doc.Add(new HtmlParagraph());
 						doc.AddRange(HtmlContent.GetContentFrom(data));
 
-						sw.Write(doc.GetText());
+						sw.Write(doc.ToHtml());
 					}
 				}
 			}
@@ -429,7 +430,7 @@ namespace Dashboard
 				xd.Load(fs);
 
 				// Returns null data when the root element is absent.
-				XmlNode xn = XmlHelper.GetNodeByName(XML_DOCUMENT_ELEMENT_NAME, xd.ChildNodes);
+				XmlNode xn = Support.XmlNodeLocator.FindNode(XML_DOCUMENT_ELEMENT_NAME, xd.ChildNodes);
 
 				if (xn != null)
 				{

@@ -32,6 +32,8 @@ namespace Dashboard
         private bool isReading;
         private ImageCycler imageCycler;
         private bool readRequested;
+        private EcuSelectionModel device;
+        private TroubleCodeResults codeResults;
 
         // -------------------------------------------------------------------------------------------
 
@@ -302,7 +304,7 @@ namespace Dashboard
         private TroubleCodeRequest GetReadRequest()
         {
             bool supportsCodeTypes;
-            List<VehicleModule> availableModules = ConnectionManager.Instance.LoadAvailableModules(out supportsCodeTypes);
+            List<ObdMonitor> availableModules = ConnectionManager.Instance.LoadAvailableModules(out supportsCodeTypes);
 
             if (availableModules != null)
             {
@@ -542,7 +544,7 @@ namespace Dashboard
 
                 // If the root element is not found, null is returned and DisplayCodes shows the
                 // no-codes placeholder.
-                XmlNode dtcElement = XmlHelper.FindNode(PayloadLoader.dhc(), xmlDoc.ChildNodes);
+                XmlNode dtcElement = Support.XmlNodeLocator.FindNode(PayloadLoader.dhc(), xmlDoc.ChildNodes);
 
                 if (dtcElement != null)
                 {
@@ -657,11 +659,11 @@ namespace Dashboard
                         this.additionalInfoListView.Items.Add(item);
                     }
 
-                    foreach (DataGroup group in status.GetDataGroups())
+                    foreach (Snapshot group in status.GetDataGroups())
                     {
-                        foreach (DataValue value in group)
+                        foreach (ParameterBase value in group)
                         {
-                            item = new ListViewItem(ValueFormatter.Format(value.GetParameter()));
+                            item = new ListViewItem(ValueFormatter.Format(value.DescriptionInfo));
 
                             string text;
                             if (value is DataItem)
@@ -670,7 +672,7 @@ namespace Dashboard
                                 StorageDocument storage = this.context.Device.GetUserSettings().GetStorage();
                                 text = string.Format(
                                     PayloadLoader.dtn(),
-                                    Math.Round(dataItem.GetValue(storage), dataItem.GetParameter().GetDecimalPlaces()),
+                                    Math.Round(dataItem.GetValue(storage), dataItem.DescriptionInfo.GetDecimalPlaces()),
                                     dataItem.GetUnits(storage));
                             }
                             else
