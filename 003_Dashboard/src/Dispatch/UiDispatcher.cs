@@ -71,19 +71,5 @@ namespace Dispatch
                 work();
             }
         }
-
-        /// <summary>
-        /// Posts the work to the UI thread of the main window, so the caller returns before it runs.
-        /// Without an open window the work runs at once.
-        /// </summary>
-        public static void InvokeOnUi(MethodInvoker work)
-        {
-            Form mainForm = Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null;
-
-            if (mainForm != null && mainForm.IsHandleCreated && !mainForm.IsDisposed)
-                mainForm.BeginInvoke(work);
-            else
-                work();
-        }
     }
 }
