@@ -1,11 +1,30 @@
 using System;
+using System.IO;
 
 namespace Core
 {
     /// <summary>
-    /// The device a connection uses.
+    /// The way to the adapter that the settings choose (a serial port, a USB device, the network
+    /// adapter's address): it opens the link the OBD core talks over.
     /// </summary>
-    public class ConnectionDevice
+    public abstract class ConnectionDevice
     {
+        /// <summary>
+        /// Opens the link; throws when nothing can be opened where the settings point.
+        /// </summary>
+        public abstract Stream Open(int timeout);
+
+        /// <summary>
+        /// Where the link goes, as shown to the user.
+        /// </summary>
+        public abstract string GetDescription();
+
+        /// <summary>
+        /// The network a network adapter is reached over; null for a local link.
+        /// </summary>
+        public virtual string GetNetworkName()
+        {
+            return null;
+        }
     }
 }

@@ -7,5 +7,19 @@ namespace Core
     /// </summary>
     public class DataChangedEventArgs : EventArgs
     {
+        private readonly bool isConnected;
+
+        public DataChangedEventArgs(bool isConnected)
+        {
+            this.isConnected = isConnected;
+        }
+
+        /// <summary>
+        /// True while the link to the adapter is open.
+        /// </summary>
+        public bool IsConnected
+        {
+            get { return isConnected; }
+        }
     }
 }

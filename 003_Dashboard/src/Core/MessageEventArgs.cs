@@ -7,5 +7,23 @@ namespace Core
     /// </summary>
     public class MessageEventArgs : EventArgs
     {
+        private readonly string caption;
+        private readonly string message;
+
+        public MessageEventArgs(string caption, string message)
+        {
+            this.caption = caption;
+            this.message = message;
+        }
+
+        public string Caption
+        {
+            get { return caption; }
+        }
+
+        public string Message
+        {
+            get { return message; }
+        }
     }
 }

@@ -7,5 +7,16 @@ namespace Core
     /// </summary>
     public class StatusChangedEventArgs : EventArgs
     {
+        private readonly ConnectionStatus status;
+
+        public StatusChangedEventArgs(ConnectionStatus status)
+        {
+            this.status = status;
+        }
+
+        public ConnectionStatus GetStatus()
+        {
+            return status;
+        }
     }
 }

@@ -179,7 +179,7 @@ namespace Dashboard
         /// </summary>
         private void ProcessMessageReceived(string script, string response, string module)
         {
-            UiDispatcher.__ndbc1b4c900ffe48d575b5da5(
+            UiDispatcher.InvokeOnUi(
                 this,
                 () => DisplayMessage(script, response, module));
         }

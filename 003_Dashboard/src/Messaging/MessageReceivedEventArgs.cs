@@ -7,5 +7,16 @@ namespace Messaging
     /// </summary>
     public class MessageReceivedEventArgs : EventArgs
     {
+        private readonly string message;
+
+        public MessageReceivedEventArgs(string message)
+        {
+            this.message = message;
+        }
+
+        public string GetMessage()
+        {
+            return message;
+        }
     }
 }
