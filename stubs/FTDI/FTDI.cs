@@ -1,6 +1,6 @@
 // Stand-in for FTDI's D2XX managed driver wrapper (FTD2XX_NET), which is not served here.
 // It holds only the members the program calls and behaves as a machine with no FTDI device
-// attached: no device is ever open, so every transfer fails with FT_IO_ERROR.
+// attached: no device is found or ever open, so every transfer fails with FT_IO_ERROR.
 
 /// <summary>
 /// An FTDI device handle, as seen on a machine with no FTDI device.
@@ -13,7 +13,16 @@ public class FTDI
     public enum FT_STATUS
     {
         FT_OK = 0,
+        FT_DEVICE_NOT_FOUND = 2,
         FT_IO_ERROR = 4
+    }
+
+    /// <summary>
+    /// No device is attached, so none is found.
+    /// </summary>
+    public FT_STATUS OpenBySerialNumber(string serialNumber)
+    {
+        return FT_STATUS.FT_DEVICE_NOT_FOUND;
     }
 
     public FT_STATUS GetRxBytesAvailable(ref uint rxQueue)

@@ -39,7 +39,10 @@ namespace Core
         /// <summary>
         /// The protocols the adapter can be set to, Auto (search) first.
         /// </summary>
-        public static readonly Protocol[] AllAvailableProtocols = (Protocol[])Enum.GetValues(typeof(Protocol));
+        public static Protocol[] AllAvailableProtocols()
+        {
+            return (Protocol[])Enum.GetValues(typeof(Protocol));
+        }
 
         /// <summary>
         /// A protocol worth remembering: one the adapter speaks, not the search.
@@ -112,7 +115,7 @@ namespace Core
         /// <summary>
         /// The handler hears when the link to the adapter opens or closes.
         /// </summary>
-        public void AddLinkHandler(EventHandler<DataChangedEventArgs> handler)
+        public void __n59946f9e28350f7a827995b6(EventHandler<DataChangedEventArgs> handler)
         {
             linkHandlers += handler;
         }
@@ -120,11 +123,6 @@ namespace Core
         public void SetConnectionMethod(PowerCycleState method)
         {
             connectionMethod = method;
-        }
-
-        public PowerCycleState GetConnectionMethod()
-        {
-            return connectionMethod;
         }
 
         /// <summary>
@@ -151,7 +149,7 @@ namespace Core
         /// <summary>
         /// True while the link to the adapter is open, with or without an ECU.
         /// </summary>
-        public bool IsLinkOpen()
+        public bool __n4d3728d5b56a1e41d6d05479()
         {
             return link != null;
         }
@@ -307,7 +305,7 @@ namespace Core
         /// Sends what the terminal typed and returns the adapter's answer as text, one line per
         /// line received. A module given first (a header setting) is sent before the command.
         /// </summary>
-        public string SendCommand(string command, string module)
+        public string __nf42873d00ca77c33fd074094(string command, string module)
         {
             lock (sync)
             {

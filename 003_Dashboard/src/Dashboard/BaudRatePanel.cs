@@ -320,10 +320,10 @@ namespace Dashboard {
 				if (settings != null) {
 					// Baud rate comes first so the matching button is checked before the port
 					// events run. The auto-increase value is read last, through a cast that
-					// requires settings to be a BluetoothOBDLibraryWrapper.
+					// requires settings to be a __nfe09cbf95619345cde91e0de.
 					BaudRate = settings.GetBaudRate();
 					PortName = settings.GetPortName();
-					autoIncreaseCheckBox.Checked = ((BluetoothOBDLibraryWrapper) settings).GetAutoIncreaseBaudRate();
+					autoIncreaseCheckBox.Checked = ((__nfe09cbf95619345cde91e0de) settings).GetAutoIncreaseBaudRate();
 				}
 			}
 		}
@@ -469,7 +469,7 @@ namespace Dashboard {
 		#endregion
 		private void OnAutoIncreaseCheckedChanged(object sender, EventArgs e) {
 			try {
-				((BluetoothOBDLibraryWrapper) settings).SetAutoIncreaseBaudRate(autoIncreaseCheckBox.Checked);
+				((__nfe09cbf95619345cde91e0de) settings).SetAutoIncreaseBaudRate(autoIncreaseCheckBox.Checked);
 			} catch (Exception ex) {
 				appContext.ErrorBanner.DisplayError(ex);
 			}

@@ -38,8 +38,8 @@ namespace Dashboard
 			// please-wait text.
 			ApplyResourceStrings();
 			appContext = context;
-			appContext.Connection.GetMessageSource().AddMessageHandler(Connection_MessageReceived);
-			appContext.Connection.GetStatusSource().AddStatusHandler(Connection_StatusChanged);
+			appContext.Obd.GetMessageSource().AddMessageHandler(Connection_MessageReceived);
+			appContext.Obd.GetStatusSource().AddStatusHandler(Connection_StatusChanged);
 			statusLabel.Text = Strings.ConnectingToInterfaceText;
 			// Alternates the two status images once every 1000 ms until ShowError stops it.
 			statusCycler = new ImageCycler(new System.Drawing.Image[]{App.Localization.Images.BitmapImage021, App.Localization.Images.BitmapImage022}, ShowStatusImage, 1000);
@@ -161,7 +161,7 @@ namespace Dashboard
 				{
 					// Before an error is shown, Cancel asks the connector to stop and is disabled
 					// so it cannot be pressed twice; the panel stays open.
-					appContext.Connection.GetConnector().Cancel();
+					appContext.Obd.GetConnector().Cancel();
 					cancelButton.Enabled = false;
 				}
 			}
@@ -178,11 +178,11 @@ namespace Dashboard
 				{
 					// Complete closes the panel, Progress only updates the label; any other status
 					// is ignored.
-					if (e.GetStatus() == CallbackCode.Complete)
+					if (e.GetStatus() == ConnectionStatus.Connected)
 					{
 						CloseDialog();
 					}
-					else if (e.GetStatus() == CallbackCode.Progress)
+					else if (e.GetStatus() == ConnectionStatus.InterfaceOnly)
 					{
 						statusLabel.Text = Strings.ConnectingToECUText;
 					}

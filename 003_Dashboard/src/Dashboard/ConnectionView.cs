@@ -44,8 +44,8 @@ namespace Dashboard
         {
             _appContext = appContext;
 
-            this.a = appContext.cZDAib;
-            SelectionModel = appContext.cZDAiA;
+            this.a = appContext.PidMonitor;
+            SelectionModel = appContext.Obd;
             Preferences = appContext.Toolbar;
             _display = appContext.ErrorBanner;
 
@@ -53,7 +53,7 @@ namespace Dashboard
 
             // Called with true so a stored COM_CAN_500kb that is unavailable here falls back to
             // J2534_API without a dialog at startup.
-            ToggleCommPageBasedOnType(appContext.Toolbar.General.cZa, true);
+            ToggleCommPageBasedOnType(appContext.Toolbar.General.Level, true);
 
             this.a.__n1abd1e071f7bd90e45324ee6().__nddad1395d1e21d77e8d42f69(new EventHandler<StateEventArgs>(HostState_Changed));
         }
@@ -98,7 +98,7 @@ namespace Dashboard
         /// </summary>
         private void ToggleCommPageBasedOnType(PowerCycleState commType, bool ignoreOBDDetect)
         {
-            if (commType == PowerCycleState.COM_CAN_500kb && !_appContext.cZDAiA.__n78cda7279a826205c2c61edf())
+            if (commType == PowerCycleState.COM_CAN_500kb && !_appContext.Obd.__n78cda7279a826205c2c61edf())
             {
                 if (ignoreOBDDetect)
                 {
@@ -137,9 +137,9 @@ namespace Dashboard
 
             // Stored only after any COM_CAN_500kb fallback, so the preference holds the type
             // actually shown.
-            _appContext.Toolbar.General.cZa = commType;
+            _appContext.Toolbar.General.Level = commType;
 
-            toolStripAutoDectectButton.Enabled = commType == PowerCycleState.J2534_API && !iz.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479();
+            toolStripAutoDectectButton.Enabled = commType == PowerCycleState.J2534_API && !iz.GetConnection().__n4d3728d5b56a1e41d6d05479();
 
             // Unhook the outgoing page before it is replaced, so a hidden page can no longer drive
             // the toolbar state.
@@ -160,7 +160,7 @@ namespace Dashboard
                         _j2534Control = new BaudRatePanel();
                         _j2534Control.Attach(_appContext);
 
-                        _j2534Control.Settings = _preferences.General.cZA;
+                        _j2534Control.Settings = _preferences.General.Names;
                     }
                     _j2534Control.Dock = DockStyle.Fill;
                     deviceSettingsPanel.Controls.Add(_j2534Control);
@@ -278,8 +278,8 @@ namespace Dashboard
                 {
                     iz = value;
 
-                    iz.__ne7e9063bebff03565aebe6f0().__n17fab917856df9ac1763da69(new EventHandler<StatusChangedEventArgs>(_manager_Progress_CallBack));
-                    iz.__ne7e9063bebff03565aebe6f0().__n59946f9e28350f7a827995b6(new EventHandler<DataChangedEventArgs>(_manager_GetCommsProgress));
+                    iz.GetStatusSource().AddStatusHandler(new EventHandler<StatusChangedEventArgs>(_manager_Progress_CallBack));
+                    iz.GetConnection().__n59946f9e28350f7a827995b6(new EventHandler<DataChangedEventArgs>(_manager_GetCommsProgress));
                 }
             }
         }
@@ -295,18 +295,18 @@ namespace Dashboard
             {
                 try
                 {
-                    var state = eventArgs.__ndd88e4709e029a4f05fc3439();
-                    bool finished = state == __n34d0caaccc2f57751c275225.Finished;
+                    var state = eventArgs.GetStatus();
+                    bool finished = state == ConnectionStatus.Disconnected;
                     UpdateCommTypeControlsState(finished);
                     toolStripConnectButton.Enabled = finished;
                     // Auto-detect is offered only for J2534_API, matching the rule in
                     // ToggleCommPageBasedOnType.
-                    toolStripAutoDectectButton.Enabled = finished && _preferences.General.cZa == PowerCycleState.J2534_API;
+                    toolStripAutoDectectButton.Enabled = finished && _preferences.General.Level == PowerCycleState.J2534_API;
                     commTypeComboBox.Enabled = finished;
                     _viewMoreIoLabel.Enabled = finished && _deviceSettingsControl != null;
-                    toolStripDisconnectButton.Enabled = state == __n34d0caaccc2f57751c275225.Connected;
-                    settingsButton.Enabled = state == __n34d0caaccc2f57751c275225.Finished;
-                    _display.cZDAea = state;
+                    toolStripDisconnectButton.Enabled = state == ConnectionStatus.Connected;
+                    settingsButton.Enabled = state == ConnectionStatus.Disconnected;
+                    _display.ConnectionState = state;
                 }
                 catch (Exception ex)
                 {
@@ -318,7 +318,7 @@ namespace Dashboard
         private void _manager_GetCommsProgress(object sender, DataChangedEventArgs eventArgs)
         {
             // Only events whose flag is set trigger a rescan of USB devices.
-            if (eventArgs.__nafccb9a37596f5794b5dd6f8())
+            if (eventArgs.IsConnected)
             {
                 UiDispatcher.InvokeOnUi(this, new MethodInvoker(RefreshUsbDevices));
             }
@@ -395,23 +395,23 @@ namespace Dashboard
                         if (set is __nfe09cbf95619345cde91e0de)
                         {
                             __nfe09cbf95619345cde91e0de s = (__nfe09cbf95619345cde91e0de)set;
-                            _preferences.General.cZA.__nd77777f3eae80c526eb8b956(s.__nd719aba91b47773ed6e9a7e2());
-                            _preferences.General.cZA.__nadfeab4bbcb45201ceffbedb(s.__nb6ab33666ebe6081591b2ed2());
-                            _preferences.General.cZa = PowerCycleState.J2534_API;
+                            _preferences.General.Names.SetPortName(s.GetPortName());
+                            _preferences.General.Names.SetBaudRate(s.GetBaudRate());
+                            _preferences.General.Level = PowerCycleState.J2534_API;
                             // Assumes the J2534 page was already created; it is created the first
                             // time J2534_API is shown.
-                            _j2534Control.Settings = _preferences.General.cZA;
+                            _j2534Control.Settings = _preferences.General.Names;
                         }
                         else if (set is __n4c307d97e2a3bb9675a8d72c)
                         {
                             __n4c307d97e2a3bb9675a8d72c w = (__n4c307d97e2a3bb9675a8d72c)set;
-                            _preferences.General.cZb = w;
-                            _preferences.General.cZa = PowerCycleState.STN_WiFi;
+                            _preferences.General.Values = w;
+                            _preferences.General.Level = PowerCycleState.STN_WiFi;
                         }
 
                         // Passing false means an unavailable COM_CAN_500kb is reported to the user
                         // rather than quietly replaced.
-                        ToggleCommPageBasedOnType(_preferences.General.cZa, false);
+                        ToggleCommPageBasedOnType(_preferences.General.Level, false);
 
                         if (result == System.Windows.Forms.DialogResult.Yes)
                         {
@@ -478,7 +478,7 @@ namespace Dashboard
         {
             UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate()
             {
-                toolStripConnectButton.Enabled = !e.__n896b460513a9141962e47d7e() && !iz.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479();
+                toolStripConnectButton.Enabled = !e.__n896b460513a9141962e47d7e() && !iz.GetConnection().__n4d3728d5b56a1e41d6d05479();
             }));
         }
 
@@ -668,7 +668,7 @@ namespace Dashboard
         {
             try
             {
-                if (_appContext.Toolbar.General.cZa == PowerCycleState.STN_USB && _usbControl != null)
+                if (_appContext.Toolbar.General.Level == PowerCycleState.STN_USB && _usbControl != null)
                 {
                     _usbControl.RefreshBindingsAsync();
                 }

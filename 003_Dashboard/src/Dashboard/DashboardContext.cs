@@ -19,6 +19,13 @@ namespace Dashboard
     private IWindowManager windowManager;
     private IRefreshable storage;
     private StatusLogger statusLog;
+    private EcuSelectionModel adapter;
+    private IPidMonitor resourceSource;
+    private Recording.RecordStore dataStore;
+    private VehicleManagementForm refreshScheduler;
+    private UserSettings preferences;
+    private NavigationService navigation;
+    private MessageSink messages;
 
     /// <summary>
     /// Collects the shared services in one object. All setters are private, so these references are
@@ -317,6 +324,32 @@ namespace Dashboard
       private set
       {
         this.statusLog = value;
+      }
+    }
+
+    // The OBD core, the PID monitor and the vehicle manager under the names IAppContext's
+    // callers read them by.
+    public EcuSelectionModel Obd
+    {
+      get
+      {
+        return this.adapter;
+      }
+    }
+
+    public IPidMonitor PidMonitor
+    {
+      get
+      {
+        return this.resourceSource;
+      }
+    }
+
+    public VehicleManagementForm VehicleManager
+    {
+      get
+      {
+        return this.refreshScheduler;
       }
     }
   }

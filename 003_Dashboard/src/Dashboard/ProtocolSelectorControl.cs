@@ -37,7 +37,7 @@ namespace Dashboard
 
 			foreach (Core.Protocol pr in m_protocols)
 			{
-				m_cbProtocols.Items.Add (ValueFormatter.Descriptor(pr));
+				m_cbProtocols.Items.Add (ValueFormatter.Format(pr));
 			}
 
 			// Starts on the first listed protocol so SelectedProtocol never indexes with -1; this
@@ -65,7 +65,7 @@ namespace Dashboard
 				// Before Bind there is no context, so the choice lives only in the combo box.
 				if (m_tabControler != null)
 				{
-					m_tabControler.Toolbar.Settings.m_selectedProtocol = value;
+					m_tabControler.Toolbar.General.Status = value;
 				}
 			}
 
@@ -88,10 +88,10 @@ namespace Dashboard
 			m_tabControler = controler;
 			// Context must be stored first so the setter also writes the loaded protocol back into
 			// the settings.
-			SelectedProtocol = m_tabControler.Toolbar.Settings.m_selectedProtocol;
+			SelectedProtocol = m_tabControler.Toolbar.General.Status;
 			// Setting Checked raises CheckedChanged, which writes the same value back now that the
 			// context is attached.
-			m_chKeepLastConnectedProtocol.Checked = m_tabControler.Toolbar.Settings.m_chkSelectionEnabled;
+			m_chKeepLastConnectedProtocol.Checked = m_tabControler.Toolbar.General.Enabled;
 			// Remembering the last connected protocol only applies when AUTO is chosen, so the box
 			// is greyed out otherwise.
 			m_chKeepLastConnectedProtocol.Enabled = SelectedProtocol == Core.Protocol.Auto;
@@ -144,7 +144,7 @@ namespace Dashboard
 				// to.
 				if (m_tabControler != null)
 				{
-					m_tabControler.Toolbar.Settings.m_chkSelectionEnabled = m_chKeepLastConnectedProtocol.Checked;
+					m_tabControler.Toolbar.General.Enabled = m_chKeepLastConnectedProtocol.Checked;
 				}
 			}
 			catch (Exception err)

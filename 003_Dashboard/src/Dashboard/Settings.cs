@@ -209,6 +209,14 @@ namespace Dashboard {
         private bool enabled;
         private string label;
         private bool visible;
+        private Core.PowerCycleState a;
+        private Core.__nfe09cbf95619345cde91e0de ahx;
+        private Core.__n4c307d97e2a3bb9675a8d72c ahy;
+        private Core.__n7853e8856e95cdad7cea9b99 ahz;
+        private __nf0d1d32c81b080172ba56a6f.SelectedDevice aia;
+        private Core.Protocol aib;
+        private Core.Protocol aic;
+        private Core.__n2f0fd1e89b8de1d57292742e aig;
         /// <summary>
         /// Defaults used when the general section is missing, and as the starting point for
         /// FromXml. The label starts empty and visible starts true.

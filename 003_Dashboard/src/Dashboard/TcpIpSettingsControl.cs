@@ -38,10 +38,10 @@ namespace Dashboard
         public void LoadSettings(IAppContext OBDState)
         {
             obdState = OBDState;
-            ipAddressControl1.IPAddress = obdState.Toolbar.cZa.cZb.__na86e240e1071eee3eca5eb55();
+            ipAddressControl1.IPAddress = obdState.Toolbar.General.Values.__na86e240e1071eee3eca5eb55();
             // Setting the port text here raises tbPort_TextChanged, which writes the same value
             // straight back into the settings.
-            tbPort.Text = obdState.Toolbar.cZa.cZb.__n63f35ac90b3298344b6430ac().ToString();
+            tbPort.Text = obdState.Toolbar.General.Values.__n63f35ac90b3298344b6430ac().ToString();
         }
 
         public void ApplyResourceStrings()
@@ -71,7 +71,7 @@ namespace Dashboard
 
                 if (int.TryParse(tbPort.Text, out val))
                 {
-                    obdState.Toolbar.cZa.cZb.__n1f21dd15c6ae8aa77b81cb50(val);
+                    obdState.Toolbar.General.Values.__n1f21dd15c6ae8aa77b81cb50(val);
                     azs.__ndbc1b4c900ffe48d575b5da5(tbPort);
                 }
                 else
@@ -97,7 +97,7 @@ namespace Dashboard
 
                 if (IPAddress.TryParse(((Control)ipAddressControl1).Text, out val))
                 {
-                    obdState.Toolbar.cZa.cZb.__nf4ee7a6ea1077854dcc1f696(val);
+                    obdState.Toolbar.General.Values.__nf4ee7a6ea1077854dcc1f696(val);
                     azs.__ndbc1b4c900ffe48d575b5da5(ipAddressControl1);
                 }
                 else

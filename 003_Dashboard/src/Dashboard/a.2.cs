@@ -40,6 +40,11 @@ namespace Dashboard
     public interface IErrorBanner : WelmeBex.Interfaces.IErrorDisplay
     {
         string ErrorMessage { set; }
+
+        /// <summary>
+        /// Shows the interface and ECU state of the connection.
+        /// </summary>
+        Core.ConnectionStatus ConnectionState { set; }
     }
 
     public interface IEntryList
@@ -64,6 +69,15 @@ namespace Dashboard
         IRefreshable Refresher { get; }
 
         StatusLogger Status { get; }
+
+        /// <summary>
+        /// The OBD core: the adapter connection, its state and the ECUs found.
+        /// </summary>
+        Core.EcuSelectionModel Obd { get; }
+
+        HostEvents.IPidMonitor PidMonitor { get; }
+
+        VehicleManagementForm VehicleManager { get; }
     }
 
     public enum DisplayMode

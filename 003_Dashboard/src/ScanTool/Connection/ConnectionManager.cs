@@ -247,22 +247,22 @@ namespace ScanTool.Connection
 		{
 			ConnectionDevice method;
 
-			if (context.Toolbar.Connection.Method == PowerCycleState.Serial)
+			if (context.Toolbar.General.Level == PowerCycleState.Serial)
 			{
-				method = context.Toolbar.Connection.SerialDevice;
+				method = context.Toolbar.General.Names;
 			}
-			else if (context.Toolbar.Connection.Method == PowerCycleState.Bluetooth)
+			else if (context.Toolbar.General.Level == PowerCycleState.Bluetooth)
 			{
-				method = context.Toolbar.Connection.BluetoothDevice;
+				method = context.Toolbar.General.Options;
 			}
-			else if (context.Toolbar.Connection.Method == PowerCycleState.Wifi)
+			else if (context.Toolbar.General.Level == PowerCycleState.Wifi)
 			{
-				method = context.Toolbar.Connection.WifiDevice;
+				method = context.Toolbar.General.Values;
 			}
 			else
 			{
 				// auto
-				method = context.Toolbar.Connection.AutoDevice;
+				method = context.Toolbar.General.Options;
 			}
 
 			return method;
@@ -313,7 +313,7 @@ namespace ScanTool.Connection
 			prompt.Manager = this;
 			prompt.Host = parent;
 			prompt.Scanner = context.ScanService.GetActiveScanner();
-			if ((prompt.Scanner != null) && (prompt.Scanner.GetMonitors().Count > 0) && ConnectionMethods.SupportsScan(context.Toolbar.Connection.Method))
+			if ((prompt.Scanner != null) && (prompt.Scanner.GetMonitors().Count > 0) && ConnectionMethods.SupportsScan(context.Toolbar.General.Level))
 			{
 				prompt.Profile = context.VehicleManager.GetCurrentVehicle();
 				// When the user agrees to a manual scan, the scan starts its own connect. The
@@ -570,9 +570,9 @@ namespace ScanTool.Connection
 						ConnectionDevice device = Manager.GetConnectionDevice();
 						// The connection method is pushed into the OBD settings before Connect,
 						// which reads the device chosen just above.
-						Manager.context.Obd.GetSettings().SetConnectionMethod(Manager.context.Toolbar.Connection.Method);
+						Manager.context.Obd.GetSettings().SetConnectionMethod(Manager.context.Toolbar.General.Level);
 
-						Protocol protocol = Manager.context.Toolbar.Connection.PreferredProtocol;
+						Core.Protocol protocol = Manager.context.Toolbar.General.Status;
 
 						NetworkDefinition targetNetworkType = null;
 						bool stopScan = false;
@@ -581,7 +581,7 @@ namespace ScanTool.Connection
 						// saved vehicle's protocol and addressing. When none is stored, it falls
 						// back to the last protocol that worked.
 						if (IsSilent || (protocol == Core.Protocol.Auto && 
-								Manager.context.Toolbar.Connection.UseVehicleProtocol))
+								Manager.context.Toolbar.General.Enabled))
 						{
 							VehicleProfile profile = Manager.context.VehicleManager.GetCurrentVehicle();
 
@@ -592,7 +592,7 @@ namespace ScanTool.Connection
 							}
 							else
 							{
-								protocol = Manager.context.Toolbar.Connection.LastProtocol;
+								protocol = Manager.context.Toolbar.General.Priority;
 							}
 
 							// Stop-scan is requested only for non-silent runs, even when this
@@ -603,20 +603,20 @@ namespace ScanTool.Connection
 						Manager.context.Obd.GetController().Connect(device,
 							protocol,
 							stopScan,
-							Manager.context.Toolbar.Connection.ConnectOptions,
+							Manager.context.Toolbar.General.Extras,
 							TargetVehicle,
 							SkipUi,
 							targetNetworkType);
 
 						if (Manager.context.Obd.GetConnection().IsConnected())
 						{
-							Protocol activeProtocol = Manager.context.Obd.GetConnection().GetActiveProtocol();
+							Core.Protocol activeProtocol = Manager.context.Obd.GetConnection().GetActiveProtocol();
 
 							// Only protocols that EcuSelectionModel supports are remembered. This
 							// keeps LastProtocol valid for the fallback above.
 							if (EcuSelectionModel.IsSupported(activeProtocol))
 							{
-								Manager.context.Toolbar.Connection.LastProtocol = activeProtocol;
+								Manager.context.Toolbar.General.Priority = activeProtocol;
 							}
 						}
 					}
@@ -648,7 +648,7 @@ namespace ScanTool.Connection
 				{
 					// This runs on every outcome, success or failure, so the banner always ends up
 					// showing the real connection state and never stays on Connecting.
-					Manager.context.ErrorBanner.State = Manager.context.Obd.GetConnection().GetState();
+					Manager.context.ErrorBanner.ConnectionState = Manager.context.Obd.GetConnection().GetState();
 
 					// Skipped for SkipUi runs such as a manual scan, which handle their own
 					// follow-up in OnCompleted.
@@ -668,7 +668,7 @@ namespace ScanTool.Connection
 			{
 				try
 				{
-					Manager.context.ErrorBanner.State = ConnectionState.Connecting;
+					Manager.context.ErrorBanner.ConnectionState = ConnectionStatus.Connecting;
 					if (!Dialog.IsDisposed)
 					{
 						Dialog.ShowDialog(Owner);
@@ -777,7 +777,7 @@ namespace ScanTool.Connection
 			{
 				// The scan starts only when the connect actually succeeded. Otherwise the workflow
 				// stops silently.
-				if (Manager.context.Obd.GetConnection().GetState() == ConnectionState.Connected)
+				if (Manager.context.Obd.GetConnection().GetState() == ConnectionStatus.Connected)
 				{
 					Progress?.AddItem(Strings.ManualScanStartMessage);
 					UiDispatcher.InvokeOnUi(Invoker ?? (Invoker = new MethodInvoker(RunScanWorkflow)));

@@ -1,0 +1,45 @@
+using System;
+using System.Collections.Generic;
+
+namespace Core
+{
+    /// <summary>
+    /// The text a value is shown with.
+    /// </summary>
+    public static class ValueFormatter
+    {
+        /// <summary>
+        /// The protocols as the adapter names them (ATDP).
+        /// </summary>
+        private static readonly Dictionary<Protocol, string> protocolNames = new Dictionary<Protocol, string>
+        {
+            { Protocol.Auto, "Automatic" },
+            { Protocol.SaeJ1850Pwm, "SAE J1850 PWM" },
+            { Protocol.SaeJ1850Vpw, "SAE J1850 VPW" },
+            { Protocol.Iso9141, "ISO 9141-2" },
+            { Protocol.Iso14230Slow, "ISO 14230-4 (KWP 5BAUD)" },
+            { Protocol.Iso14230Fast, "ISO 14230-4 (KWP FAST)" },
+            { Protocol.Iso15765Can11Bit500, "ISO 15765-4 (CAN 11/500)" },
+            { Protocol.Iso15765Can29Bit500, "ISO 15765-4 (CAN 29/500)" },
+            { Protocol.Iso15765Can11Bit250, "ISO 15765-4 (CAN 11/250)" },
+            { Protocol.Iso15765Can29Bit250, "ISO 15765-4 (CAN 29/250)" },
+            { Protocol.SaeJ1939, "SAE J1939 (CAN 29/250)" },
+            { Protocol.User1Can, "USER1 (CAN 11/125)" },
+            { Protocol.User2Can, "USER2 (CAN 11/50)" },
+        };
+
+        public static string Format(Protocol protocol)
+        {
+            string name;
+            return protocolNames.TryGetValue(protocol, out name) ? name : protocol.ToString();
+        }
+
+        /// <summary>
+        /// An enumeration value by its name, the underscores shown as spaces.
+        /// </summary>
+        public static string __n513656e82d9cb22f107ca2ba(Enum value)
+        {
+            return value.ToString().Replace('_', ' ');
+        }
+    }
+}
