@@ -37,6 +37,22 @@ namespace Core
         private EventHandler<DataChangedEventArgs> linkHandlers;
 
         /// <summary>
+        /// The version of the OBD core.
+        /// </summary>
+        public static Version Version
+        {
+            get { return typeof(EcuSelectionModel).Assembly.GetName().Version; }
+        }
+
+        /// <summary>
+        /// The source of the core's messages, as the message log reads them.
+        /// </summary>
+        public EcuSelectionModel DataSource
+        {
+            get { return this; }
+        }
+
+        /// <summary>
         /// The protocols the adapter can be set to, Auto (search) first.
         /// </summary>
         public static Protocol[] AllAvailableProtocols()

@@ -346,7 +346,7 @@ namespace Dashboard
             try
             {
                 _display.ClearError();
-                _appContext.Status.bnv(PayloadLoader.eis());
+                _appContext.Status.SetMessage(PayloadLoader.eis());
                 global::ScanTool.Connection.ConnectionManager.Instance.StartBackgroundConnect();
                 // Disabled at once so a second click cannot start another request before the next
                 // state change arrives.
@@ -383,7 +383,7 @@ namespace Dashboard
                 using (var form = new Forms2.DialogHost(false))
                 {
                     var dlg = new DeviceDetectionDialog(iz);
-                    form.__n4bf5122f344554c53bde2ebb(dlg);
+                    form.SetContent(dlg);
                     form.ControlBox = false;
                     DialogResult result = form.ShowDialog(this);
 
@@ -438,7 +438,7 @@ namespace Dashboard
                 {
                     AdvancedCommunicationPanel dlg = new AdvancedCommunicationPanel();
                     dlg.LoadSettings(_appContext);
-                    form.__n4bf5122f344554c53bde2ebb(dlg);
+                    form.SetContent(dlg);
                     // With no AcceptButton, Enter does not close the dialog, so the settings are
                     // saved only through an explicit OK.
                     form.AcceptButton = null;
@@ -680,6 +680,9 @@ namespace Dashboard
         }
 
         private IErrorBanner _display;
+        private PowerCycleState[] iq;
+        private EcuSelectionModel iz;
+        private HostEvents.IPidMonitor a;
         private IAppContext _appContext;
         private BaudRatePanel _j2534Control;
         private TcpIpSettingsControl _wifiControl;

@@ -16,6 +16,8 @@ namespace Dashboard
         /// the identifier.
         /// </summary>
         private string ecuName;
+        private EcuIdentifier ecu;
+        private EcuPidInfo pidInfo;
         private bool suppressChanged;
         private IContainer components;
         private TableLayoutPanel tableLayoutPanel;

@@ -18,6 +18,8 @@ namespace Dashboard
     public partial class EcuSelectorPanel : UserControl, IHasDisplayOptions, IApplyResources
     {
         private PreferenceStore preferences;
+        private EcuSelectionModel selectionModel;
+        private EcuDetectionResult detection;
         private bool polling;
         private IContainer components;
         private RichTextBox directionsTextBox;
@@ -123,7 +125,7 @@ namespace Dashboard
         private void alwaysConnectCheckBox_CheckedChanged(object sender, EventArgs e)
         {
             // Checked means stop prompting; the preference is the inverse of the box.
-            preferences.General.PromptForEcu = !alwaysConnectCheckBox.Checked;
+            preferences.General.Visible = !alwaysConnectCheckBox.Checked;
         }
 
         protected override void OnLoad(EventArgs e)

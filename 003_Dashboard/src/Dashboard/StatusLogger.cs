@@ -4,6 +4,8 @@ namespace Dashboard
 {
   public partial class StatusLogger
   {
+    private MessageSink sink;
+
     internal StatusLogger(MessageSink vehicleInfo)
     {
       this.sink = vehicleInfo;
@@ -23,6 +25,15 @@ namespace Dashboard
     internal void LogDetail(string message)
     {
       this.sink.Post((string) global::App.PayloadLoader.DetailPrefix() + message);
+    }
+  
+
+    /// <summary>
+    /// Posts a status message as it is.
+    /// </summary>
+    internal void SetMessage(string message)
+    {
+      this.sink.Post(message);
     }
   }
 }

@@ -11,6 +11,7 @@ namespace Dashboard
     public partial class TcpIpSettingsControl : UserControl, WelmeBex.Resources.IApplyResources
     {
         private IAppContext obdState;
+        private ErrorHighlighter azs;
         private IContainer components;
         private GroupBox groupBox1;
         private TableLayoutPanel tableLayoutPanel1;

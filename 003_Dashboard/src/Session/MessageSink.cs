@@ -1,11 +1,58 @@
 using System;
+using System.Globalization;
+using System.IO;
+using Core;
 
 namespace Session
 {
     /// <summary>
-    /// Collects the program's status messages.
+    /// Collects the program's status messages and the adapter's traffic in the message log, a
+    /// text file that starts with the program's title and versions.
     /// </summary>
     public class MessageSink
     {
+        public const string FileExtension = "log";
+        private readonly object sync = new object();
+        private readonly string path;
+
+        public MessageSink(EcuSelectionModel dataSource, string path, string title, string appVersion, string coreVersion)
+        {
+            this.path = path;
+            Write(string.Format(CultureInfo.InvariantCulture, "{0} {1} ({2})", title, appVersion, coreVersion));
+            dataSource.MessageReceived += OnMessageReceived;
+        }
+
+        /// <summary>
+        /// Adds a line to the log with the time it was posted.
+        /// </summary>
+        public void Post(string message)
+        {
+            Write(DateTime.Now.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture) + " " + message);
+        }
+
+        private void OnMessageReceived(object sender, MessageEventArgs e)
+        {
+            Post(e.Caption + ": " + e.Message);
+        }
+
+        /// <summary>
+        /// A log that cannot be written loses the line; the program goes on without it.
+        /// </summary>
+        private void Write(string line)
+        {
+            lock (sync)
+            {
+                try
+                {
+                    File.AppendAllText(path, line + Environment.NewLine);
+                }
+                catch (IOException)
+                {
+                }
+                catch (UnauthorizedAccessException)
+                {
+                }
+            }
+        }
     }
 }
