@@ -481,7 +481,10 @@ namespace Core
         {
             StringBuilder reply = new StringBuilder();
             byte[] buffer = new byte[256];
-            link.ReadTimeout = timeout;
+            if (link.CanTimeout)
+            {
+                link.ReadTimeout = timeout;
+            }
             while (true)
             {
                 int count = link.Read(buffer, 0, buffer.Length);
@@ -613,7 +616,11 @@ namespace Core
         internal static Protocol ParseProtocolNumber(string text)
         {
             int number;
-            string digits = text == null ? string.Empty : text.Trim().TrimStart('A', 'a');
+            string digits = text == null ? string.Empty : text.Trim();
+            if (digits.Length == 2 && (digits[0] == 'A' || digits[0] == 'a'))
+            {
+                digits = digits.Substring(1);
+            }
             if (digits.Length == 1 && int.TryParse(digits, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out number)
                 && Enum.IsDefined(typeof(Protocol), number))
             {

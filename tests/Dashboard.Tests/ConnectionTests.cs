@@ -1,0 +1,170 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using AdapterSimulator;
+using Core;
+using Xunit;
+
+namespace Dashboard.Tests
+{
+    /// <summary>
+    /// The connection to the adapter and the OBD core, against the adapter simulator on 127.0.0.1,
+    /// reached through the network adapter setting as the program keeps it.
+    /// </summary>
+    public class ConnectionTests : IDisposable
+    {
+        private readonly Simulator simulator = new Simulator();
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "ConnectionTests" + Guid.NewGuid().ToString("N"));
+        private readonly PreferenceStore preferences;
+        private readonly EcuSelectionModel core = new EcuSelectionModel();
+        private readonly List<ConnectionStatus> states = new List<ConnectionStatus>();
+
+        public ConnectionTests()
+        {
+            Directory.CreateDirectory(folder);
+            preferences = new PreferenceStore(Path.Combine(folder, "settings.xml"), Path.Combine(folder, "recent.xml"));
+            simulator.Start();
+            preferences.General.Values.__n1f21dd15c6ae8aa77b81cb50(simulator.Port);
+            core.AddStatusHandler((sender, e) => states.Add(e.GetStatus()));
+        }
+
+        public void Dispose()
+        {
+            core.Disconnect();
+            simulator.Dispose();
+            Directory.Delete(folder, true);
+        }
+
+        private void Connect()
+        {
+            core.Connect(preferences.General.Values, preferences.General.Status, false, preferences.General.Extras, null, true, null);
+        }
+
+        [Fact]
+        public void ConnectingFindsTheInterfaceTheProtocolAndBothEcus()
+        {
+            // The network adapter setting points at this machine by default.
+            Assert.Equal("127.0.0.1", preferences.General.Values.__na86e240e1071eee3eca5eb55().ToString());
+            EcuSelectionEventArgs asked = null;
+            core.EcuSelectionRequired += (sender, e) => asked = e;
+
+            Connect();
+
+            Assert.Equal(new[] { ConnectionStatus.Connecting, ConnectionStatus.InterfaceOnly, ConnectionStatus.Connected }, states);
+            Assert.True(core.GetConnection().IsConnected());
+            Assert.Equal(Core.Protocol.Iso15765Can11Bit500, core.GetActiveProtocol());
+            Assert.Equal("AUTO, ISO 15765-4 (CAN 11/500)", core.GetProtocolName());
+            // Two ECUs answer, so the user is asked; the engine ECU is preselected.
+            Assert.NotNull(asked);
+            Assert.Equal(new[] { "7E8", "7E9" }, asked.Ecus.Keys.Select(ecu => ecu.ToString()).ToArray());
+            Assert.Equal("7E8", asked.SelectedEcu.ToString());
+            Assert.Equal(25, asked.Ecus[new EcuIdentifier(0x7E8)].GetSupportedPidCount());
+            Assert.Equal(2, asked.Ecus[new EcuIdentifier(0x7E9)].GetSupportedPidCount());
+        }
+
+        [Fact]
+        public void RequestsGoToTheEcuTheUserPicked()
+        {
+            Connect();
+            EcuDetectionResult ecus = core.GetDetectionResult();
+
+            Assert.Equal(2, core.Request(0x01, 0x0C).Length);
+            // The VIN comes in three frames, joined again: the item count, then 17 characters.
+            byte[] vin = core.Request(0x09, 0x02);
+            Assert.Equal("1M8GDM9AXKP042788", System.Text.Encoding.ASCII.GetString(vin, 1, vin.Length - 1));
+
+            ecus.SelectEcu(new EcuIdentifier(0x7E9));
+            Assert.Null(core.Request(0x01, 0x0C));
+            Assert.Single(core.Request(0x01, 0x0D));
+            Assert.True(core.IsMonitoringMotion());
+        }
+
+        [Fact]
+        public void TheTerminalSendsWhatIsTypedAndTheAdapterIdentifiesItself()
+        {
+            Connect();
+
+            Assert.Equal("ELM327 v1.4b", core.__nf42873d00ca77c33fd074094("ATI", null));
+            // A module line first sets the header, so only that ECU answers.
+            string reply = core.__nf42873d00ca77c33fd074094("0100", "ATSH7E1");
+            Assert.StartsWith("7E9 06 41 00", reply);
+            Assert.DoesNotContain("7E8", reply);
+
+            ScanSession identity = core.ReadHardwareInfo();
+            Assert.True(identity.IsValid());
+            Assert.Equal("STN1110 v4.2.0", identity.GetFirmwareId());
+            Assert.Equal("OBD-II Adapter Simulator r1.0", identity.GetDeviceName());
+            Assert.Equal("127.0.0.1:" + simulator.Port, identity.GetNetworkName());
+        }
+
+        [Fact]
+        public void NothingAnsweringRaisesTheConnectionError()
+        {
+            // Ignition off: the adapter answers, no ECU does; the link stays open to the adapter.
+            simulator.IgnitionOn = false;
+            var vehicleSilent = Assert.Throws<n.NetworkNotSupportedException>(() => Connect());
+            Assert.Contains("UNABLE TO CONNECT", vehicleSilent.GetDetails());
+            Assert.Equal(ConnectionStatus.InterfaceOnly, core.GetState());
+            Assert.Equal("ELM327 v1.4b", core.__nf42873d00ca77c33fd074094("ATI", null));
+
+            // Nothing listening: the link does not open at all.
+            simulator.Stop();
+            var adapterMissing = Assert.Throws<n.NetworkNotSupportedException>(() => Connect());
+            Assert.Contains("127.0.0.1:" + simulator.Port, adapterMissing.GetDetails());
+            Assert.Equal(ConnectionStatus.Disconnected, core.GetState());
+            Assert.False(core.__n4d3728d5b56a1e41d6d05479());
+        }
+
+        [Fact]
+        public void CancelingStopsTheConnectAndClosesTheLink()
+        {
+            core.MessageReceived += (sender, e) => core.Cancel();
+
+            Assert.Throws<OperationCanceledException>(() => Connect());
+            Assert.Equal(ConnectionStatus.Disconnected, core.GetState());
+            Assert.False(core.__n4d3728d5b56a1e41d6d05479());
+        }
+
+        [Fact]
+        public void RepliesAreReadFrameByFrameForEachEcu()
+        {
+            // Echo and blank lines go; status lines are no answers.
+            List<string> lines = EcuSelectionModel.SplitReply("0902\r\rSEARCHING...\r7E9 10 0B 49 02 01 41 42 43\r7E8 06 41 00 BE 3B B8 13\r7E9 21 44 45 46 47 48\r\r", "09 02");
+            Assert.Equal("SEARCHING...", lines[0]);
+            Assert.Equal(4, lines.Count);
+
+            // Interleaved frames of two ECUs: a first frame and its consecutive frame, and a
+            // single frame; the padding after the given length is dropped.
+            Dictionary<EcuIdentifier, byte[]> answers = EcuSelectionModel.ParseResponses(lines);
+            Assert.Equal(new byte[] { 0x49, 0x02, 0x01, 0x41, 0x42, 0x43, 0x44, 0x45, 0x46, 0x47, 0x48 }, answers[new EcuIdentifier(0x7E9)]);
+            Assert.Equal(new byte[] { 0x41, 0x00, 0xBE, 0x3B, 0xB8, 0x13 }, answers[new EcuIdentifier(0x7E8)]);
+            Assert.Empty(EcuSelectionModel.ParseResponses(new[] { "NO DATA", "UNABLE TO CONNECT" }));
+
+            // CAN 29-bit headers name the ECU by its whole identifier; older buses by the sender byte.
+            Assert.Equal("18DAF110", EcuSelectionModel.ParseResponses(new[] { "18 DA F1 10 03 41 0D 32" }).Keys.Single().ToString());
+            Assert.Equal(new byte[] { 0x41, 0x0D, 0x32 }, EcuSelectionModel.ParseResponses(new[] { "48 6B 10 41 0D 32 9A" })[new EcuIdentifier(0x10)]);
+
+            // Only a positive answer to the same PID carries data.
+            Assert.Equal(new byte[] { 0x32 }, EcuSelectionModel.StripEcho(new byte[] { 0x41, 0x0D, 0x32 }, 0x01, 0x0D));
+            Assert.Null(EcuSelectionModel.StripEcho(new byte[] { 0x7F, 0x01, 0x12 }, 0x01, 0x0D));
+        }
+
+        [Fact]
+        public void ProtocolNumbersAndSupportMasksAreDecoded()
+        {
+            Assert.Equal(Core.Protocol.Iso15765Can11Bit500, EcuSelectionModel.ParseProtocolNumber("A6"));
+            Assert.Equal(Core.Protocol.Iso9141, EcuSelectionModel.ParseProtocolNumber("3"));
+            Assert.Equal(Core.Protocol.SaeJ1939, EcuSelectionModel.ParseProtocolNumber("A"));
+            Assert.Equal(Core.Protocol.Auto, EcuSelectionModel.ParseProtocolNumber("?"));
+            Assert.False(EcuSelectionModel.IsSupported(Core.Protocol.Auto));
+
+            // BE 3B B8 13: PIDs 01, 03-07, 0B-0D, 0F-11, 13, 14, 15, 1C, 1F and 20, which asks for the next range.
+            var pids = new EcuPidInfo();
+            Assert.True(pids.AddSupportMask(0x00, new byte[] { 0xBE, 0x3B, 0xB8, 0x13 }, 0));
+            Assert.True(pids.IsSupported(0x0C));
+            Assert.False(pids.IsSupported(0x02));
+            Assert.Equal(17, pids.GetSupportedPidCount());
+        }
+    }
+}
