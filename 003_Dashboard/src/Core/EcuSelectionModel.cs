@@ -118,6 +118,16 @@ namespace Core
             return this;
         }
 
+        public EcuSelectionModel GetConnectionManager()
+        {
+            return this;
+        }
+
+        public EcuSelectionModel GetDataSource()
+        {
+            return this;
+        }
+
         public void AddMessageHandler(EventHandler<MessageReceivedEventArgs> handler)
         {
             messageHandlers += handler;
@@ -173,6 +183,14 @@ namespace Core
         public Protocol GetActiveProtocol()
         {
             return activeProtocol;
+        }
+
+        /// <summary>
+        /// True once the protocol the vehicle speaks is known.
+        /// </summary>
+        public bool IsProtocolDetected()
+        {
+            return activeProtocol != Protocol.Auto;
         }
 
         /// <summary>
@@ -370,6 +388,86 @@ namespace Core
                 }
                 return StripEcho(data, mode, pid);
             }
+        }
+
+        /// <summary>
+        /// Looks for an adapter on each serial port at the rates adapters ship with, then at the
+        /// network adapter's default address: the first place where a reset (ATZ) is answered with
+        /// an ELM identity is returned, with that version. Progress goes to the callback, the
+        /// attempts as details; the callback may end the search by throwing. Null when none answers.
+        /// </summary>
+        public IDeviceAdapter DetectDevice(Action<string, bool> progress)
+        {
+            List<ConnectionDevice> candidates = new List<ConnectionDevice>();
+            foreach (SerialPortInfo port in SerialPortInfo.GetPorts())
+            {
+                foreach (int rate in new[] { 38400, 115200, 9600, 230400, 500000 })
+                {
+                    candidates.Add(new __nfe09cbf95619345cde91e0de(port.GetName(), rate));
+                }
+            }
+            candidates.Add(__n4c307d97e2a3bb9675a8d72c.__nbde3000611644832522fafc8());
+            lock (sync)
+            {
+                foreach (ConnectionDevice candidate in candidates)
+                {
+                    progress(candidate.GetDescription() + Environment.NewLine, true);
+                    string version = Probe(candidate);
+                    if (version != null)
+                    {
+                        candidate.SetVersion(version);
+                        progress(candidate.GetDescription() + ": " + version + Environment.NewLine, false);
+                        return candidate;
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The ELM identity the device's adapter answers a reset with; null when nothing opens or
+        /// answers so. The link of a connection is left alone.
+        /// </summary>
+        private static string Probe(ConnectionDevice candidate)
+        {
+            try
+            {
+                using (Stream probe = candidate.Open(1000))
+                {
+                    byte[] reset = Encoding.ASCII.GetBytes("ATZ\r");
+                    probe.Write(reset, 0, reset.Length);
+                    StringBuilder reply = new StringBuilder();
+                    byte[] buffer = new byte[256];
+                    int count;
+                    while (reply.ToString().IndexOf(Prompt) < 0 && (count = probe.Read(buffer, 0, buffer.Length)) > 0)
+                    {
+                        reply.Append(Encoding.ASCII.GetString(buffer, 0, count));
+                    }
+                    foreach (string line in SplitReply(reply.ToString().TrimEnd(Prompt), "ATZ"))
+                    {
+                        if (line.StartsWith("ELM", StringComparison.OrdinalIgnoreCase))
+                        {
+                            return line;
+                        }
+                    }
+                }
+            }
+            catch (IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+            }
+            catch (TimeoutException)
+            {
+            }
+            catch (ArgumentException)
+            {
+            }
+            return null;
         }
 
         private void InitializeAdapter()

@@ -76,7 +76,7 @@ namespace Dashboard {
 		/// </summary>
 		public void Attach(IAppContext context, int[] rates) {
 			this.appContext = context;
-			this.appContext.Menu.Opened += OnMenuOpened;
+			this.appContext.Menu.DeviceChanged += OnMenuOpened;
 			baudRates = rates;
 
 			LoadBaudRates();
@@ -302,7 +302,7 @@ namespace Dashboard {
 			try {
 				// Ports are re-enumerated only while disconnected. Rebuilding the buttons during a
 				// connection would reselect a port through Settings.
-				if (! appContext.Connection.GetState().IsConnected()) {
+				if (! appContext.Obd.GetConnection().IsConnected()) {
 					LoadPorts();
 					PortName = selectedPortName;
 				}

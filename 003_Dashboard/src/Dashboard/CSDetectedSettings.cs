@@ -21,6 +21,10 @@ namespace Dashboard
 
 		private bool cancelled;
 
+		private EcuSelectionModel ecuSelection;
+
+		private IDeviceAdapter detectedDevice;
+
 		private IContainer components;
 
 		private RichTextBox messagesBox;
@@ -240,6 +244,8 @@ namespace Dashboard
 
 		private bool infoLoaded;
 
+		private EcuSelectionModel ecuSelection;
+
 		private IContainer components;
 
 		private BindingSource bindingSource;
@@ -258,9 +264,9 @@ namespace Dashboard
 
 		public void Initialize(IAppContext context)
 		{
-			ecuSelection = context.EcuSelection;
+			ecuSelection = context.Obd;
 			errorBanner = context.ErrorBanner;
-			ecuSelection.GetDataSource().AddDataChangedHandler(OnDataChanged);
+			ecuSelection.GetDataSource().__n59946f9e28350f7a827995b6(OnDataChanged);
 		}
 
 		public void ApplyResourceStrings()
@@ -300,7 +306,7 @@ namespace Dashboard
 						if (ecuSelection.GetConnectionManager().GetSettings()
 							.IsProtocolDetected())
 						{
-							bindingSource.Add(new InfoRow(Strings.ProtocolText, ValueFormatter.Format(ecuSelection.GetDataSource().GetProtocol())));
+							bindingSource.Add(new InfoRow(Strings.ProtocolText, ValueFormatter.Format(ecuSelection.GetDataSource().GetActiveProtocol())));
 						}
 						if (standard != null)
 						{
@@ -334,13 +340,13 @@ namespace Dashboard
 			{
 				// infoLoaded makes the grid fill once per session. It is cleared when data goes
 				// away, so the next session's data refills it.
-				if (!e.HasData())
+				if (!e.IsConnected)
 				{
 					infoLoaded = false;
 				}
 				else if (!infoLoaded)
 				{
-					ScanSession session = ecuSelection.GetScanSession();
+					ScanSession session = ecuSelection.ReadHardwareInfo();
 					VerificationResult standard = null;
 					try
 					{
@@ -467,6 +473,8 @@ namespace Dashboard
 		private IAppContext context;
 
 		private bool pageActive;
+
+		private PidDataView pidView;
 
 		private IContainer components;
 

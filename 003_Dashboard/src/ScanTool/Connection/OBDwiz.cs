@@ -130,8 +130,8 @@ namespace ScanTool.Connection
 			{
 				context = appContext;
 				Assembly entryAssembly = Assembly.GetEntryAssembly();
-				dae = new __nc555eab45d08845ae9f10d45.__n4a64a107f0cb32536e5bce6c(appContext.cZDAiA, appContext.cZDAih, appContext.ProductName, AssemblyInfoReader.__n48c72dfaf5269c1a294b55b4(entryAssembly), AssemblyInfoReader.__n3a0e77b966c3c646b85e750e(entryAssembly).ToString());
-				appContext.cZDAiA.__ne7e9063bebff03565aebe6f0().__n7799314d18158d1e1d897e26(new EventHandler<DataChangedEventArgs>(OnDataChanged));
+				dae = new __nc555eab45d08845ae9f10d45.__n4a64a107f0cb32536e5bce6c(appContext.Obd, appContext.ErrorBanner, appContext.ProductName, AssemblyInfoReader.__n48c72dfaf5269c1a294b55b4(entryAssembly), AssemblyInfoReader.__n3a0e77b966c3c646b85e750e(entryAssembly).ToString());
+				appContext.Obd.GetConnection().__n59946f9e28350f7a827995b6(new EventHandler<DataChangedEventArgs>(OnDataChanged));
 				RunUpdater();
 			}
 		}
@@ -146,7 +146,7 @@ namespace ScanTool.Connection
 				}
 				catch (Exception ex)
 				{
-					context.cZDAih.__nf848234301360b84be03ec08(ex);
+					context.ErrorBanner.DisplayError(ex);
 				}
 			});
 		}
@@ -155,7 +155,7 @@ namespace ScanTool.Connection
 		{
 			try
 			{
-				if (e.__nafccb9a37596f5794b5dd6f8() && context.cZDAiA.__n84544549f03ea199820cff32().__nc0e34a52ea444cb7ea5e5a57().__nee340c82780ebda47ab11faa() && context.Toolbar.cZA.cZJ && context.Toolbar.cZA.cZk && context.cZDAiA.__n5c72d233c59d0c9905290e1b().__n9c2c1716e0d41d9000b4f27d() != PowerCycleState.Closing)
+				if (e.IsConnected && context.Obd.__n84544549f03ea199820cff32().__nc0e34a52ea444cb7ea5e5a57().__nee340c82780ebda47ab11faa() && context.Toolbar.cZA.cZJ && context.Toolbar.cZA.cZk && context.Obd.__n5c72d233c59d0c9905290e1b().__n9c2c1716e0d41d9000b4f27d() != PowerCycleState.Closing)
 				{
 					UiDispatcher.InvokeOnUi((MethodInvoker)delegate
 					{
@@ -166,14 +166,14 @@ namespace ScanTool.Connection
 						}
 						catch (Exception ex)
 						{
-							context.cZDAih.__nf848234301360b84be03ec08(ex);
+							context.ErrorBanner.DisplayError(ex);
 						}
 					});
 				}
 			}
 			catch (Exception ex)
 			{
-				context.cZDAih.__nf848234301360b84be03ec08(ex);
+				context.ErrorBanner.DisplayError(ex);
 			}
 		}
 	}
