@@ -18,6 +18,29 @@ public class FTDI
     }
 
     /// <summary>
+    /// A device in the driver's list.
+    /// </summary>
+    public class FT_DEVICE_INFO_NODE
+    {
+        public string SerialNumber;
+        public string Description;
+    }
+
+    /// <summary>
+    /// The driver answers and counts no device.
+    /// </summary>
+    public FT_STATUS GetNumberOfDevices(ref uint devcount)
+    {
+        devcount = 0;
+        return FT_STATUS.FT_OK;
+    }
+
+    public FT_STATUS GetDeviceList(FT_DEVICE_INFO_NODE[] devicelist)
+    {
+        return FT_STATUS.FT_OK;
+    }
+
+    /// <summary>
     /// No device is attached, so none is found.
     /// </summary>
     public FT_STATUS OpenBySerialNumber(string serialNumber)

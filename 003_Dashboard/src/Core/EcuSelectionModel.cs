@@ -391,6 +391,48 @@ namespace Core
         }
 
         /// <summary>
+        /// The USB adapters the FTDI driver lists, by description and serial number.
+        /// </summary>
+        public IList<Dashboard.Device> SupportedDevices()
+        {
+            FTDI ftdi = new FTDI();
+            uint count = 0;
+            List<Dashboard.Device> devices = new List<Dashboard.Device>();
+            if (ftdi.GetNumberOfDevices(ref count) != FTDI.FT_STATUS.FT_OK || count == 0)
+            {
+                return devices;
+            }
+            FTDI.FT_DEVICE_INFO_NODE[] nodes = new FTDI.FT_DEVICE_INFO_NODE[count];
+            if (ftdi.GetDeviceList(nodes) == FTDI.FT_STATUS.FT_OK)
+            {
+                foreach (FTDI.FT_DEVICE_INFO_NODE node in nodes)
+                {
+                    if (node != null && !string.IsNullOrEmpty(node.SerialNumber))
+                    {
+                        devices.Add(new Dashboard.Device(node.Description, 0, false, node.SerialNumber));
+                    }
+                }
+            }
+            return devices;
+        }
+
+        /// <summary>
+        /// True while the FTDI driver answers, so its USB adapters can be listed.
+        /// </summary>
+        public bool __n78cda7279a826205c2c61edf()
+        {
+            uint count = 0;
+            try
+            {
+                return new FTDI().GetNumberOfDevices(ref count) == FTDI.FT_STATUS.FT_OK;
+            }
+            catch (DllNotFoundException)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Looks for an adapter on each serial port at the rates adapters ship with, then at the
         /// network adapter's default address: the first place where a reset (ATZ) is answered with
         /// an ELM identity is returned, with that version. Progress goes to the callback, the

@@ -9,11 +9,11 @@ namespace Dashboard
     public class Device
     {
         private string name;
-        private readonly string address;
+        private readonly long address;
         private bool isPaired;
         private readonly string serialNumber;
 
-        public Device(string name, string address, bool isPaired, string serialNumber)
+        public Device(string name, long address, bool isPaired, string serialNumber)
         {
             this.name = name;
             this.address = address;
@@ -31,7 +31,10 @@ namespace Dashboard
             name = value;
         }
 
-        public string GetAddress()
+        /// <summary>
+        /// The Bluetooth address; 0 for a USB device.
+        /// </summary>
+        public long GetAddress()
         {
             return address;
         }

@@ -44,19 +44,19 @@ namespace Dashboard
 		}
 		private void LoadDevices()
 		{
-			System.Collections.Generic.IList<Device> devices = this.app.DeviceManager.SupportedDevices();
+			System.Collections.Generic.IList<Device> devices = this.app.Obd.SupportedDevices();
 			bindingSource.SuspendBinding();
 			try
 			{
 				bindingSource.Clear();
 				foreach (Device dev in devices)
 				{
-					bool selected =dev.GetSerialNumber() == this.app.Toolbar.Settings.SelectedDevice.GetDevice().GetSerialNumber();
+					bool selected =dev.GetSerialNumber() == this.app.Toolbar.General.Options.GetDevice().GetSerialNumber();
 					DeviceRow device = new DeviceRow(dev);
 					if (!selected && devices.Count == 1)
 					{
 						selected = true;
-						this.app.Toolbar.Settings.SelectedDevice = new IdentifiedDevice(dev);
+						this.app.Toolbar.General.Options = new __nf0d1d32c81b080172ba56a6f.SelectedDevice(dev);
 					}
 					device.Selected = selected;
 					bindingSource.Add(device);
@@ -84,7 +84,7 @@ namespace Dashboard
 					bindingSource.SuspendBinding();
 					try
 					{
-						this.app.Toolbar.Settings.SelectedDevice = new IdentifiedDevice(((DeviceRow)bindingSource[e.RowIndex]).Device);
+						this.app.Toolbar.General.Options = new __nf0d1d32c81b080172ba56a6f.SelectedDevice(((DeviceRow)bindingSource[e.RowIndex]).Device);
 						// Because we are binding to a list of rows, we have to choose which is in focus ourselves.
 						for (int i = 0; i < dataGridView.Rows.Count; ++i)
 						{

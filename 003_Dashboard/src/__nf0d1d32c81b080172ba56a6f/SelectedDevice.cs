@@ -34,7 +34,7 @@ namespace __nf0d1d32c81b080172ba56a6f
         /// </summary>
         public static SelectedDevice GetDefault()
         {
-            return new SelectedDevice(new Device(string.Empty, string.Empty, false, string.Empty));
+            return new SelectedDevice(new Device(string.Empty, 0, false, string.Empty));
         }
 
         public static SelectedDevice __nbde3000611644832522fafc8()
@@ -45,7 +45,7 @@ namespace __nf0d1d32c81b080172ba56a6f
         public void __n3db021ef6c68d5d2e5eb6d9e(XmlWriter writer, CultureInfo culture)
         {
             writer.WriteElementString(NameElement, device.GetName());
-            writer.WriteElementString(AddressElement, device.GetAddress());
+            writer.WriteElementString(AddressElement, device.GetAddress().ToString(culture));
             writer.WriteElementString(PairedElement, device.GetIsPaired().ToString(culture));
             writer.WriteElementString(SerialElement, device.GetSerialNumber());
         }
@@ -53,7 +53,8 @@ namespace __nf0d1d32c81b080172ba56a6f
         public static SelectedDevice __n090b950b57d865f7b0779567(XmlNode node, CultureInfo culture)
         {
             XmlNode paired = node[PairedElement];
-            return new SelectedDevice(new Device(Text(node, NameElement), Text(node, AddressElement),
+            XmlNode address = node[AddressElement];
+            return new SelectedDevice(new Device(Text(node, NameElement), address != null ? long.Parse(address.InnerText, culture) : 0,
                 paired != null && bool.Parse(paired.InnerText), Text(node, SerialElement)));
         }
 

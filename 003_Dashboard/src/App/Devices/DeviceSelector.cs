@@ -11,6 +11,9 @@ using WelmeBex.Resources.General ;
 
 namespace App.Devices
 {
+    using Strings = WelmeBex.Resources.General.Strings ;
+    using SelectedDevice = __nf0d1d32c81b080172ba56a6f.SelectedDevice ;
+
     /// <summary>
     /// Lists paired adapters in a grid and keeps the row the user ticks as the application's
     /// selected data link device; busy state is reported through StateChanged.
@@ -55,7 +58,7 @@ namespace App.Devices
         {
             appContext = k ;
 
-            var l = appContext.Toolbar.Settings.DataLink ;
+            var l = appContext.Toolbar.General.Options ;
 
             // When the stored device differs from the default placeholder, only that device is
             // shown and the paired-device scan is skipped.
@@ -378,22 +381,22 @@ namespace App.Devices
                         foreach( var devInfo in k )
                         {
                             var dev = devInfo ;
-                            var selected = ( devInfo.GetAddress() == this.appContext.Toolbar.Settings.DataLink.GetDevice().GetAddress() ) ;
+                            var selected = ( devInfo.GetAddress() == this.appContext.Toolbar.General.Options.GetDevice().GetAddress() ) ;
 
                             // A match keeps the stored device object and only refreshes its paired
                             // flag and name from the scan.
                             if( selected )
                             {
-                                dev = appContext.Toolbar.Settings.DataLink.GetDevice() ;
+                                dev = appContext.Toolbar.General.Options.GetDevice() ;
 
-                                appContext.Toolbar.Settings.DataLink.GetDevice().SetIsPaired( devInfo.GetIsPaired() ) ;
-                                appContext.Toolbar.Settings.DataLink.GetDevice().SetName( devInfo.GetName() ) ;
+                                appContext.Toolbar.General.Options.GetDevice().SetIsPaired( devInfo.GetIsPaired() ) ;
+                                appContext.Toolbar.General.Options.GetDevice().SetName( devInfo.GetName() ) ;
                             }
                             else if( k.Length == 1 )
                             {
                                 selected = true ;
 
-                                appContext.Toolbar.Settings.DataLink = new SelectedDevice( dev ) ;
+                                appContext.Toolbar.General.Options = new SelectedDevice( dev ) ;
                             }
 
                             this._DeviceListData.Add( new DeviceRow( dev )
@@ -432,7 +435,7 @@ namespace App.Devices
         	   
         		    try
         		    {
-                        appContext.Toolbar.Settings.DataLink = new SelectedDevice( ( ( DeviceRow )this._DeviceListData[ l.RowIndex ] ).Device ) ;
+                        appContext.Toolbar.General.Options = new SelectedDevice( ( ( DeviceRow )this._DeviceListData[ l.RowIndex ] ).Device ) ;
 
         				// Exactly one row stays ticked: the clicked one.
         				for( int i = 0; i < this._DeviceList.Rows.Count; i++ )
