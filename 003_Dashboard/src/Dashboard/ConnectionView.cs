@@ -55,7 +55,7 @@ namespace Dashboard
             // J2534_API without a dialog at startup.
             ToggleCommPageBasedOnType(appContext.Toolbar.General.Level, true);
 
-            this.a.__n1abd1e071f7bd90e45324ee6().__nddad1395d1e21d77e8d42f69(new EventHandler<StateEventArgs>(HostState_Changed));
+            this.a.Playback.StateChanged += new EventHandler<StateEventArgs>(HostState_Changed);
         }
         public void ApplyResourceStrings()
         {
@@ -72,7 +72,7 @@ namespace Dashboard
         }
         private void UpdateAutoConnect()
         {
-            this.autoConnectCheckBox.Checked = this._preferences.Editor.cZa;
+            this.autoConnectCheckBox.Checked = this._preferences.Editor.Enabled;
             SetAutoConnectCheckboxImage();
         }
         private void HandleUnexpectedException(Exception exception)
@@ -364,7 +364,7 @@ namespace Dashboard
             {
                 if (_preferences != null)
                 {
-                    _preferences.Editor.cZa = autoConnectCheckBox.Checked;
+                    _preferences.Editor.Enabled = autoConnectCheckBox.Checked;
                 }
                 SetAutoConnectCheckboxImage();
             }
@@ -478,7 +478,7 @@ namespace Dashboard
         {
             UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate()
             {
-                toolStripConnectButton.Enabled = !e.__n896b460513a9141962e47d7e() && !iz.GetConnection().__n4d3728d5b56a1e41d6d05479();
+                toolStripConnectButton.Enabled = !e.IsActive && !iz.GetConnection().__n4d3728d5b56a1e41d6d05479();
             }));
         }
 

@@ -426,6 +426,7 @@ namespace Dashboard {
         private bool pinned;
         private bool locked;
         private System.DateTime lastChecked;
+        private HostEvents.__n4c989e7b0bdd8d9c81d6e18d ain;
         private bool synced;
         /// <summary>
         /// Defaults for a missing editor section. Interval starts at 0, auto-save and header are

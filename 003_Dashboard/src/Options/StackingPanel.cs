@@ -37,7 +37,7 @@ namespace Options
             tableLayoutPanel.ColumnCount = columns.Length;
             foreach (TimedTextControl control in columns)
             {
-                if (control.SizeMode == Availability.Natural)
+                if (control.SizeMode == Availability.Disabled)
                 {
                     tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
                 }
@@ -134,9 +134,9 @@ namespace Options
         public TimedTextControl(ScanDepth mode)
         {
             InitializeComponent();
-            // Only Label and Full get a label. Any other mode leaves textLabel null, and Text then
+            // Only Normal and Full get a label. Any other mode leaves textLabel null, and Text then
             // only stores the value.
-            if (mode == ScanDepth.Label || mode == ScanDepth.Full)
+            if (mode == ScanDepth.Normal || mode == ScanDepth.Full)
             {
                 textLabel = new Label()
                 {
