@@ -28,6 +28,7 @@ namespace Core
         private Protocol activeProtocol = Protocol.Auto;
         private string protocolName;
         private ScanSession hardware;
+        private VehicleData.Vehicle enhancedVehicle;
         private EcuSelectionEventArgs ecus;
         private PowerCycleState connectionMethod;
         private bool allowInMotion;
@@ -116,6 +117,20 @@ namespace Core
         public EcuSelectionModel GetCommunicator()
         {
             return this;
+        }
+
+        public EcuSelectionModel GetSession()
+        {
+            return this;
+        }
+
+        /// <summary>
+        /// The vehicle the connect was made for, whose own network the session reaches; null for a
+        /// plain OBD-II connection.
+        /// </summary>
+        public VehicleData.Vehicle GetEnhancedVehicle()
+        {
+            return enhancedVehicle;
         }
 
         public EcuSelectionModel GetConnectionManager()
@@ -284,6 +299,7 @@ namespace Core
                 }
                 DetectEcus();
                 ReadProtocol();
+                enhancedVehicle = vehicle;
                 SetState(ConnectionStatus.Connected);
             }
             if (ecus.GetSupportedPids().Count > 1)
@@ -310,6 +326,7 @@ namespace Core
             {
                 Close();
                 ecus = null;
+                enhancedVehicle = null;
                 activeProtocol = Protocol.Auto;
                 protocolName = null;
                 SetState(ConnectionStatus.Disconnected);

@@ -831,17 +831,17 @@ namespace ScanTool.Connection
 				{
 					if (ScannedVehicle == null || !ScannedVehicle.IsScanned())
 					{
-						Dialogs.ShowMessage(Parent.Host, Strings.ScanFailedCaption,
+						Dashboard.Dialogs.ShowMessage(Parent.Host, Strings.ScanFailedCaption,
 								(string)PayloadLoader.ScanFailedText(), null);
 					}
 					else if (ScannedVehicle.GetModuleCount() > 0)
 					{
-						Dialogs.ShowMessage(Parent.Host, Strings.ScanCompleteCaption,
+						Dashboard.Dialogs.ShowMessage(Parent.Host, Strings.ScanCompleteCaption,
 								(string)PayloadLoader.ScanCompleteText(), Parent.OnDone ?? (Parent.OnDone = new Action(Parent.RefreshAfterScan)));
 					}
 					else
 					{
-						Dialogs.ShowMessage(Parent.Host, Strings.ScanCompleteCaption,
+						Dashboard.Dialogs.ShowMessage(Parent.Host, Strings.ScanCompleteCaption,
 								(string)PayloadLoader.NoModulesFoundText(), null);
 					}
 				}
