@@ -94,6 +94,14 @@ namespace Core
             return this;
         }
 
+        /// <summary>
+        /// The connection part under the name the views call it by.
+        /// </summary>
+        public EcuSelectionModel __ne7e9063bebff03565aebe6f0()
+        {
+            return GetConnection();
+        }
+
         public EcuSelectionModel GetSettings()
         {
             return this;
