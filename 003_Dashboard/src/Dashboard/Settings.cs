@@ -209,6 +209,14 @@ namespace Dashboard {
         private bool enabled;
         private string label;
         private bool visible;
+        private Core.PowerCycleState a;
+        private Core.__nfe09cbf95619345cde91e0de ahx;
+        private Core.__n4c307d97e2a3bb9675a8d72c ahy;
+        private Core.__n7853e8856e95cdad7cea9b99 ahz;
+        private __nf0d1d32c81b080172ba56a6f.SelectedDevice aia;
+        private Core.Protocol aib;
+        private Core.Protocol aic;
+        private Core.__n2f0fd1e89b8de1d57292742e aig;
         /// <summary>
         /// Defaults used when the general section is missing, and as the starting point for
         /// FromXml. The label starts empty and visible starts true.
@@ -418,6 +426,7 @@ namespace Dashboard {
         private bool pinned;
         private bool locked;
         private System.DateTime lastChecked;
+        private HostEvents.__n4c989e7b0bdd8d9c81d6e18d ain;
         private bool synced;
         /// <summary>
         /// Defaults for a missing editor section. Interval starts at 0, auto-save and header are

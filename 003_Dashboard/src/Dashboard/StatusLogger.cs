@@ -4,6 +4,8 @@ namespace Dashboard
 {
   public partial class StatusLogger
   {
+    private MessageSink sink;
+
     internal StatusLogger(MessageSink vehicleInfo)
     {
       this.sink = vehicleInfo;
@@ -24,9 +26,10 @@ namespace Dashboard
     {
       this.sink.Post((string) global::App.PayloadLoader.DetailPrefix() + message);
     }
+  
 
     /// <summary>
-    /// Posts the status text as it is, without a prefix.
+    /// Posts a status message as it is.
     /// </summary>
     internal void SetMessage(string message)
     {

@@ -177,5 +177,52 @@ namespace Forms2
             if (validator != null && !validator.ValidateCloseOnCancel())
                 this.DialogResult = DialogResult.None;
         }
+
+        /// <summary>
+        /// The form a dialog for the control is owned by; null when the control is on none.
+        /// </summary>
+        public static Form GetOwnerForm(Control control)
+        {
+            return control == null ? null : control.FindForm();
+        }
+
+        /// <summary>
+        /// The host the content control sits in; null when it is not hosted.
+        /// </summary>
+        public static DialogHost FindHostForm(Control content)
+        {
+            return content == null ? null : content.FindForm() as DialogHost;
+        }
+
+        public static Form FindParentForm(Control content)
+        {
+            return content == null ? null : content.FindForm();
+        }
+
+        /// <summary>
+        /// Closes the host of the content without a result.
+        /// </summary>
+        public static void CloseHostForm(Control content)
+        {
+            Form host = FindParentForm(content);
+            if (host != null)
+            {
+                host.Close();
+            }
+        }
+
+        /// <summary>
+        /// Closes the host of the content as accepted; the content's own result stays for the
+        /// caller to read.
+        /// </summary>
+        public static void Dismiss(Control content)
+        {
+            Form host = FindParentForm(content);
+            if (host != null)
+            {
+                host.DialogResult = DialogResult.OK;
+                host.Close();
+            }
+        }
     }
 }
