@@ -1531,5 +1531,19 @@ namespace App
         internal static string LicensePublicKeyText() { return "LicensePublicKeyText"; }
         internal static string RequestSigningKeyText() { return "RequestSigningKeyText"; }
         internal static string SignatureHeaderName() { return "SignatureHeaderName"; }
+        internal static string CheckForUpdatesElement() { return "CheckForUpdatesElement"; }
+        internal static string ConfirmExitElement() { return "ConfirmExitElement"; }
+        internal static string SendAnonymousUsageElement() { return "SendAnonymousUsageElement"; }
+        internal static string KnowSendPermissionElement() { return "KnowSendPermissionElement"; }
+        internal static string DisclaimerAcceptedElement() { return "DisclaimerAcceptedElement"; }
+        internal static string AutoConnectElement() { return "AutoConnectElement"; }
+        internal static string DwellTimeElement() { return "DwellTimeElement"; }
+        internal static string PollingEnabledElement() { return "PollingEnabledElement"; }
+        internal static string KeepAliveEnabledElement() { return "KeepAliveEnabledElement"; }
+        internal static string AttemptUnsupportedPidsElement() { return "AttemptUnsupportedPidsElement"; }
+        internal static string FastPollingElement() { return "FastPollingElement"; }
+        internal static string UpdateModeElement() { return "UpdateModeElement"; }
+        internal static string AlwaysPromptForEcuElement() { return "AlwaysPromptForEcuElement"; }
+        internal static string LastEcuElement() { return "LastEcuElement"; }
     }
 }

@@ -71,8 +71,8 @@ namespace Dashboard
         public void ShowCredits(IAppContext parent)
         {
             parent_ = parent;
-            lblCredits.Text = WelmeBex.Resources.Localization.GetAboutPageCredits(parent_.Toolbar.Options.Language);
-            string linkText = WelmeBex.Resources.Localization.GetAboutPageCreditsLink(parent_.Toolbar.Options.Language);
+            lblCredits.Text = WelmeBex.Resources.Localization.GetAboutPageCredits(parent_.Toolbar.Editor.Culture);
+            string linkText = WelmeBex.Resources.Localization.GetAboutPageCreditsLink(parent_.Toolbar.Editor.Culture);
 
             // A language with no credits link hides the link label and empties its text, so the
             // click handler has nothing to launch.

@@ -109,7 +109,7 @@ namespace Dashboard
             _context.Toolbar.CurrentVehicle.CommLink.SetFreezeHeaders(_freezeHeadersCheckbox.Checked);
             _context.Toolbar.CurrentVehicle.CommLink.SetDisableMode09(_disableMode09Checkbox.Checked);
             _context.Toolbar.SettingsFile.DisableJ1850SafeModeDangerouslyCanCauseDamageToTheProgrammingPods = _disableJ1850SafeModeCheckbox.Checked;
-            _context.ScanTool.GetInterface().SetDisableJ1850SafeMode(_context.Toolbar.SettingsFile.DisableJ1850SafeModeDangerouslyCanCauseDamageToTheProgrammingPods);
+            _context.Obd.GetInterface().SetDisableJ1850SafeMode(_context.Toolbar.SettingsFile.DisableJ1850SafeModeDangerouslyCanCauseDamageToTheProgrammingPods);
             _context.Toolbar.CurrentVehicle.CommLink.SetTryNonOBD2Protocols(_tryNonOBD2ProtocolsCheckbox.Checked);
         }
 

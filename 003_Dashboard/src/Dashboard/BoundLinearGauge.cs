@@ -58,7 +58,7 @@ namespace Dashboard {
       if (context != null) {
         // The value name depends on the adapter's current protocol, so this is recalled when the
         // adapter state changes.
-        UpdateDisplayName(mh.GetName(context.Connection.GetAdapter().GetProtocol()));
+        UpdateDisplayName(mh.GetName(context.Obd.GetAdapter().GetProtocol()));
       }
     }
 
@@ -82,7 +82,7 @@ namespace Dashboard {
           UpdateDisplayName();
           // Asks the data bus to refresh so the new source gets a value without waiting for the
           // next update.
-          context.DataBus.Refresh(); 
+          context.PidMonitor.Refresh(); 
         }
       }
     }
@@ -140,14 +140,14 @@ namespace Dashboard {
       UpdateDisplayName();
 
       // Handlers are registered on every call; Dispose removes them once.
-      context.Connection.GetAdapter().AddStateChangedHandler(OnAdapterStateChanged);
-      context.DataBus.AddDataHandler(OnDataReceived);
+      context.Obd.GetAdapter().AddStateChangedHandler(OnAdapterStateChanged);
+      context.PidMonitor.AddDataHandler(OnDataReceived);
     }
 
     public void Dispose() {
       // Assumes ApplyTheme has run; context is otherwise null.
-      context.Connection.GetAdapter().RemoveStateChangedHandler(OnAdapterStateChanged);
-      context.DataBus.RemoveDataHandler(OnDataReceived);
+      context.Obd.GetAdapter().RemoveStateChangedHandler(OnAdapterStateChanged);
+      context.PidMonitor.RemoveDataHandler(OnDataReceived);
 
       base.Dispose();
     }

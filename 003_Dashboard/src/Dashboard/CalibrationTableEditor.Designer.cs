@@ -56,12 +56,12 @@ namespace Dashboard
         {
             get
             {
-                return this.context.Services.GetCalibration().GetTable();
+                return this.context.Obd.GetCalibration().GetTable();
             }
 
             set
             {
-                this.context.Services.GetCalibration().SetTable(value);
+                this.context.Obd.GetCalibration().SetTable(value);
 
                 this.UpdateActiveFileText();
 
@@ -71,7 +71,7 @@ namespace Dashboard
                 {
                     this.bindingSource.Clear();
 
-                    foreach (CalibrationRow row in this.context.Services.GetCalibration().GetTable().GetRows())
+                    foreach (CalibrationRow row in this.context.Obd.GetCalibration().GetTable().GetRows())
                         this.bindingSource.Add(row);
                 }
 
@@ -88,15 +88,15 @@ namespace Dashboard
         {
             get
             {
-                return this.context.Services.GetCalibration().IsEnabled();
+                return this.context.Obd.GetCalibration().IsEnabled();
             }
 
             set
             {
-                if (this.context.Services.GetCalibration().IsEnabled() != value)
+                if (this.context.Obd.GetCalibration().IsEnabled() != value)
                 {
-                    this.context.Services.GetCalibration().SetEnabled(value);
-                    this.enabledMenuItem.Checked = this.context.Services.GetCalibration().IsEnabled();
+                    this.context.Obd.GetCalibration().SetEnabled(value);
+                    this.enabledMenuItem.Checked = this.context.Obd.GetCalibration().IsEnabled();
                     this.QueueSaveSettings();
                 }
             }
@@ -144,7 +144,7 @@ namespace Dashboard
 
         private void UpdateActiveFileText()
         {
-            CalibrationTable table = this.context.Services.GetCalibration().GetTable();
+            CalibrationTable table = this.context.Obd.GetCalibration().GetTable();
 
             if (table != null)
             {
@@ -344,7 +344,7 @@ namespace Dashboard
                     writer.WriteAttributeString((string)PayloadLoader.CultureAttribute(), culture.Name);
 
                     writer.WriteAttributeString((string)PayloadLoader.VersionAttribute(), CalibrationTableEditor.FileFormatVersion);
-                    CalibrationTable table = this.context.Services.GetCalibration().GetTable();
+                    CalibrationTable table = this.context.Obd.GetCalibration().GetTable();
                     writer.WriteStartElement((string)PayloadLoader.FileElement());
 
                     if (table != null && !string.IsNullOrEmpty(table.GetFileName()))
@@ -430,7 +430,7 @@ namespace Dashboard
 
                     if (dialog.ShowDialog(this) == DialogResult.OK && selector.SelectedItem != null)
                     {
-                        CalibrationTable table = this.context.Services.GetCalibration().GetTable();
+                        CalibrationTable table = this.context.Obd.GetCalibration().GetTable();
 
                         if (table == null)
                             table = new CalibrationTable(System.IO.Path.Combine(this.CalibrationDirectory, (string)PayloadLoader.DefaultCalibrationFileName()));

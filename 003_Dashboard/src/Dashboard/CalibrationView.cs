@@ -395,7 +395,7 @@ namespace Dashboard
             // Reads at once only when the first connection check is false and either the toolbar
             // flag is clear or the second check is false. In every other case the user must
             // confirm first, and that prompt runs on the UI thread.
-            if (!this.appContext.cZDAiA.__ne7e9063bebff03565aebe6f0().__nfe74407430b121ceee35c902() && (!this.appContext.Toolbar.cZA.cZH || !this.appContext.cZDAiA.__ne7e9063bebff03565aebe6f0().__nd3b149ad2ed82d95bd89e246()))
+            if (!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__nfe74407430b121ceee35c902() && (!this.appContext.Toolbar.cZA.cZH || !this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__nd3b149ad2ed82d95bd89e246()))
             {
                 this.ReadData();
             }
@@ -651,7 +651,7 @@ namespace Dashboard
                 message.__n4d7b3ef7300acf70c892d832(WelmeBex.Resources.General.Strings.FunctionsAffectingVehicleOperationWarning);
                 // The message is given the negation of the same check that RequestRead tests
                 // first.
-                message.__nee9040f65c341855e070ff43(!this.appContext.cZDAiA.__ne7e9063bebff03565aebe6f0().__nfe74407430b121ceee35c902());
+                message.__nee9040f65c341855e070ff43(!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__nfe74407430b121ceee35c902());
                 using (Forms2.DialogHost host = new Forms2.DialogHost(false))
                 {
                     host.SetContent(message);
@@ -808,7 +808,7 @@ namespace Dashboard
             this.CreateHandle();
             this.appContext = context;
             this.errorBanner = context.ErrorBanner;
-            this.bap = context.cZDAiA;
+            this.bap = context.Obd;
             this.bap.__ne7e9063bebff03565aebe6f0().__n59946f9e28350f7a827995b6(new EventHandler<Core.DataChangedEventArgs>(this.OnConnectionChanged));
             // The refresh button starts in the state that the connection reports at attach time.
             this.refreshButton.Enabled = this.bap.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479();

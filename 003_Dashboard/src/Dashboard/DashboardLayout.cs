@@ -1108,7 +1108,7 @@ namespace Dashboard
             // Unregisters only if a context was received through ApplyTheme.
             if (appContext != null)
             {
-                appContext.PlotHosts.Unregister(this);
+                appContext.PidMonitor.Unregister(this);
             }
         }
 

@@ -42,7 +42,7 @@ namespace Dashboard
             InitializeComponent();
 
             _app = app;
-            _app.DisplayOptions.WhenOptionsChanged(new EventHandler(OnOptionsChanged));
+            _app.Preferences.WhenOptionsChanged(new EventHandler(OnOptionsChanged));
 
             dashboardController.SetContext(app);
             dashboardController.RightClicked += HandleNextDashboardButton;
@@ -196,7 +196,7 @@ namespace Dashboard
                 CurrentDashboardControl.ControlClicked -= HandleDashboardClick;
                 if (ownsChildControls)
                 {
-                    _app.PlotRegistry.Unregister(CurrentDashboardControl);
+                    _app.PidMonitor.Unregister(CurrentDashboardControl);
                 }
                 else
                 {
@@ -226,7 +226,7 @@ namespace Dashboard
             // A dashboard is registered only while this page is active; see PageActive.
             if (isSubscribed)
             {
-                _app.PlotRegistry.Register(CurrentDashboardControl);
+                _app.PidMonitor.Register(CurrentDashboardControl);
             }
         }
 
@@ -439,10 +439,10 @@ namespace Dashboard
                     isSubscribed = value;
                     if (CurrentDashboardControl != null) {
                         if (isSubscribed) {
-                            _app.PlotRegistry.Register(CurrentDashboardControl);
+                            _app.PidMonitor.Register(CurrentDashboardControl);
                         }
                         else {
-                            _app.PlotRegistry.Unregister(CurrentDashboardControl);
+                            _app.PidMonitor.Unregister(CurrentDashboardControl);
                         }
                     }
                 }

@@ -137,8 +137,8 @@ namespace Dashboard
         {
             context = data;
             preferences = data.Toolbar;
-            scannerService = data.ScannerService;
-            protocolTranslator = data.ProtocolTranslator;
+            scannerService = data.Obd;
+            protocolTranslator = data.PidMonitor;
 
             // Path
             if (!string.IsNullOrEmpty(context.Toolbar.Notifications.SortColumn) && System.IO.Directory.Exists(context.Toolbar.Notifications.SortColumn))
@@ -191,8 +191,8 @@ namespace Dashboard
             // The time format is set while the decimals combo still has no selection. The guard in
             // UpdateSampleTime therefore skips Configure until the next line selects a decimals
             // value too.
-            cboTimeFormat.SelectedIndex = TimeFormats.ToList().IndexOf(context.LogSettings.GetFormat().GetTimeFormat());
-            cboNumberOfDecimals.SelectedIndex = NumberOfDecimalsArray.ToList().IndexOf(context.LogSettings.GetFormat().GetNumberOfDecimals());
+            cboTimeFormat.SelectedIndex = TimeFormats.ToList().IndexOf(context.Preferences.GetFormat().GetTimeFormat());
+            cboNumberOfDecimals.SelectedIndex = NumberOfDecimalsArray.ToList().IndexOf(context.Preferences.GetFormat().GetNumberOfDecimals());
             UpdateSampleTimeControls();
 
             // The selector is loaded before the handlers are wired, so loading does not fire
@@ -202,7 +202,7 @@ namespace Dashboard
             pidSelector.PidChosen += new System.EventHandler<PidSelection.PidEventArgs>(PidSelector_PidChosen);
 
             // Logged items
-            foreach (HostEvents.DataMapping item in context.LogSettings.GetItems())
+            foreach (HostEvents.DataMapping item in context.Preferences.GetItems())
             {
                 AddLoggedItem(new LogItemRow(item, scannerService));
             }
@@ -211,7 +211,7 @@ namespace Dashboard
             // handlers marshal control updates through UiDispatcher.
             protocolTranslator.GetPlayer().SequenceChanged += new System.EventHandler<HostEvents.StateEventArgs>(Player_SequenceChanged);
             scannerService.GetConnection().ConnectionChanged += new System.EventHandler<Core.DataChangedEventArgs>(ScannerService_ConnectionChanged);
-            context.Page.ModuleAboutToComplete += new System.EventHandler(Page_ModuleAboutToComplete);
+            context.Navigation.ModuleAboutToComplete += new System.EventHandler(Page_ModuleAboutToComplete);
             Core.ItemCatalog.AddApplicationExitHandler(new System.EventHandler(Application_ApplicationExit));
         }
 
@@ -359,11 +359,11 @@ namespace Dashboard
             // includes the binary datalog (Datalog or All), the scanner is connected, no recorder
             // is already logging, and at least one item is selected. A CSV-only log type never
             // creates a recorder here.
-            if ((preferences.Notifications.AutoRefresh) && ((preferences.Notifications.SortOrder == ExportFormat.Datalog) || (preferences.Notifications.SortOrder == ExportFormat.All)) && (scannerService.GetConnection().IsConnected()) && (!IsRunning) && (context.LogSettings.GetItems().Any()))
+            if ((preferences.Notifications.AutoRefresh) && ((preferences.Notifications.SortOrder == ExportFormat.Datalog) || (preferences.Notifications.SortOrder == ExportFormat.All)) && (scannerService.GetConnection().IsConnected()) && (!IsRunning) && (context.Preferences.GetItems().Any()))
             {
                 // An existing recorder is reused. LogError is subscribed only when a new one is
                 // built, so a reused recorder never gets the handler attached twice.
-                var datalog = currentDatalog ?? new Logging.DatalogRecorder(scannerService, protocolTranslator, context.LogSettings);
+                var datalog = currentDatalog ?? new Logging.DatalogRecorder(scannerService, protocolTranslator, context.Preferences);
 
                 if (currentDatalog == null)
                 {
@@ -406,7 +406,7 @@ namespace Dashboard
                 context.ErrorBanner.ClearError();
                 // btnRecord uses CheckOnClick, so Checked already holds the new state here. If
                 // there are no items, the preference is left unchanged and nothing starts.
-                if ((btnRecord.Checked) && (!context.LogSettings.GetItems().Any()))
+                if ((btnRecord.Checked) && (!context.Preferences.GetItems().Any()))
                 {
                     System.Windows.Forms.MessageBox.Show(this, WelmeBex.Resources.General.Strings.YouMustSelectAtLeastOneItemToLogText, WelmeBex.Resources.General.Strings.ErrorCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 }
@@ -675,7 +675,7 @@ namespace Dashboard
                 {
                     // A new LogFormatSettings is built from both combos each time, so changing
                     // either one reapplies both values.
-                    context.LogSettings.Configure(new Session.LogFormatSettings(TimeFormats[cboTimeFormat.SelectedIndex], NumberOfDecimalsArray[cboNumberOfDecimals.SelectedIndex]));
+                    context.Preferences.Configure(new Session.LogFormatSettings(TimeFormats[cboTimeFormat.SelectedIndex], NumberOfDecimalsArray[cboNumberOfDecimals.SelectedIndex]));
                 }
             }
             catch (Exception error)
@@ -690,7 +690,7 @@ namespace Dashboard
             {
                 if ((cboTimeFormat.SelectedIndex >= 0) && (cboNumberOfDecimals.SelectedIndex >= 0))
                 {
-                    context.LogSettings.Configure(new Session.LogFormatSettings(TimeFormats[cboTimeFormat.SelectedIndex], NumberOfDecimalsArray[cboNumberOfDecimals.SelectedIndex]));
+                    context.Preferences.Configure(new Session.LogFormatSettings(TimeFormats[cboTimeFormat.SelectedIndex], NumberOfDecimalsArray[cboNumberOfDecimals.SelectedIndex]));
                 }
             }
             catch (Exception error)
@@ -711,11 +711,11 @@ namespace Dashboard
                 var item = e.Pid;
                 // Items already being logged are skipped, so choosing the same PID twice adds no
                 // duplicate row.
-                if (!context.LogSettings.ContainsItem(item))
+                if (!context.Preferences.ContainsItem(item))
                 {
                     var addedItem = new LogItemRow(item, scannerService);
 
-                    context.LogSettings.AddItem(item);
+                    context.Preferences.AddItem(item);
                     AddLoggedItem(addedItem);
                 }
             }
@@ -736,9 +736,9 @@ namespace Dashboard
                 {
                     foreach (HostEvents.DataMapping item in pidSelector.GetSelectedPids())
                     {
-                        if (!context.LogSettings.ContainsItem(item))
+                        if (!context.Preferences.ContainsItem(item))
                         {
-                            context.LogSettings.AddItem(item);
+                            context.Preferences.AddItem(item);
                             AddLoggedItem(new LogItemRow(item, scannerService));
                         }
                     }
@@ -771,7 +771,7 @@ namespace Dashboard
 
                             // The item is removed from LogSettings as well as from the grid, which
                             // keeps the two lists matching.
-                            context.LogSettings.RemoveItem(itemToDelete.Item);
+                            context.Preferences.RemoveItem(itemToDelete.Item);
                             loggedItemsBindingSource.RemoveAt(selectedRow.Index);
                         }
                     }

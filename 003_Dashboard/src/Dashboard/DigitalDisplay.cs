@@ -78,7 +78,7 @@ namespace Dashboard
             // Does nothing before ApplyTheme, because the unit setting comes from the owner.
             if (this.mOwner != null && m_PID != null)
             {
-                ConcatenateTextName(m_PID.Name(this.mOwner.DataDisplayArea.GetUnitSettings().IsMetric()));
+                ConcatenateTextName(m_PID.Name(this.mOwner.Obd.GetUnitSettings().IsMetric()));
             }
         }
 
@@ -160,8 +160,8 @@ namespace Dashboard
             UpdateDisplayText();
             // Each call adds new handlers, so calling ApplyTheme more than once subscribes the
             // widget several times.
-            this.mOwner.DataDisplayArea.GetUnitSettings().IsMetricChanged += new EventHandler<IsMetricChangedEventArgs>(m_Owner_UnitTypeConversionEvent);
-            this.mOwner.DataEvents.PIDUpdated += new EventHandler<DataEventArgs>(pIDUpdatedEvent_handler);
+            this.mOwner.Obd.GetUnitSettings().IsMetricChanged += new EventHandler<IsMetricChangedEventArgs>(m_Owner_UnitTypeConversionEvent);
+            this.mOwner.PidMonitor.PIDUpdated += new EventHandler<DataEventArgs>(pIDUpdatedEvent_handler);
         }
 
         public new void Dispose()
@@ -170,8 +170,8 @@ namespace Dashboard
             {
                 // Removing works with new delegate instances because delegate equality compares
                 // target and method.
-                this.mOwner.DataDisplayArea.GetUnitSettings().IsMetricChanged -= new EventHandler<IsMetricChangedEventArgs>(m_Owner_UnitTypeConversionEvent);
-                this.mOwner.DataEvents.PIDUpdated -= new EventHandler<DataEventArgs>(pIDUpdatedEvent_handler);
+                this.mOwner.Obd.GetUnitSettings().IsMetricChanged -= new EventHandler<IsMetricChangedEventArgs>(m_Owner_UnitTypeConversionEvent);
+                this.mOwner.PidMonitor.PIDUpdated -= new EventHandler<DataEventArgs>(pIDUpdatedEvent_handler);
             }
             base.Dispose();
         }

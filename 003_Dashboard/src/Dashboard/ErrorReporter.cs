@@ -28,7 +28,7 @@ namespace Dashboard
       ErrorReporter.ErrorDialogState state = new ErrorReporter.ErrorDialogState();
       state.Error = ex;
       state.Caption = sError;
-      MainForm.Host.ExceptionLog.LogException(state.Error);
+      MainForm.Host.Status.LogException(state.Error);
       if (state.Caption == null)
         state.Caption = Strings.ErrorCaption;
       // Marshalled to the main window's thread, so this can be called from worker threads.

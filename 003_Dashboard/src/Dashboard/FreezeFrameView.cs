@@ -206,8 +206,8 @@ namespace Dashboard
 			CreateHandle();
 
 			errorBanner = control.ErrorBanner;
-			controller = control.Controller;
-			session = control.Session;
+			controller = control.Obd;
+			session = control.Obd;
 
 			context = control;
 

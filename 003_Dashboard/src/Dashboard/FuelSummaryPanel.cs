@@ -167,13 +167,13 @@ namespace Dashboard
             _navigationController = VehicleInformation.ErrorBanner;
             // Units are applied before any handler is attached, so the first readings that arrive
             // are already converted with the vehicle's units.
-            AssignUnits(VehicleInformation.cZDAiA.__neb6336a44c070bf894025770().__n86bea3946b11e12937757ea7());
-            VehicleInformation.cZDAiA.__neb6336a44c070bf894025770().__n92847070d1e952931c9ef1f3(_vehicleInformation_VehicleInformationChanged);
-            VehicleInformation.cZDAib.__n2e0ae788585dbf0fc98e42fb(_fuelProcessor_ProcessingComplete);
-            VehicleInformation.cZDAif.__n9d0d2a871992e43ac9ec3e49(_VehicleInformation_ConnectionChanged);
+            AssignUnits(VehicleInformation.Obd.__neb6336a44c070bf894025770().__n86bea3946b11e12937757ea7());
+            VehicleInformation.Obd.__neb6336a44c070bf894025770().__n92847070d1e952931c9ef1f3(_vehicleInformation_VehicleInformationChanged);
+            VehicleInformation.PidMonitor.__n2e0ae788585dbf0fc98e42fb(_fuelProcessor_ProcessingComplete);
+            VehicleInformation.Obd.__n9d0d2a871992e43ac9ec3e49(_VehicleInformation_ConnectionChanged);
             // The total is read straight away, so the gauge shows the current value without
             // waiting for a processing or connection event.
-            TotalFuelEconomy = _vehicleInformation.cZDAiB.__n1e27ab2bab5aace1f0eea7b7();
+            TotalFuelEconomy = _vehicleInformation.DataStore.__n1e27ab2bab5aace1f0eea7b7();
         }
 
         /// <summary>
@@ -322,7 +322,7 @@ namespace Dashboard
             {
                 // A connection change refreshes only the total. Instant and average wait for the
                 // next processing result.
-                TotalFuelEconomy = _vehicleInformation.cZDAiB.__n1e27ab2bab5aace1f0eea7b7();
+                TotalFuelEconomy = _vehicleInformation.DataStore.__n1e27ab2bab5aace1f0eea7b7();
             }
             catch (Exception ex)
             {

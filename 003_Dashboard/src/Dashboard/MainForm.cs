@@ -435,7 +435,7 @@ namespace Dashboard
             get { return mainWindow; }
         }
 
-        public static Ai Host
+        public static IAppContext Host
         {
             get { return host; }
         }
@@ -3361,7 +3361,7 @@ namespace Dashboard
 
         private static string appTitle;
         private static Form mainWindow;
-        private static Ai host;
+        private static IAppContext host;
         private static bool trialExpired;
         private static string dataDirectory;
         private static string documentsDirectory;

@@ -52,10 +52,10 @@ namespace Dashboard {
                 _appContext = appContext;
                 // The filter button stays disabled, as set in the designer, unless the vehicle
                 // reports a supported diagnostic protocol with at least one supported PID.
-                if (_appContext.Vehicle.GetObdSystemsSupported()
+                if (_appContext.Obd.GetObdSystemsSupported()
                                .IsOnBoardDiagnosticProtocolSupported()) {
                     SetControlsEnabled(
-                        _appContext.Vehicle.GetOnBoardDiagnosticsProtocol()
+                        _appContext.Obd.GetOnBoardDiagnosticsProtocol()
                                    .GetSupportedPids());
                 }
                 pidSelector.LoadSession(appContext, false);

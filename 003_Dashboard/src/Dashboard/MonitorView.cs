@@ -96,7 +96,7 @@ namespace Dashboard
 			CreateHandle();
 
 			this.appContext = appContext;
-			uh = this.appContext.cZDAiA;
+			uh = this.appContext.Obd;
 			uh.__ne7e9063bebff03565aebe6f0().__n59946f9e28350f7a827995b6(new EventHandler<DataChangedEventArgs>(OnCommunicationStatusChanged));
 			// The refresh and clear buttons start out matching the current connection state; later
 			// changes arrive through OnCommunicationStatusChanged.

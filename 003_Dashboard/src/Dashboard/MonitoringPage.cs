@@ -125,7 +125,7 @@ namespace Dashboard
 		{
 			CreateHandle();
 			errorBanner = context.ErrorBanner;
-			session = context.Session;
+			session = context.Obd;
 			appContext = context;
 			session.GetConnection().AddConnectionChangedHandler(new EventHandler<DataChangedEventArgs>(OnDataChanged));
 			refreshButton.Enabled = session.GetConnection().IsOpen();
@@ -151,7 +151,7 @@ namespace Dashboard
 		{
 			// The confirmation dialog is skipped only when the warning is not mandatory and either
 			// the user has turned the warning off or it does not apply to this connection.
-			if (!(appContext.Session.GetConnection().IsWarningMandatory() || appContext.Toolbar.Options.ShowOperationWarning && appContext.Session.GetConnection().IsWarningApplicable()))
+			if (!(appContext.Obd.GetConnection().IsWarningMandatory() || appContext.Toolbar.Options.ShowOperationWarning && appContext.Obd.GetConnection().IsWarningApplicable()))
 			{
 				ReadResults();
 				return;
@@ -711,7 +711,7 @@ namespace Dashboard
 				warning.SetMessage(Strings.FunctionsAffectingVehicleOperationWarning);
 				// When the warning is mandatory the user cannot switch it off, so the choice saved
 				// below keeps it enabled.
-				warning.SetOptionEnabled(!appContext.Session.GetConnection().IsWarningMandatory());
+				warning.SetOptionEnabled(!appContext.Obd.GetConnection().IsWarningMandatory());
 				using (DialogHost host = new DialogHost(false))
 				{
 					host.SetContent(warning);

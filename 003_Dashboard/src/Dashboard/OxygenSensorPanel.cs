@@ -136,7 +136,7 @@ namespace Dashboard
 			// before the panel is first shown.
 			CreateHandle();
 			ErrorBanner = settingsManager.ErrorBanner;
-			OBD = settingsManager.OBD;
+			OBD = settingsManager.Obd;
 			SettingsManager = settingsManager;
 
 			OBD.Connection.MessagesReceived += new EventHandler<DataChangedEventArgs>(OBD_MessagesReceived);

@@ -74,10 +74,10 @@ namespace Dashboard
         public void Attach(IAppContext appContext)
         {
             this.context = appContext;
-            this.context.DataHub.RegisterHost((IPlotHost)this);
+            this.context.PidMonitor.RegisterHost((IPlotHost)this);
             this.LoadSettings();
-            this.context.Session.GetConnection().AddStateChanged(new EventHandler<DataChangedEventArgs>(this.OnConnectionChanged));
-            this.context.DataHub.AddResponseReceived(new EventHandler<DataEventArgs>(this.OnResponseReceived));
+            this.context.Obd.GetConnection().AddStateChanged(new EventHandler<DataChangedEventArgs>(this.OnConnectionChanged));
+            this.context.PidMonitor.AddResponseReceived(new EventHandler<DataEventArgs>(this.OnResponseReceived));
             this.context.Preferences.AddChanged(new EventHandler(this.OnPreferencesChanged));
             this.saveDialog.InitialDirectory = this.DataFolder;
             this.saveDialog.FileName = (string)PayloadLoader.duk();
@@ -209,7 +209,7 @@ namespace Dashboard
                         {
                             // Entries that ReadStatistic cannot turn into a statistic return null
                             // and are skipped, so one bad entry doesn't abort the load.
-                            SampleStatistic statistic = SampleStatistic.ReadStatistic(current, info, this.context.Session);
+                            SampleStatistic statistic = SampleStatistic.ReadStatistic(current, info, this.context.Obd);
                             if (statistic != null)
                             {
                                 this.responseBindings.Add(statistic);
@@ -444,7 +444,7 @@ namespace Dashboard
                 {
                     return this.settings.CollectEntries();
                 }
-                if (this.context.Session.GetConnection().IsConnected())
+                if (this.context.Obd.GetConnection().IsConnected())
                 {
                     List<PidKey> list = new List<PidKey>();
                     // AllPids and SupportedPids are mutually exclusive here: AllPids wins. Other
@@ -452,11 +452,11 @@ namespace Dashboard
                     // the array can contain the same PID more than once.
                     if (this.settings.Criterion.AllPids)
                     {
-                        list.AddRange(this.context.Session.GetVehicle().GetAllPids());
+                        list.AddRange(this.context.Obd.GetVehicle().GetAllPids());
                     }
                     else if (this.settings.Criterion.SupportedPids)
                     {
-                        list.AddRange(this.context.Session.GetVehicle().GetSupportedPids());
+                        list.AddRange(this.context.Obd.GetVehicle().GetSupportedPids());
                     }
                     if (this.settings.Criterion.StandardPids)
                     {
@@ -474,7 +474,7 @@ namespace Dashboard
                     }
                     if (this.settings.Criterion.CustomPids)
                     {
-                        list.AddRange(PidKey.GetCustomSet().GetItems(this.context.Session));
+                        list.AddRange(PidKey.GetCustomSet().GetItems(this.context.Obd));
                     }
                     return list.ToArray();
                 }

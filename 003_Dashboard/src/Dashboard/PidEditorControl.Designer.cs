@@ -105,7 +105,7 @@ namespace Dashboard {
                 this.priorityComboBox.SelectedIndex = this.awh.IndexOf(((Core.__necabcf9456f655b8133caeb0)(this.awi)).__n87e6a36a04ae664cd75cdf8f());
             }
             
-            if (!this.appContext.cZDAiA.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479()) {
+            if (!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479()) {
                 this.testButton.Enabled = false;
                 this.testResultLabel.Text = WelmeBex.Resources.General.Strings.NotConnectedText;
             }
@@ -338,7 +338,7 @@ namespace Dashboard {
 
         private void TestButton_Click(object sender, global::System.EventArgs e) {
             try {
-                if (!this.appContext.cZDAiA.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479()) {
+                if (!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479()) {
                     this.testResultLabel.Text = WelmeBex.Resources.General.Strings.NotConnectedText;
                     return;
                 }
@@ -349,7 +349,7 @@ namespace Dashboard {
                         () => {
                             try {
                                 // tests the pid through the test utility
-                                var result = this.appContext.cZDAiA.__nac4c48212645d7b15a4939bd().__n102b784cfb8285d548e006fd((Core.__necabcf9456f655b8133caeb0)dList);
+                                var result = this.appContext.Obd.__nac4c48212645d7b15a4939bd().__n102b784cfb8285d548e006fd((Core.__necabcf9456f655b8133caeb0)dList);
                                 Dispatch.UiDispatcher.InvokeOnUi(this, new global::System.Windows.Forms.MethodInvoker(() => {
                                     if ((result.__nc940466943a84804ab05fc0e() > 0)) {
                                         this.testResultLabel.Text = String.Format(global::App.PayloadLoader.LoadTextAt12846Len16(), WelmeBex.Resources.General.Strings.SucceededText, result.__n9ebb967532f7d7092a33da86(0).ToString());
@@ -1205,7 +1205,7 @@ namespace Dashboard {
         }
 
         private void UpdateTestButtonState() {
-            this.testButton.Enabled = this.appContext.cZDAiA.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479();
+            this.testButton.Enabled = this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479();
         }
         #endregion
     }

@@ -28,12 +28,12 @@ namespace Dashboard
 		internal void AttachContext(IAppContext appContext)
 		{
 			this.context = appContext;
-			if (this.context.Communication.GetConnection().IsConnected())
+			if (this.context.Obd.GetConnection().IsConnected())
 			{
-				FillBindingSource(this.context.Communication.GetVehicle().GetSupportedPids(), supportedPidsBindingSource);
+				FillBindingSource(this.context.Obd.GetVehicle().GetSupportedPids(), supportedPidsBindingSource);
 			}
 			FillBindingSource(this.context.PidMonitor.GetMonitoredPids(), monitoredPidsBindingSource);
-			this.context.Communication.GetConnection().AddDataChangedHandler(new EventHandler<global::Core.DataChangedEventArgs>(OnConnectionDataChanged));
+			this.context.Obd.GetConnection().AddDataChangedHandler(new EventHandler<global::Core.DataChangedEventArgs>(OnConnectionDataChanged));
 			this.context.PidMonitor.AddMonitoredPidsChangedHandler(new EventHandler(OnMonitoredPidsChanged));
 			this.Disposed += new EventHandler(OnDisposed);
 		}
@@ -81,7 +81,7 @@ namespace Dashboard
 
 		private void OnDisposed(object sender, EventArgs e)
 		{
-			this.context.Communication.GetConnection().RemoveDataChangedHandler(new EventHandler<global::Core.DataChangedEventArgs>(OnConnectionDataChanged));
+			this.context.Obd.GetConnection().RemoveDataChangedHandler(new EventHandler<global::Core.DataChangedEventArgs>(OnConnectionDataChanged));
 			this.context.PidMonitor.RemoveMonitoredPidsChangedHandler(new EventHandler(OnMonitoredPidsChanged));
 		}
 
@@ -89,7 +89,7 @@ namespace Dashboard
 		{
 			try
 			{
-				FillBindingSource(this.context.Communication.GetVehicle().GetSupportedPids(), supportedPidsBindingSource);
+				FillBindingSource(this.context.Obd.GetVehicle().GetSupportedPids(), supportedPidsBindingSource);
 			}
 			catch (Exception ex)
 			{

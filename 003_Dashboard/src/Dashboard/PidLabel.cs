@@ -161,7 +161,7 @@ namespace Dashboard
                 // once the item is attached.
                 if (appContext != null)
                 {
-                    appContext.PidManager.UpdateSubscriptions();
+                    appContext.PidMonitor.UpdateSubscriptions();
                 }
             }
         }
@@ -189,7 +189,7 @@ namespace Dashboard
             appContext = context;
             // The handler is subscribed here rather than in the constructor because the context is
             // only known now; ApplyTheme running twice would subscribe it twice.
-            appContext.PidManager.AddValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
+            appContext.PidMonitor.AddValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
         }
 
         public void Dispose()
@@ -197,7 +197,7 @@ namespace Dashboard
             // A new delegate for the same instance method compares equal, so this removes the
             // handler added in ApplyTheme. appContext must have been set by ApplyTheme before this
             // runs.
-            appContext.PidManager.RemoveValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
+            appContext.PidMonitor.RemoveValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
             base.Dispose();
         }
 

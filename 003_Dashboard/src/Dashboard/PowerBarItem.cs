@@ -68,7 +68,7 @@ namespace Dashboard
         /// </summary>
         private void ResetPowerBarMinMaxValues()
         {
-            Units = pidCode.GetUnits(appContext.SettingsSource.GetSettings().GetUnitsType());
+            Units = pidCode.GetUnits(appContext.Obd.GetSettings().GetUnitsType());
         }
 
         private void DisplayError(Exception ex)
@@ -102,7 +102,7 @@ namespace Dashboard
                 if (appContext != null)
                 {
                     ResetPowerBarMinMaxValues();
-                    appContext.PidManager.UpdateSubscriptions();
+                    appContext.PidMonitor.UpdateSubscriptions();
                 }
             }
         }
@@ -178,16 +178,16 @@ namespace Dashboard
             // Units are set before subscribing so the first value arrives with the right unit
             // text; handlers are added once per call.
             ResetPowerBarMinMaxValues();
-            appContext.SettingsSource.GetSettings().AddSettingsChangedHandler(new EventHandler<SettingsChangedEventArgs>(DashboardManagerOn_SettingsChanged));
-            appContext.PidManager.AddValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
+            appContext.Obd.GetSettings().AddSettingsChangedHandler(new EventHandler<SettingsChangedEventArgs>(DashboardManagerOn_SettingsChanged));
+            appContext.PidMonitor.AddValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
         }
 
         public void Dispose()
         {
             // Both handlers are removed with equal delegates; this throws if ApplyTheme never ran
             // because appContext is still null.
-            appContext.SettingsSource.GetSettings().RemoveSettingsChangedHandler(new EventHandler<SettingsChangedEventArgs>(DashboardManagerOn_SettingsChanged));
-            appContext.PidManager.RemoveValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
+            appContext.Obd.GetSettings().RemoveSettingsChangedHandler(new EventHandler<SettingsChangedEventArgs>(DashboardManagerOn_SettingsChanged));
+            appContext.PidMonitor.RemoveValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
             base.Dispose();
         }
 

@@ -53,10 +53,10 @@ namespace Dashboard
             _engineOffBatteryOptions.AttachContext(context);
             _powerSaveModeBatteryOptions.SetController(context);
 
-            if (_context.ScanTool.GetConnection().IsConnected() &&
-                _context.ScanTool.GetInterface().GetPowerCycleState() != PowerCycleState.Unavailable)
+            if (_context.Obd.GetConnection().IsConnected() &&
+                _context.Obd.GetInterface().GetPowerCycleState() != PowerCycleState.Unavailable)
             {
-                PowerSaveConfig vf1004BypassCommandsConfiguration = _context.ScanTool.GetFirmware().GetPowerSaveConfig();
+                PowerSaveConfig vf1004BypassCommandsConfiguration = _context.Obd.GetFirmware().GetPowerSaveConfig();
 
                 _vf1004BypassCommandsConfiguration = vf1004BypassCommandsConfiguration;
 
@@ -168,7 +168,7 @@ namespace Dashboard
                     engineOffBatteryConfiguration = _engineOffBatteryOptions.Settings;
                 }
 
-                _context.ScanTool.GetFirmware().SetPowerSaveConfig(new PowerSaveConfig(engineOffBatteryConfiguration, powerSaveModeConfiguration));
+                _context.Obd.GetFirmware().SetPowerSaveConfig(new PowerSaveConfig(engineOffBatteryConfiguration, powerSaveModeConfiguration));
             }
         }
 

@@ -30,26 +30,26 @@ namespace Dashboard
 		{
 			bool shouldReloadObd = false;
 
-			this.appContext.Toolbar.Window.StartOnLastPage = this.startOnLastPage.Checked;
-			this.appContext.Toolbar.Window.RememberLayout = this.rememberWindowPosition.Checked;
-			this.appContext.Toolbar.Connection.PromptForEcu = this.promptForEcu.Checked;
-			this.appContext.Toolbar.General.PromptOnExit = this.promptOnExit.Checked;
-			this.appContext.Toolbar.General.SendAnonymousUsage = this.sendAnonymousUsage.Checked;
-			this.appContext.Toolbar.General.CheckForUpdates = this.checkForUpdates.Checked;
+			this.appContext.Toolbar.Search.RememberState = this.startOnLastPage.Checked;
+			this.appContext.Toolbar.Search.StartHidden = this.rememberWindowPosition.Checked;
+			this.appContext.Toolbar.General.AlwaysPromptForEcu = this.promptForEcu.Checked;
+			this.appContext.Toolbar.Editor.ConfirmExit = this.promptOnExit.Checked;
+			this.appContext.Toolbar.Editor.SendAnonymousUsageDetails = this.sendAnonymousUsage.Checked;
+			this.appContext.Toolbar.Editor.CheckForUpdates = this.checkForUpdates.Checked;
 
 			var selectedCulture = (CultureSetting)this.cboCulture.SelectedItem;
-			if (!selectedCulture.CultureInfo.Equals(this.appContext.Toolbar.General.Culture))
+			if (!selectedCulture.CultureInfo.Equals(this.appContext.Toolbar.Editor.Culture))
 			{
-				this.appContext.Toolbar.General.Culture = selectedCulture.CultureInfo;
+				this.appContext.Toolbar.Editor.Culture = selectedCulture.CultureInfo;
 				shouldReloadObd = true;
-				Localization.SetCulture(this.appContext.Toolbar.General.Culture);
-				this.appContext.Localizer.ApplyCulture(this.appContext.Toolbar.General.Culture);
+				Localization.SetCulture(this.appContext.Toolbar.Editor.Culture);
+				this.appContext.Localizer.ApplyCulture(this.appContext.Toolbar.Editor.Culture);
 				this.appContext.Refresher.Refresh();
 			}
 
 			bool isChangeMade = false;
 
-			var edited = this.appContext.Toolbar.Units.Document;
+			var edited = this.appContext.Toolbar.Recent.Document;
 			foreach (var onePair in this.unitComboBoxes)
 			{
 				var selectionEnumValue = onePair.Key;
@@ -60,15 +60,15 @@ namespace Dashboard
 
 			if (isChangeMade)
 			{
-				this.appContext.Services.GetUnitRepository().Save(edited);
+				this.appContext.Obd.GetUnitRepository().Save(edited);
 			}
 
 			shouldReloadObd |= isChangeMade;
 
-			this.appContext.Toolbar.General.Theme = this.dayMode.Checked ? ThemeMode.Day : ThemeMode.Night;
-			this.appContext.Toolbar.General.DayNight.DayStart = this.dayModeStart.Value;
-			this.appContext.Toolbar.General.DayNight.NightStart = this.nightModeStart.Value;
-			this.appContext.Toolbar.General.DayNight.AutoSwitch = this.autoSwitchDayNight.Checked;
+			this.appContext.Toolbar.Editor.Unit = this.dayMode.Checked ? ThemeMode.Day : ThemeMode.Night;
+			this.appContext.Toolbar.Editor.Layout.StartTime = this.dayModeStart.Value;
+			this.appContext.Toolbar.Editor.Layout.EndTime = this.nightModeStart.Value;
+			this.appContext.Toolbar.Editor.Layout.IsEnabled = this.autoSwitchDayNight.Checked;
 
 			if (shouldReloadObd)
 			{
@@ -108,15 +108,15 @@ namespace Dashboard
 
 		private void LoadPreferences()
 		{
-			this.startOnLastPage.Checked = this.appContext.Toolbar.Window.StartOnLastPage;
-			this.rememberWindowPosition.Checked = this.appContext.Toolbar.Window.RememberLayout;
-			this.promptForEcu.Checked = this.appContext.Toolbar.Connection.PromptForEcu;
-			this.promptOnExit.Checked = this.appContext.Toolbar.General.PromptOnExit;
-			this.sendAnonymousUsage.Checked = this.appContext.Toolbar.General.SendAnonymousUsage;
-			this.checkForUpdates.Checked = this.appContext.Toolbar.General.CheckForUpdates;
+			this.startOnLastPage.Checked = this.appContext.Toolbar.Search.RememberState;
+			this.rememberWindowPosition.Checked = this.appContext.Toolbar.Search.StartHidden;
+			this.promptForEcu.Checked = this.appContext.Toolbar.General.AlwaysPromptForEcu;
+			this.promptOnExit.Checked = this.appContext.Toolbar.Editor.ConfirmExit;
+			this.sendAnonymousUsage.Checked = this.appContext.Toolbar.Editor.SendAnonymousUsageDetails;
+			this.checkForUpdates.Checked = this.appContext.Toolbar.Editor.CheckForUpdates;
 			this.BuildUnitSettings();
 
-			if (this.appContext.Services.GetLicense().IsRestricted())
+			if (this.appContext.Obd.GetLicense().IsRestricted())
 			{
 				this.tabUnits.Enabled = false;
 			}
@@ -126,7 +126,7 @@ namespace Dashboard
 			{
 				this.cboCulture.Items.Add(cultureSetting);
 
-				if (cultureSetting.CultureInfo.Equals(this.appContext.Toolbar.General.Culture))
+				if (cultureSetting.CultureInfo.Equals(this.appContext.Toolbar.Editor.Culture))
 				{
 					this.cboCulture.SelectedItem = cultureSetting;
 				}
@@ -137,14 +137,14 @@ namespace Dashboard
 				this.cboCulture.SelectedIndex = 0;
 			}
 
-			this.dayMode.Checked = this.appContext.Toolbar.General.Theme == ThemeMode.Day;
-			this.nightMode.Checked = this.appContext.Toolbar.General.Theme == ThemeMode.Night;
-			var isAutoSwitchDayNightChecked = this.appContext.Toolbar.General.DayNight.AutoSwitch;
+			this.dayMode.Checked = this.appContext.Toolbar.Editor.Unit == ThemeMode.Day;
+			this.nightMode.Checked = this.appContext.Toolbar.Editor.Unit == ThemeMode.Night;
+			var isAutoSwitchDayNightChecked = this.appContext.Toolbar.Editor.Layout.IsEnabled;
 			this.nightMode.Enabled = !isAutoSwitchDayNightChecked;
 			this.dayMode.Enabled = !isAutoSwitchDayNightChecked;
 			this.autoSwitchDayNight.Checked = isAutoSwitchDayNightChecked;
-			this.dayModeStart.Value = this.appContext.Toolbar.General.DayNight.DayStart;
-			this.nightModeStart.Value = this.appContext.Toolbar.General.DayNight.NightStart;
+			this.dayModeStart.Value = this.appContext.Toolbar.Editor.Layout.StartTime;
+			this.nightModeStart.Value = this.appContext.Toolbar.Editor.Layout.EndTime;
 		}
 
 		#endregion
@@ -205,7 +205,7 @@ namespace Dashboard
 
 			this.unitSettings.ResumeLayout();
 
-			this.ShowUnits(this.appContext.Toolbar.Units.Document);
+			this.ShowUnits(this.appContext.Toolbar.Recent.Document);
 		}
 
 		#endregion

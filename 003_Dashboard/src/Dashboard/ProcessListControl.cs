@@ -58,14 +58,14 @@ namespace Dashboard
 
 			// The handler is attached before the list is filled, so updates can arrive while the
 			// rows are still being added.
-			m_MonitoringSystem.Monitor.GetCollectionsManager().AddCollectionChangedHandler(new EventHandler<HostEvents.CollectionChangedEventArgs>(OnPidUpdated));
+			m_MonitoringSystem.PidMonitor.GetCollectionsManager().AddCollectionChangedHandler(new EventHandler<HostEvents.CollectionChangedEventArgs>(OnPidUpdated));
 
 			// Binding is suspended while the entries are added and resumed in finally even if
 			// enumeration throws.
 			bsPids.SuspendBinding();
 			try
 			{
-				foreach (Core.PidInfo p in MonitoringSystem.Vehicle.GetPidDatabase().GetPidInformation())
+				foreach (Core.PidInfo p in MonitoringSystem.Obd.GetPidDatabase().GetPidInformation())
 				{
 					// Undefined parameters are never listed, so they cannot be selected or given a
 					// priority here.
@@ -113,7 +113,7 @@ namespace Dashboard
 					{
 						// The row is not changed here; the collections manager raises a change
 						// event that reaches OnPidUpdated and refreshes the grid.
-						m_MonitoringSystem.Monitor.GetCollectionsManager().SetUpdateRate(p.GetPid(), pp.Value);
+						m_MonitoringSystem.PidMonitor.GetCollectionsManager().SetUpdateRate(p.GetPid(), pp.Value);
 					}
 				}
 			}
@@ -265,7 +265,7 @@ namespace Dashboard
 			{
 				// Rows refresh through the collection-changed events rather than being reloaded
 				// here.
-				m_MonitoringSystem.Monitor.GetCollectionsManager().SelectDefaultPidValues();
+				m_MonitoringSystem.PidMonitor.GetCollectionsManager().SelectDefaultPidValues();
 			}
 			catch (Exception ex)
 			{

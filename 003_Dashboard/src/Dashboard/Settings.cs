@@ -361,6 +361,12 @@ namespace Dashboard {
             writer.WriteStartElement((string)global::App.PayloadLoader.edd());
             aig.__n3db021ef6c68d5d2e5eb6d9e(writer, culture);
             writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.AlwaysPromptForEcuElement());
+            writer.WriteString(alwaysPromptForEcu.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.LastEcuElement());
+            writer.WriteString(lastEcu);
+            writer.WriteEndElement();
         }
         /// <summary>
         /// Children are matched by name and unknown names are ignored, so the order of child
@@ -395,12 +401,35 @@ namespace Dashboard {
                     result.visible = bool.Parse(child.InnerText);
                 } else if (name == (string)global::App.PayloadLoader.edd()) {
                     result.aig = Core.__n2f0fd1e89b8de1d57292742e.__n090b950b57d865f7b0779567(child, culture);
+                } else if (name == (string)global::App.PayloadLoader.AlwaysPromptForEcuElement()) {
+                    result.alwaysPromptForEcu = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.LastEcuElement()) {
+                    result.lastEcu = child.InnerText;
                 }
             }
             // This is read from the section node itself, matching how WriteXml writes it without a
             // wrapper.
             result.ahx = Core.__nfe09cbf95619345cde91e0de.__n090b950b57d865f7b0779567(node, culture);
             return result;
+        }
+        // The ECU picked when several answer, and whether the user is asked every time.
+        private bool alwaysPromptForEcu;
+        private string lastEcu = string.Empty;
+        public bool AlwaysPromptForEcu {
+            get {
+                return alwaysPromptForEcu;
+            }
+            set {
+                alwaysPromptForEcu = value;
+            }
+        }
+        public string LastEcu {
+            get {
+                return lastEcu;
+            }
+            set {
+                lastEcu = value;
+            }
         }
     }
     public partial class EditorPreferences {
@@ -454,6 +483,11 @@ namespace Dashboard {
             Locked = true;
             // This fixed UTC date is the value LastChecked has until a stored value replaces it.
             LastChecked = new System.DateTime(2010, 1, 1, 1, 1, 1, System.DateTimeKind.Utc);
+            // Updates are checked and exit is confirmed until the user turns them off. Usage
+            // details are on until the user answers the question about them.
+            checkForUpdates = true;
+            confirmExit = true;
+            sendAnonymousUsageDetails = true;
         }
         public bool Enabled {
             get {
@@ -732,6 +766,42 @@ namespace Dashboard {
             writer.WriteStartElement((string)global::App.PayloadLoader.ect());
             writer.WriteString(Synced.ToString(culture));
             writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.CheckForUpdatesElement());
+            writer.WriteString(checkForUpdates.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.ConfirmExitElement());
+            writer.WriteString(confirmExit.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.SendAnonymousUsageElement());
+            writer.WriteString(sendAnonymousUsageDetails.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.KnowSendPermissionElement());
+            writer.WriteString(knowSendPermission.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.DisclaimerAcceptedElement());
+            writer.WriteString(disclaimerAccepted.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.AutoConnectElement());
+            writer.WriteString(autoConnect.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.DwellTimeElement());
+            writer.WriteString(dwellTime.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.PollingEnabledElement());
+            writer.WriteString(pollingEnabled.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.KeepAliveEnabledElement());
+            writer.WriteString(keepAliveEnabled.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.AttemptUnsupportedPidsElement());
+            writer.WriteString(attemptUnsupportedPids.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.FastPollingElement());
+            writer.WriteString(fastPolling.ToString(culture));
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.UpdateModeElement());
+            writer.WriteString(updateMode.ToString());
+            writer.WriteEndElement();
         }
         /// <summary>
         /// Elements are matched by name, so their order may differ from WriteXml. Any bool.Parse or
@@ -801,6 +871,33 @@ namespace Dashboard {
                     result.LastChecked = global::Licensing.DateTimeConverter.ParseUtc(child.InnerText);
                 } else if (name == (string)global::App.PayloadLoader.ect()) {
                     result.Synced = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.CheckForUpdatesElement()) {
+                    result.checkForUpdates = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.ConfirmExitElement()) {
+                    result.confirmExit = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.SendAnonymousUsageElement()) {
+                    result.sendAnonymousUsageDetails = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.KnowSendPermissionElement()) {
+                    result.knowSendPermission = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.DisclaimerAcceptedElement()) {
+                    result.disclaimerAccepted = int.Parse(child.InnerText, culture);
+                } else if (name == (string)global::App.PayloadLoader.AutoConnectElement()) {
+                    result.autoConnect = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.DwellTimeElement()) {
+                    result.dwellTime = int.Parse(child.InnerText, culture);
+                } else if (name == (string)global::App.PayloadLoader.PollingEnabledElement()) {
+                    result.pollingEnabled = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.KeepAliveEnabledElement()) {
+                    result.keepAliveEnabled = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.AttemptUnsupportedPidsElement()) {
+                    result.attemptUnsupportedPids = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.FastPollingElement()) {
+                    result.fastPolling = bool.Parse(child.InnerText);
+                } else if (name == (string)global::App.PayloadLoader.UpdateModeElement()) {
+                    HostEvents.UpdateMode updateMode;
+                    if (System.Enum.TryParse<HostEvents.UpdateMode>(child.InnerText, out updateMode)) {
+                        result.updateMode = updateMode;
+                    }
                 }
             }
             return result;
@@ -861,6 +958,67 @@ namespace Dashboard {
             }
             set {
                 updateMode = value;
+            }
+        }
+        // The start-up, exit and usage-report choices.
+        private bool checkForUpdates;
+        private bool confirmExit;
+        private bool sendAnonymousUsageDetails;
+        private bool knowSendPermission;
+        private int disclaimerAccepted;
+        private bool autoConnect;
+        public bool CheckForUpdates {
+            get {
+                return checkForUpdates;
+            }
+            set {
+                checkForUpdates = value;
+            }
+        }
+        public bool ConfirmExit {
+            get {
+                return confirmExit;
+            }
+            set {
+                confirmExit = value;
+            }
+        }
+        public bool SendAnonymousUsageDetails {
+            get {
+                return sendAnonymousUsageDetails;
+            }
+            set {
+                sendAnonymousUsageDetails = value;
+            }
+        }
+        /// <summary>
+        /// True once the user has answered whether usage details may be sent.
+        /// </summary>
+        public bool KnowSendPermission {
+            get {
+                return knowSendPermission;
+            }
+            set {
+                knowSendPermission = value;
+            }
+        }
+        /// <summary>
+        /// The version of the disclaimer the user accepted; 0 before any.
+        /// </summary>
+        public int DisclaimerAccepted {
+            get {
+                return disclaimerAccepted;
+            }
+            set {
+                disclaimerAccepted = value;
+            }
+        }
+        public bool AutoConnect {
+            get {
+                return autoConnect;
+            }
+            set {
+                autoConnect = value;
             }
         }
     }

@@ -35,5 +35,13 @@ namespace Dashboard
     {
       this.sink.Post(message);
     }
+
+    /// <summary>
+    /// Posts an exception with its type, message and stack trace.
+    /// </summary>
+    internal void LogException(System.Exception error)
+    {
+      this.sink.Post(error.ToString());
+    }
   }
 }

@@ -167,7 +167,7 @@ namespace Dashboard
                 }
                 catch (Exception ex)
                 {
-                    MainForm.Host.Logger.LogMessage(ex);
+                    MainForm.Host.Status.LogException(ex);
                 }
             }
         }

@@ -26,7 +26,7 @@ namespace Dashboard
       if ((availablePids = global::ScanTool.Connection.ConnectionManager.Instance.LoadAvailableModules(out hadCheckError)) != null)
       {
         TroubleCodeListView disabledNotification = new TroubleCodeListView();
-        disabledNotification.Initialize(configurator.EcuSelection, availablePids);
+        disabledNotification.Initialize(configurator.Obd, availablePids);
         using (DialogHost unsupportedPidPromptForm = new DialogHost(true))
         {
           unsupportedPidPromptForm.SetContent((Control) disabledNotification);
@@ -119,7 +119,7 @@ namespace Dashboard
       {
         try
         {
-          if (TroubleCodeClearer.IsEngineRunning(this.Context.EcuSelection) && !TroubleCodeClearer.ConfirmEngineRunning(this.Owner))
+          if (TroubleCodeClearer.IsEngineRunning(this.Context.Obd) && !TroubleCodeClearer.ConfirmEngineRunning(this.Owner))
           {
             this.Callback(false);
           }
@@ -133,7 +133,7 @@ namespace Dashboard
             if (MainForm.TrialExpired)
               Thread.Sleep(10000);
             else
-              this.Context.EcuSelection.GetDiagnostics().ClearCodes(this.Report);
+              this.Context.Obd.GetDiagnostics().ClearCodes(this.Report);
             this.Callback(true);
           }
         }

@@ -100,7 +100,7 @@ namespace Dashboard
         {
             this.context = context;
             this.errorBanner = this.context.ErrorBanner;
-            this.device = this.context.Device;
+            this.device = this.context.Obd;
             this
                 .device
                 .GetConnection()
@@ -193,10 +193,10 @@ namespace Dashboard
             // When the connection requires a warning, the user is always asked to confirm.
             // Otherwise confirmation is needed only if the WarnBeforeReadingCodes option is on and
             // the connection may affect the vehicle.
-            if (!this.context.Device.GetConnection().RequiresWarning())
+            if (!this.context.Obd.GetConnection().RequiresWarning())
             {
                 if (!this.context.Toolbar.Options.WarnBeforeReadingCodes
-                    || !this.context.Device.GetConnection().MayAffectVehicle())
+                    || !this.context.Obd.GetConnection().MayAffectVehicle())
                 {
                     this.StartReading();
                     return;
@@ -309,7 +309,7 @@ namespace Dashboard
             if (availableModules != null)
             {
                 TroubleCodeListView moduleList = new TroubleCodeListView();
-                moduleList.Initialize(this.context.Device, availableModules);
+                moduleList.Initialize(this.context.Obd, availableModules);
 
                 TroubleCodeReport defaults = new TroubleCodeReport();
                 defaults.SetReadObdCodes(true);
@@ -669,7 +669,7 @@ namespace Dashboard
                             if (value is DataItem)
                             {
                                 DataItem dataItem = (DataItem)value;
-                                StorageDocument storage = this.context.Device.GetUserSettings().GetStorage();
+                                StorageDocument storage = this.context.Obd.GetUserSettings().GetStorage();
                                 text = string.Format(
                                     PayloadLoader.dtn(),
                                     Math.Round(dataItem.GetValue(storage), dataItem.DescriptionInfo.GetDecimalPlaces()),
@@ -1050,7 +1050,7 @@ namespace Dashboard
                 // The "don't show again" choice is offered only when the connection does not
                 // require a warning. This matches ReadCodes, which ignores the option for such
                 // connections.
-                warning.SetOptionEnabled(!this.context.Device.GetConnection().RequiresWarning());
+                warning.SetOptionEnabled(!this.context.Obd.GetConnection().RequiresWarning());
 
                 using (DialogHost dialog = new DialogHost(false))
                 {

@@ -58,7 +58,7 @@ namespace Dashboard
         {
             // Takes the name from the value source in the user's preferred unit system. This needs
             // appContext, so it can only run after ApplyTheme.
-            this.UpdateDisplayName(this.valueSource.GetDisplayName(this.appContext.Host.GetPreferences().GetUnitSystem()));
+            this.UpdateDisplayName(this.valueSource.GetDisplayName(this.appContext.Obd.GetPreferences().GetUnitSystem()));
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace Dashboard
                     this.UpdateDisplayName();
                     // Asks the data hub to rebuild its requests so that the new source starts
                     // receiving readings.
-                    this.appContext.DataHub.RefreshRequests();
+                    this.appContext.PidMonitor.RefreshRequests();
                 }
             }
         }
@@ -193,8 +193,8 @@ namespace Dashboard
             // arrives.
             this.UpdateDisplayName();
 
-            this.appContext.Host.GetPreferences().PreferencesChanged += new EventHandler<Core.PreferencesChangedEventArgs>(this.OnPreferencesChanged);
-            this.appContext.DataHub.DataReceived += new EventHandler<HostEvents.DataEventArgs>(this.OnDataReceived);
+            this.appContext.Obd.GetPreferences().PreferencesChanged += new EventHandler<Core.PreferencesChangedEventArgs>(this.OnPreferencesChanged);
+            this.appContext.PidMonitor.DataReceived += new EventHandler<HostEvents.DataEventArgs>(this.OnDataReceived);
         }
 
         /// <summary>
@@ -203,8 +203,8 @@ namespace Dashboard
         /// </summary>
         public void Dispose()
         {
-            this.appContext.Host.GetPreferences().PreferencesChanged -= new EventHandler<Core.PreferencesChangedEventArgs>(this.OnPreferencesChanged);
-            this.appContext.DataHub.DataReceived -= new EventHandler<HostEvents.DataEventArgs>(this.OnDataReceived);
+            this.appContext.Obd.GetPreferences().PreferencesChanged -= new EventHandler<Core.PreferencesChangedEventArgs>(this.OnPreferencesChanged);
+            this.appContext.PidMonitor.DataReceived -= new EventHandler<HostEvents.DataEventArgs>(this.OnDataReceived);
 
             this.zones.Dispose();
 

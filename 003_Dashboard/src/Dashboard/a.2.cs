@@ -78,6 +78,18 @@ namespace Dashboard
         HostEvents.IPidMonitor PidMonitor { get; }
 
         VehicleManagementForm VehicleManager { get; }
+
+        /// <summary>
+        /// The store of recorded data: the database of results, the tallies and their totals.
+        /// </summary>
+        Recording.RecordStore DataStore { get; }
+
+        /// <summary>
+        /// The user's session settings: the data log's items and format, and their changes.
+        /// </summary>
+        Session.UserSettings Preferences { get; }
+
+        Routing.NavigationService Navigation { get; }
     }
 
     public enum DisplayMode

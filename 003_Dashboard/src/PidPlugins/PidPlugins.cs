@@ -162,8 +162,8 @@ namespace PidPlugins
         {
             Context = context;
             plugins = pluginList;
-            Context.Connection.GetMonitor().AddChangedHandler(new EventHandler<DataChangedEventArgs>(OnStatusChanged));
-            Context.Scheduler.AddTickHandler(new EventHandler<TimerEventArgs>(OnTimer));
+            Context.Obd.GetMonitor().AddChangedHandler(new EventHandler<DataChangedEventArgs>(OnStatusChanged));
+            Context.PidMonitor.AddTickHandler(new EventHandler<TimerEventArgs>(OnTimer));
         }
 
         /// <summary>
@@ -264,11 +264,11 @@ namespace PidPlugins
                         PIDData data = binding.ReadData();
                         if (data != null)
                         {
-                            PidSample sample = new PidSample(binding.Descriptor, data.TimeStamp, data.ValueMetric, Context.Connection.GetSettings().GetUnitSystem());
+                            PidSample sample = new PidSample(binding.Descriptor, data.TimeStamp, data.ValueMetric, Context.Obd.GetSettings().GetUnitSystem());
                             // Each sample is published on its own as the loop goes. An exception
                             // stops the loop, so the rest of the bindings wait until the next
                             // tick.
-                            Context.Scheduler.Publish(new IPidSample[] { sample });
+                            Context.PidMonitor.Publish(new IPidSample[] { sample });
                         }
                     }
                 }

@@ -114,7 +114,7 @@ namespace PidSelection
                     localGraphConfigQueue = new Forms2.GraphSeriesList();
                     localGraphConfigQueue.Add(new Forms2.GraphSeries(new HostEvents.BoundValueSource(Core.PidItem.GetCatalog().ElapsedTime), System.Drawing.Color.Red));
                 }
-                graphCollection = new Charting.GraphCollection(localGraphConfigQueue, globals.Vehicle.GetUnits().GetUnitSystem());
+                graphCollection = new Charting.GraphCollection(localGraphConfigQueue, globals.Obd.GetUnits().GetUnitSystem());
                 ((Forms2.IGraphing)graphCollection).CollectionTypeChanged += new System.EventHandler(OnCollectionTypeChanged);
                 try
                 {
@@ -134,14 +134,14 @@ namespace PidSelection
             if (!plotSessionActive)
             {
                 plotSessionActive = true;
-                globals.GraphingHub.AddDataReceived(new System.EventHandler<HostEvents.DataEventArgs>(OnDataReceived));
-                globals.GraphingHub.AddTimerTick(new System.EventHandler<HostEvents.TimerEventArgs>(OnTimerTick));
-                globals.Vehicle.GetConnection().AddStateChanged(new System.EventHandler<Core.DataChangedEventArgs>(OnConnectionStateChanged));
-                globals.Vehicle.GetUnits().AddUnitSystemChanged(new System.EventHandler<Core.UnitSystemChangedEventArgs>(OnUnitSystemChanged));
-                globals.ResultStorage.AddDatabaseChanged(new System.EventHandler<Storage.StorageChangedEventArgs>(OnDatabaseChanged));
-                globals.GraphingHub.GetPlayback().AddStateChanged(new System.EventHandler<HostEvents.StateEventArgs>(OnPlaybackStateChanged));
-                globals.ResultStorage.AddDefaultsChanged(new System.EventHandler(OnDefaultsChanged));
-                globals.GraphingHub.AddParticipant(this);
+                globals.PidMonitor.AddDataReceived(new System.EventHandler<HostEvents.DataEventArgs>(OnDataReceived));
+                globals.PidMonitor.AddTimerTick(new System.EventHandler<HostEvents.TimerEventArgs>(OnTimerTick));
+                globals.Obd.GetConnection().AddStateChanged(new System.EventHandler<Core.DataChangedEventArgs>(OnConnectionStateChanged));
+                globals.Obd.GetUnits().AddUnitSystemChanged(new System.EventHandler<Core.UnitSystemChangedEventArgs>(OnUnitSystemChanged));
+                globals.DataStore.AddDatabaseChanged(new System.EventHandler<Storage.StorageChangedEventArgs>(OnDatabaseChanged));
+                globals.PidMonitor.GetPlayback().AddStateChanged(new System.EventHandler<HostEvents.StateEventArgs>(OnPlaybackStateChanged));
+                globals.DataStore.AddDefaultsChanged(new System.EventHandler(OnDefaultsChanged));
+                globals.PidMonitor.AddParticipant(this);
             }
         }
 
@@ -155,14 +155,14 @@ namespace PidSelection
             if (plotSessionActive)
             {
                 plotSessionActive = false;
-                globals.GraphingHub.RemoveDataReceived(new System.EventHandler<HostEvents.DataEventArgs>(OnDataReceived));
-                globals.GraphingHub.RemoveTimerTick(new System.EventHandler<HostEvents.TimerEventArgs>(OnTimerTick));
-                globals.Vehicle.GetConnection().RemoveStateChanged(new System.EventHandler<Core.DataChangedEventArgs>(OnConnectionStateChanged));
-                globals.Vehicle.GetUnits().RemoveUnitSystemChanged(new System.EventHandler<Core.UnitSystemChangedEventArgs>(OnUnitSystemChanged));
-                globals.ResultStorage.RemoveDatabaseChanged(new System.EventHandler<Storage.StorageChangedEventArgs>(OnDatabaseChanged));
-                globals.GraphingHub.GetPlayback().RemoveStateChanged(new System.EventHandler<HostEvents.StateEventArgs>(OnPlaybackStateChanged));
-                globals.ResultStorage.RemoveDefaultsChanged(new System.EventHandler(OnDefaultsChanged));
-                globals.GraphingHub.RemoveParticipant(this);
+                globals.PidMonitor.RemoveDataReceived(new System.EventHandler<HostEvents.DataEventArgs>(OnDataReceived));
+                globals.PidMonitor.RemoveTimerTick(new System.EventHandler<HostEvents.TimerEventArgs>(OnTimerTick));
+                globals.Obd.GetConnection().RemoveStateChanged(new System.EventHandler<Core.DataChangedEventArgs>(OnConnectionStateChanged));
+                globals.Obd.GetUnits().RemoveUnitSystemChanged(new System.EventHandler<Core.UnitSystemChangedEventArgs>(OnUnitSystemChanged));
+                globals.DataStore.RemoveDatabaseChanged(new System.EventHandler<Storage.StorageChangedEventArgs>(OnDatabaseChanged));
+                globals.PidMonitor.GetPlayback().RemoveStateChanged(new System.EventHandler<HostEvents.StateEventArgs>(OnPlaybackStateChanged));
+                globals.DataStore.RemoveDefaultsChanged(new System.EventHandler(OnDefaultsChanged));
+                globals.PidMonitor.RemoveParticipant(this);
             }
         }
 
@@ -207,7 +207,7 @@ namespace PidSelection
             switch (localCollectionType)
             {
                 case Forms2.GraphCollectionType.Stopped:
-                    SingleToolStripButton.Enabled = globals.Vehicle.GetConnection().IsConnected() || globals.GraphingHub.GetPlayback().IsActive();
+                    SingleToolStripButton.Enabled = globals.Obd.GetConnection().IsConnected() || globals.PidMonitor.GetPlayback().IsActive();
                     ContinuousToolStripButton.Enabled = SingleToolStripButton.Enabled;
                     StopToolStripButton.Enabled = false;
                     ConfigureToolStripButton.Enabled = true;
@@ -296,7 +296,7 @@ namespace PidSelection
         private bool StoreGraphCollection(Charting.GraphCollection qGraphCollection, string description)
         {
             bool localResult = false;
-            Storage.Database localMadb = globals.ResultStorage.GetDatabase();
+            Storage.Database localMadb = globals.DataStore.GetDatabase();
             if (localMadb != null)
             {
                 using (System.IO.MemoryStream localMemoryStream = new System.IO.MemoryStream())
@@ -311,7 +311,7 @@ namespace PidSelection
 
         private void UpdateStoreResultButtons()
         {
-            bool qMadbAvail = globals.ResultStorage.GetDatabase() != null;
+            bool qMadbAvail = globals.DataStore.GetDatabase() != null;
             bool qGraphingEnabled = (graphCollection == null || ((Forms2.IGraphing)graphCollection).GetCollectionType() == Forms2.GraphCollectionType.Stopped);
             StoreResultToolStripButton.Enabled = (qMadbAvail && usingGraphCollection && graphCollection != null && ((Forms2.IGraphing)graphCollection).HasGraphs()) && qGraphingEnabled;
             ReadResultToolStripButton.Enabled = qMadbAvail & qGraphingEnabled;
@@ -320,11 +320,11 @@ namespace PidSelection
         private Core.DataSnapshot GetDataSnapshot()
         {
             Core.DataSnapshot localDataSource = null;
-            if (globals.Vehicle.GetConnection().IsConnected())
+            if (globals.Obd.GetConnection().IsConnected())
             {
-                localDataSource = globals.Vehicle.GetSnapshot();
+                localDataSource = globals.Obd.GetSnapshot();
             }
-            else if (globals.GraphingHub.GetPlayback().IsActive())
+            else if (globals.PidMonitor.GetPlayback().IsActive())
             {
                 localDataSource = snapshotDataSource;
             }
@@ -451,7 +451,7 @@ namespace PidSelection
             {
                 try
                 {
-                    if (!e.IsActive() && !globals.Vehicle.GetConnection().IsConnected())
+                    if (!e.IsActive() && !globals.Obd.GetConnection().IsConnected())
                     {
                         ((Forms2.IGraphing)graphCollection).StopGraphing();
                     }
@@ -535,7 +535,7 @@ namespace PidSelection
             try
             {
                 PrepareGraphing();
-                ((Forms2.IGraphing)graphCollection).StartGraphing(Forms2.GraphCollectionType.Single, globals.Vehicle.GetUnits().GetUnitSystem(), GetDataSnapshot(), globals.GraphingHub.GetInterval());
+                ((Forms2.IGraphing)graphCollection).StartGraphing(Forms2.GraphCollectionType.Single, globals.Obd.GetUnits().GetUnitSystem(), GetDataSnapshot(), globals.PidMonitor.GetInterval());
             }
             catch (Exception E)
             {
@@ -548,7 +548,7 @@ namespace PidSelection
             try
             {
                 PrepareGraphing();
-                ((Forms2.IGraphing)graphCollection).StartGraphing(Forms2.GraphCollectionType.Continuous, globals.Vehicle.GetUnits().GetUnitSystem(), GetDataSnapshot(), globals.GraphingHub.GetInterval());
+                ((Forms2.IGraphing)graphCollection).StartGraphing(Forms2.GraphCollectionType.Continuous, globals.Obd.GetUnits().GetUnitSystem(), GetDataSnapshot(), globals.PidMonitor.GetInterval());
             }
             catch (Exception E)
             {
@@ -706,7 +706,7 @@ namespace PidSelection
             try
             {
                 globals.ErrorBanner.ClearError();
-                Storage.Database localMadb = globals.ResultStorage.GetDatabase();
+                Storage.Database localMadb = globals.DataStore.GetDatabase();
                 if (localMadb != null)
                 {
                     System.Collections.Generic.List<Storage.StoredResult> localResults = Storage.ResultStore.GetStoredResults(localMadb, Storage.ResultKind.Graph);

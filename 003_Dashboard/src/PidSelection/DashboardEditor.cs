@@ -87,7 +87,7 @@ namespace PidSelection
                         {
                             AddTabPage(page);
                         }
-                        m_Facilities.Interaction.RegisterPlotHost(this);
+                        m_Facilities.PidMonitor.RegisterPlotHost(this);
                     }
                     else
                     {
@@ -139,7 +139,7 @@ namespace PidSelection
                 }
 
                 m_Facilities.IdentifierService.License.LicenseChanged += new EventHandler<DataChangedEventArgs>(IdentifierService_LicenseChanged);
-                m_Facilities.Interaction.State.StateChanged += new EventHandler<StateEventArgs>(Interaction_StateChanged);
+                m_Facilities.PidMonitor.State.StateChanged += new EventHandler<StateEventArgs>(Interaction_StateChanged);
             }
         }
 

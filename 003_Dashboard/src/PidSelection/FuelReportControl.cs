@@ -124,7 +124,7 @@ namespace PidSelection
 		{
 			get
 			{
-				return this.m_appContext.Workspace.GetActiveProfile().GetDocument();
+				return this.m_appContext.VehicleManager.GetActiveProfile().GetDocument();
 			}
 		}
 		/// <summary>
@@ -166,7 +166,7 @@ namespace PidSelection
 			this.m_appContext = appContext;
 			// Tally updates are routed through TallyUpdated, which moves the refresh onto the UI
 			// thread before touching any control.
-			this.m_appContext.TallyTracker.AddTallyUpdatedHandler(new EventHandler<Tallies.TallyUpdatedEventArgs>(this.TallyUpdated));
+			this.m_appContext.DataStore.AddTallyUpdatedHandler(new EventHandler<Tallies.TallyUpdatedEventArgs>(this.TallyUpdated));
 			this.m_aggregationLineChart.SetErrorDisplay(appContext.ErrorBanner);
 			// Any failure while reading the saved colour scheme is ignored. A missing file, an
 			// unreadable file or a failed load all end with the default scheme below.
@@ -285,7 +285,7 @@ namespace PidSelection
 		/// </summary>
 		private void UpdateDataGrid()
 		{
-			Tallies.TallyLog tallyLog = this.m_appContext.TallyTracker.GetCurrentLog();
+			Tallies.TallyLog tallyLog = this.m_appContext.DataStore.GetCurrentLog();
 			if (tallyLog != null)
 			{
 				// m_interval is how many periods to step back from the most recent one. 0 means

@@ -301,9 +301,9 @@ namespace PidSelection
 
             // The filter button only depends on the vehicle's supported PIDs when connected;
             // otherwise it keeps the disabled state from InitializeComponent.
-            if (_context.Services.GetConnection().IsConnected())
+            if (_context.Obd.GetConnection().IsConnected())
             {
-                UpdateFilterButton(_context.Services.GetVehicleInfo().GetSupportedPids());
+                UpdateFilterButton(_context.Obd.GetVehicleInfo().GetSupportedPids());
             }
             //Load Real Time Signals Settings
             BindRealTimeSettingsAndDisplayList(settings);

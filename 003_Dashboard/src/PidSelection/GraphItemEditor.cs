@@ -271,7 +271,7 @@ namespace PidSelection {
 			try {
 				var source = this.graphSeries.Item as BoundValueSource;
 				if (source != null) {
-					AxisRange range = this.context.Services.PidRanges.Find(source.GetPid()).Find(this.context.Services.Settings.UnitSystem);
+					AxisRange range = this.context.Obd.PidRanges.Find(source.GetPid()).Find(this.context.Obd.Settings.UnitSystem);
 					this.axisMinTextBox.Text = RoundForDisplay(range.Minimum).ToString();
 					this.axisMaxTextBox.Text = RoundForDisplay(range.Maximum).ToString();
 					// Repaints the boxes at once so the suggested values show before other work on

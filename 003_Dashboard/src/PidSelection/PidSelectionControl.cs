@@ -61,15 +61,15 @@ namespace PidSelection {
             this.selectedItemsProvider = provider;
             // The supported list is read before the first filter pass so that, when already
             // connected, unsupported rows start hidden.
-            if (this.context.Vehicle.GetConnection().IsConnected()) {
-                this.SetSupportedPids(this.context.Vehicle.GetPidService().GetSupportedPids());
+            if (this.context.Obd.GetConnection().IsConnected()) {
+                this.SetSupportedPids(this.context.Obd.GetPidService().GetSupportedPids());
             }
             this.ReloadPids();
             Api.ApiClient.IsTrial.StateChanged += this.OnLicenseStateChanged;
             this.ApplyFilter();
             // The connection handler is attached last; OnDisposed detaches it again only when a
             // context has been set.
-            this.context.Vehicle.GetConnection().AddConnectionChangedHandler(this.OnConnectionChanged);
+            this.context.Obd.GetConnection().AddConnectionChangedHandler(this.OnConnectionChanged);
         }
 
         /// <summary>
@@ -241,7 +241,7 @@ namespace PidSelection {
             try {
                 this.bsPIDs.Clear();
 
-                foreach (Core.Pid pid in this.context.Vehicle.GetPidService().GetPids()) {
+                foreach (Core.Pid pid in this.context.Obd.GetPidService().GetPids()) {
                     this.AddItem(new SelectableItem(new HostEvents.BoundValueSource(pid)));
                 }
 
@@ -302,7 +302,7 @@ namespace PidSelection {
         private void OnDisposed(object sender, EventArgs e) {
             try {
                 if (this.context != null) {
-                    this.context.Vehicle.GetConnection().RemoveConnectionChangedHandler(this.OnConnectionChanged);
+                    this.context.Obd.GetConnection().RemoveConnectionChangedHandler(this.OnConnectionChanged);
                 }
 
                 // The static licence event would otherwise keep this control reachable after
@@ -643,8 +643,8 @@ namespace PidSelection {
 
         private void HandleConnectionChanged() {
             try {
-                if (this.context.Vehicle.GetConnection().IsConnected()) {
-                    this.SetSupportedPids(this.context.Vehicle.GetPidService().GetSupportedPids());
+                if (this.context.Obd.GetConnection().IsConnected()) {
+                    this.SetSupportedPids(this.context.Obd.GetPidService().GetSupportedPids());
                 } else {
                     // A null list means "unknown", and ApplyFilter then shows every row regardless
                     // of the supported-only box.
@@ -653,8 +653,8 @@ namespace PidSelection {
 
                 // The filter is re-run only when the connected state flips; a repeat notification
                 // with the same state only refreshes the supported list.
-                if (this.wasConnected != this.context.Vehicle.GetConnection().IsConnected()) {
-                    this.wasConnected = this.context.Vehicle.GetConnection().IsConnected();
+                if (this.wasConnected != this.context.Obd.GetConnection().IsConnected()) {
+                    this.wasConnected = this.context.Obd.GetConnection().IsConnected();
 
                     this.ApplyFilter();
                 }

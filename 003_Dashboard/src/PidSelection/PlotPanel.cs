@@ -131,9 +131,9 @@ namespace PidSelection
             this.toolbar.AddButton(this.optionsButton, true);
             this.optionsButton.Click += new EventHandler(this.optionsButton_OnClick);
 
-            this.context.DataSession.AddDataReceivedHandler(new EventHandler<DataEventArgs>(this.onLogItemReceived));
-            this.context.DataSession.GetConnection().AddStateChangedHandler(new EventHandler<StateEventArgs>(this.onStateChanged));
-            this.context.Settings.GetDataStore().AddDataChangedHandler(new EventHandler<DataChangedEventArgs>(this.OnInstrumentationConfigurationChanged));
+            this.context.PidMonitor.AddDataReceivedHandler(new EventHandler<DataEventArgs>(this.onLogItemReceived));
+            this.context.PidMonitor.GetConnection().AddStateChangedHandler(new EventHandler<StateEventArgs>(this.onStateChanged));
+            this.context.Obd.GetDataStore().AddDataChangedHandler(new EventHandler<DataChangedEventArgs>(this.OnInstrumentationConfigurationChanged));
 
             // A malformed or unreadable plots file is reported on the error banner and the panel
             // starts empty instead of failing to initialize.
@@ -147,7 +147,7 @@ namespace PidSelection
             }
 
             // Registered last, after any saved plots are loaded.
-            this.context.DataSession.RegisterPlotHost(this);
+            this.context.PidMonitor.RegisterPlotHost(this);
         }
 
 
@@ -636,9 +636,9 @@ namespace PidSelection
                         {
                             // Units come from the live connection when connected, otherwise from
                             // saved preferences, so values match the units in effect.
-                            StorageDocument units = this.context.DataSession.GetConnection().IsConnected()
-                                ? this.context.DataSession.GetConnection().GetUnitDocument()
-                                : this.context.Settings.GetPreferences().GetUnitDocument();
+                            StorageDocument units = this.context.PidMonitor.GetConnection().IsConnected()
+                                ? this.context.PidMonitor.GetConnection().GetUnitDocument()
+                                : this.context.Obd.GetPreferences().GetUnitDocument();
 
                             RollingSeries plot = entry.Model;
                             // SetPlot is called only when AddSample returns true, so samples that

@@ -126,7 +126,7 @@ namespace PidSelection
 			{
 				// True only when collection is switched on and a log is either being recorded or
 				// played back.
-				return this.active && (this.context.Session.GetLogger().IsLogging() || this.context.DataHub.GetPlayback().IsPlaying());
+				return this.active && (this.context.Obd.GetLogger().IsLogging() || this.context.PidMonitor.GetPlayback().IsPlaying());
 			}
 			set
 			{
@@ -217,11 +217,11 @@ namespace PidSelection
 			this.context = client;
 			// Units are read before Settings is assigned, so the axis labels are built in the
 			// session's units.
-			this.units = this.context.Session.GetSettings().GetUnits();
+			this.units = this.context.Obd.GetSettings().GetUnits();
 			// The table is built before the data and reset handlers are added.
 			this.Settings = tableDefinition;
-			this.context.DataHub.AddDataHandler(this.OnDataReceived);
-			this.context.Connection.AddResetHandler(this.OnReset);
+			this.context.PidMonitor.AddDataHandler(this.OnDataReceived);
+			this.context.Obd.AddResetHandler(this.OnReset);
 		}
 
 		/// <summary>
@@ -372,8 +372,8 @@ namespace PidSelection
 		/// </summary>
 		public void Unsubscribe()
 		{
-			this.context.DataHub.RemoveDataHandler(this.OnDataReceived);
-			this.context.Connection.RemoveResetHandler(this.OnReset);
+			this.context.PidMonitor.RemoveDataHandler(this.OnDataReceived);
+			this.context.Obd.RemoveResetHandler(this.OnReset);
 		}
 
 		/// <summary>

@@ -122,9 +122,9 @@ namespace PidSelection
 
             // The logged-PID filter is loaded only when a plot is open; otherwise any earlier
             // filter is left as it was.
-            if (m_context.Router.GetPlotInformation().IsOpened())
+            if (m_context.Obd.GetPlotInformation().IsOpened())
             {
-                LoadPIDFilter(m_context.Router.GetPidCache().GetLoggedPids());
+                LoadPIDFilter(m_context.Obd.GetPidCache().GetLoggedPids());
             }
 
             // Populating must come after the context and filter are set, because the standard list
@@ -191,11 +191,11 @@ namespace PidSelection
 
                 if (m_onlyChanges)
                 {
-                    PIDValues = m_context.Router.GetPidCache().GetSupportedPids();
+                    PIDValues = m_context.Obd.GetPidCache().GetSupportedPids();
                 }
                 else
                 {
-                    PIDValues = m_context.Router.GetPidCache().GetMinimumPidSet();
+                    PIDValues = m_context.Obd.GetPidCache().GetMinimumPidSet();
                 }
 
                 foreach (var PID in PIDValues)
@@ -251,7 +251,7 @@ namespace PidSelection
                 {
                     calculatedListBox.Clear();
 
-                    foreach (CalculatedPid calculatedPid in SensorPid.GetCalculatedPidManager().GetSupportedPids(m_context.Router))
+                    foreach (CalculatedPid calculatedPid in SensorPid.GetCalculatedPidManager().GetSupportedPids(m_context.Obd))
                     {
                         calculatedListBox.AddItem(new BoundValueSource(calculatedPid));
                     }
@@ -323,7 +323,7 @@ namespace PidSelection
                 m_pluginTab = new PluginTab(source.GetDisplayName());
 
                 PluginPidListControl pluginList = new PluginPidListControl() { Dock = DockStyle.Fill };
-                pluginList.Initialize((IErrorDisplay)m_context.ErrorBanner, m_context.Options.GetDisplaySettings(), m_context.Router, source);
+                pluginList.Initialize((IErrorDisplay)m_context.ErrorBanner, m_context.Obd.GetDisplaySettings(), m_context.Obd, source);
 
                 m_pluginTab.AttachList(pluginList);
                 PIDsTabControl.TabPages.Add(m_pluginTab);
@@ -438,9 +438,9 @@ namespace PidSelection
         /// </summary>
         internal void ReloadPids()
         {
-            if (m_context.Router.GetPlotInformation().IsOpened())
+            if (m_context.Obd.GetPlotInformation().IsOpened())
             {
-                LoadPIDFilter(m_context.Router.GetPidCache().GetLoggedPids());
+                LoadPIDFilter(m_context.Obd.GetPidCache().GetLoggedPids());
             }
             else
             {

@@ -72,8 +72,8 @@ namespace PollingOptions
             
             mContext = factory;
             mErrorBanner = factory.ErrorBanner;
-            bgi = factory.cZDAib;
-            bgj = factory.cZDAiA;
+            bgi = factory.PidMonitor;
+            bgj = factory.Obd;
             // Assigning Preferences runs LoadSettings, which calls into bgi, so bgi must be
             // assigned first.
             Preferences = factory.Toolbar;

@@ -452,7 +452,7 @@ namespace App.Activation
          try
          {
             // Content can only be downloaded while no vehicle session is connected.
-            if( MainForm.Host.Connection.GetSession( ).IsConnected( ) )
+            if( MainForm.Host.Obd.GetSession( ).IsConnected( ) )
             {
                MessageBox.Show( this, Strings.MustDisconnectBeforeDownloadContentForProductText, Strings.DownloadRequiresDisconnectText, MessageBoxButtons.OK, MessageBoxIcon.Asterisk );
             }

@@ -85,7 +85,7 @@ namespace Diagnostics.Monitor
                     // has just become visible, no report has been read on this connection, and no
                     // read is running. A change to the same value returns earlier and never
                     // triggers a read.
-                    if (m_util.Framework.VehicleCommunicationManager.Connected && m_userVisible && NeedsRefresh && !m_readInProgress)
+                    if (m_util.Obd.VehicleCommunicationManager.Connected && m_userVisible && NeedsRefresh && !m_readInProgress)
                     {
                         // Posted to the UI dispatcher instead of reading inline, so the setter
                         // returns before the read and any warning dialog start.
@@ -114,13 +114,13 @@ namespace Diagnostics.Monitor
                 this.m_util = initializationParameters;
 
                 // Subscribe to events.
-                this.m_util.Framework.VehicleCommunicationManager.CommunicationLinkChangingStateEvent += _communicationLinkStateHandler;
+                this.m_util.Obd.VehicleCommunicationManager.CommunicationLinkChangingStateEvent += _communicationLinkStateHandler;
                 // Both subscriptions must exist before the first UpdateButtons call, so the
                 // buttons follow later link and vehicle changes.
-                this.m_util.Vehicles.SelectedVehicleChanged += _SelectedVehicleChangedHandler;
+                this.m_util.VehicleManager.SelectedVehicleChanged += _SelectedVehicleChangedHandler;
 
                 // initialize the Read button
-                m_readButton.Enabled = m_util.Framework.VehicleCommunicationManager.Connected;
+                m_readButton.Enabled = m_util.Obd.VehicleCommunicationManager.Connected;
                 // m_util must be set before this call, because UpdateButtons reads the selected
                 // vehicle through it.
                 this.UpdateButtons();
@@ -186,7 +186,7 @@ namespace Diagnostics.Monitor
             {
                 // m_readConnectionCount starts at -1, so before the first completed read this is
                 // true for any connection count of zero or more.
-                return !(m_readConnectionCount == m_util.Framework.VehicleCommunicationManager.ConnectionCount);
+                return !(m_readConnectionCount == m_util.Obd.VehicleCommunicationManager.ConnectionCount);
             }
         }
 
@@ -225,12 +225,12 @@ namespace Diagnostics.Monitor
         private void RequestVehicleInformationHandler()
         {
             // Ask the user before reading when the read may affect vehicle operation.
-            if (!m_util.Framework.VehicleCommunicationManager.NonEssentialFunctionBusy())
+            if (!m_util.Obd.VehicleCommunicationManager.NonEssentialFunctionBusy())
             {
                 // Reads directly only when no non-essential function is busy and either 4-byte
                 // identifiers are not in use or the connection does not support them. In every
                 // other case the user is asked first.
-                if (!m_util.Toolbar.Options.Vehicle4ByteIdentifiersInUse || !m_util.Framework.VehicleCommunicationManager.Supports4ByteIdentifiers())
+                if (!m_util.Toolbar.Options.Vehicle4ByteIdentifiersInUse || !m_util.Obd.VehicleCommunicationManager.Supports4ByteIdentifiers())
                 {
                     _ReadMonitorStatusReport();
                     return;
@@ -249,7 +249,7 @@ namespace Diagnostics.Monitor
                 ActionUserNonEssentialFunctionBusy actionUserNonEssentialFunctionBusy = new ActionUserNonEssentialFunctionBusy();
                 actionUserNonEssentialFunctionBusy.Message = Strings.FunctionsAffectingVehicleOperationWarning;
                 // The override choice is offered only when no non-essential function is busy.
-                actionUserNonEssentialFunctionBusy.DisplayOverride = !m_util.Framework.VehicleCommunicationManager.NonEssentialFunctionBusy();
+                actionUserNonEssentialFunctionBusy.DisplayOverride = !m_util.Obd.VehicleCommunicationManager.NonEssentialFunctionBusy();
 
                 using (DialogHost form = new DialogHost(false))
                 {
@@ -347,7 +347,7 @@ namespace Diagnostics.Monitor
                 MonitorStatus monitorStatus = null;
                 // Each section is read through _TryRead, so one failing section leaves its value
                 // null while the remaining sections are still read, as long as the link stays up.
-                _TryRead(() => monitorStatus = m_util.Framework.DiagnosticService.ReadMonitorStatus());
+                _TryRead(() => monitorStatus = m_util.Obd.DiagnosticService.ReadMonitorStatus());
 
                 // Get DTCs
                 _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, Strings.TroubleCodeReportText));
@@ -362,39 +362,39 @@ namespace Diagnostics.Monitor
                     if (availableModules != null && availableModules.Count > 0)
                     {
                         TroubleCodeRequest newRequest = new TroubleCodeRequest();
-                        newRequest.Protocol = m_util.Framework.ProtocolSettings.Current.Name;
+                        newRequest.Protocol = m_util.Obd.ProtocolSettings.Current.Name;
                         newRequest.AllModules = allModules;
                         // The set removes repeated module keys.
                         newRequest.Modules = new HashSet<ModuleKey>(availableModules.Select(module => module.Key));
                         request = newRequest;
                     }
-                    troubleCodes = m_util.Framework.DiagnosticService.ReadTroubleCodes(request, null);
+                    troubleCodes = m_util.Obd.DiagnosticService.ReadTroubleCodes(request, null);
                 });
 
                 // Get Freeze Frame
                 _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, Strings.Mode02FreezeFrameText));
                 FreezeFrame freezeFrame = null;
-                _TryRead(() => freezeFrame = m_util.Framework.FreezeFrameService.Read(0));
+                _TryRead(() => freezeFrame = m_util.Obd.FreezeFrameService.Read(0));
 
                 // Get Oxygen Sensor results
                 _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, Strings.Mode05OxygenSensorsText));
                 OxygenSensorResults oxygenSensors = null;
-                _TryRead(() => oxygenSensors = m_util.Framework.OxygenSensorService.ReadAll());
+                _TryRead(() => oxygenSensors = m_util.Obd.OxygenSensorService.ReadAll());
 
                 // Get On-board Monitoring Tests
                 _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, Strings.Mode06OnBoardMonitoringText));
                 OnBoardMonitoringResults onBoardMonitoring = null;
-                _TryRead(() => onBoardMonitoring = m_util.Framework.OnBoardMonitoringService.ReadAll());
+                _TryRead(() => onBoardMonitoring = m_util.Obd.OnBoardMonitoringService.ReadAll());
 
                 // Get Vehicle information
                 _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, Strings.Mode09VehicleInformationText));
                 VehicleInformationResults vehicleInformation = null;
-                _TryRead(() => vehicleInformation = m_util.Framework.VehicleInformationService.ReadAll());
+                _TryRead(() => vehicleInformation = m_util.Obd.VehicleInformationService.ReadAll());
 
                 // Read each selected module
                 ModuleReportList modulesReported = new ModuleReportList();
                 List<int> reportedAddresses = new List<int>();
-                ModuleId[] modulesToReport = m_util.Framework.ModuleService.GetSelectedModules();
+                ModuleId[] modulesToReport = m_util.Obd.ModuleService.GetSelectedModules();
 
                 // Each module is read in its own _TryRead, so one failing module is skipped and
                 // the rest are still reported.
@@ -423,7 +423,7 @@ namespace Diagnostics.Monitor
                     _TryRead(() =>
                     {
                         _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, ValueFormatter.Format(moduleId)));
-                        modulesReported.Add(m_util.Framework.ModuleService.Read(moduleId));
+                        modulesReported.Add(m_util.Obd.ModuleService.Read(moduleId));
                     });
                 }
 
@@ -440,12 +440,12 @@ namespace Diagnostics.Monitor
                 }
 
                 // Completed read, save data and report
-                monitorStatusReport = new MonitorStatusReport(m_util.Framework.VehicleIdentity, monitorStatus, troubleCodes, freezeFrame, oxygenSensors, onBoardMonitoring, vehicleInformation, modulesReported);
+                monitorStatusReport = new MonitorStatusReport(m_util.Obd.VehicleIdentity, monitorStatus, troubleCodes, freezeFrame, oxygenSensors, onBoardMonitoring, vehicleInformation, modulesReported);
                 // Recording the connection count only after a read that got this far makes
                 // NeedsRefresh false until the next reconnect, so activation does not read again
                 // on the same link. A read that throws leaves the old count, and the next
                 // activation retries.
-                m_readConnectionCount = m_util.Framework.VehicleCommunicationManager.ConnectionCount;
+                m_readConnectionCount = m_util.Obd.VehicleCommunicationManager.ConnectionCount;
             }
             catch (Exception exception)
             {
@@ -509,7 +509,7 @@ namespace Diagnostics.Monitor
             {
                 // Other errors also abort the report once the link has dropped. While the link is
                 // up they are only shown in the banner, and the read continues.
-                if (!m_util.Framework.VehicleCommunicationManager.Connected)
+                if (!m_util.Obd.VehicleCommunicationManager.Connected)
                 {
                     throw;
                 }
@@ -752,7 +752,7 @@ namespace Diagnostics.Monitor
             {
                 this.m_util.ErrorBanner.ClearError();
 
-                VehicleProfile vehicle = m_util.Vehicles.SelectedVehicle;
+                VehicleProfile vehicle = m_util.VehicleManager.SelectedVehicle;
                 if (vehicle != null)
                 {
                     // Lists stored monitor status reports for the selected vehicle only.
@@ -863,7 +863,7 @@ namespace Diagnostics.Monitor
         private MonitorStatusReport _PerformOpen(Stream readableStream)
         {
             // The report is opened with the current unit settings.
-            return MonitorStatusReport.Open(readableStream, m_util.Framework.UnitSettings.Current);
+            return MonitorStatusReport.Open(readableStream, m_util.Obd.UnitSettings.Current);
         }
 
         /// <summary>
@@ -970,12 +970,12 @@ namespace Diagnostics.Monitor
         private void UpdateButtons()
         {
             // Is there a selected vehicle to store to or load from
-            bool canStore = (this.m_util.Vehicles.SelectedVehicle != null);
+            bool canStore = (this.m_util.VehicleManager.SelectedVehicle != null);
             MonitorStatusReport report = Report;
             // Store needs a selected vehicle, a shown report read from the vehicle, and a report
             // VIN equal to the selected vehicle's VIN. SelectedVehicle is read again here, so it
             // must not become null after the canStore check.
-            m_storeButton.Enabled = (canStore && report != null && this.m_reportAvailable && report.Vin.Equals(this.m_util.Vehicles.SelectedVehicle.Vin));
+            m_storeButton.Enabled = (canStore && report != null && this.m_reportAvailable && report.Vin.Equals(this.m_util.VehicleManager.SelectedVehicle.Vin));
 
             // Load needs only a selected vehicle.
             m_loadButton.Enabled = canStore;
