@@ -511,7 +511,7 @@ namespace Dashboard
 			context = appContext;
 			troubleCodes.SetVehicleContext(context);
 			pidView.Attach(context);
-			freezeFrame.Attach(context);
+			freezeFrame.SetContext(context);
 			terminal.Attach(context);
 			monitorReport.Initialize(context);
 			UpdateOnBoardTestsTab();
@@ -521,7 +521,7 @@ namespace Dashboard
 
 		private void UpdateOnBoardTestsTab()
 		{
-			if (ApiClient.IsTrial.CurrentLicense.IsFullVersion)
+			if (ApiClient.IsTrial.CurrentLicense.HasStandardKind)
 			{
 				onBoardTests.Attach(context);
 				// The Contains check stops a second insert when the licence event fires again
@@ -569,7 +569,7 @@ namespace Dashboard
 			// the page itself is inactive.
 			pidView.IsMonitoring = pageActive && tabControl.SelectedTab == pidValuesPage;
 			troubleCodes.ReadRequested = pageActive && tabControl.SelectedTab == troubleCodesPage;
-			freezeFrame.Active = pageActive && tabControl.SelectedTab == freezeFramePage;
+			freezeFrame.IsActive = pageActive && tabControl.SelectedTab == freezeFramePage;
 			monitorReport.IsActive = pageActive && tabControl.SelectedTab == reportPage;
 			onBoardTests.Active = pageActive && tabControl.SelectedTab == onBoardTestsPage;
 		}

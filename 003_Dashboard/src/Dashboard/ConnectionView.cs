@@ -478,7 +478,7 @@ namespace Dashboard
         {
             UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate()
             {
-                toolStripConnectButton.Enabled = !e.IsActive && !iz.GetConnection().__n4d3728d5b56a1e41d6d05479();
+                toolStripConnectButton.Enabled = !e.IsActive() && !iz.GetConnection().__n4d3728d5b56a1e41d6d05479();
             }));
         }
 

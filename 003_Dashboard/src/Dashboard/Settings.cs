@@ -118,7 +118,7 @@ namespace Dashboard {
                         // referenced by the file.
                         document.XmlResolver = null;
                         document.Load(stream);
-                        System.Xml.XmlNode root = HostEvents.XmlHelper.__n5e62d638b7c6b7b7a9a27065((string)global::App.PayloadLoader.ede(), document.ChildNodes);
+                        System.Xml.XmlNode root = Support.XmlNodeLocator.FindNode((string)global::App.PayloadLoader.ede(), document.ChildNodes);
                         if (root != null) {
                             // Numbers in the file are parsed with the culture named on the root
                             // element, not the current one. Save always writes the invariant

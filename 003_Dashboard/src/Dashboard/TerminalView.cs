@@ -76,7 +76,7 @@ namespace Dashboard
         {
             // The module picker is shown only under this license flag; the handler on StateChanged
             // calls this again so the strip follows license changes at run time.
-            if (!ApiClient.IsTrial.CurrentLicense.cZa)
+            if (!ApiClient.IsTrial.CurrentLicense.HasStandardKind)
             {
                 _toolStripSeparatorModuleHeader.Visible = false;
                 _toolStripLabelModuleText.Visible = false;
@@ -239,7 +239,7 @@ namespace Dashboard
             string module = null;
             // Without the license flag the module combo is hidden and every command goes out with
             // a null module.
-            if (ApiClient.IsTrial.CurrentLicense.cZa)
+            if (ApiClient.IsTrial.CurrentLicense.HasStandardKind)
             {
                 module = _toolStripComboBoxConnectedOBDModule.Text;
                 // The first combo entry means no module, so it is sent as null rather than as its

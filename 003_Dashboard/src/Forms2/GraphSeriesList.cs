@@ -124,7 +124,7 @@ namespace Forms2
             list.Sampling = (SamplingIntervals)Enum.Parse(typeof(SamplingIntervals), root.GetAttribute("Sampling"));
             foreach (XmlElement node in root.SelectNodes(SeriesElement))
             {
-                DataMapping item = DataMapping.FromXml(node[ItemElement], culture);
+                DataMapping item = DataMapping.ReadXml(node[ItemElement], culture);
                 GraphSeries series = new GraphSeries(item, Color.FromArgb(int.Parse(node.GetAttribute("Color"), culture)));
                 series.GraphNumber = int.Parse(node.GetAttribute("GraphNumber"), culture);
                 series.ScaleFactor = float.Parse(node.GetAttribute("ScaleFactor"), culture);

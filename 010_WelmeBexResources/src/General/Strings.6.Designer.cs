@@ -255,5 +255,29 @@ namespace WelmeBex.Resources.General {
                 return ResourceManager.GetString("StandardDatabaseCreditsText", resourceCulture);
             }
         }
+        
+        public static string ScanRequiredFirstPartPromptText {
+            get {
+                return ResourceManager.GetString("ScanRequiredFirstPartPromptText", resourceCulture);
+            }
+        }
+        
+        public static string ScanRequiredSecondPartPromptText {
+            get {
+                return ResourceManager.GetString("ScanRequiredSecondPartPromptText", resourceCulture);
+            }
+        }
+        
+        public static string VehicleNotScannedText {
+            get {
+                return ResourceManager.GetString("VehicleNotScannedText", resourceCulture);
+            }
+        }
+        
+        public static string VehicleScanPromptFormatString {
+            get {
+                return ResourceManager.GetString("VehicleScanPromptFormatString", resourceCulture);
+            }
+        }
     }
 }

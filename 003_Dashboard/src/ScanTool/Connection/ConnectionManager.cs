@@ -423,7 +423,7 @@ namespace ScanTool.Connection
 
 			if (profile != null && MonitorSupport.GetInstance().IsSupported(profile.GetModelKey()))
 			{
-				FeatureGrant grant = ApiClient.IsTrial.CheckItem(ActivationFieldNames.CustomerName);
+				__na28b7067b65d4c2e73b8f18c.__n25dfd29c09617dcc9852281c grant = ApiClient.IsTrial.CheckItem(ActivationFieldNames.CustomerName);
 				if (grant.IsEnabled())
 				{
 					// A grant with no restriction allows any OBD connection.
@@ -779,7 +779,7 @@ namespace ScanTool.Connection
 				// stops silently.
 				if (Manager.context.Obd.GetConnection().GetState() == ConnectionStatus.Connected)
 				{
-					Progress?.AddItem(Strings.ManualScanStartMessage);
+					Progress?.AddItem(Strings.PerformingNetworkScanText);
 					UiDispatcher.InvokeOnUi(Invoker ?? (Invoker = new MethodInvoker(RunScanWorkflow)));
 				}
 			}

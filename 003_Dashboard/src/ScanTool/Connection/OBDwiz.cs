@@ -52,7 +52,7 @@ namespace ScanTool.Connection
 		public static Action DownloadAsync(LicenseRecord2 plugin, Action<int> ProgressChanged, Action<LicenseRecord2, string, Exception> DownloadCompletedAction)
 		{
 			DirectoryHelper.EnsureDirectoryExists(InstallDirectory);
-			Uri requestUri = new Uri(string.Format(downloadUrlFormat, plugin.LicenseKey, ((LicenseManagerBase)ApiClient.IsTrial).CurrentLicense.cZb));
+			Uri requestUri = new Uri(string.Format(downloadUrlFormat, plugin.LicenseKey, ((LicenseManagerBase)ApiClient.IsTrial).CurrentLicense.ProductId));
 
 			using (WebClient client = new WebClient())
 			{

@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+using System.IO.Compression;
+
+namespace HostEvents
+{
+    /// <summary>
+    /// Unpacks a downloaded archive into a folder.
+    /// </summary>
+    public static class __n88a570240d07fd1ed883b7b9
+    {
+        /// <summary>
+        /// Extracts every file of the zip archive under the folder, keeping the archive's paths and
+        /// replacing files that are already there.
+        /// </summary>
+        public static void __n8c5dca5dd8d8c9d10c6cd560(string archivePath, string directory)
+        {
+            using (ZipArchive archive = ZipFile.OpenRead(archivePath))
+            {
+                foreach (ZipArchiveEntry entry in archive.Entries)
+                {
+                    string target = Path.Combine(directory, entry.FullName);
+                    if (string.IsNullOrEmpty(entry.Name))
+                    {
+                        Directory.CreateDirectory(target);
+                        continue;
+                    }
+                    Directory.CreateDirectory(Path.GetDirectoryName(target));
+                    entry.ExtractToFile(target, true);
+                }
+            }
+        }
+    }
+}
