@@ -454,6 +454,14 @@ namespace Api
                 }
                 return l;
             }
+
+            /// <summary>
+            /// Whether the snapshot holds a valid licence: at least one of its items is valid.
+            /// </summary>
+            internal bool IsValid
+            {
+                get { return Items.Any(k => k.IsValid); }
+            }
         }
 
         #region ApiClient Private Fields

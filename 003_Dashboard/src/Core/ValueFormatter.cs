@@ -72,5 +72,13 @@ namespace Core
         {
             return value.ToString().Replace('_', ' ');
         }
+
+        /// <summary>
+        /// Whether a position is the first of a list (index 0).
+        /// </summary>
+        public static bool IsFirst(int index)
+        {
+            return index == 0;
+        }
     }
 }

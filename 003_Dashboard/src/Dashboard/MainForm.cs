@@ -892,7 +892,7 @@ namespace Dashboard
                     HandleConnectionException((Core.ConnectionException)exception);
                     return;
                 }
-                if (exception is Core.NoDataException || exception is TimeoutException || exception is Core.BusBusyException)
+                if (exception is global::Vehicle.Diagnostics.NoDataReceivedException || exception is TimeoutException || exception is Core.BusBusyException)
                 {
                     context.Messages.Write(new Session.OutputLine(Session.LineKind.Error, exception.Message));
                     return;
@@ -2309,7 +2309,7 @@ namespace Dashboard
             try
             {
                 ClearError();
-                context.Status.Report(PayloadLoader.DisconnectingText());
+                context.Status.SetMessage(PayloadLoader.DisconnectingText());
                 ConnectionManager.Instance.StartBackgroundConnect();
                 disconnectMenuItem.Enabled = false;
             }
@@ -2531,7 +2531,7 @@ namespace Dashboard
         public bool CanExport
         {
             // Export is possible only when notifications are enabled and the format is All or Csv.
-            get { return (preferences.Notifications.SortOrder == ExportFormat.All || preferences.Notifications.SortOrder == ExportFormat.Csv) && preferences.Notifications.Enabled; }
+            get { return (preferences.Notifications.SortOrder == ExportFormat.All || preferences.Notifications.SortOrder == ExportFormat.Csv) && preferences.Notifications.AutoRefresh; }
         }
 
         public bool IsSupported

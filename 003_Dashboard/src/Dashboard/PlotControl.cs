@@ -108,5 +108,16 @@ namespace Dashboard
                 curve.Color = this.ForeColor;
             }
         }
+
+        /// <summary>
+        /// Colours the frame around the plot, which tells the stacked plots apart.
+        /// </summary>
+        public void SetBorderColor(Color color)
+        {
+            GraphPane pane = this.graph.GraphPane;
+            pane.Border.Color = color;
+            pane.Chart.Border.Color = color;
+            this.graph.Invalidate();
+        }
     }
 }

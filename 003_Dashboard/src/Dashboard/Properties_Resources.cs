@@ -1,9 +1,9 @@
 namespace Dashboard
 {
     /// <summary>
-    /// The resource strings of the recording profile and its statistics. The resource file is not
-    /// part of this build, so every string is a placeholder made from its own name, which keeps the
-    /// keys distinct.
+    /// The program's resource strings (recording profile, statistics, update check). The resource
+    /// file is not part of this build, so every string is a placeholder made from its own name,
+    /// which keeps the keys distinct; the update addresses are formats that the update check needs.
     /// </summary>
     internal static class Properties_Resources
     {
@@ -22,5 +22,19 @@ namespace Dashboard
         internal static string RecordFileFilter { get { return "RecordFileFilter"; } }
         internal static string TagPackagePlatform { get { return "TagPackagePlatform"; } }
         internal static string XmlKeyData { get { return "XmlKeyData"; } }
+
+        /// <summary>
+        /// The update service's address, from the program's configuration (App.config's
+        /// UpdateServerUrl, which points at the stand-in on this machine).
+        /// </summary>
+        internal static string UpdateBaseUri { get { return System.Configuration.ConfigurationManager.AppSettings["UpdateServerUrl"] ?? "UpdateBaseUri"; } }
+        // The update addresses are formats of the base address ({0}) and the program's title ({1}).
+        internal static string UpdateUri { get { return "{0}{1}/latest"; } }
+        internal static string DownloadUri { get { return "{0}{1}/download"; } }
+        internal static string UpdateRichStatusUri { get { return "{0}{1}/status"; } }
+        internal static string UpdateManagerName { get { return "UpdateManagerName"; } }
+        // The downloaded file ({0}) and the program's title ({1}), each quoted.
+        internal static string LaunchUpdateArgs { get { return "\"{0}\" \"{1}\""; } }
+        internal static string UpdateLaunchString { get { return "UpdateLaunchString"; } }
     }
 }

@@ -431,8 +431,8 @@ namespace Dashboard
         {
             using (Process process = new Process())
             {
-                process.StartInfo.FileName = Path.Combine(Application.StartupPath, Properties.Resources.UpdateManagerName);
-                process.StartInfo.Arguments = String.Format(Properties.Resources.LaunchUpdateArgs,
+                process.StartInfo.FileName = Path.Combine(Application.StartupPath, Properties_Resources.UpdateManagerName);
+                process.StartInfo.Arguments = String.Format(Properties_Resources.LaunchUpdateArgs,
                     GetUpdateFilePath(), MainForm.AppTitle);
 
                 bool result = process.Start();
@@ -442,7 +442,7 @@ namespace Dashboard
                 }
                 else
                 {
-                    throw new Exception(Properties.Resources.UpdateLaunchString);
+                    throw new Exception(Properties_Resources.UpdateLaunchString);
                 }
             }
         }

@@ -9,21 +9,21 @@ namespace Dashboard
 {
     internal class UpdateFetcher
     {
-        private static readonly string BaseUri = Properties.Resources.UpdateBaseUri;
+        private static readonly string BaseUri = Properties_Resources.UpdateBaseUri;
 
         private static string UpdateUri
         {
-            get { return String.Format(Properties.Resources.UpdateUri, BaseUri, MainForm.AppTitle); }
+            get { return String.Format(Properties_Resources.UpdateUri, BaseUri, MainForm.AppTitle); }
         }
 
         private static string DownloadUri
         {
-            get { return String.Format(Properties.Resources.DownloadUri, BaseUri, MainForm.AppTitle); }
+            get { return String.Format(Properties_Resources.DownloadUri, BaseUri, MainForm.AppTitle); }
         }
 
         private static string UpdateRichStatusUri
         {
-            get { return String.Format(Properties.Resources.UpdateRichStatusUri, BaseUri, MainForm.AppTitle); }
+            get { return String.Format(Properties_Resources.UpdateRichStatusUri, BaseUri, MainForm.AppTitle); }
         }
 
         // Fetches the latest version information from the update server

@@ -125,7 +125,7 @@ namespace Dashboard {
 
         private void OnSwitchSmallClick(object sender, EventArgs e) {
             try {
-                this._context.Windows.ToggleWindowMode(WindowMode.Compact);
+                this._context.Windows.ToggleWindowMode(Shell.WindowMode.ListViewPanel);
             }
             catch(Exception ex) {
                 this.handleException(ex);
@@ -133,7 +133,7 @@ namespace Dashboard {
         }
         private void OnSwitchLargeClick(object sender, EventArgs e) {
             try {
-                this._context.Windows.ToggleWindowMode(WindowMode.Normal);
+                this._context.Windows.ToggleWindowMode(Shell.WindowMode.StatusBar);
             }
             catch(Exception ex) {
                 this.handleException(ex);

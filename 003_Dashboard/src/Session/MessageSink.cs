@@ -42,6 +42,8 @@ namespace Session
         {
             lock (sync)
             {
+                if (closed)
+                    return;
                 try
                 {
                     File.AppendAllText(path, line + Environment.NewLine);
@@ -52,6 +54,55 @@ namespace Session
                 catch (UnauthorizedAccessException)
                 {
                 }
+            }
+        }
+
+        private bool closed;
+        private bool uploadEnabled;
+
+        /// <summary>
+        /// Adds a status line, marked with its kind, to the log.
+        /// </summary>
+        public void Write(OutputLine line)
+        {
+            Post(line.Kind + ": " + line.Text);
+        }
+
+        /// <summary>
+        /// Adds an error with its details (type, message, stack) to the log.
+        /// </summary>
+        public void WriteException(Exception exception)
+        {
+            Post(LineKind.Error + ": " + exception);
+        }
+
+        /// <summary>
+        /// Adds a diagnostic line to the log.
+        /// </summary>
+        public void WriteDebug(string message)
+        {
+            Post("Debug: " + message);
+        }
+
+        /// <summary>
+        /// Turns the upload of the collected data on or off; the change is noted in the log.
+        /// </summary>
+        public void SetUploadEnabled(bool enabled)
+        {
+            if (uploadEnabled == enabled)
+                return;
+            uploadEnabled = enabled;
+            Post("Upload: " + (enabled ? "on" : "off"));
+        }
+
+        /// <summary>
+        /// Ends the log: later lines are dropped.
+        /// </summary>
+        public void Close()
+        {
+            lock (sync)
+            {
+                closed = true;
             }
         }
     }

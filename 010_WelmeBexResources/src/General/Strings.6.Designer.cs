@@ -255,5 +255,23 @@ namespace WelmeBex.Resources.General {
                 return ResourceManager.GetString("StandardDatabaseCreditsText", resourceCulture);
             }
         }
+        
+        public static string UILayoutVersionNo {
+            get {
+                return ResourceManager.GetString("UILayoutVersionNo", resourceCulture);
+            }
+        }
+        
+        public static string UILayoutVersionMinorNo {
+            get {
+                return ResourceManager.GetString("UILayoutVersionMinorNo", resourceCulture);
+            }
+        }
+        
+        public static string UILayoutVersionLabel {
+            get {
+                return ResourceManager.GetString("UILayoutVersionLabel", resourceCulture);
+            }
+        }
     }
 }
