@@ -11,6 +11,6 @@ namespace Core
         /// <summary>
         /// The PID the value belongs to.
         /// </summary>
-        public abstract Pid DescriptionInfo { get; }
+        public abstract PidCodepoint DescriptionInfo { get; }
     }
 }

@@ -1,11 +1,98 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Xml;
 
 namespace Core
 {
     /// <summary>
-    /// A PID code.
+    /// A PID: a value the program can request and show, known by its key (for a standard PID the
+    /// mode and PID number in hex, e.g. "010C"). Two PIDs match when their keys are equal; a PID
+    /// is stored by its key and read back by looking the key up among the PIDs made so far.
     /// </summary>
     public class PidCodepoint
     {
+        private static readonly Dictionary<string, PidCodepoint> known = new Dictionary<string, PidCodepoint>();
+
+        private readonly string key;
+        private readonly string name;
+        private readonly string units;
+        private readonly bool numeric;
+
+        public PidCodepoint(string key, string name, string units, bool numeric)
+        {
+            this.key = key;
+            this.name = name;
+            this.units = units;
+            this.numeric = numeric;
+            lock (known)
+            {
+                if (!known.ContainsKey(key))
+                {
+                    known[key] = this;
+                }
+            }
+        }
+
+        public string Name
+        {
+            get { return name; }
+        }
+
+        public string GetUnits()
+        {
+            return units;
+        }
+
+        /// <summary>
+        /// Whether the PID's value is a number (and so can be rounded, plotted or shown on a gauge).
+        /// </summary>
+        public bool IsNumeric()
+        {
+            return numeric;
+        }
+
+        public bool Matches(PidCodepoint other)
+        {
+            return other != null && string.Equals(key, other.key, StringComparison.Ordinal);
+        }
+
+        /// <summary>
+        /// Writes the PID's key as the content of the element the caller opened.
+        /// </summary>
+        public void WriteXml(XmlWriter writer, CultureInfo uiCulture)
+        {
+            writer.WriteString(key);
+        }
+
+        /// <summary>
+        /// The PID whose key the node holds; null when the node is missing or names no known PID.
+        /// </summary>
+        public static PidCodepoint FromXml(XmlNode node, CultureInfo uiCulture)
+        {
+            if (node == null)
+            {
+                return null;
+            }
+            PidCodepoint pid;
+            lock (known)
+            {
+                known.TryGetValue(node.InnerText.Trim(), out pid);
+            }
+            return pid;
+        }
+
+        /// <summary>
+        /// The standard PIDs that new dashboard items are bound to.
+        /// </summary>
+        public static PidCatalog GetCatalog()
+        {
+            return PidCatalog.Instance;
+        }
+
+        public override string ToString()
+        {
+            return name;
+        }
     }
 }

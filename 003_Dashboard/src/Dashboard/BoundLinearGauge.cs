@@ -29,7 +29,7 @@ namespace Dashboard {
     public BoundLinearGauge() : base() {
       // Starts bound to the catalogue default value so the gauge always has a source before any
       // XML is read.
-      mh = new BoundValueSource((DataDefinition)DataDefinition.GetCatalog().Default);
+      mh = new BoundValueSource(PidCodepoint.GetCatalog().Default);
 
       this.InitializeComponent();
     }
@@ -97,10 +97,10 @@ namespace Dashboard {
         // Only a BoundValueSource has a definition to match; other mappings never update the gauge
         // here.
         if (mh as BoundValueSource != null) {
-          DataItem item = e.GetData() as DataItem;
+          DataItem item = e.GetValue() as DataItem;
           // The data bus sends every value to every handler, so each item is checked against this
           // gauge's definition and others are ignored.
-          if (item != null && ((IDefinedItem)item).GetDefinition().Matches(((BoundValueSource)mh).GetPid())) {
+          if (item != null && item.GetPid().Matches(((BoundValueSource)mh).GetPid())) {
             base.CurrentValue = scale * item.GetValue();
             UpdateDisplayName(item.GetName());
           }
@@ -236,7 +236,7 @@ namespace Dashboard {
 
       // A title element takes priority over the default data element when both are present.
       if (node[PayloadLoader.ReadTitleElementText()] != null) {
-        ValueSource = new BoundValueSource(DataDefinition.FromXml(node[PayloadLoader.ReadTitleElementText()], culture));
+        ValueSource = new BoundValueSource(PidCodepoint.FromXml(node[PayloadLoader.ReadTitleElementText()], culture));
       } 
       else {
         ValueSource = DataMapping.ReadXml(node[PayloadLoader.ReadDefaultDataElementText()], culture);
@@ -244,7 +244,7 @@ namespace Dashboard {
 
       // A missing or unloadable source falls back to the catalogue default so the gauge is never
       // left without one.
-      if (ValueSource == null) ValueSource = new BoundValueSource((DataDefinition)DataDefinition.GetCatalog().Default);
+      if (ValueSource == null) ValueSource = new BoundValueSource(PidCodepoint.GetCatalog().Default);
     }
 
     public Control Panel {

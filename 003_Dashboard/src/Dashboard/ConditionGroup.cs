@@ -38,7 +38,7 @@ namespace Dashboard
 
         PidSelectionOptions criterion = PidSelectionOptions.Default;
 
-        public override bool Evaluate(DataParameter sensor)
+        public override bool Evaluate(PidCodepoint sensor)
         {
             // In the default mode, sensors are chosen by kind through the criterion flags; in any
             // other mode only enabled entries of the explicit list count.

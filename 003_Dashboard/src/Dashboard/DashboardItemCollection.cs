@@ -59,7 +59,7 @@ namespace Dashboard
             return null;
         }
 
-        public DashboardItemEntry Find(DataParameter parameter)
+        public DashboardItemEntry Find(PidCodepoint parameter)
         {
             foreach (DashboardItemEntry entry in items)
             {
@@ -81,12 +81,12 @@ namespace Dashboard
         /// <summary>
         /// True when any entry is bound to the parameter.
         /// </summary>
-        public virtual bool Evaluate(DataParameter parameter)
+        public virtual bool Evaluate(PidCodepoint parameter)
         {
             return FindMatch(parameter) != null;
         }
 
-        public DashboardItemEntry FindMatch(DataParameter parameter)
+        public DashboardItemEntry FindMatch(PidCodepoint parameter)
         {
             foreach (DashboardItemEntry entry in items)
             {
@@ -121,20 +121,20 @@ namespace Dashboard
         /// <summary>
         /// Gathers the distinct parameters of all enabled entries.
         /// </summary>
-        public DataParameter[] CollectEntries()
+        public PidCodepoint[] CollectEntries()
         {
             // Keeps first-seen order and skips repeats. For example, entries with parameters [A,
             // B] and [B, C] give [A, B, C]. Disabled entries and entries with a null item add
             // nothing.
-            List<DataParameter> result = new List<DataParameter>();
+            List<PidCodepoint> result = new List<PidCodepoint>();
             foreach (DashboardItemEntry entry in items)
             {
                 if (entry.Item != null && entry.Enabled)
                 {
-                    DataParameter[] parameters = entry.Item.GetChildren();
+                    PidCodepoint[] parameters = entry.Item.GetChildren();
                     if (parameters != null)
                     {
-                        foreach (DataParameter parameter in parameters)
+                        foreach (PidCodepoint parameter in parameters)
                         {
                             if (!result.Contains(parameter))
                                 result.Add(parameter);

@@ -47,7 +47,7 @@ namespace Dashboard
         /// <summary>
         /// Determines whether this entry is bound to the given parameter.
         /// </summary>
-        public bool Matches(DataParameter parameter)
+        public bool Matches(PidCodepoint parameter)
         {
             // Only parameter-bound items can match. Any other mapping kind never matches.
             BoundValueSource source = Item as BoundValueSource;

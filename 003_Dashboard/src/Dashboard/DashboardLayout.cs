@@ -1115,22 +1115,22 @@ namespace Dashboard
         /// <summary>
         /// PIDs used on this Dashboard.
         /// </summary>
-        public Pid[] Assets
+        public PidCodepoint[] Assets
         {
             get
             {
-                List<Pid> uiPIDs = new List<Pid>();
+                List<PidCodepoint> uiPIDs = new List<PidCodepoint>();
 
                 foreach (WidgetLayout ls in widgets)
                 {
                     if (ls.Widget.PidSource != null)
                     {
-                        Pid[] controlPIDs = ls.Widget.PidSource.GetPids();
+                        PidCodepoint[] controlPIDs = ls.Widget.PidSource.GetPids();
                         
                         // Widgets without a PID source or returning null contribute nothing.
                         if (controlPIDs != null)
                         {
-                            foreach (Pid pid in controlPIDs)
+                            foreach (PidCodepoint pid in controlPIDs)
                             {
                                 // Duplicates across widgets are dropped using PID equality,
                                 // keeping first-seen order.

@@ -28,7 +28,7 @@ namespace Dashboard
             mTextName = string.Empty;
             // Starts bound to the default PID configuration so the widget is never left without a
             // data source.
-            m_PID = new BoundValueSource((PidConfiguration)PidConfiguration.GetInstance().DefaultConfiguration);
+            m_PID = new BoundValueSource(PidCodepoint.GetCatalog().Default);
             this.InitializeComponent();
         }
 
@@ -112,10 +112,10 @@ namespace Dashboard
                 // text only through UpdateDisplayText.
                 if (m_PID is BoundValueSource)
                 {
-                    DataItem dataItem = args.GetData() as DataItem;
+                    DataItem dataItem = args.GetValue() as DataItem;
                     // Updates from other PIDs arrive on the same event and are filtered out by PID
                     // identity.
-                    if (dataItem != null && ((IPidSource)dataItem).GetPid().SameAs(((BoundValueSource)m_PID).GetPid()))
+                    if (dataItem != null && dataItem.GetPid().Matches(((BoundValueSource)m_PID).GetPid()))
                     {
                         Value = dataItem.GetValue();
                         ConcatenateTextName(dataItem.GetName());
@@ -235,7 +235,7 @@ namespace Dashboard
             // statistic, then the generic PID element.
             if(N[PayloadLoader.ReadPidConfigurationKey()]!=null)
             {
-                Pid = new BoundValueSource(PidConfiguration.FromXml((XmlNode)N[PayloadLoader.ReadPidConfigurationKey()], C));
+                Pid = new BoundValueSource(PidCodepoint.FromXml((XmlNode)N[PayloadLoader.ReadPidConfigurationKey()], C));
             }
             else if (N[PayloadLoader.ReadText41436Len30()] != null)
             {
@@ -250,7 +250,7 @@ namespace Dashboard
             // widget.
             if (Pid == null)
             {
-                Pid = new BoundValueSource((PidConfiguration)PidConfiguration.GetInstance().DefaultConfiguration);
+                Pid = new BoundValueSource(PidCodepoint.GetCatalog().Default);
             }            
         }
 

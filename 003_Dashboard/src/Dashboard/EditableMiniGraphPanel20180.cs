@@ -101,7 +101,7 @@ namespace Dashboard
         {
             // A new mapping to the catalog's trip data is returned on every get, so compare
             // results by value rather than by reference. Assignment is ignored.
-            get { return new BoundValueSource(DataParameter.GetCatalog().TripData); }
+            get { return new BoundValueSource(PidCodepoint.GetCatalog().TripData); }
             set { }
         }
         #endregion

@@ -75,7 +75,7 @@ namespace Dashboard
                             SetText(
                                 Math.Round(
                                     ((DataItem)e.GetValue())
-                                        .GetNumericValue(),
+                                        .GetValue(),
                                     roundedDecimalPlaces
                                 )
                                     .ToString());
@@ -97,7 +97,7 @@ namespace Dashboard
                 // mappings this label ignores value events.
                 if ((pidCode is BoundValueSource)
                     &&
-                    e.GetValue().GetIdentifier().Matches(((BoundValueSource)pidCode).GetPid()))
+                    e.GetValue().GetPid().Matches(((BoundValueSource)pidCode).GetPid()))
                 {
                     // The handler can be raised off the UI thread, so the text update is
                     // marshalled onto the control's thread.

@@ -26,7 +26,7 @@ namespace Dashboard
         {
             // A default parameter is bound at construction so pidCode is never null before ReadXml
             // or the Value setter replaces it.
-            pidCode = new BoundValueSource(ParameterDefinition.GetDefaults().Default);
+            pidCode = new BoundValueSource(PidCodepoint.GetCatalog().Default);
             InitializeComponent();
         }
 
@@ -119,15 +119,15 @@ namespace Dashboard
                     // show a number.
                     if ((number != null)
                         &&
-                            ((IdentifiedItem)number)
-                                .GetIdentifier()
+                            number
+                                .GetPid()
                                 .
                                 Matches(((BoundValueSource)pidCode)
                                            .GetPid()
                             )
                     )
                     {
-                        CurrentValue = number.GetNumericValue();
+                        CurrentValue = number.GetValue();
                         // Units are taken from each incoming value, so they can replace those set
                         // from settings until the next settings change.
                         Units = number.GetUnits();
@@ -239,7 +239,7 @@ namespace Dashboard
             // are present.
             if (node[(string)global::App.PayloadLoader.ReadPidDefinitionElementName()] != null)
             {
-                Value = new BoundValueSource(ParameterDefinition.FromXml(
+                Value = new BoundValueSource(PidCodepoint.FromXml(
                     node[(string)global::App.PayloadLoader.ReadPidDefinitionElementName()], culture_info));
             }
             else
@@ -251,7 +251,7 @@ namespace Dashboard
             // never left null.
             if (Value == null)
             {
-                Value = new BoundValueSource(ParameterDefinition.GetDefaults().Default);
+                Value = new BoundValueSource(PidCodepoint.GetCatalog().Default);
             }
         }
 

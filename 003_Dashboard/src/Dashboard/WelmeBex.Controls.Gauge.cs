@@ -26,7 +26,7 @@ namespace Dashboard
         {
             // Starts with an empty bound parameter, so valueSource is never null before settings
             // are loaded.
-            this.valueSource = new HostEvents.BoundValueSource(Core.Parameter.GetDefaults().Empty);
+            this.valueSource = new HostEvents.BoundValueSource(Core.PidCodepoint.GetCatalog().Default);
 
             InitializeComponent();
 
@@ -123,12 +123,12 @@ namespace Dashboard
                 // mapping leaves the gauge value unchanged here.
                 if (this.valueSource is HostEvents.BoundValueSource)
                 {
-                    Core.DataItem item = args.GetItem() as Core.DataItem;
+                    Core.DataItem item = args.GetValue() as Core.DataItem;
 
                     // Only readings whose parameter matches the bound one are applied. Other items
                     // on the shared data hub are ignored, and so is anything that is not a
                     // Core.DataItem.
-                    if (item != null && ((Core.ParameterItem)item).GetParameter().Matches(((HostEvents.BoundValueSource)this.valueSource).GetPid()))
+                    if (item != null && item.GetPid().Matches(((HostEvents.BoundValueSource)this.valueSource).GetPid()))
                     {
                         // Scales the raw reading for the needle and the digital readout. A
                         // multiplier of 10 turns a raw 3500 into 350. The property panel rejects a
@@ -137,7 +137,7 @@ namespace Dashboard
                         // Names the gauge with the unit string that came with this item, not the
                         // unit system from preferences. With a multiplier other than 1 the label
                         // becomes "name x multiplier".
-                        this.UpdateDisplayName(item.GetUnitName());
+                        this.UpdateDisplayName(item.GetUnits());
                     }
                 }
             }
@@ -414,7 +414,7 @@ namespace Dashboard
             {
                 // This goes through the ValueSource property, not the field. Once ApplyTheme has
                 // run, that refreshes the display name and the data hub requests.
-                this.ValueSource = new HostEvents.BoundValueSource(Core.Parameter.Deserialize(node[App.PayloadLoader.ReadParameterKey()], culture));
+                this.ValueSource = new HostEvents.BoundValueSource(Core.PidCodepoint.FromXml(node[App.PayloadLoader.ReadParameterKey()], culture));
             }
             else
             {
@@ -426,7 +426,7 @@ namespace Dashboard
             // the data handler.
             if (this.ValueSource == null)
             {
-                this.ValueSource = new HostEvents.BoundValueSource(Core.Parameter.GetDefaults().Empty);
+                this.ValueSource = new HostEvents.BoundValueSource(Core.PidCodepoint.GetCatalog().Default);
             }
         }
 

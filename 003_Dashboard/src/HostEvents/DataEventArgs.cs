@@ -1,5 +1,7 @@
 using System;
 
+using Core;
+
 namespace HostEvents
 {
     /// <summary>
@@ -7,5 +9,19 @@ namespace HostEvents
     /// </summary>
     public class DataEventArgs : EventArgs
     {
+        private readonly PidResponse value;
+
+        public DataEventArgs(PidResponse value)
+        {
+            this.value = value;
+        }
+
+        /// <summary>
+        /// The value the PID was read with.
+        /// </summary>
+        public PidResponse GetValue()
+        {
+            return value;
+        }
     }
 }

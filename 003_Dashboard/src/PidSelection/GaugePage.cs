@@ -135,9 +135,9 @@ namespace PidSelection {
         public static GaugePage Default {
             get
             {
-                return new GaugePage(Strings.FuelDisplayType_InstantFuelEconomy, new BoundValueSource(Pid.GetDefaults().Primary),
-                    new BoundValueSource(Pid.GetDefaults().Secondary),
-                    new ComputedValueSource(PidFormatter.Create(Pid.GetDerived()).ToExpression()), new AxisRange(0, 80, 17),
+                return new GaugePage(Strings.FuelDisplayType_InstantFuelEconomy, new BoundValueSource(PidCodepoint.GetCatalog().Primary),
+                    new BoundValueSource(PidCodepoint.GetCatalog().Secondary),
+                    new ComputedValueSource(PidFormatter.Create(PidCodepoint.GetCatalog().Derived).ToExpression()), new AxisRange(0, 80, 17),
                     new AxisRange(400, 4000, 10), new ColorBands(new double[] {10, 15, 20, 30},
                         new Color[]
                         { Color.Red, Color.Orange, Color.Yellow, Color.LightGreen }), 1, 0, 3, AxisKind.Standard, 60, 22);

@@ -1,0 +1,62 @@
+using System;
+
+namespace Core
+{
+    /// <summary>
+    /// The standard (SAE J1979, mode 01) PIDs that dashboard items are bound to before the user
+    /// picks one, and that the default gauge page shows.
+    /// </summary>
+    public class PidCatalog
+    {
+        internal static readonly PidCatalog Instance = new PidCatalog();
+
+        private readonly PidCodepoint engineSpeed = new PidCodepoint("010C", "Engine RPM", "rpm", true);
+        private readonly PidCodepoint vehicleSpeed = new PidCodepoint("010D", "Vehicle speed", "km/h", true);
+        private readonly PidCodepoint fuelRate = new PidCodepoint("015E", "Engine fuel rate", "L/h", true);
+        private readonly PidCodepoint distanceSinceCleared = new PidCodepoint("0131", "Distance traveled since codes cleared", "km", true);
+
+        private PidCatalog()
+        {
+        }
+
+        /// <summary>
+        /// The PID a new gauge, bar or display shows: the engine speed.
+        /// </summary>
+        public PidCodepoint Default
+        {
+            get { return engineSpeed; }
+        }
+
+        /// <summary>
+        /// The default gauge page's first value: the vehicle speed.
+        /// </summary>
+        public PidCodepoint Primary
+        {
+            get { return vehicleSpeed; }
+        }
+
+        /// <summary>
+        /// The default gauge page's second value: the engine speed.
+        /// </summary>
+        public PidCodepoint Secondary
+        {
+            get { return engineSpeed; }
+        }
+
+        /// <summary>
+        /// The value the default gauge page derives its reading from: the engine fuel rate.
+        /// </summary>
+        public PidCodepoint Derived
+        {
+            get { return fuelRate; }
+        }
+
+        /// <summary>
+        /// The distance the trip display logs under.
+        /// </summary>
+        public PidCodepoint TripData
+        {
+            get { return distanceSinceCleared; }
+        }
+    }
+}
