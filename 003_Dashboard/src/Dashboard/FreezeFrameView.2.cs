@@ -53,7 +53,7 @@ namespace Dashboard
 				{
 					Core.DataItem tmpMonitor = PID as Core.DataItem;
 					if ( tmpMonitor != null )
-						return Math.Round( tmpMonitor.ValueDbl, PID.DescriptionInfo.Precision ).ToString(); 
+						return Math.Round( tmpMonitor.ValueDbl, PID.DescriptionInfo.GetDecimalPlaces() ).ToString(); 
 
 					return PID.ToString();
 				} // get

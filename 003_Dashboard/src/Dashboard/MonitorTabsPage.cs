@@ -98,7 +98,7 @@ namespace Dashboard
         public void Reset()
         {
             // Throws if no tab is selected; callers here catch and show the error.
-            appContext.Status.bnU((string)global::App.PayloadLoader.dja() + this.tabControl1.SelectedTab.Text);
+            appContext.Status.SetMessage((string)global::App.PayloadLoader.dja() + this.tabControl1.SelectedTab.Text);
         }
 
         private MonitorTabsPage.TabPage SelectedTabPage

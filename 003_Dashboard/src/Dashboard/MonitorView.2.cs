@@ -14,9 +14,9 @@ namespace Dashboard
 	        {
 	            // Refresh and clear are only usable while connected, and open only while
 	            // disconnected.
-	            owner.refreshButton.Enabled = args.__nafccb9a37596f5794b5dd6f8();
+	            owner.refreshButton.Enabled = args.IsConnected;
 	            owner.clearCodesButton.Enabled = owner.refreshButton.Enabled;
-	            owner.openButton.Enabled = !args.__nafccb9a37596f5794b5dd6f8();
+	            owner.openButton.Enabled = !args.IsConnected;
 	        } // ApplyButtonStates()
 	    } // MonitorView.StatusUpdateState
 		#endregion // Helper Classes

@@ -117,7 +117,7 @@ namespace Dashboard
 		{
             // Without this license flag the edit button is hidden and the built-in standards are
             // used; any saved standards file is ignored.
-            bool addinsAvailable = ApiClient.IsTrial.CurrentLicense.cZa;
+            bool addinsAvailable = ApiClient.IsTrial.CurrentLicense.HasStandardKind;
             editStandardsButton.Visible = addinsAvailable;
             try
             {
@@ -1061,7 +1061,7 @@ namespace Dashboard
 				UiDispatcher.InvokeOnUi(this, new MethodInvoker(lambda.ApplyButtonStates));
 				// Reads only when connected and shown; ReadMonitorStatus marshals its own screen
 				// update.
-				if (lambda.args.__nafccb9a37596f5794b5dd6f8() && isActive)
+				if (lambda.args.IsConnected && isActive)
 					ReadMonitorStatus();
 			}
 			catch (Exception ex)
@@ -1130,7 +1130,7 @@ namespace Dashboard
 		{
 			try
 			{
-                if (ApiClient.IsTrial.CurrentLicense.cZa)
+                if (ApiClient.IsTrial.CurrentLicense.HasStandardKind)
                 {
                     ModuleInfo currentGroup = SelectedStandard;
                     using (var ucGroups = new DialogHost())

@@ -369,7 +369,7 @@ namespace Dashboard
 			try
 			{
 				UiDispatcher.InvokeOnUi(this, new MethodInvoker(buttons.UpdateButtons));
-				if (buttons.args.IsConnected())
+				if (buttons.args.IsConnected)
 				{
 					if (isActive)
 					{
@@ -825,8 +825,8 @@ namespace Dashboard
 			{
 				// Refresh and open are mutually exclusive: reading needs a connection, while
 				// opening a saved file is allowed only when disconnected.
-				page.refreshButton.Enabled = args.IsConnected();
-				page.openButton.Enabled = !args.IsConnected();
+				page.refreshButton.Enabled = args.IsConnected;
+				page.openButton.Enabled = !args.IsConnected;
 			}
 		}
 	}

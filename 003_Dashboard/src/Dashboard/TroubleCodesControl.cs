@@ -127,7 +127,7 @@ namespace Dashboard
 
         private void UpdateCustomDefinitions()
         {
-            if (ApiClient.IsTrial.CurrentLicense.IsFeatureEnabled)
+            if (ApiClient.IsTrial.CurrentLicense.HasStandardKind)
             {
                 // Custom code definitions are used only when the licence enables the feature. A
                 // null path turns them off.
@@ -1006,9 +1006,9 @@ namespace Dashboard
             try
             {
                 // Buttons follow the connection state from the event arguments, not a fresh query.
-                this.ShowButtonsForConnection(e.IsConnected());
+                this.ShowButtonsForConnection(e.IsConnected);
 
-                if (e.IsConnected())
+                if (e.IsConnected)
                 {
                     // On connect, a read starts if one was requested and no log is playing.
                     // ReadCodes still applies the warning rules.

@@ -450,6 +450,36 @@ namespace WelmeBex.Resources.General {
                 return ResourceManager.GetString("Mode08TestIdLongText", resourceCulture);
             }
         }
+        
+        public static string ReadingDataItemText {
+            get {
+                return ResourceManager.GetString("ReadingDataItemText", resourceCulture);
+            }
+        }
+        
+        public static string DefaultReport {
+            get {
+                return ResourceManager.GetString("DefaultReport", resourceCulture);
+            }
+        }
+        
+        public static string HtmlFilesFilter {
+            get {
+                return ResourceManager.GetString("HtmlFilesFilter", resourceCulture);
+            }
+        }
+        
+        public static string DefaultReportExtension {
+            get {
+                return ResourceManager.GetString("DefaultReportExtension", resourceCulture);
+            }
+        }
+        
+        public static string DefaultReportFilter {
+            get {
+                return ResourceManager.GetString("DefaultReportFilter", resourceCulture);
+            }
+        }
 
         public static string TestResultsText {
             get {

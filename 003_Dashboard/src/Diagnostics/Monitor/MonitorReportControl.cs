@@ -246,19 +246,19 @@ namespace Diagnostics.Monitor
         {
             try
             {
-                ActionUserNonEssentialFunctionBusy actionUserNonEssentialFunctionBusy = new ActionUserNonEssentialFunctionBusy();
-                actionUserNonEssentialFunctionBusy.Message = Strings.FunctionsAffectingVehicleOperationWarning;
+                OperationWarningPanel actionUserNonEssentialFunctionBusy = new OperationWarningPanel();
+                actionUserNonEssentialFunctionBusy.SetMessage(Strings.FunctionsAffectingVehicleOperationWarning);
                 // The override choice is offered only when no non-essential function is busy.
-                actionUserNonEssentialFunctionBusy.DisplayOverride = !m_util.Framework.VehicleCommunicationManager.NonEssentialFunctionBusy();
+                actionUserNonEssentialFunctionBusy.SetOptionEnabled(!m_util.Framework.VehicleCommunicationManager.NonEssentialFunctionBusy());
 
                 using (DialogHost form = new DialogHost(false))
                 {
-                    form.PrepareForm(actionUserNonEssentialFunctionBusy);
+                    form.SetContent(actionUserNonEssentialFunctionBusy);
                     if (form.ShowDialog(this) == WinForms.DialogResult.Yes)
                     {
                         // The user's override choice is kept in the options, so it decides whether
                         // later reads ask again.
-                        m_util.Toolbar.Options.Vehicle4ByteIdentifiersInUse = actionUserNonEssentialFunctionBusy.Override;
+                        m_util.Toolbar.Options.Vehicle4ByteIdentifiersInUse = !actionUserNonEssentialFunctionBusy.IsWarningEnabled();
                         // Posted rather than called inline, so the read starts after the dialog
                         // has been disposed.
                         UiDispatcher.InvokeOnUi(new MethodInvoker(_ReadAfterWarning));
@@ -351,21 +351,20 @@ namespace Diagnostics.Monitor
 
                 // Get DTCs
                 _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, Strings.TroubleCodeReportText));
-                DiagnosticTroubleCodes troubleCodes = null;
+                TroubleCodeResults troubleCodes = null;
                 _TryRead(() =>
                 {
                     TroubleCodeRequest request = null;
                     bool allModules;
-                    List<AvailableModule> availableModules = ConnectionManager.Instance.LoadAvailableModules(out allModules);
+                    List<ObdMonitor> availableModules = ConnectionManager.Instance.LoadAvailableModules(out allModules);
                     // With no known modules the request stays null, and the null is passed on to
                     // ReadTroubleCodes.
                     if (availableModules != null && availableModules.Count > 0)
                     {
                         TroubleCodeRequest newRequest = new TroubleCodeRequest();
-                        newRequest.Protocol = m_util.Framework.ProtocolSettings.Current.Name;
-                        newRequest.AllModules = allModules;
-                        // The set removes repeated module keys.
-                        newRequest.Modules = new HashSet<ModuleKey>(availableModules.Select(module => module.Key));
+                        newRequest.SetReadObdCodes(true);
+                        // Distinct removes repeated modules.
+                        newRequest.SetModules(availableModules.Distinct().ToList());
                         request = newRequest;
                     }
                     troubleCodes = m_util.Framework.DiagnosticService.ReadTroubleCodes(request, null);
@@ -378,17 +377,17 @@ namespace Diagnostics.Monitor
 
                 // Get Oxygen Sensor results
                 _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, Strings.Mode05OxygenSensorsText));
-                OxygenSensorResults oxygenSensors = null;
+                OxygenSensors oxygenSensors = null;
                 _TryRead(() => oxygenSensors = m_util.Framework.OxygenSensorService.ReadAll());
 
                 // Get On-board Monitoring Tests
                 _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, Strings.Mode06OnBoardMonitoringText));
-                OnBoardMonitoringResults onBoardMonitoring = null;
+                Vehicle.Diagnostics.TroubleCodeCollection onBoardMonitoring = null;
                 _TryRead(() => onBoardMonitoring = m_util.Framework.OnBoardMonitoringService.ReadAll());
 
                 // Get Vehicle information
                 _SetTextThrobberLabel(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, Strings.Mode09VehicleInformationText));
-                VehicleInformationResults vehicleInformation = null;
+                VehicleInformation vehicleInformation = null;
                 _TryRead(() => vehicleInformation = m_util.Framework.VehicleInformationService.ReadAll());
 
                 // Read each selected module
@@ -495,13 +494,13 @@ namespace Diagnostics.Monitor
             {
                 read();
             }
-            catch (ConnectionLostException)
+            catch (IOException)
             {
                 // A lost connection or a cancelled read aborts the whole report instead of only
                 // skipping this section.
                 throw;
             }
-            catch (ReadCancelledException)
+            catch (OperationCanceledException)
             {
                 throw;
             }
@@ -561,13 +560,13 @@ namespace Diagnostics.Monitor
                 // another thread.
                 UiDispatcher.InvokeOnUi(this, new MethodInvoker(() =>
                 {
-                    m_readButton.Enabled = args.CommunicationLinkConnected;
+                    m_readButton.Enabled = args.IsConnected;
                     // Open is enabled only while the link is down.
-                    m_printButton.Enabled = !args.CommunicationLinkConnected;
+                    m_printButton.Enabled = !args.IsConnected;
                 }));
 
                 // Read status if the link connected while the control is visible.
-                if (args.CommunicationLinkConnected)
+                if (args.IsConnected)
                 {
                     // The read request runs on the event's thread; the warning and UI steps inside
                     // it are marshalled separately.
@@ -762,7 +761,7 @@ namespace Diagnostics.Monitor
                     {
                         StoredFileSelector selector = new StoredFileSelector();
                         selector.Initialize(m_util.ErrorBanner, vehicle, storedFiles, global::App.Localization.Images.BitmapImage046);
-                        form.PrepareForm(selector);
+                        form.SetContent(selector);
 
                         if (form.ShowDialog(this) == WinForms.DialogResult.OK)
                         {

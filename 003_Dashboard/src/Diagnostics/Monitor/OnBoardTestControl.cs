@@ -290,7 +290,7 @@ namespace Diagnostics.Monitor
 				{
 					try
 					{
-						if ( e.IsConnectionValid() )
+						if ( e.IsConnected )
 						{
 							// Only read data in Mode 08 if it is active
 							if ( active )

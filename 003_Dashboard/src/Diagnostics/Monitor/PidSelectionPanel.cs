@@ -38,7 +38,7 @@ namespace Diagnostics.Monitor
         /// </summary>
         private void loadPidTypes()
         {
-            bool showCustomPids = ApiClient.IsTrial.CurrentLicense.CustomPidsSupported;
+            bool showCustomPids = ApiClient.IsTrial.CurrentLicense.HasStandardKind;
             
             _userDefinedPIDCheckBox.Visible = showCustomPids;
             _pluginPIDCheckBox.Visible = showCustomPids;
