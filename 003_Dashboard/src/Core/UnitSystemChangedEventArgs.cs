@@ -7,5 +7,19 @@ namespace Core
     /// </summary>
     public class UnitSystemChangedEventArgs : EventArgs
     {
+        private readonly Dashboard.Unit unitSystem;
+
+        public UnitSystemChangedEventArgs(Dashboard.Unit unitSystem)
+        {
+            this.unitSystem = unitSystem;
+        }
+
+        /// <summary>
+        /// The unit system now in use.
+        /// </summary>
+        public Dashboard.Unit GetUnitSystem()
+        {
+            return this.unitSystem;
+        }
     }
 }

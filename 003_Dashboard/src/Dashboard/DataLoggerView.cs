@@ -531,7 +531,7 @@ namespace Dashboard
             {
                 // Recording can be armed while disconnected. It starts here as soon as a
                 // connection opens.
-                if (e.IsConnected())
+                if (e.IsConnected)
                 {
                     StartLoggingIfNecessary();
                 }
@@ -550,7 +550,7 @@ namespace Dashboard
             {
                 try
                 {
-                    btnPlay.Enabled = !e.IsConnected();
+                    btnPlay.Enabled = !e.IsConnected;
                 }
                 catch (Exception error)
                 {

@@ -87,26 +87,7 @@ namespace Forms2
             settings.Indent = true;
             using (XmlWriter writer = XmlWriter.Create(path, settings))
             {
-                writer.WriteStartElement(RootElement);
-                writer.WriteAttributeString("TimeWindow", this.timeWindowInSeconds.ToString(culture));
-                writer.WriteAttributeString("Sampling", this.Sampling.ToString());
-                foreach (GraphSeries series in this)
-                {
-                    writer.WriteStartElement(SeriesElement);
-                    writer.WriteAttributeString("GraphNumber", series.GraphNumber.ToString(culture));
-                    writer.WriteAttributeString("Color", series.PlotColor.ToArgb().ToString(culture));
-                    writer.WriteAttributeString("ScaleFactor", series.ScaleFactor.ToString("R", culture));
-                    writer.WriteAttributeString("Offset", series.OffsetValue.ToString("R", culture));
-                    writer.WriteAttributeString("Active", series.IsActive.ToString());
-                    writer.WriteAttributeString("AxisScaling", series.AxisScaling.Type.ToString());
-                    writer.WriteAttributeString("AxisMin", series.AxisScaling.Min.ToString("R", culture));
-                    writer.WriteAttributeString("AxisMax", series.AxisScaling.Max.ToString("R", culture));
-                    writer.WriteStartElement(ItemElement);
-                    DataMapping.WriteXml(series.Item, writer, culture);
-                    writer.WriteEndElement();
-                    writer.WriteEndElement();
-                }
-                writer.WriteEndElement();
+                WriteTo(writer);
             }
         }
 
@@ -118,13 +99,49 @@ namespace Forms2
             CultureInfo culture = CultureInfo.InvariantCulture;
             XmlDocument document = new XmlDocument();
             document.Load(path);
-            XmlElement root = document[RootElement];
+            return ReadFrom(document[RootElement]);
+        }
+
+        /// <summary>
+        /// Writes the list as an element of its own, numbers in the invariant culture.
+        /// </summary>
+        public void WriteTo(XmlWriter writer)
+        {
+            CultureInfo culture = CultureInfo.InvariantCulture;
+            writer.WriteStartElement(RootElement);
+            writer.WriteAttributeString("TimeWindow", this.timeWindowInSeconds.ToString(culture));
+            writer.WriteAttributeString("Sampling", this.Sampling.ToString());
+            foreach (GraphSeries series in this)
+            {
+                writer.WriteStartElement(SeriesElement);
+                writer.WriteAttributeString("GraphNumber", series.GraphNumber.ToString(culture));
+                writer.WriteAttributeString("Color", series.PlotColor.ToArgb().ToString(culture));
+                writer.WriteAttributeString("ScaleFactor", series.ScaleFactor.ToString("R", culture));
+                writer.WriteAttributeString("Offset", series.OffsetValue.ToString("R", culture));
+                writer.WriteAttributeString("Active", series.IsActive.ToString());
+                writer.WriteAttributeString("AxisScaling", series.AxisScaling.Type.ToString());
+                writer.WriteAttributeString("AxisMin", series.AxisScaling.Min.ToString("R", culture));
+                writer.WriteAttributeString("AxisMax", series.AxisScaling.Max.ToString("R", culture));
+                writer.WriteStartElement(ItemElement);
+                DataMapping.WriteXml(series.Item, writer, culture);
+                writer.WriteEndElement();
+                writer.WriteEndElement();
+            }
+            writer.WriteEndElement();
+        }
+
+        /// <summary>
+        /// Reads a list from the element WriteTo wrote.
+        /// </summary>
+        public static GraphSeriesList ReadFrom(XmlElement root)
+        {
+            CultureInfo culture = CultureInfo.InvariantCulture;
             GraphSeriesList list = new GraphSeriesList();
             list.timeWindowInSeconds = float.Parse(root.GetAttribute("TimeWindow"), culture);
             list.Sampling = (SamplingIntervals)Enum.Parse(typeof(SamplingIntervals), root.GetAttribute("Sampling"));
             foreach (XmlElement node in root.SelectNodes(SeriesElement))
             {
-                DataMapping item = DataMapping.FromXml(node[ItemElement], culture);
+                DataMapping item = DataMapping.ReadXml(node[ItemElement], culture);
                 GraphSeries series = new GraphSeries(item, Color.FromArgb(int.Parse(node.GetAttribute("Color"), culture)));
                 series.GraphNumber = int.Parse(node.GetAttribute("GraphNumber"), culture);
                 series.ScaleFactor = float.Parse(node.GetAttribute("ScaleFactor"), culture);
@@ -136,6 +153,28 @@ namespace Forms2
                 list.Add(series);
             }
             return list;
+        }
+
+        /// <summary>
+        /// The PIDs the series' items draw, each once.
+        /// </summary>
+        public Core.PidCodepoint[] GetPidItems()
+        {
+            List<Core.PidCodepoint> pids = new List<Core.PidCodepoint>();
+            foreach (GraphSeries series in this)
+            {
+                if (series.Item != null)
+                {
+                    foreach (Core.PidCodepoint pid in series.Item.GetChildren())
+                    {
+                        if (!pids.Contains(pid))
+                        {
+                            pids.Add(pid);
+                        }
+                    }
+                }
+            }
+            return pids.ToArray();
         }
     }
 }

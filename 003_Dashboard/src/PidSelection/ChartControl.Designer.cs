@@ -372,10 +372,10 @@ namespace PidSelection
             {
                 try
                 {
-                    ContinuousToolStripButton.Enabled = e.IsConnected();
-                    SingleToolStripButton.Enabled = e.IsConnected();
+                    ContinuousToolStripButton.Enabled = e.IsConnected;
+                    SingleToolStripButton.Enabled = e.IsConnected;
                     //
-                    if (!e.IsConnected())
+                    if (!e.IsConnected)
                     {
                         ((Forms2.IGraphing)graphCollection).StopGraphing();
                     }
@@ -759,7 +759,7 @@ namespace PidSelection
             }
         }
 
-        public Core.PidItem[] SeriesItems
+        public Core.PidCodepoint[] SeriesItems
         {
             get
             {
