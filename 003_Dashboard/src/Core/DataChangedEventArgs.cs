@@ -21,5 +21,14 @@ namespace Core
         {
             get { return isConnected; }
         }
+
+        /// <summary>
+        /// True: every change of the link's state changes which PIDs the vehicle is known to
+        /// support (read when the link opens, none once it closes).
+        /// </summary>
+        public bool AffectsSupportedPids()
+        {
+            return true;
+        }
     }
 }

@@ -78,7 +78,7 @@ namespace Dashboard
             try
             {
                 Dispatch.UiDispatcher.InvokeOnUi(this, new MethodInvoker(updater.UpdateRefreshState));
-                if (updater.BZA.__nafccb9a37596f5794b5dd6f8())
+                if (updater.BZA.IsConnected)
                 {
                     if (this.isActive)
                     {
@@ -964,8 +964,8 @@ namespace Dashboard
             {
                 // Refresh and open are enabled in opposite states, so a file cannot be opened
                 // while refresh is available and the reverse.
-                this.Owner.refreshButton.Enabled = this.BZA.__nafccb9a37596f5794b5dd6f8();
-                this.Owner.openButton.Enabled = !this.BZA.__nafccb9a37596f5794b5dd6f8();
+                this.Owner.refreshButton.Enabled = this.BZA.IsConnected;
+                this.Owner.openButton.Enabled = !this.BZA.IsConnected;
             }
         }
     }

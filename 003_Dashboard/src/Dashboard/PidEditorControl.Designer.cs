@@ -10,6 +10,9 @@ namespace Dashboard {
         private IAppContext appContext;
         private string originalName;
         private string originalManufacturer;
+        private __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter awe;
+        private global::System.Collections.Generic.List<Core.UpdateFrequency> awh;
+        private Core.ManufacturedItem awi;
         private global::System.ComponentModel.IContainer components;
         private global::System.Windows.Forms.TableLayoutPanel mainLayoutPanel;
         private global::System.Windows.Forms.GroupBox informationGroupBox;
@@ -68,10 +71,10 @@ namespace Dashboard {
             this.awe = new __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter();
             this.InitializeComponent();
             this.ApplyResourceStrings();
-            this.awh = new global::System.Collections.Generic.List<Core.__n05646391b345038aa5330b36>(((Core.__n05646391b345038aa5330b36[])(global::System.Enum.GetValues(typeof(Core.__n05646391b345038aa5330b36)))));
+            this.awh = new global::System.Collections.Generic.List<Core.UpdateFrequency>(((Core.UpdateFrequency[])(global::System.Enum.GetValues(typeof(Core.UpdateFrequency)))));
             this.priorityComboBox.BeginUpdate();
             
-            foreach (Core.__n05646391b345038aa5330b36 priority in this.awh) {
+            foreach (Core.UpdateFrequency priority in this.awh) {
                 this.priorityComboBox.Items.Add(Core.ValueFormatter.__n513656e82d9cb22f107ca2ba(priority));
             }
             
@@ -91,10 +94,10 @@ namespace Dashboard {
                 this.descriptionTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__nca53b1b426b669b4171fb4bb();
                 this.categoryTextBox.Text = ((Core.BrowseItem)(this.awi)).__n8342d2dd00dae69e0a88c4b5();
                 this.manufacturerTextBox.Text = this.awi.__n2de7125d2e5be127f194b3c7();
-                this.metricUnitTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.__n97050713249b15bf16ac7661());
-                this.englishUnitTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.__n49402225d621204b15bf20ca());
-                this.minValueTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.__n97050713249b15bf16ac7661()).__n7ca19a2994e0f667ba5e504e().ToString();
-                this.maxValueTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.__n97050713249b15bf16ac7661()).__n22bc4de3a478ac1fc40d8817().ToString();
+                this.metricUnitTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.CreateMetricDefaults());
+                this.englishUnitTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.CreateEnglishDefaults());
+                this.minValueTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.CreateMetricDefaults()).__n7ca19a2994e0f667ba5e504e().ToString();
+                this.maxValueTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.CreateMetricDefaults()).__n22bc4de3a478ac1fc40d8817().ToString();
                 this.scaleFactorTextBox.Text = this.awi.__n57e6f3b58177d11d60fac887().ToString();
                 this.offsetTextBox.Text = this.awi.__n9902303c3854658f275e5011().ToString();
                 this.moduleTextBox.Text = this.awi.__n2c1b979b47ed73c42edcedec();
@@ -143,7 +146,7 @@ namespace Dashboard {
             try {
                  
                 bool oldEnabled = this.ButtonEnabled;
-                this.awe.SetContent(control, message);
+                this.awe.__n4bf5122f344554c53bde2ebb(control, message);
                 if ((oldEnabled != this.ButtonEnabled)) {
                     OnButtonEnabledChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
                 }

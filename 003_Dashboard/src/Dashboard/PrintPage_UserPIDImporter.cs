@@ -313,5 +313,9 @@ namespace Dashboard
         public string Manufacturer => PidItem.Manufacturer;
 
         #endregion Properties
+
+        public PidDescriptor GetPid() => PidItem;
+
+        public string GetName() => Name;
     }
 }

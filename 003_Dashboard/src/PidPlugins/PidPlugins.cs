@@ -286,10 +286,10 @@ namespace PidPlugins
                 // Plugins are started or stopped only when the state actually changes, so repeated
                 // notifications do not start them twice. If one plugin throws, the plugins after
                 // it are not started or stopped, even though isRunning has already flipped.
-                if (isRunning != args.IsActive())
+                if (isRunning != args.IsConnected)
                 {
-                    isRunning = args.IsActive();
-                    if (args.IsActive())
+                    isRunning = args.IsConnected;
+                    if (args.IsConnected)
                     {
                         foreach (PluginInfo plugin in plugins)
                         {

@@ -243,5 +243,12 @@ namespace Vehicle.Diagnostics
 			this.MeasurementUnit = unit;
 			this.parameters.Add(parameter.Key, parameter);
 		}
+		/// <summary>
+		/// The set's units in the order they were added: the base unit first, then its alternates.
+		/// </summary>
+		internal System.Collections.Generic.IEnumerable<Parameter> GetParameters()
+		{
+			return this.parameters.Values;
+		}
 	}
 }
