@@ -151,7 +151,7 @@ namespace Dashboard
 		{
 			// The confirmation dialog is skipped only when the warning is not mandatory and either
 			// the user has turned the warning off or it does not apply to this connection.
-			if (!(appContext.Obd.GetConnection().IsWarningMandatory() || appContext.Toolbar.Options.ShowOperationWarning && appContext.Obd.GetConnection().IsWarningApplicable()))
+			if (!(appContext.Obd.GetConnection().RequiresWarning() || appContext.Toolbar.Options.ShowOperationWarning && appContext.Obd.GetConnection().MayAffectVehicle()))
 			{
 				ReadResults();
 				return;
@@ -177,7 +177,7 @@ namespace Dashboard
 					// Throws when the vehicle is in motion; the catch below reports it and the
 					// finally block still restores the buttons and status.
 					ConnectionManager.Instance.ValidateNotInMotion();
-					loaded.results = session.GetOnBoardMonitor().ReadTestResults();
+					loaded.results = session.GetOnBoardMonitor().ReadAll();
 					// The connection id is recorded only after ReadTestResults returns, so a
 					// failed read leaves the page outdated and the next activation retries.
 					lastConnectionId = session.GetConnection().GetConnectionId();
@@ -711,7 +711,7 @@ namespace Dashboard
 				warning.SetMessage(Strings.FunctionsAffectingVehicleOperationWarning);
 				// When the warning is mandatory the user cannot switch it off, so the choice saved
 				// below keeps it enabled.
-				warning.SetOptionEnabled(!appContext.Obd.GetConnection().IsWarningMandatory());
+				warning.SetOptionEnabled(!appContext.Obd.GetConnection().RequiresWarning());
 				using (DialogHost host = new DialogHost(false))
 				{
 					host.SetContent(warning);

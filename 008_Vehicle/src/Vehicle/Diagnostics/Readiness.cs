@@ -21,6 +21,14 @@ namespace Vehicle.Diagnostics
             internal static readonly string NOxScrCatalystName = "NOx/SCR Aftertreatment";
             internal static readonly string NOxCatalystName = "NOx Catalyst";
             internal static readonly string DieselMisfireName = "Misfire";
+            internal static readonly string MisfireName = "Misfire";
+            internal static readonly string FuelSystemName = "Fuel System";
+            internal static readonly string ComponentsName = "Comprehensive Components";
+            internal static readonly string OxygenSensorHeaterName = "Oxygen Sensor Heater";
+            internal static readonly string EgrName = "EGR/VVT System";
+            internal static readonly string NmhcCatalystName = "NMHC Catalyst";
+            internal static readonly string ExhaustGasSensorName = "Exhaust Gas Sensor";
+            internal static readonly string PmFilterName = "PM Filter";
         }
     }
 }

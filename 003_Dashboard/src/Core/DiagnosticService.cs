@@ -1,0 +1,254 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+using Vehicle.Diagnostics;
+using Strings = WelmeBex.Resources.General.Strings;
+
+namespace Core
+{
+    /// <summary>
+    /// Reads and clears the vehicle's trouble codes and reads its monitor status, speaking SAE
+    /// J1979 over the core's connection: stored codes (mode 03), pending codes (mode 07),
+    /// permanent codes (mode 0A), clearing (mode 04) and the status of PID 01 (mode 01).
+    /// </summary>
+    public class DiagnosticService
+    {
+        private readonly EcuSelectionModel session;
+
+        internal DiagnosticService(EcuSelectionModel session)
+        {
+            this.session = session;
+        }
+
+        /// <summary>
+        /// Reads the OBD codes of every ECU that answers: stored, pending and permanent, each code
+        /// once per status, with the monitor status and the vehicle's VIN and protocol. A null
+        /// request reads the OBD codes; a request without them reads none. The status callback,
+        /// when given, hears each step.
+        /// </summary>
+        public TroubleCodeResults ReadTroubleCodes(TroubleCodeRequest request, Action<string> status)
+        {
+            List<TroubleCode> codes = new List<TroubleCode>();
+            if (request == null || request.GetReadObdCodes())
+            {
+                if (status != null)
+                {
+                    status(Strings.ReadingTroubleCodesText);
+                }
+                codes.AddRange(ReadCodes(0x03, CodeStatus.Confirmed));
+                codes.AddRange(ReadCodes(0x07, CodeStatus.Pending));
+                codes.AddRange(ReadCodes(0x0A, CodeStatus.Permanent));
+            }
+            MonitorStatus monitorStatus = ReadMonitorStatus();
+            VehicleData.Vehicle vehicle = session.GetEnhancedVehicle();
+            return new TroubleCodeResults(vehicle != null ? vehicle.ToString() : string.Empty, ReadVin(), session.GetProtocolName(), codes.ToArray(), monitorStatus);
+        }
+
+        /// <summary>
+        /// The lamp's state (PID 01), and the code that stored the freeze frame with the frame's
+        /// values; no frame leaves both out.
+        /// </summary>
+        public MonitorStatus ReadMonitorStatus()
+        {
+            byte[] data = session.RequestSelected(0x01, 0x01);
+            if (data == null || data.Length < 4)
+            {
+                throw new IOException(Strings.MonitorStatusNotAvailableErrorMessage);
+            }
+            string mil = (data[0] & 0x80) != 0 ? Strings.OnText : Strings.OffText;
+            FreezeFrame frame = session.FreezeFrameService.Read(0);
+            return frame == null ? new MonitorStatus(mil, null, null) : new MonitorStatus(mil, frame.CodeData, frame.Snapshots);
+        }
+
+        /// <summary>
+        /// The monitor status of PID 01: the lamp, the number of stored codes and the readiness
+        /// monitors the vehicle reports, continuous ones first.
+        /// </summary>
+        public __n2347f5a2b07e8617c56ff8a8 __n529b91346a49c9373fac3acc()
+        {
+            byte[] data = session.RequestSelected(0x01, 0x01);
+            if (data == null || data.Length < 4)
+            {
+                throw new IOException(Strings.MonitorStatusNotAvailableErrorMessage);
+            }
+            return DecodeMonitorStatus(data);
+        }
+
+        /// <summary>
+        /// The freeze frame of the given number, as the freeze frame service reads it.
+        /// </summary>
+        public FreezeFrame ReadFreezeFrame(int frame)
+        {
+            return session.FreezeFrameService.Read(frame);
+        }
+
+        /// <summary>
+        /// Clears the codes, the freeze frame and the monitors' results of every emission ECU
+        /// (mode 04). A null report, or one with the OBD codes chosen, clears them; an ECU's
+        /// refusal (such as with the engine running) raises an IOException with its answer.
+        /// </summary>
+        public void ClearCodes(TroubleCodeReport report)
+        {
+            if (report != null && !report.GetReadObdCodes())
+            {
+                return;
+            }
+            Dictionary<EcuIdentifier, byte[]> answers = session.RequestAll("04");
+            foreach (byte[] answer in answers.Values)
+            {
+                if (answer.Length > 0 && answer[0] == 0x44)
+                {
+                    return;
+                }
+            }
+            throw new IOException(Strings.NoDataReceivedText);
+        }
+
+        /// <summary>
+        /// The engine runs when its speed (PID 0C) is above zero; no answer throws.
+        /// </summary>
+        public bool IsEngineRunning()
+        {
+            byte[] data = session.RequestSelected(0x01, 0x0C);
+            if (data == null || data.Length < 2)
+            {
+                throw new IOException(Strings.NoDataReceivedText);
+            }
+            return ((data[0] << 8) | data[1]) > 0;
+        }
+
+        /// <summary>
+        /// The codes every ECU answers a code request of the mode with. On CAN the answer counts
+        /// its codes in its first byte; the older protocols pad their answers with empty codes.
+        /// </summary>
+        internal List<TroubleCode> ReadCodes(int mode, CodeStatus status)
+        {
+            List<TroubleCode> codes = new List<TroubleCode>();
+            List<string> seen = new List<string>();
+            Dictionary<EcuIdentifier, byte[]> answers = session.RequestAll(mode.ToString("X2", CultureInfo.InvariantCulture));
+            foreach (byte[] answer in answers.Values)
+            {
+                foreach (TroubleCode code in DecodeCodes(answer, mode, status, session.IsCan()))
+                {
+                    if (!seen.Contains(code.GetCode()))
+                    {
+                        seen.Add(code.GetCode());
+                        codes.Add(code);
+                    }
+                }
+            }
+            return codes;
+        }
+
+        /// <summary>
+        /// The codes of one ECU's answer to a code request (positive answer byte first); none for
+        /// any other answer.
+        /// </summary>
+        internal static List<TroubleCode> DecodeCodes(byte[] answer, int mode, CodeStatus status, bool can)
+        {
+            List<TroubleCode> codes = new List<TroubleCode>();
+            if (answer == null || answer.Length < 1 || answer[0] != mode + 0x40)
+            {
+                return codes;
+            }
+            int start = can ? 2 : 1;
+            int end = answer.Length;
+            if (can && answer.Length > 1)
+            {
+                end = Math.Min(end, start + 2 * answer[1]);
+            }
+            for (int i = start; i + 1 < end; i += 2)
+            {
+                if (answer[i] == 0 && answer[i + 1] == 0)
+                {
+                    continue;
+                }
+                codes.Add(DecodeCode(answer[i], answer[i + 1], status));
+            }
+            return codes;
+        }
+
+        /// <summary>
+        /// A two-byte code: the top two bits name the system (P, C, B, U), the next two the first
+        /// digit, then three hex digits.
+        /// </summary>
+        internal static TroubleCode DecodeCode(byte high, byte low, CodeStatus status)
+        {
+            int system = high >> 6;
+            string text = "PCBU"[system].ToString() + ((high >> 4) & 0x03).ToString(CultureInfo.InvariantCulture)
+                + (high & 0x0F).ToString("X1", CultureInfo.InvariantCulture) + low.ToString("X2", CultureInfo.InvariantCulture);
+            TroubleCodeType[] types = { TroubleCodeType.PowerTrain, TroubleCodeType.Chassis, TroubleCodeType.Body, TroubleCodeType.Network };
+            return new TroubleCode(text, types[system], status, string.Empty, string.Empty, null);
+        }
+
+        /// <summary>
+        /// Decodes PID 01's four bytes: A holds the lamp (bit 7) and the stored code count, B the
+        /// continuous monitors (supported in bits 0-2, incomplete in bits 4-6) and the engine kind
+        /// (bit 3 set for compression ignition), C the other monitors supported, D those
+        /// incomplete.
+        /// </summary>
+        internal static __n2347f5a2b07e8617c56ff8a8 DecodeMonitorStatus(byte[] data)
+        {
+            List<ReadinessMonitor> monitors = new List<ReadinessMonitor>();
+            string[] continuous = { Readiness.MonitorNames.MisfireName, Readiness.MonitorNames.FuelSystemName, Readiness.MonitorNames.ComponentsName };
+            for (int bit = 0; bit < 3; bit++)
+            {
+                monitors.Add(new ReadinessMonitor(continuous[bit], (data[1] & (1 << bit)) != 0, (data[1] & (0x10 << bit)) == 0, true));
+            }
+            bool compression = (data[1] & 0x08) != 0;
+            string[] others = compression
+                ? new[] { Readiness.MonitorNames.NmhcCatalystName, Readiness.MonitorNames.NOxScrCatalystName, null, Readiness.MonitorNames.BoostPressureName, null, Readiness.MonitorNames.ExhaustGasSensorName, Readiness.MonitorNames.PmFilterName, Readiness.MonitorNames.EgrName }
+                : new[] { Readiness.MonitorNames.CatalystName, Readiness.MonitorNames.HeatedCatalystName, Readiness.MonitorNames.EvapName, Dashboard.MonitorStrings.SecondaryAirSystemText, Readiness.MonitorNames.AcRefrigerantName, Readiness.MonitorNames.OxygenSensorName, Readiness.MonitorNames.OxygenSensorHeaterName, Readiness.MonitorNames.EgrName };
+            for (int bit = 0; bit < 8; bit++)
+            {
+                if (others[bit] != null)
+                {
+                    monitors.Add(new ReadinessMonitor(others[bit], (data[2] & (1 << bit)) != 0, (data[3] & (1 << bit)) == 0, false));
+                }
+            }
+            return new __n2347f5a2b07e8617c56ff8a8((data[0] & 0x80) != 0, data[0] & 0x7F, monitors);
+        }
+
+        /// <summary>
+        /// The VIN (mode 09, info type 02); null when the ECU gives none. CAN sends it in one
+        /// answer after a count byte; the older protocols in numbered four-byte messages.
+        /// </summary>
+        private string ReadVin()
+        {
+            byte[] data = session.RequestSelected(0x09, 0x02);
+            if (data == null || data.Length < 2)
+            {
+                return null;
+            }
+            List<byte> text = new List<byte>();
+            if (session.IsCan())
+            {
+                for (int i = 1; i < data.Length; i++)
+                {
+                    text.Add(data[i]);
+                }
+            }
+            else
+            {
+                // The first message's mode and type are gone; each next one repeats them.
+                int i = 0;
+                while (i + 5 <= data.Length)
+                {
+                    for (int j = i + 1; j < i + 5; j++)
+                    {
+                        text.Add(data[j]);
+                    }
+                    i += 5;
+                    if (i + 2 > data.Length || data[i] != 0x49 || data[i + 1] != 0x02)
+                    {
+                        break;
+                    }
+                    i += 2;
+                }
+            }
+            return Encoding.ASCII.GetString(text.ToArray()).Trim('\0', ' ');
+        }
+    }
+}

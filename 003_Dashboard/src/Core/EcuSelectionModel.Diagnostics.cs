@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+
+namespace Core
+{
+    /// <summary>
+    /// The core's diagnostic reads: trouble codes and their clearing, freeze frames, monitor
+    /// status and the on-board monitoring tests, each through a service that sends its OBD-II
+    /// requests over this connection.
+    /// </summary>
+    public partial class EcuSelectionModel
+    {
+        private DiagnosticService diagnostics;
+        private FreezeFrameService freezeFrames;
+        private OnBoardMonitoringService onBoardMonitoring;
+
+        /// <summary>
+        /// Trouble codes (modes 03, 07, 0A), their clearing (mode 04) and the monitor status.
+        /// </summary>
+        public DiagnosticService DiagnosticService
+        {
+            get
+            {
+                if (diagnostics == null)
+                {
+                    diagnostics = new DiagnosticService(this);
+                }
+                return diagnostics;
+            }
+        }
+
+        /// <summary>
+        /// Freeze frames (mode 02).
+        /// </summary>
+        public FreezeFrameService FreezeFrameService
+        {
+            get
+            {
+                if (freezeFrames == null)
+                {
+                    freezeFrames = new FreezeFrameService(this);
+                }
+                return freezeFrames;
+            }
+        }
+
+        /// <summary>
+        /// The on-board monitoring test results (mode 06).
+        /// </summary>
+        public OnBoardMonitoringService OnBoardMonitoringService
+        {
+            get
+            {
+                if (onBoardMonitoring == null)
+                {
+                    onBoardMonitoring = new OnBoardMonitoringService(this);
+                }
+                return onBoardMonitoring;
+            }
+        }
+
+        /// <summary>
+        /// The diagnostic service under the names the views call it by.
+        /// </summary>
+        public DiagnosticService GetTroubleCodeReader()
+        {
+            return DiagnosticService;
+        }
+
+        public DiagnosticService GetDiagnostics()
+        {
+            return DiagnosticService;
+        }
+
+        public DiagnosticService GetVehicleStatus()
+        {
+            return DiagnosticService;
+        }
+
+        public DiagnosticService Reader
+        {
+            get { return DiagnosticService; }
+        }
+
+        /// <summary>
+        /// The monitor status part, as the monitor view calls it.
+        /// </summary>
+        public DiagnosticService __nbf8fd52fdbba98dd43f09870()
+        {
+            return DiagnosticService;
+        }
+
+        public OnBoardMonitoringService GetOnBoardMonitor()
+        {
+            return OnBoardMonitoringService;
+        }
+
+        /// <summary>
+        /// A connection made for a vehicle's own network reaches its modules beyond the emission
+        /// ECUs; the warning before functions that may affect the vehicle can't be switched off then.
+        /// </summary>
+        public bool RequiresWarning()
+        {
+            return enhancedVehicle != null;
+        }
+
+        /// <summary>
+        /// Requests reach the vehicle's ECUs only once one answered.
+        /// </summary>
+        public bool MayAffectVehicle()
+        {
+            return IsConnected();
+        }
+
+        /// <summary>
+        /// True when the vehicle talks CAN (ISO 15765), whose OBD answers carry counts and
+        /// records that the older protocols lay out otherwise.
+        /// </summary>
+        internal bool IsCan()
+        {
+            return activeProtocol >= Protocol.Iso15765Can11Bit500 && activeProtocol <= Protocol.Iso15765Can29Bit250;
+        }
+
+        /// <summary>
+        /// Sends one OBD-II request given in hex (mode, then any PID and frame bytes) to every ECU
+        /// and returns each answering ECU's data, the positive answer's mode byte first.
+        /// </summary>
+        internal Dictionary<EcuIdentifier, byte[]> RequestAll(string request)
+        {
+            lock (sync)
+            {
+                RequireLink();
+                return ParseResponses(Send(request, LinkTimeout));
+            }
+        }
+
+        /// <summary>
+        /// The selected ECU's positive answer to a request, without its mode byte and the
+        /// request's echoed bytes; null when it did not answer so.
+        /// </summary>
+        internal byte[] RequestSelected(int mode, params int[] parameters)
+        {
+            string request = mode.ToString("X2", CultureInfo.InvariantCulture);
+            foreach (int parameter in parameters)
+            {
+                request += parameter.ToString("X2", CultureInfo.InvariantCulture);
+            }
+            Dictionary<EcuIdentifier, byte[]> answers = RequestAll(request);
+            EcuIdentifier selected = ecus != null ? ecus.SelectedEcu : null;
+            byte[] data;
+            if (selected == null || !answers.TryGetValue(selected, out data) || data.Length < 1 + parameters.Length || data[0] != mode + 0x40)
+            {
+                return null;
+            }
+            for (int i = 0; i < parameters.Length; i++)
+            {
+                if (data[1 + i] != parameters[i])
+                {
+                    return null;
+                }
+            }
+            byte[] rest = new byte[data.Length - 1 - parameters.Length];
+            Array.Copy(data, 1 + parameters.Length, rest, 0, rest.Length);
+            return rest;
+        }
+    }
+}
