@@ -13,7 +13,7 @@ namespace Core
     /// adapter's text command set (ELM327 AT commands, STN ST commands) and OBD-II requests in hex
     /// over the link its connection device opens, one command at a time.
     /// </summary>
-    public class EcuSelectionModel
+    public partial class EcuSelectionModel
     {
         private const int LinkTimeout = 5000;
         /// <summary>

@@ -217,7 +217,7 @@ namespace PidSelection
 			this.context = client;
 			// Units are read before Settings is assigned, so the axis labels are built in the
 			// session's units.
-			this.units = this.context.Obd.GetSettings().GetUnits();
+			this.units = this.context.Obd.GetSettings().GetUnitDocument();
 			// The table is built before the data and reset handlers are added.
 			this.Settings = tableDefinition;
 			this.context.PidMonitor.AddDataHandler(this.OnDataReceived);

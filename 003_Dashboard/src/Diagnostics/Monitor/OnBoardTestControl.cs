@@ -108,7 +108,7 @@ namespace Diagnostics.Monitor
 
 						// If the connection to vehicle is currently valid, the control
 						// is active and test data hasn't been updated, then read new data. 
-						if ( context.Obd.Connection().IsConnectionValid() && active && ShouldRead )
+						if ( context.Obd.Connection.IsConnectionValid() && active && ShouldRead )
 						{
 							ReadXmitData();
 						}
@@ -128,7 +128,7 @@ namespace Diagnostics.Monitor
 		{
 			// Data is considered stale whenever the connection mode differs from the one stored by
 			// the last successful ReadData.
-			get { return lastReadMode != context.Obd.Connection().GetMode(); }
+			get { return lastReadMode != context.Obd.Connection.GetMode(); }
 		}
 
 		/// <summary>
@@ -148,7 +148,7 @@ namespace Diagnostics.Monitor
 				context = appContext;
 				// The handler is registered once, since the initialized flag keeps later Attach
 				// calls from adding it again.
-				context.Obd.Connection().AddConnectionChangedHandler( new EventHandler<DataChangedEventArgs>( Device_VehicleModuleConnectionChanged ) );
+				context.Obd.Connection.AddConnectionChangedHandler( new EventHandler<DataChangedEventArgs>( Device_VehicleModuleConnectionChanged ) );
 			}
 		}
 
@@ -333,7 +333,7 @@ namespace Diagnostics.Monitor
 			{
 				// Row index -1 is the header row; clicks are acted on only in the button column
 				// and while the connection is valid.
-				if ( e.RowIndex >= 0 && e.ColumnIndex == Mode08DataGridView.Columns.IndexOf( ActivateColumn ) && context.Obd.Connection().IsConnectionValid() )
+				if ( e.RowIndex >= 0 && e.ColumnIndex == Mode08DataGridView.Columns.IndexOf( ActivateColumn ) && context.Obd.Connection.IsConnectionValid() )
 				{
 					// The row is taken from the binding source by grid index, so the grid must
 					// stay bound to this source without sorting or filtering.
@@ -371,7 +371,7 @@ namespace Diagnostics.Monitor
 				testRecords = context.Obd.VehicleModule().GetBitArraysMode08();
 				// The mode is recorded only after the records were read, so a failed read leaves
 				// ShouldRead true for a retry.
-				lastReadMode = context.Obd.Connection().GetMode();
+				lastReadMode = context.Obd.Connection.GetMode();
 				UiDispatcher.InvokeOnUi( this, new MethodInvoker( ChangeVehicleTypeCallback ) );
 			}
 			catch ( Exception ex )
