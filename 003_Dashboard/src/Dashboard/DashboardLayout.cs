@@ -1262,6 +1262,11 @@ namespace Dashboard
                 }
             }
         }
+
+        System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
+        {
+            return Assets;
+        }
     }
 
     /// <summary>

@@ -3462,5 +3462,10 @@ namespace Dashboard
         private ToolStripMenuItem exportDataMenuItem;
         private ToolStripMenuItem licenseTextMenuItem;
         private ToolStripMenuItem skinEditorMenuItem;
+
+        System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
+        {
+            return SupportedTypes;
+        }
     }
 }

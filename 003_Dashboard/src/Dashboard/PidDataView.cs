@@ -843,5 +843,10 @@ namespace Dashboard
                 }
             }
         }
+
+        System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
+        {
+            return DisplayedResponses;
+        }
     }
 }

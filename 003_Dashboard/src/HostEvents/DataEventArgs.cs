@@ -23,5 +23,34 @@ namespace HostEvents
         {
             return value;
         }
+    
+
+        /// <summary>
+        /// The value the PID was read with, under the names the views read it by.
+        /// </summary>
+        public PidResponse __n25fa408a3acb74969aa98210()
+        {
+            return value;
+        }
+
+        public PidResponse Item
+        {
+            get { return value; }
+        }
+
+        public PidResponse GetResponse()
+        {
+            return value;
+        }
+
+        public PidResponse GetData()
+        {
+            return value;
+        }
+
+        public PidResponse GetItem()
+        {
+            return value;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 
 namespace HostEvents
 {
@@ -7,5 +8,9 @@ namespace HostEvents
     /// </summary>
     public interface IPlotHost
     {
+        /// <summary>
+        /// The PIDs the view shows, which the monitor requests while it is registered; null for none.
+        /// </summary>
+        IEnumerable GetRequestedPids();
     }
 }

@@ -63,5 +63,24 @@ namespace HostEvents
             if (handler != null)
                 handler(this, e);
         }
+    
+
+        /// <summary>
+        /// True while a file plays.
+        /// </summary>
+        public bool IsActive()
+        {
+            return IsPlaying;
+        }
+
+        public void AddStateChanged(EventHandler<StateEventArgs> handler)
+        {
+            StateChanged += handler;
+        }
+
+        public void RemoveStateChanged(EventHandler<StateEventArgs> handler)
+        {
+            StateChanged -= handler;
+        }
     }
 }

@@ -47,5 +47,15 @@ namespace HostEvents
         {
             return this.snapshot;
         }
+    
+
+        /// <summary>
+        /// True while the live session with the vehicle runs; a played log has a file, the live
+        /// session none.
+        /// </summary>
+        public bool IsConnected
+        {
+            get { return IsActive() && this.FileName == null; }
+        }
     }
 }

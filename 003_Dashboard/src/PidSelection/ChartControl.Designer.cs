@@ -1083,5 +1083,10 @@ namespace PidSelection
                 DisplayError(E);
             }
         }
+
+        System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
+        {
+            return SeriesItems;
+        }
     }
 }

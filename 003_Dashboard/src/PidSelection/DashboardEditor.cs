@@ -508,5 +508,10 @@ namespace PidSelection
                 handler(this, e);
             }
         }
+
+        System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
+        {
+            return CurrentEntries;
+        }
     }
 }

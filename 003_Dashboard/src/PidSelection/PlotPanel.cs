@@ -827,5 +827,10 @@ namespace PidSelection
 
             public RollingSeries Model { get; private set; }
         }
+
+        System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
+        {
+            return PlotKeys;
+        }
     }
 }

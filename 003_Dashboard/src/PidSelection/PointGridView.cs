@@ -126,7 +126,7 @@ namespace PidSelection
 			{
 				// True only when collection is switched on and a log is either being recorded or
 				// played back.
-				return this.active && (this.context.Obd.GetLogger().IsLogging() || this.context.PidMonitor.GetPlayback().IsPlaying());
+				return this.active && (this.context.Obd.GetLogger().IsLogging() || this.context.PidMonitor.GetPlayback().IsPlaying);
 			}
 			set
 			{
