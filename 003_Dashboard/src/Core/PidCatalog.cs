@@ -12,7 +12,7 @@ namespace Core
 
         private readonly PidCodepoint engineSpeed = new PidCodepoint("010C", "Engine RPM", "rpm", true);
         private readonly PidCodepoint vehicleSpeed = new PidCodepoint("010D", "Vehicle speed", "km/h", true);
-        private readonly PidCodepoint fuelRate = new PidCodepoint("015E", "Engine fuel rate", "L/h", true);
+        private readonly PidCodepoint fuelRate = new PidCodepoint("015E", "Engine fuel rate", "L/h", true, 2);
         private readonly PidCodepoint distanceSinceCleared = new PidCodepoint("0131", "Distance traveled since codes cleared", "km", true);
 
         private PidCatalog()

@@ -94,5 +94,84 @@ namespace Core
         {
             return name;
         }
+
+        private int decimalPlaces;
+        private UpdateFrequency updateRate = UpdateFrequency.MediumFrequency;
+
+        public PidCodepoint(string key, string name, string units, bool numeric, int decimalPlaces)
+            : this(key, name, units, numeric)
+        {
+            this.decimalPlaces = decimalPlaces;
+        }
+
+        /// <summary>
+        /// The number of decimals the PID's value is rounded to when shown.
+        /// </summary>
+        public int GetDecimalPlaces()
+        {
+            return decimalPlaces;
+        }
+
+        /// <summary>
+        /// The PID's key, which orders and identifies it in the PID lists.
+        /// </summary>
+        public string GetIdentifier()
+        {
+            return key;
+        }
+
+        /// <summary>
+        /// The PID number: the key without its two mode digits (e.g. "0C" of "010C").
+        /// </summary>
+        public string GetPidNumber()
+        {
+            return key.Length > 2 ? key.Substring(2) : key;
+        }
+
+        /// <summary>
+        /// The text that describes the PID; a PID without its own description is described by its
+        /// name.
+        /// </summary>
+        public virtual string Description()
+        {
+            return name;
+        }
+
+        /// <summary>
+        /// The category a catalogue PID is filed under; null for a PID outside the catalogue.
+        /// </summary>
+        public virtual string Category
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The maker a manufacturer PID belongs to; null for a generic PID.
+        /// </summary>
+        public virtual string Manufacturer
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The range a graph of the PID suggests; null when the PID names none.
+        /// </summary>
+        public virtual AxisRange DefaultRange
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// How often the PID is polled.
+        /// </summary>
+        public UpdateFrequency GetUpdateRate()
+        {
+            return updateRate;
+        }
+
+        protected void SetUpdateRate(UpdateFrequency value)
+        {
+            updateRate = value;
+        }
     }
 }

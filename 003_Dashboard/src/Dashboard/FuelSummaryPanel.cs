@@ -282,7 +282,7 @@ namespace Dashboard
             {
                 // Fuel system status results are matched first. The other results are treated as
                 // fuel economy only when they are of the fuel economy item type.
-                if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == Core.__necabcf9456f655b8133caeb0.__n50aecabee3306f430ed01dab().__n6f2f7e2f990ff6b12ae848be)
+                if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == Core.PidCodepoint.__n50aecabee3306f430ed01dab().__n6f2f7e2f990ff6b12ae848be)
                 {                    
                     FuelSystemStatus = ((Core.__nd4d042f3ce5a9b1bac7d686b)e.__n25fa408a3acb74969aa98210()).__n8a0a38ceb7308ebce57e8a6a();
                 }
@@ -290,7 +290,7 @@ namespace Dashboard
                 {
                     // The three fuel economy identifiers are compared in turn. A result that
                     // matches none of them is ignored.
-                    Core.__n5aed7c4675fb4d97c356f668 fe1Result = Core.__n01baaa01aadb7624b7bd17b7.__n00bd9a8d17fe93e91fb4a867(Core.__necabcf9456f655b8133caeb0.__n438186db0672b9d4d9f0fab1());
+                    Core.__n5aed7c4675fb4d97c356f668 fe1Result = Core.__n01baaa01aadb7624b7bd17b7.__n00bd9a8d17fe93e91fb4a867(Core.PidCodepoint.__n438186db0672b9d4d9f0fab1());
                     if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == fe1Result.__n2f65e81845202ddfc60cf962())
                     {
                         AverageFuelEconomy = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();

@@ -112,7 +112,7 @@ namespace Dashboard {
                 suppressEvents = false;
             }
         }
-        private void SetControlsEnabled(PidDefinition[] pids) {
+        private void SetControlsEnabled(PidCodepoint[] pids) {
             toolStripDropDownButtonFilter.Enabled = pids.Length > 0;
         }
         /// <summary>

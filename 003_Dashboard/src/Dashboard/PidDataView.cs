@@ -28,7 +28,7 @@ namespace Dashboard
         private SortMethod sortMethod = SortMethod.None;
         private bool sortAscending = true;
         private bool monitoring;
-        private readonly Dictionary<PidKey, PidResponseItem> responseCache = new Dictionary<PidKey, PidResponseItem>();
+        private readonly Dictionary<PidCodepoint, PidResponseItem> responseCache = new Dictionary<PidCodepoint, PidResponseItem>();
         /// <summary>
         /// Limits grid repaints for updates to existing rows to one each 100 ms.
         /// </summary>
@@ -116,7 +116,7 @@ namespace Dashboard
             {
                 if (statistic is PidResponseItem)
                 {
-                    PidKey pid = (statistic as PidResponseItem).PIDResponse.GetPid();
+                    PidCodepoint pid = (statistic as PidResponseItem).PIDResponse.GetPid();
                     if (!this.settings.Evaluate(pid))
                     {
                         list.Add(statistic);
@@ -430,7 +430,7 @@ namespace Dashboard
             }
         }
 
-        public PidKey[] DisplayedResponses
+        public PidCodepoint[] DisplayedResponses
         {
             get
             {
@@ -446,7 +446,7 @@ namespace Dashboard
                 }
                 if (this.context.Obd.GetConnection().IsConnected())
                 {
-                    List<PidKey> list = new List<PidKey>();
+                    List<PidCodepoint> list = new List<PidCodepoint>();
                     // AllPids and SupportedPids are mutually exclusive here: AllPids wins. Other
                     // sources are appended, and only catalog items are checked for duplicates, so
                     // the array can contain the same PID more than once.
@@ -460,21 +460,21 @@ namespace Dashboard
                     }
                     if (this.settings.Criterion.StandardPids)
                     {
-                        list.AddRange(PidKey.GetStandardSet().GetAll());
+                        list.AddRange(PidCodepoint.GetStandardSet().GetAll());
                     }
                     if (this.settings.Criterion.CatalogItems)
                     {
                         foreach (BrowseItem item in ItemCatalog.GetItems())
                         {
-                            if (!list.Contains((PidKey)item))
+                            if (!list.Contains((PidCodepoint)item))
                             {
-                                list.Add((PidKey)item);
+                                list.Add((PidCodepoint)item);
                             }
                         }
                     }
                     if (this.settings.Criterion.CustomPids)
                     {
-                        list.AddRange(PidKey.GetCustomSet().GetItems(this.context.Obd));
+                        list.AddRange(PidCodepoint.GetCustomSet().GetItems(this.context.Obd));
                     }
                     return list.ToArray();
                 }

@@ -87,17 +87,17 @@ namespace Dashboard {
             this.appContext = appContext;
             if ((existingPid != null)) {
                 this.awi = existingPid.__nfaed07d98482fa52db5fdef1();
-                this.originalName = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__n83891d7fe85c33e52c8b4e58();
+                this.originalName = ((Core.PidCodepoint)(this.awi)).__n83891d7fe85c33e52c8b4e58();
                 this.originalManufacturer = this.awi.__n2de7125d2e5be127f194b3c7();
                 this.nameTextBox.ReadOnly = true;
-                this.nameTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__n83891d7fe85c33e52c8b4e58();
-                this.descriptionTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__nca53b1b426b669b4171fb4bb();
+                this.nameTextBox.Text = ((Core.PidCodepoint)(this.awi)).__n83891d7fe85c33e52c8b4e58();
+                this.descriptionTextBox.Text = ((Core.PidCodepoint)(this.awi)).__nca53b1b426b669b4171fb4bb();
                 this.categoryTextBox.Text = ((Core.BrowseItem)(this.awi)).__n8342d2dd00dae69e0a88c4b5();
                 this.manufacturerTextBox.Text = this.awi.__n2de7125d2e5be127f194b3c7();
-                this.metricUnitTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.CreateMetricDefaults());
-                this.englishUnitTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.CreateEnglishDefaults());
-                this.minValueTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.CreateMetricDefaults()).__n7ca19a2994e0f667ba5e504e().ToString();
-                this.maxValueTextBox.Text = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.CreateMetricDefaults()).__n22bc4de3a478ac1fc40d8817().ToString();
+                this.metricUnitTextBox.Text = ((Core.PidCodepoint)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.CreateMetricDefaults());
+                this.englishUnitTextBox.Text = ((Core.PidCodepoint)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.CreateEnglishDefaults());
+                this.minValueTextBox.Text = ((Core.PidCodepoint)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.CreateMetricDefaults()).__n7ca19a2994e0f667ba5e504e().ToString();
+                this.maxValueTextBox.Text = ((Core.PidCodepoint)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.CreateMetricDefaults()).__n22bc4de3a478ac1fc40d8817().ToString();
                 this.scaleFactorTextBox.Text = this.awi.__n57e6f3b58177d11d60fac887().ToString();
                 this.offsetTextBox.Text = this.awi.__n9902303c3854658f275e5011().ToString();
                 this.moduleTextBox.Text = this.awi.__n2c1b979b47ed73c42edcedec();
@@ -105,7 +105,7 @@ namespace Dashboard {
                 this.pidNumberTextBox.Text = this.awi.__n8ed074399be646d1b7738eac();
                 this.equationTextBox.Text = this.awi.__nb1c2af9f9f35078c9e8375f3().__n04b2e8f0dd0d86f551fa96df();
                 this.notesTextBox.Text = this.awi.__n286941ae1ed69edef6db9229();
-                this.priorityComboBox.SelectedIndex = this.awh.IndexOf(((Core.__necabcf9456f655b8133caeb0)(this.awi)).__n87e6a36a04ae664cd75cdf8f());
+                this.priorityComboBox.SelectedIndex = this.awh.IndexOf(((Core.PidCodepoint)(this.awi)).__n87e6a36a04ae664cd75cdf8f());
             }
             
             if (!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479()) {
@@ -352,7 +352,7 @@ namespace Dashboard {
                         () => {
                             try {
                                 // tests the pid through the test utility
-                                var result = this.appContext.Obd.__nac4c48212645d7b15a4939bd().__n102b784cfb8285d548e006fd((Core.__necabcf9456f655b8133caeb0)dList);
+                                var result = this.appContext.Obd.__nac4c48212645d7b15a4939bd().__n102b784cfb8285d548e006fd((Core.PidCodepoint)dList);
                                 Dispatch.UiDispatcher.InvokeOnUi(this, new global::System.Windows.Forms.MethodInvoker(() => {
                                     if ((result.__nc940466943a84804ab05fc0e() > 0)) {
                                         this.testResultLabel.Text = String.Format(global::App.PayloadLoader.LoadTextAt12846Len16(), WelmeBex.Resources.General.Strings.SucceededText, result.__n9ebb967532f7d7092a33da86(0).ToString());
@@ -396,7 +396,7 @@ namespace Dashboard {
                         HostEvents.DataMapping[] results = settings.GetSelectedPids();
                         if (((results != null) 
                                     && (results.Length != 0))) {
-                            Core.__necabcf9456f655b8133caeb0 newPid = ((HostEvents.BoundValueSource)(results[0])).__nf0f05c408e4f2ccf8700e172();
+                            Core.PidCodepoint newPid = ((HostEvents.BoundValueSource)(results[0])).__nf0f05c408e4f2ccf8700e172();
                             if (((newPid) is Core.__nf4078feff3099697b696ac32)) {
                                 this.equationTextBox.Text = (this.equationTextBox.Text + String.Format(global::App.PayloadLoader.ReadSegment60610Of30(), newPid.__n17564af7f02d007fde572f14().__n79cf34b187cf095e3735e2f8()));
                             }
@@ -419,7 +419,7 @@ namespace Dashboard {
             get {
                 Core.__nc3cc23dd4a7202e19f344b6a value;
                 if ((this.awi != null)) {
-                    value = ((Core.__necabcf9456f655b8133caeb0)(this.awi)).__n17564af7f02d007fde572f14();
+                    value = ((Core.PidCodepoint)(this.awi)).__n17564af7f02d007fde572f14();
                 }
                 else { value = Core.__nc3cc23dd4a7202e19f344b6a.__ne33a6339218acdf3499c758a(); }
                 return new Core.ManufacturedItem(this.nameTextBox.Text, this.descriptionTextBox.Text, this.categoryTextBox.Text, this.manufacturerTextBox.Text, Core.ItemCatalog.__n008f0515478ec4cb76069282(), new Core.__n7ca19a2994e0f667ba5e504e(this.metricUnitTextBox.Text, this.englishUnitTextBox.Text), new Core.AxisRange(double.Parse(this.minValueTextBox.Text), double.Parse(this.maxValueTextBox.Text)), double.Parse(this.scaleFactorTextBox.Text), double.Parse(this.offsetTextBox.Text), this.moduleTextBox.Text, this.modeTextBox.Text, this.pidNumberTextBox.Text, Core.__nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(this.equationTextBox.Text), this.notesTextBox.Text, value, this.awh[this.priorityComboBox.SelectedIndex]);

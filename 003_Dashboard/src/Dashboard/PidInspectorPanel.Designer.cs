@@ -38,7 +38,7 @@ namespace Dashboard
 			this.Disposed += new EventHandler(OnDisposed);
 		}
 
-		private void FillBindingSource(IEnumerable<global::Core.PidDefinition> pids, BindingSource bindingSource)
+		private void FillBindingSource(IEnumerable<global::Core.PidCodepoint> pids, BindingSource bindingSource)
 		{
 			bindingSource.SuspendBinding();
 			try
@@ -46,7 +46,7 @@ namespace Dashboard
 				bindingSource.Clear();
 				if (pids != null)
 				{
-					foreach (global::Core.PidDefinition pid in pids)
+					foreach (global::Core.PidCodepoint pid in pids)
 					{
 						PidRow row = new PidRow();
 						row.PID = pid.GetIdentifier();

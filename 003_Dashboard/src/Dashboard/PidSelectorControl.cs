@@ -17,7 +17,7 @@ namespace Dashboard
 
         private bool mIsPlaybackMode;
 
-        private IEnumerable<PidInfo> mSupportedPIDs;
+        private IEnumerable<PidCodepoint> mSupportedPIDs;
 
         private System.ComponentModel.IContainer components;
         private ToolStripContainer toolStripContainer;
@@ -70,10 +70,10 @@ namespace Dashboard
             filterDropDown.Text = WelmeBex.Resources.General.Strings.FilterText;
         }
 
-        public void SetSupportedPids(PidInfo[] supportedPIDGroups)
+        public void SetSupportedPids(PidCodepoint[] supportedPIDGroups)
         {
             // Copies the array, so later changes to the caller's array do not alter the filter.
-            this.mSupportedPIDs = new List<PidInfo>(supportedPIDGroups);
+            this.mSupportedPIDs = new List<PidCodepoint>(supportedPIDGroups);
         }
 
         private void PopulateList()
@@ -86,7 +86,7 @@ namespace Dashboard
                 // supported-only filter has no effect there.
                 if (!mIsPlaybackMode)
                 {
-                    foreach (PidInfo pidInfo in mDataSource.Obd.GetPidProvider().GetAllPids())
+                    foreach (PidCodepoint pidInfo in mDataSource.Obd.GetPidProvider().GetAllPids())
                     {
                         // With no supported list (not connected, or SetSupportedPids never called)
                         // the filter is ignored and every parameter is listed.

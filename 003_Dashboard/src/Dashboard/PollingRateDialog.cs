@@ -16,7 +16,7 @@ namespace Dashboard
 {
     public class PollingRateDialog : System.Windows.Forms.UserControl, IHasDisplayOptions, IEnablesButton, IApplyResources
     {
-        public PollingRateDialog(DataParameter sensor, uint currentRate)
+        public PollingRateDialog(PidCodepoint sensor, uint currentRate)
         {
             this.buttonEnabled = true;
             InitializeComponent();

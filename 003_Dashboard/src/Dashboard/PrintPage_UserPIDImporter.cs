@@ -291,7 +291,7 @@ namespace Dashboard
 
         #region Constructors
 
-        public PidEntry(PidDescriptor pid)
+        public PidEntry(PidCodepoint pid)
         {
             PidItem = pid;
         }
@@ -300,7 +300,7 @@ namespace Dashboard
 
         #region Properties
 
-        public PidDescriptor PidItem { get; private set; }
+        public PidCodepoint PidItem { get; private set; }
 
         public bool Selected
         {
@@ -314,7 +314,7 @@ namespace Dashboard
 
         #endregion Properties
 
-        public PidDescriptor GetPid() => PidItem;
+        public PidCodepoint GetPid() => PidItem;
 
         public string GetName() => Name;
     }

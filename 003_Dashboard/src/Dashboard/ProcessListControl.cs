@@ -65,7 +65,7 @@ namespace Dashboard
 			bsPids.SuspendBinding();
 			try
 			{
-				foreach (Core.PidInfo p in MonitoringSystem.Obd.GetPidDatabase().GetPidInformation())
+				foreach (Core.PidCodepoint p in MonitoringSystem.Obd.GetPidDatabase().GetPidInformation())
 				{
 					// Undefined parameters are never listed, so they cannot be selected or given a
 					// priority here.
@@ -195,7 +195,7 @@ namespace Dashboard
 			}
 		}
 
-		private void UpdateDataGridViewPidList(Core.PidInfo pid, uint updateRate)
+		private void UpdateDataGridViewPidList(Core.PidCodepoint pid, uint updateRate)
 		{
 			foreach (object o in bsPids)
 			{

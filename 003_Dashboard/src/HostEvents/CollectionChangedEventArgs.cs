@@ -7,16 +7,16 @@ namespace HostEvents
     /// </summary>
     public class CollectionChangedEventArgs : EventArgs
     {
-        private readonly Core.PidInfo pid;
+        private readonly Core.PidCodepoint pid;
         private readonly uint updateRate;
 
-        public CollectionChangedEventArgs(Core.PidInfo pid, uint updateRate)
+        public CollectionChangedEventArgs(Core.PidCodepoint pid, uint updateRate)
         {
             this.pid = pid;
             this.updateRate = updateRate;
         }
 
-        public Core.PidInfo GetPid()
+        public Core.PidCodepoint GetPid()
         {
             return this.pid;
         }

@@ -112,7 +112,7 @@ namespace PidSelection
                 if (localGraphConfigQueue == null)
                 {
                     localGraphConfigQueue = new Forms2.GraphSeriesList();
-                    localGraphConfigQueue.Add(new Forms2.GraphSeries(new HostEvents.BoundValueSource(Core.PidItem.GetCatalog().ElapsedTime), System.Drawing.Color.Red));
+                    localGraphConfigQueue.Add(new Forms2.GraphSeries(new HostEvents.BoundValueSource(Core.PidCodepoint.GetCatalog().ElapsedTime), System.Drawing.Color.Red));
                 }
                 graphCollection = new Charting.GraphCollection(localGraphConfigQueue, globals.Obd.GetUnits().GetUnitSystem());
                 ((Forms2.IGraphing)graphCollection).CollectionTypeChanged += new System.EventHandler(OnCollectionTypeChanged);

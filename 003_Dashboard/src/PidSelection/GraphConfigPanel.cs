@@ -373,7 +373,7 @@ namespace PidSelection
         /// The PIDs supported by the device.
         /// </param>
         //===============================================
-        private void UpdateFilterButton(Core.PidDescriptor[] settings)
+        private void UpdateFilterButton(Core.PidCodepoint[] settings)
         {
             // An empty supported-PID array leaves filtering off, since filtering on an empty list
             // would hide every PID.

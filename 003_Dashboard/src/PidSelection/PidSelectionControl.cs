@@ -37,7 +37,7 @@ namespace PidSelection {
         private System.Windows.Forms.DataGridViewTextBoxColumn colDisplayText;
         private System.Windows.Forms.DataGridViewTextBoxColumn colDescription;
         private System.Windows.Forms.BindingSource bsPIDs;
-        private List<Core.Pid> supportedPids;
+        private List<Core.PidCodepoint> supportedPids;
         private Func<IEnumerable<HostEvents.DataMapping>> selectedItemsProvider;
         #endregion
 
@@ -123,7 +123,7 @@ namespace PidSelection {
         /// Only bound-value rows count; predefined and browse items are left out even when they are
         /// ticked. Rows hidden by the filter are still included.
         /// </summary>
-        internal List<Core.Pid> GetSelectedPids() {
+        internal List<Core.PidCodepoint> GetSelectedPids() {
             return this.dgvPIDs.Rows.Cast<DataGridViewRow>()
                 .Select(DelegateCache.selectRowFunc ?? (DelegateCache.selectRowFunc = DelegateCache.Instance.CreatePair))
                 .Where(DelegateCache.selectedPairFunc ?? (DelegateCache.selectedPairFunc = DelegateCache.Instance.IsSelectedPid))
@@ -135,7 +135,7 @@ namespace PidSelection {
         /// This only ever ticks rows, and only bound-value rows whose parameter is in the list;
         /// rows already ticked stay ticked.
         /// </summary>
-        internal void SelectRowsFrom(List<Core.Pid> pids) {
+        internal void SelectRowsFrom(List<Core.PidCodepoint> pids) {
             this.dgvPIDs.SuspendLayout();
             try {
                 foreach (DataGridViewRow row in this.dgvPIDs.Rows) {
@@ -177,8 +177,8 @@ namespace PidSelection {
             }
         }
 
-        private void SetSupportedPids(Core.Pid[] pids) {
-            this.supportedPids = new List<Core.Pid>(pids);
+        private void SetSupportedPids(Core.PidCodepoint[] pids) {
+            this.supportedPids = new List<Core.PidCodepoint>(pids);
         }
 
         private void ApplyFilter() {
@@ -198,7 +198,7 @@ namespace PidSelection {
                         // shows every row, and under the Body type.
                         row.Visible = this.selectedPidType == 0 || this.selectedPidType == TextSlot.Body;
                     } else if (item.Source is HostEvents.BoundValueSource) {
-                        Core.Pid pid = ((HostEvents.BoundValueSource)item.Source).GetPid();
+                        Core.PidCodepoint pid = ((HostEvents.BoundValueSource)item.Source).GetPid();
 
                         if (pid is Core.StandardPid) {
                             row.Visible = this.selectedPidType == 0 || this.selectedPidType == TextSlot.Footer;
@@ -241,12 +241,12 @@ namespace PidSelection {
             try {
                 this.bsPIDs.Clear();
 
-                foreach (Core.Pid pid in this.context.Obd.GetPidService().GetPids()) {
+                foreach (Core.PidCodepoint pid in this.context.Obd.GetPidService().GetPids()) {
                     this.AddItem(new SelectableItem(new HostEvents.BoundValueSource(pid)));
                 }
 
                 foreach (Core.PredefinedPid predefinedPid in
-                Core.PredefinedPidFactory.Create(Core.Pid.GetPredefinedIds())) {
+                Core.PredefinedPidFactory.Create(Core.PidCodepoint.GetPredefinedIds())) {
                     this.AddItem(new SelectableItem(new HostEvents.PredefinedValueSource(predefinedPid)));
                 }
 
@@ -255,7 +255,7 @@ namespace PidSelection {
                         this.AddItem(new SelectableItem(new global::Dashboard.PidListItem(browseItem)));
                     }
 
-                    foreach (Core.ManufacturerPid manufacturerPid in Core.Pid.GetManufacturerCatalog()
+                    foreach (Core.ManufacturerPid manufacturerPid in Core.PidCodepoint.GetManufacturerCatalog()
                     .GetAll()) {
                         this.AddItem(new SelectableItem(new HostEvents.BoundValueSource(manufacturerPid)));
                     }
@@ -689,7 +689,7 @@ namespace PidSelection {
 
             internal static Func<Pair<DataGridViewRow, SelectableItem>, bool> selectedPairFunc;
 
-            internal static Func<Pair<DataGridViewRow, SelectableItem>, Core.Pid> pidFunc;
+            internal static Func<Pair<DataGridViewRow, SelectableItem>, Core.PidCodepoint> pidFunc;
 
             internal Pair<DataGridViewRow, SelectableItem> CreatePair(DataGridViewRow row) {
                 return new Pair<DataGridViewRow, SelectableItem>(row, (SelectableItem)row.DataBoundItem);
@@ -699,7 +699,7 @@ namespace PidSelection {
                 return pair.Second.Selected && pair.Second.Source is HostEvents.BoundValueSource;
             }
 
-            internal Core.Pid GetPidOf(Pair<DataGridViewRow, SelectableItem> pair) {
+            internal Core.PidCodepoint GetPidOf(Pair<DataGridViewRow, SelectableItem> pair) {
                 // Only reached for pairs that passed IsSelectedPid, so the cast holds.
                 return ((HostEvents.BoundValueSource)pair.Second.Source).GetPid();
             }

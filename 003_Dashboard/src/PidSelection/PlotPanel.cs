@@ -29,7 +29,7 @@ namespace PidSelection
         private static readonly int maxSamples;
 
         private IAppContext context;
-        private Dictionary<Pid, PlotBinding> entries;
+        private Dictionary<PidCodepoint, PlotBinding> entries;
         private List<StackedPanelControl> plotViews;
         private int pageNumber;
         private Color viewColor;
@@ -51,7 +51,7 @@ namespace PidSelection
             PlotPanel.maxSamples = 600;
         }
 
-        public Pid[] PlotKeys
+        public PidCodepoint[] PlotKeys
         {
             get
             {
@@ -62,7 +62,7 @@ namespace PidSelection
                 }
                 else
                 {
-                    Pid[] keys = new Pid[this.entries.Count];
+                    PidCodepoint[] keys = new PidCodepoint[this.entries.Count];
                     this.entries.Keys.CopyTo(keys, 0);
                     return keys;
                 }
@@ -106,7 +106,7 @@ namespace PidSelection
 
         public PlotPanel()
         {
-            this.entries = new Dictionary<Pid, PlotBinding>();
+            this.entries = new Dictionary<PidCodepoint, PlotBinding>();
             this.plotViews = new List<StackedPanelControl>();
             this.viewColor = Color.Beige;
             this.timeWindow = 10f;
@@ -210,11 +210,11 @@ namespace PidSelection
                     {
                         // Only controls tagged with a Pid are written; page order then
                         // slot order becomes the reload order.
-                        if (plotView.Tag is Pid)
+                        if (plotView.Tag is PidCodepoint)
                         {
                             writer.WriteStartElement((string)PayloadLoader.ReadPlotElementName());
                             writer.WriteAttributeString((string)PayloadLoader.ReadTypeAttributeName(), (string)PayloadLoader.ReadParameterTypeName());
-                            ((Pid)plotView.Tag).Save(writer, culture);
+                            ((PidCodepoint)plotView.Tag).WriteXml(writer, culture);
                             writer.WriteEndElement();
                         }
                     }
@@ -263,7 +263,7 @@ namespace PidSelection
                         {
                             if (child.Attributes[(string)PayloadLoader.ReadTypeAttributeName()].InnerText == (string)PayloadLoader.ReadParameterTypeName())
                             {
-                                Pid pid = Pid.Load(child, rootCulture);
+                                PidCodepoint pid = PidCodepoint.FromXml(child, rootCulture);
 
                                 // Entries Pid.Load cannot resolve are skipped instead of
                                 // aborting the whole load.
@@ -304,7 +304,7 @@ namespace PidSelection
             this.toolbar.LeftButtonEnabled = this.pageNumber > 0;
         }
 
-        private void addPlot(Pid pid)
+        private void addPlot(PidCodepoint pid)
         {
             // A PID already plotted is ignored, so duplicates in the file or selection never
             // create a second plot.
@@ -334,7 +334,7 @@ namespace PidSelection
 
         private void resetAllPlots()
         {
-            foreach (KeyValuePair<Pid, PlotBinding> item in this.entries)
+            foreach (KeyValuePair<PidCodepoint, PlotBinding> item in this.entries)
             {
                 item.Value.Model.Reset();
             }
@@ -399,7 +399,7 @@ namespace PidSelection
             }
         }
 
-        private void removePlot(Pid pid)
+        private void removePlot(PidCodepoint pid)
         {
             if (this.entries.ContainsKey(pid))
             {
@@ -543,7 +543,7 @@ namespace PidSelection
                 view.Dock = DockStyle.Fill;
                 view.Load(this.context, this.sampleTime, this.timeWindow);
 
-                view.Plot.SelectRowsFrom(new List<Pid>(this.entries.Keys));
+                view.Plot.SelectRowsFrom(new List<PidCodepoint>(this.entries.Keys));
 
                 int h = view.Size.Height;
                 int w = view.Size.Width;
@@ -567,7 +567,7 @@ namespace PidSelection
                     {
                         // Keys are copied first because removePlot changes entries, and changing a
                         // dictionary while enumerating it throws.
-                        foreach (var key in new List<Pid>(this.entries.Keys))
+                        foreach (var key in new List<PidCodepoint>(this.entries.Keys))
                         {
                             if (!plots.Contains(key))
                             {

@@ -30,7 +30,7 @@ namespace PidSelection
         /// PIDs logged in the opened plot; null means no filter, so the standard list shows every
         /// candidate PID.
         /// </summary>
-        private HashSet<SensorPid> m_loadedPIDs;
+        private HashSet<PidCodepoint> m_loadedPIDs;
         private bool m_filterEnabled = true;
 
         public PidSelectorDialog()
@@ -171,9 +171,9 @@ namespace PidSelection
         /// Loads the PID filter.
         /// </summary>
         /// <param name="PIDsIn">The PIDs of the opened plot.</param>
-        private void LoadPIDFilter(SensorPid[] PIDsIn)
+        private void LoadPIDFilter(PidCodepoint[] PIDsIn)
         {
-            m_loadedPIDs = new HashSet<SensorPid>(PIDsIn);
+            m_loadedPIDs = new HashSet<PidCodepoint>(PIDsIn);
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace PidSelection
             try
             {
                 PIDsListBox.Clear();
-                IEnumerable<SensorPid> PIDValues;
+                IEnumerable<PidCodepoint> PIDValues;
 
                 if (m_onlyChanges)
                 {
@@ -228,7 +228,7 @@ namespace PidSelection
             {
                 UserDefinedPIDsListBox.Clear();
 
-                foreach (UserDefinedPid userDefinedPid in UserDefinedPidFilter.GetUserDefined(SensorPid.GetAll()))
+                foreach (UserDefinedPid userDefinedPid in UserDefinedPidFilter.GetUserDefined(PidCodepoint.GetAll()))
                 {
                     UserDefinedPIDsListBox.AddItem(new UserDefinedPidItem(userDefinedPid));
                 }
@@ -251,7 +251,7 @@ namespace PidSelection
                 {
                     calculatedListBox.Clear();
 
-                    foreach (CalculatedPid calculatedPid in SensorPid.GetCalculatedPidManager().GetSupportedPids(m_context.Obd))
+                    foreach (CalculatedPid calculatedPid in PidCodepoint.GetCalculatedPidManager().GetSupportedPids(m_context.Obd))
                     {
                         calculatedListBox.AddItem(new BoundValueSource(calculatedPid));
                     }
