@@ -1545,5 +1545,30 @@ namespace App
         internal static string UpdateModeElement() { return "UpdateModeElement"; }
         internal static string AlwaysPromptForEcuElement() { return "AlwaysPromptForEcuElement"; }
         internal static string LastEcuElement() { return "LastEcuElement"; }
+        internal static string ShareDataElement() { return "ShareDataElement"; }
+        internal static string UploadEnabledElement() { return "UploadEnabledElement"; }
+        internal static string ShowOperationWarningElement() { return "ShowOperationWarningElement"; }
+        internal static string Vehicle4ByteIdentifiersElement() { return "Vehicle4ByteIdentifiersElement"; }
+        internal static string WarnBeforeReadingCodesElement() { return "WarnBeforeReadingCodesElement"; }
+        internal static string DisableJ1850SafeModeElement() { return "DisableJ1850SafeModeElement"; }
+        internal static string ConsentGivenElement() { return "ConsentGivenElement"; }
+        internal static string ProfileNameElement() { return "ProfileNameElement"; }
+        internal static string UserUnsupportedCommandsElement() { return "UserUnsupportedCommandsElement"; }
+        internal static string AutomaticUnsupportedCommandsElement() { return "AutomaticUnsupportedCommandsElement"; }
+        internal static string RememberUnsupportedCommandsElement() { return "RememberUnsupportedCommandsElement"; }
+        internal static string FreezeHeadersElement() { return "FreezeHeadersElement"; }
+        internal static string DisableMode09Element() { return "DisableMode09Element"; }
+        internal static string TryNonObd2ProtocolsElement() { return "TryNonObd2ProtocolsElement"; }
+        internal static string CommandElement() { return "CommandElement"; }
+        internal static string CommLinkElement() { return "CommLinkElement"; }
+        internal static string ConfirmCalibrationReadElement() { return "ConfirmCalibrationReadElement"; }
+        internal static string FirmwareCheckElement() { return "FirmwareCheckElement"; }
+        internal static string FirmwareCheckOnConnectElement() { return "FirmwareCheckOnConnectElement"; }
+        internal static string OptionsSectionElement() { return "OptionsSectionElement"; }
+        internal static string SettingsFileSectionElement() { return "SettingsFileSectionElement"; }
+        internal static string RegistrationSectionElement() { return "RegistrationSectionElement"; }
+        internal static string ProfileSectionElement() { return "ProfileSectionElement"; }
+        internal static string CurrentVehicleSectionElement() { return "CurrentVehicleSectionElement"; }
+        internal static string AdapterSectionElement() { return "AdapterSectionElement"; }
     }
 }

@@ -527,7 +527,7 @@ namespace Dashboard
 
             ecuModel = new Core.EcuSelectionModel();
             ecuModel.Initialize(Protection.Guard.GetToken());
-            ecuModel.Protocol.Select(preferences.Recent.Protocol);
+            ecuModel.Protocol.Select(preferences.Recent.Document);
             ecuModel.Connection.EcuSelectionRequired += new EventHandler<Core.EcuSelectionEventArgs>(OnEcuSelectionRequired);
             ecuModel.Status.ConnectionChanged += new EventHandler<Core.DataChangedEventArgs>(OnConnectionChanged);
             ecuModel.MessageReceived += new EventHandler<Core.MessageEventArgs>(OnMessageReceived);
@@ -2546,8 +2546,8 @@ namespace Dashboard
                 Vehicles.Vehicle vehicle = context.RefreshScheduler.GetCurrentVehicle();
                 // With no current vehicle, logs go to the base folder. Otherwise they go to a
                 // per-vehicle subfolder, which is created if missing.
-                if (vehicle == null) return context.Toolbar.Logging.Folder;
-                string dirName = Path.Combine(context.Toolbar.Logging.Folder, vehicle.FolderName);
+                if (vehicle == null) return context.Toolbar.Notifications.SortColumn;
+                string dirName = Path.Combine(context.Toolbar.Notifications.SortColumn, vehicle.FolderName);
                 HostEvents.DirectoryHelper.EnsureDirectoryExists(dirName);
                 return dirName;
             }
@@ -2555,12 +2555,12 @@ namespace Dashboard
 
         public int SampleRate
         {
-            get { return (int)context.Toolbar.Logging.Rate; }
+            get { return (int)context.Toolbar.Notifications.IconDimension; }
         }
 
         public Session.ItemLayout Metadata
         {
-            get { return context.Toolbar.Logging.Layout; }
+            get { return context.Toolbar.Notifications.Layout; }
         }
 
         public Session.ProfileDetails ProfileInfo

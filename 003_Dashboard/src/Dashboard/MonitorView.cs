@@ -393,7 +393,7 @@ namespace Dashboard
 				// Keeps the SelectedIndexChanged handler from writing the setting back while the
 				// list is rebuilt.
 				updatingStandards = true;
-				string grpName = appContext.Toolbar.cZc.cZa;
+				string grpName = appContext.Toolbar.Profile.Name;
 				standardComboBox.Items.Clear(); 
 				foreach (ModuleInfo g in __n39ba007e4f3123afdea23f20.__nb610d69ed8027e2e064979ac()) 
 				{ 
@@ -1113,7 +1113,7 @@ namespace Dashboard
 					appContext.ErrorBanner.ClearError();
 					// The chosen standard's name is stored so FillStandards can pick it again
 					// later.
-					appContext.Toolbar.cZc.cZa = SelectedStandard.__n83891d7fe85c33e52c8b4e58();
+					appContext.Toolbar.Profile.Name = SelectedStandard.__n83891d7fe85c33e52c8b4e58();
 					// Re-shows the held status so the readiness verdict and reasons follow the new
 					// standard.
 					if (uj != null)

@@ -95,6 +95,7 @@ namespace Dashboard {
             writer.WriteStartElement(PreferenceStore.ElementNames.AdvancedName);
             advanced.WriteXml(writer, culture);
             writer.WriteEndElement();
+            WriteMoreSections(writer, culture);
         }
         /// <summary>
         /// Every section field is cleared first, so anything not read from the file ends up null
@@ -147,6 +148,7 @@ namespace Dashboard {
                             if (advancedElement != null) {
                                 advanced = TextSetting.FromXml(advancedElement, culture);
                             }
+                            ReadMoreSections(root, culture);
                         }
                         // Returning here still runs the finally block, which fills in the sections
                         // that were absent.
@@ -169,6 +171,7 @@ namespace Dashboard {
                 if (advanced == null) {
                     advanced = new TextSetting();
                 }
+                FillMoreSections();
                 // The nested finally ensures Recent is never null. If Open throws, Recent gets an
                 // empty document and the exception still leaves Load.
                 try {
@@ -202,6 +205,115 @@ namespace Dashboard {
                 SearchName = (string)global::App.PayloadLoader.fex();
                 NotificationsName = (string)global::App.PayloadLoader.fey();
                 AdvancedName = (string)global::App.PayloadLoader.dul();
+            }
+        }
+        // The sections of the options, the adapter settings kept for every vehicle, the
+        // registration consent, the chosen monitor standard, the current vehicle and the
+        // adapter prompts; each is its own element, found by name like the sections above.
+        private OptionSettings options;
+        private SettingsFileOptions settingsFile;
+        private RegistrationSettings registration;
+        private ProfileSettings profile;
+        private VehicleSettings currentVehicle;
+        private AdapterPromptSettings adapterPrompts;
+        public OptionSettings Options {
+            get {
+                return options;
+            }
+        }
+        public SettingsFileOptions SettingsFile {
+            get {
+                return settingsFile;
+            }
+        }
+        public RegistrationSettings Registration {
+            get {
+                return registration;
+            }
+        }
+        public ProfileSettings Profile {
+            get {
+                return profile;
+            }
+        }
+        public VehicleSettings CurrentVehicle {
+            get {
+                return currentVehicle;
+            }
+        }
+        public AdapterPromptSettings cZA {
+            get {
+                return adapterPrompts;
+            }
+        }
+        private void WriteMoreSections(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
+            writer.WriteStartElement((string)global::App.PayloadLoader.OptionsSectionElement());
+            options.WriteXml(writer, culture);
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.SettingsFileSectionElement());
+            settingsFile.WriteXml(writer, culture);
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.RegistrationSectionElement());
+            registration.WriteXml(writer, culture);
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.ProfileSectionElement());
+            profile.WriteXml(writer, culture);
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.CurrentVehicleSectionElement());
+            currentVehicle.WriteXml(writer, culture);
+            writer.WriteEndElement();
+            writer.WriteStartElement((string)global::App.PayloadLoader.AdapterSectionElement());
+            adapterPrompts.WriteXml(writer, culture);
+            writer.WriteEndElement();
+        }
+        /// <summary>
+        /// Called from Load for a file whose root was found; a section missing from the file
+        /// stays null here and gets its default in FillMoreSections.
+        /// </summary>
+        private void ReadMoreSections(System.Xml.XmlNode root, System.Globalization.CultureInfo culture) {
+            System.Xml.XmlElement element = root[(string)global::App.PayloadLoader.OptionsSectionElement()];
+            if (element != null) {
+                options = OptionSettings.FromXml(element, culture);
+            }
+            element = root[(string)global::App.PayloadLoader.SettingsFileSectionElement()];
+            if (element != null) {
+                settingsFile = SettingsFileOptions.FromXml(element, culture);
+            }
+            element = root[(string)global::App.PayloadLoader.RegistrationSectionElement()];
+            if (element != null) {
+                registration = RegistrationSettings.FromXml(element, culture);
+            }
+            element = root[(string)global::App.PayloadLoader.ProfileSectionElement()];
+            if (element != null) {
+                profile = ProfileSettings.FromXml(element, culture);
+            }
+            element = root[(string)global::App.PayloadLoader.CurrentVehicleSectionElement()];
+            if (element != null) {
+                currentVehicle = VehicleSettings.FromXml(element, culture);
+            }
+            element = root[(string)global::App.PayloadLoader.AdapterSectionElement()];
+            if (element != null) {
+                adapterPrompts = AdapterPromptSettings.FromXml(element, culture);
+            }
+        }
+        private void FillMoreSections() {
+            if (options == null) {
+                options = new OptionSettings();
+            }
+            if (settingsFile == null) {
+                settingsFile = new SettingsFileOptions();
+            }
+            if (registration == null) {
+                registration = new RegistrationSettings();
+            }
+            if (profile == null) {
+                profile = new ProfileSettings();
+            }
+            if (currentVehicle == null) {
+                currentVehicle = new VehicleSettings();
+            }
+            if (adapterPrompts == null) {
+                adapterPrompts = new AdapterPromptSettings();
             }
         }
     }

@@ -344,7 +344,7 @@ namespace PidSelection
 			}
 			this.m_masterRadioButton.FlatAppearance.CheckedBackColor = checkedColor;
 			this.m_detailRadioButton.FlatAppearance.CheckedBackColor = checkedColor;
-			ThemeManager.ApplyToGrid(this.m_detailDataGridView, ThemeManager.LoadSkin(this.m_appContext.Toolbar.Options.ActiveSkin).Grid);
+			ThemeManager.ApplyToGrid(this.m_detailDataGridView, ThemeManager.LoadSkin(this.m_appContext.Toolbar.Editor.Unit).Grid);
 		}
 		private void DisplayError(Exception ex)
 		{
