@@ -1570,5 +1570,11 @@ namespace App
         internal static string ProfileSectionElement() { return "ProfileSectionElement"; }
         internal static string CurrentVehicleSectionElement() { return "CurrentVehicleSectionElement"; }
         internal static string AdapterSectionElement() { return "AdapterSectionElement"; }
+        internal static string DataLogSettingsFileName() { return "DataLogSettingsFileName"; }
+        internal static string DataLogSettingsElement() { return "DataLogSettingsElement"; }
+        internal static string DataLogTimeFormatElement() { return "DataLogTimeFormatElement"; }
+        internal static string DataLogDecimalsElement() { return "DataLogDecimalsElement"; }
+        internal static string DataLogItemsElement() { return "DataLogItemsElement"; }
+        internal static string DataLogItemElement() { return "DataLogItemElement"; }
     }
 }
