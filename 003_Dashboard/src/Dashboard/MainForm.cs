@@ -1228,7 +1228,7 @@ namespace Dashboard
         {
             if (context != null)
             {
-                Vehicles.Vehicle vehicle = context.RefreshScheduler.GetCurrentVehicle();
+                Core.VehicleProfile vehicle = context.RefreshScheduler.GetCurrentVehicle();
                 if (vehicle != null)
                 {
                     string name = vehicle.Name;
@@ -2543,7 +2543,7 @@ namespace Dashboard
         {
             get
             {
-                Vehicles.Vehicle vehicle = context.RefreshScheduler.GetCurrentVehicle();
+                Core.VehicleProfile vehicle = context.RefreshScheduler.GetCurrentVehicle();
                 // With no current vehicle, logs go to the base folder. Otherwise they go to a
                 // per-vehicle subfolder, which is created if missing.
                 if (vehicle == null) return context.Toolbar.Logging.Folder;
@@ -2568,7 +2568,7 @@ namespace Dashboard
             get { return profileInfo; }
         }
 
-        public VehicleData.Vehicle CurrentVehicle
+        public Core.VehicleProfile CurrentVehicle
         {
             get { return context.RefreshScheduler.GetCurrentVehicle(); }
         }

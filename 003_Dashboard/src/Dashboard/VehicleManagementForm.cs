@@ -110,7 +110,7 @@ namespace Dashboard
             {
                 ScanRunner scanContext = new ScanRunner();
                 scanContext.Context = ctx;
-                scanContext.ProgressView = new ScanProgressView();
+                scanContext.ProgressView = new Contacts.ProgressPanel();
                 scanContext.Context.DisplayForm.SetContent(scanContext.ProgressView);
                 scanContext.TokenSource = new CancellationTokenSource();
                 // The scan is queued before the modal progress dialog opens, so it begins once the
@@ -261,7 +261,7 @@ namespace Dashboard
         private sealed class ScanRunner
         {
             public CloseAction Context;
-            public ScanProgressView ProgressView;
+            public Contacts.ProgressPanel ProgressView;
             public CancellationTokenSource TokenSource;
 
             public ScanRunner() { }

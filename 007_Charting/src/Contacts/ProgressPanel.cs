@@ -49,5 +49,29 @@ namespace Contacts
             }
             base.Dispose(disposing);
         }
+    
+        /// <summary>
+        /// Shows a step of a vehicle scan: its message, what it is doing now, and how far the
+        /// scan has got. Callable from the scan's thread.
+        /// </summary>
+        public void ReportProgress(Vehicles.ScanProgress progress)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new System.Action<Vehicles.ScanProgress>(ReportProgress), progress);
+                return;
+            }
+            messageLabel.Text = progress.Message ?? string.Empty;
+            detailLabel.Text = progress.Detail ?? string.Empty;
+            if (progress.Percent < 0)
+            {
+                progressBar.Style = ProgressBarStyle.Marquee;
+            }
+            else
+            {
+                progressBar.Style = ProgressBarStyle.Continuous;
+                progressBar.Value = System.Math.Min(100, progress.Percent);
+            }
+        }
     }
 }
