@@ -22,5 +22,13 @@ namespace Core
         {
             return this.parameter.tju;
         }
+
+        /// <summary>
+        /// A value of the category's metric base unit, in this unit.
+        /// </summary>
+        public double Convert(double baseValue)
+        {
+            return this.parameter.tjz(baseValue);
+        }
     }
 }

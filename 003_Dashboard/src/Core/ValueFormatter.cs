@@ -80,5 +80,27 @@ namespace Core
         {
             return index == 0;
         }
+
+        /// <summary>
+        /// The name of a fuel report metric.
+        /// </summary>
+        public static string GetDisplayName(ButtonEnabledEventArgs.TallyMetric metric)
+        {
+            switch (metric)
+            {
+                case ButtonEnabledEventArgs.TallyMetric.MaxSpeed:
+                    return WelmeBex.Resources.General.Strings.MaxSpeedText;
+                case ButtonEnabledEventArgs.TallyMetric.AverageSpeed:
+                    return WelmeBex.Resources.General.Strings.AverageSpeedText;
+                case ButtonEnabledEventArgs.TallyMetric.Distance:
+                    return WelmeBex.Resources.General.Strings.DistanceText;
+                case ButtonEnabledEventArgs.TallyMetric.FuelRate:
+                    return WelmeBex.Resources.General.Strings.FuelRateText;
+                case ButtonEnabledEventArgs.TallyMetric.Fuel:
+                    return WelmeBex.Resources.General.Strings.FuelText;
+                default:
+                    return WelmeBex.Resources.General.Strings.FuelEconomyText;
+            }
+        }
     }
 }

@@ -12,6 +12,8 @@ namespace Dashboard
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private PreferenceStore preferences;
         private Core.EcuSelectionModel scannerService;
+        private HostEvents.IPidMonitor protocolTranslator;
+        private Logging.DatalogRecorder currentDatalog;
         private static readonly string DefaultLogFolderName;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStripContainer toolStripContainer;

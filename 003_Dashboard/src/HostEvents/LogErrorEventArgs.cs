@@ -7,5 +7,16 @@ namespace HostEvents
     /// </summary>
     public class LogErrorEventArgs : EventArgs
     {
+        private readonly Exception error;
+
+        public LogErrorEventArgs(Exception error)
+        {
+            this.error = error;
+        }
+
+        public Exception GetError()
+        {
+            return error;
+        }
     }
 }
