@@ -1545,5 +1545,6 @@ namespace App
         internal static string UpdateModeElement() { return "UpdateModeElement"; }
         internal static string AlwaysPromptForEcuElement() { return "AlwaysPromptForEcuElement"; }
         internal static string LastEcuElement() { return "LastEcuElement"; }
+        internal static string RegistrationRecordsPathText() { return "RegistrationRecordsPathText"; }
     }
 }

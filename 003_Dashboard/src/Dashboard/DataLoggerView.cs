@@ -808,7 +808,7 @@ namespace Dashboard
         private void Application_ApplicationExit(object sender, EventArgs e)
         {
             // User PIDs are refreshed on exit only when the license is active.
-            if (global::Api.ApiClient.IsTrial.CurrentLicense.IsActive)
+            if (global::Api.ApiClient.IsTrial.CurrentLicense.IsValid)
             {
                 try
                 {

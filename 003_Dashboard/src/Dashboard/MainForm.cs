@@ -1722,10 +1722,10 @@ namespace Dashboard
 
         private void OnEcuSelectionRequired(object sender, Core.EcuSelectionEventArgs e)
         {
-            Core.EcuAddress address = default(Core.EcuAddress);
+            Core.EcuIdentifier address = default(Core.EcuIdentifier);
             try
             {
-                if (!preferences.General.AlwaysPromptForEcu && !string.IsNullOrEmpty(preferences.General.LastEcu) && Core.EcuAddress.TryParse(preferences.General.LastEcu, ref address) && e.Ecus.ContainsKey(address))
+                if (!preferences.General.AlwaysPromptForEcu && !string.IsNullOrEmpty(preferences.General.LastEcu) && Core.EcuIdentifier.TryParse(preferences.General.LastEcu, ref address) && e.Ecus.ContainsKey(address))
                 {
                     return;
                 }
@@ -3462,5 +3462,18 @@ namespace Dashboard
         private ToolStripMenuItem exportDataMenuItem;
         private ToolStripMenuItem licenseTextMenuItem;
         private ToolStripMenuItem skinEditorMenuItem;
+
+        /// <summary>
+        /// Stops the status timer, so the periodic status refresh waits; Resume starts it again.
+        /// </summary>
+        public void Pause()
+        {
+            statusTimer.Enabled = false;
+        }
+
+        public void Resume()
+        {
+            statusTimer.Enabled = true;
+        }
     }
 }

@@ -5,6 +5,13 @@ namespace Dashboard
     public interface IRefreshable
     {
         void Refresh();
+
+        /// <summary>
+        /// Stops the periodic refresh until Resume.
+        /// </summary>
+        void Pause();
+
+        void Resume();
     }
 
     /// <summary>

@@ -72,8 +72,9 @@ namespace Licensing
             if (isActivated && failureCount > MaxFailedOnlineChecks)
                 failures.Add(new ValidationFailure("The licence could not be checked online."));
 
-            // Each feature holds one product record, named by its licence key.
-            List<LicenseRecord2> restrictions = license.ProductFeatures
+            // Each feature holds one product record, named by its licence key. A licence that
+            // failed a check grants no feature: its records are not read.
+            List<LicenseRecord2> restrictions = failures.Count > 0 ? new List<LicenseRecord2>() : license.ProductFeatures
                 .Select(feature => LicenseRecord2.FromBase64(feature.Key, feature.Value))
                 .Where(record => record != null)
                 .ToList();

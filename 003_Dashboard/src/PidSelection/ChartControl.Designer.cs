@@ -188,9 +188,9 @@ namespace PidSelection
 
         private void SetGraphOptions()
         {
-            Charting.ChartAxes.AllowCursors = global::Api.ApiClient.IsTrial.CurrentLicense.AdvancedPlotting;
-            Charting.ChartAxes.AllowCombiningYAxes = global::Api.ApiClient.IsTrial.CurrentLicense.AdvancedPlotting;
-            Charting.ChartAxes.AllowManualYAxisScaling = global::Api.ApiClient.IsTrial.CurrentLicense.AdvancedPlotting;
+            Charting.ChartAxes.AllowCursors = global::Api.ApiClient.IsTrial.CurrentLicense.IsValid;
+            Charting.ChartAxes.AllowCombiningYAxes = global::Api.ApiClient.IsTrial.CurrentLicense.IsValid;
+            Charting.ChartAxes.AllowManualYAxisScaling = global::Api.ApiClient.IsTrial.CurrentLicense.IsValid;
         }
 
         private void DisplayError(System.Exception exception)

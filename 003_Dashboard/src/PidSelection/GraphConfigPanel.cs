@@ -552,7 +552,7 @@ namespace PidSelection
             // Unlicensed users get at most MaxSignals rows; a series beyond that is silently not
             // shown in the grid even though it may still be in the settings list. Professional
             // licenses skip the count check entirely.
-            if (Api.ApiClient.IsTrial.CurrentLicense.IsProfessional || _currentSettingsBindingSource.Count < MaxSignals)
+            if (Api.ApiClient.IsTrial.CurrentLicense.IsValid || _currentSettingsBindingSource.Count < MaxSignals)
             {
                 GraphItemView m = new GraphItemView(pid);
                 _currentSettingsBindingSource.Add(m);
@@ -597,7 +597,7 @@ namespace PidSelection
         private bool MaximumItemsAdded()
         {
             // Check to see if we are configured to add the item.
-            if (!Api.ApiClient.IsTrial.CurrentLicense.IsProfessional && _currentSignalSettings.GetNumberOfSettings() >= MaxSignals)
+            if (!Api.ApiClient.IsTrial.CurrentLicense.IsValid && _currentSignalSettings.GetNumberOfSettings() >= MaxSignals)
             {
                 MessageBox.Show(this, General.Strings.ProfessionalAddOnRequiredToAddMoreSignalsText,
                      General.Strings.ProfessionalAddOnRequiredCaption,

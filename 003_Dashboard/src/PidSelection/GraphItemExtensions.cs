@@ -10,7 +10,7 @@ namespace PidSelection {
 		/// instance.
 		/// </summary>
 		internal static GraphSeriesList TrimToLimit(this GraphSeriesList items) {
-			if (!global::Api.ApiClient.IsTrial.CurrentLicense.ServerUrl) {
+			if (!global::Api.ApiClient.IsTrial.CurrentLicense.IsValid) {
 				if (items.Count > GraphConfigPanel.MaxSignals) {
 					foreach (GraphSeries item in items.Skip(4).ToArray<GraphSeries>()) {
 						items.Remove(item);
@@ -27,7 +27,7 @@ namespace PidSelection {
 		/// The list must not be empty, because Max() throws on an empty sequence.
 		/// </summary>
 		internal static bool RenumberDuplicates(this GraphSeriesList items) {
-			if (!global::Api.ApiClient.IsTrial.CurrentLicense.ServerUrl) {
+			if (!global::Api.ApiClient.IsTrial.CurrentLicense.IsValid) {
 				bool changed = false;
 				Dictionary<int, int> counts = new Dictionary<int, int>();
 				int maxNumber = items.Select(series => series.GraphNumber).Max();

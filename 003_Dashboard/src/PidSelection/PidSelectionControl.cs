@@ -106,7 +106,7 @@ namespace PidSelection {
                     // Caption and Tooltip entries are offered only with a full licence, matching
                     // the browse and manufacturer items LoadPids adds only in that case. The combo
                     // then lists fewer entries than the enum has values.
-                    if (pidType != TextSlot.Caption && pidType != TextSlot.Tooltip || Api.ApiClient.IsTrial.CurrentLicense.IsFullVersion) {
+                    if (pidType != TextSlot.Caption && pidType != TextSlot.Tooltip || Api.ApiClient.IsTrial.CurrentLicense.IsValid) {
                         this.cmbPIDType.Items.Add(Core.ValueFormatter.Format(pidType));
                     }
                 }
@@ -250,7 +250,7 @@ namespace PidSelection {
                     this.AddItem(new SelectableItem(new HostEvents.PredefinedValueSource(predefinedPid)));
                 }
 
-                if (Api.ApiClient.IsTrial.CurrentLicense.IsFullVersion) {
+                if (Api.ApiClient.IsTrial.CurrentLicense.IsValid) {
                     foreach (Core.BrowseItem browseItem in Core.ItemCatalog.GetAll()) {
                         this.AddItem(new SelectableItem(new global::Dashboard.PidListItem(browseItem)));
                     }

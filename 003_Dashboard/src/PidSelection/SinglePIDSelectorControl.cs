@@ -240,7 +240,7 @@ namespace PidSelection
 
             // When this check fails, the user PID, calculated and plugin tabs are all removed
             // instead of filled.
-            if (ApiClient.IsTrial.CurrentLicense.ServerUrl)
+            if (ApiClient.IsTrial.CurrentLicense.IsValid)
             {
                 userPidsPanel.Bind(m_context);
                 userPidsPanel.RefreshItems(false);
@@ -454,7 +454,7 @@ namespace PidSelection
 
         internal void RefreshUserPids()
         {
-            if (ApiClient.IsTrial.CurrentLicense.ServerUrl)
+            if (ApiClient.IsTrial.CurrentLicense.IsValid)
             {
                 UiDispatcher.InvokeOnUi(this, new MethodInvoker(RefreshUserPidsOnUi));
             }

@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Xml.Serialization;
 using App;
 using Core;
 
@@ -78,6 +82,68 @@ namespace b
                 registered.ToString(),
                 failures.ToString()
             });
+        }
+
+        /// <summary>
+        /// Asks the registration web service for the registrations on record for the email
+        /// address and adapter serial number. A refused or failed request throws, with the
+        /// service's own text where it sent one.
+        /// </summary>
+        public static IList<RegistrationItem> GetRegistrationRecords(string emailAddress, string obdLinkSerialNumber)
+        {
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Api.ApiClient.IsValid + PayloadLoader.RegistrationRecordsPathText());
+            request.ContentType = (string)PayloadLoader.XmlContentTypeText();
+            request.Method = PayloadLoader.fen();
+            request.Timeout = 20000;
+
+            global::Registration.RegistrationRecord record = new global::Registration.RegistrationRecord()
+            {
+                SerialNumber = obdLinkSerialNumber,
+                DeviceName = emailAddress
+            };
+            using (MemoryStream body = new MemoryStream())
+            {
+                Licensing.XmlSigner.SerializeToStream(body, record);
+                request.Headers.Add(Licensing.XmlSigner.XmlRootName, Licensing.XmlSigner.ComputeHmacBase64(body));
+                body.Seek(0, SeekOrigin.Begin);
+                using (Stream stream = request.GetRequestStream())
+                {
+                    body.CopyTo(stream);
+                }
+            }
+            try
+            {
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (Stream stream = response.GetResponseStream())
+                {
+                    return (RegistrationItem[])new XmlSerializer(typeof(RegistrationItem[])).Deserialize(stream);
+                }
+            }
+            catch (WebException error)
+            {
+                HttpWebResponse response = error.Response as HttpWebResponse;
+                if (response == null)
+                {
+                    throw;
+                }
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    throw new Exception(reader.ReadToEnd(), error);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether an adapter seen by this installation still waits for its registration: the
+        /// storage directory holds a record of it that is not registered.
+        /// </summary>
+        public static bool IsRegistrationPendingDisplayInfo(string emailAddress, string obdLinkSerialNumber)
+        {
+            string storagePath = global::ScanTool.Connection.ConnectionManager.Instance.StorageDirectory;
+            return Directory.GetFiles(storagePath)
+                .Where(path => Path.GetFileName(path).Length == 8)
+                .Select(path => File.ReadAllLines(path))
+                .Any(record => record.Length >= 4 && !bool.Parse(record[2]));
         }
     }
 }

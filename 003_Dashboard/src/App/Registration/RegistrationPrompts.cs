@@ -60,7 +60,7 @@ namespace App.Registration
             using (DialogHost activateForm = new DialogHost(false))
             {
                 // add the registration dialog to the form
-                activateForm.AddInformationalControl(dialog);
+                activateForm.SetContent(dialog);
 
                 if (activateForm.ShowDialog(control) == DialogResult.OK)
                 {
