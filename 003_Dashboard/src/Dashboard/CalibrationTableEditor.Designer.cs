@@ -210,7 +210,7 @@ namespace Dashboard
 
                         document.Load(stream);
 
-                        System.Xml.XmlNode settingsNode = XmlHelper.FindNode((string)PayloadLoader.SettingsText(), document.ChildNodes);
+                        System.Xml.XmlNode settingsNode = Support.XmlNodeLocator.FindNode((string)PayloadLoader.SettingsText(), document.ChildNodes);
 
                         if (settingsNode != null)
                         {

@@ -484,7 +484,7 @@ namespace Dashboard
                 // references.
                 document.XmlResolver = null;
                 document.Load(stream);
-                XmlNode node = HostEvents.XmlHelper.__n5e62d638b7c6b7b7a9a27065(PayloadLoader.dhc(), document.ChildNodes);
+                XmlNode node = Support.XmlNodeLocator.FindNode(PayloadLoader.dhc(), document.ChildNodes);
                 if (node != null)
                 {
                     // The culture name comes from the root attribute that SaveToFile writes. If

@@ -184,7 +184,7 @@ namespace Dashboard
                 // entities that a file refers to.
                 document.XmlResolver = null;
                 document.Load(stream);
-                XmlNode node = XmlHelper.FindNode((string)PayloadLoader.dhc(), document.ChildNodes);
+                XmlNode node = Support.XmlNodeLocator.FindNode((string)PayloadLoader.dhc(), document.ChildNodes);
                 if (node != null)
                 {
                     this.responseBindings.SuspendBinding();

@@ -240,7 +240,7 @@ namespace PidSelection
                     doc.XmlResolver = null;
                     doc.Load(stream);
 
-                    XmlNode root = XmlHelper.SearchXmlNode((string)PayloadLoader.ReadPlotterSectionName(), doc.ChildNodes);
+                    XmlNode root = Support.XmlNodeLocator.FindNode((string)PayloadLoader.ReadPlotterSectionName(), doc.ChildNodes);
 
                     if (root != null)
                     {
