@@ -1576,5 +1576,6 @@ namespace App
         internal static string DataLogDecimalsElement() { return "DataLogDecimalsElement"; }
         internal static string DataLogItemsElement() { return "DataLogItemsElement"; }
         internal static string DataLogItemElement() { return "DataLogItemElement"; }
+        internal static string RegistrationRecordsPathText() { return "RegistrationRecordsPathText"; }
     }
 }

@@ -1722,10 +1722,10 @@ namespace Dashboard
 
         private void OnEcuSelectionRequired(object sender, Core.EcuSelectionEventArgs e)
         {
-            Core.EcuAddress address = default(Core.EcuAddress);
+            Core.EcuIdentifier address = default(Core.EcuIdentifier);
             try
             {
-                if (!preferences.General.AlwaysPromptForEcu && !string.IsNullOrEmpty(preferences.General.LastEcu) && Core.EcuAddress.TryParse(preferences.General.LastEcu, ref address) && e.Ecus.ContainsKey(address))
+                if (!preferences.General.AlwaysPromptForEcu && !string.IsNullOrEmpty(preferences.General.LastEcu) && Core.EcuIdentifier.TryParse(preferences.General.LastEcu, ref address) && e.Ecus.ContainsKey(address))
                 {
                     return;
                 }
@@ -3466,6 +3466,19 @@ namespace Dashboard
         System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
         {
             return SupportedTypes;
+        }
+
+        /// <summary>
+        /// Stops the status timer, so the periodic status refresh waits; Resume starts it again.
+        /// </summary>
+        public void Pause()
+        {
+            statusTimer.Enabled = false;
+        }
+
+        public void Resume()
+        {
+            statusTimer.Enabled = true;
         }
     }
 }
