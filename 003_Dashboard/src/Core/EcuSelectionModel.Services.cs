@@ -302,33 +302,6 @@ namespace Core
         }
 
         /// <summary>
-        /// Requests on a vehicle's own network (a connect made for a vehicle with its network)
-        /// are always confirmed first.
-        /// </summary>
-        public bool RequiresWarning()
-        {
-            return enhancedVehicle != null;
-        }
-
-        public bool IsWarningMandatory()
-        {
-            return RequiresWarning();
-        }
-
-        /// <summary>
-        /// Requests reach a vehicle only while one of its ECUs is connected.
-        /// </summary>
-        public bool MayAffectVehicle()
-        {
-            return IsConnected();
-        }
-
-        public bool IsWarningApplicable()
-        {
-            return MayAffectVehicle();
-        }
-
-        /// <summary>
         /// The unit chosen for each kind of value.
         /// </summary>
         public StorageDocument Document
