@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Text;
+using System.Xml;
 using Vehicle.Diagnostics;
 using Strings = WelmeBex.Resources.General.Strings;
 
@@ -125,12 +125,24 @@ namespace Core
         /// </summary>
         internal List<TroubleCode> ReadCodes(int mode, CodeStatus status)
         {
+            return ReadCodes(mode, status, null);
+        }
+
+        /// <summary>
+        /// The codes of a code request's answers, of the given module's only when one is given.
+        /// </summary>
+        private List<TroubleCode> ReadCodes(int mode, CodeStatus status, ModuleId module)
+        {
             List<TroubleCode> codes = new List<TroubleCode>();
             List<string> seen = new List<string>();
             Dictionary<EcuIdentifier, byte[]> answers = session.RequestAll(mode.ToString("X2", CultureInfo.InvariantCulture));
-            foreach (byte[] answer in answers.Values)
+            foreach (KeyValuePair<EcuIdentifier, byte[]> answer in answers)
             {
-                foreach (TroubleCode code in DecodeCodes(answer, mode, status, session.IsCan()))
+                if (module != null && answer.Key.Address != module.Address)
+                {
+                    continue;
+                }
+                foreach (TroubleCode code in DecodeCodes(answer.Value, mode, status, session.IsCan()))
                 {
                     if (!seen.Contains(code.GetCode()))
                     {
@@ -212,43 +224,104 @@ namespace Core
         }
 
         /// <summary>
-        /// The VIN (mode 09, info type 02); null when the ECU gives none. CAN sends it in one
-        /// answer after a count byte; the older protocols in numbered four-byte messages.
+        /// The VIN (mode 09, info type 02); null when the ECU gives none.
         /// </summary>
         private string ReadVin()
         {
-            byte[] data = session.RequestSelected(0x09, 0x02);
-            if (data == null || data.Length < 2)
+            return session.VehicleInformationService.ReadVin();
+        }
+    
+
+        /// <summary>
+        /// The modules chosen for requests, whose codes the monitor report lists one by one.
+        /// </summary>
+        public ModuleId[] GetSelectedModules()
+        {
+            List<ModuleId> modules = new List<ModuleId>();
+            foreach (EcuIdentifier ecu in session.GetSelectedEcus())
             {
-                return null;
+                modules.Add(new EcuModuleId(ecu.Address));
             }
-            List<byte> text = new List<byte>();
-            if (session.IsCan())
+            return modules.ToArray();
+        }
+
+        /// <summary>
+        /// One module's stored, pending and permanent codes and its lamp (PID 01), under the
+        /// name the module was found by; a module that does not answer PID 01 has no status.
+        /// </summary>
+        public TroubleCodeResults Read(ModuleId module)
+        {
+            List<TroubleCode> codes = new List<TroubleCode>();
+            codes.AddRange(ReadCodes(0x03, CodeStatus.Confirmed, module));
+            codes.AddRange(ReadCodes(0x07, CodeStatus.Pending, module));
+            codes.AddRange(ReadCodes(0x0A, CodeStatus.Permanent, module));
+            string name = module.ToString();
+            MonitorStatus monitorStatus = null;
+            foreach (KeyValuePair<EcuIdentifier, byte[]> answer in session.RequestAll("0101"))
             {
-                for (int i = 1; i < data.Length; i++)
+                if (answer.Key.Address != module.Address)
                 {
-                    text.Add(data[i]);
+                    continue;
+                }
+                name = session.GetEcuName(answer.Key);
+                byte[] data = EcuSelectionModel.StripEcho(answer.Value, 0x01, 0x01);
+                if (data != null && data.Length >= 4)
+                {
+                    monitorStatus = new MonitorStatus((data[0] & 0x80) != 0 ? Strings.OnText : Strings.OffText, null, null);
                 }
             }
-            else
+            return new TroubleCodeResults(name, ReadVin(), session.GetProtocolName(), codes.ToArray(), monitorStatus);
+        }
+
+        /// <summary>
+        /// The vehicle's answer to the check a key of <see cref="TestKey"/> names: the key's PID
+        /// read from the selected ECU, the OBD standard (PID 1C) as a
+        /// <see cref="n.VerificationResult"/>. A PID the ECU doesn't answer has no value.
+        /// </summary>
+        public TestResult GetResult(PidCodepoint key)
+        {
+            string identifier = key.GetIdentifier();
+            byte[] data = session.RequestSelected(identifier, 1);
+            object value = data;
+            if (data != null && identifier == TestKey.Instance().ObdStandard.GetIdentifier())
             {
-                // The first message's mode and type are gone; each next one repeats them.
-                int i = 0;
-                while (i + 5 <= data.Length)
-                {
-                    for (int j = i + 1; j < i + 5; j++)
-                    {
-                        text.Add(data[j]);
-                    }
-                    i += 5;
-                    if (i + 2 > data.Length || data[i] != 0x49 || data[i + 1] != 0x02)
-                    {
-                        break;
-                    }
-                    i += 2;
-                }
+                value = data.Length > 0 ? new n.VerificationResult((ObdStandard)data[0]) : null;
             }
-            return Encoding.ASCII.GetString(text.ToArray()).Trim('\0', ' ');
+            return new TestResult(value);
+        }
+
+        /// <summary>
+        /// True when an ECU answered the OBD-II PID support request on the detected protocol.
+        /// </summary>
+        public bool IsOnBoardDiagnosticProtocolSupported()
+        {
+            return session.IsConnected() && session.GetSelectedPids() != null;
+        }
+
+        /// <summary>
+        /// The mode 01 PIDs the selected ECU supports, without the markers (20, 40, ...) that only
+        /// announce the next range; each the PID made before under its key, else one made now.
+        /// </summary>
+        public PidCodepoint[] GetSupportedPids()
+        {
+            List<PidCodepoint> pids = new List<PidCodepoint>();
+            EcuPidInfo supported = session.GetSelectedPids();
+            if (supported == null)
+            {
+                return pids.ToArray();
+            }
+            XmlElement node = new XmlDocument().CreateElement("Pid");
+            for (int pid = 0x01; pid < 0x100; pid++)
+            {
+                if (pid % 0x20 == 0 || !supported.IsSupported(pid))
+                {
+                    continue;
+                }
+                string key = "01" + pid.ToString("X2", CultureInfo.InvariantCulture);
+                node.InnerText = key;
+                pids.Add(PidCodepoint.FromXml(node, CultureInfo.InvariantCulture) ?? new PidCodepoint(key, key, string.Empty, true));
+            }
+            return pids.ToArray();
         }
     }
 }

@@ -146,23 +146,142 @@ namespace Core
             {
                 request += parameter.ToString("X2", CultureInfo.InvariantCulture);
             }
+            return RequestSelected(request, parameters.Length);
+        }
+
+        /// <summary>
+        /// The selected ECU's positive answer to a request given in hex, without its mode byte and
+        /// the first bytes after it that echo the request's own; null when it did not answer so.
+        /// </summary>
+        internal byte[] RequestSelected(string request, int echoed)
+        {
             Dictionary<EcuIdentifier, byte[]> answers = RequestAll(request);
             EcuIdentifier selected = ecus != null ? ecus.SelectedEcu : null;
             byte[] data;
-            if (selected == null || !answers.TryGetValue(selected, out data) || data.Length < 1 + parameters.Length || data[0] != mode + 0x40)
+            if (selected == null || !answers.TryGetValue(selected, out data) || data.Length < 1 + echoed
+                || data[0] != int.Parse(request.Substring(0, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture) + 0x40)
             {
                 return null;
             }
-            for (int i = 0; i < parameters.Length; i++)
+            for (int i = 0; i < echoed; i++)
             {
-                if (data[1 + i] != parameters[i])
+                if (data[1 + i] != int.Parse(request.Substring(2 + 2 * i, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture))
                 {
                     return null;
                 }
             }
-            byte[] rest = new byte[data.Length - 1 - parameters.Length];
-            Array.Copy(data, 1 + parameters.Length, rest, 0, rest.Length);
+            byte[] rest = new byte[data.Length - 1 - echoed];
+            Array.Copy(data, 1 + echoed, rest, 0, rest.Length);
             return rest;
+        }
+
+        private OxygenSensorService oxygenSensors;
+        private VehicleInformationService vehicleInformation;
+        private OnBoardControlService onBoardControl;
+
+        /// <summary>
+        /// The oxygen sensors and their test results (mode 05).
+        /// </summary>
+        public OxygenSensorService OxygenSensorService
+        {
+            get
+            {
+                if (oxygenSensors == null)
+                {
+                    oxygenSensors = new OxygenSensorService(this);
+                }
+                return oxygenSensors;
+            }
+        }
+
+        /// <summary>
+        /// What the vehicle reports of itself (mode 09): VIN, calibrations and ECU names.
+        /// </summary>
+        public VehicleInformationService VehicleInformationService
+        {
+            get
+            {
+                if (vehicleInformation == null)
+                {
+                    vehicleInformation = new VehicleInformationService(this);
+                }
+                return vehicleInformation;
+            }
+        }
+
+        /// <summary>
+        /// The trouble codes of each selected module, as the monitor report reads them.
+        /// </summary>
+        public DiagnosticService ModuleService
+        {
+            get { return DiagnosticService; }
+        }
+
+        /// <summary>
+        /// The on-board tests the vehicle runs on request (mode 08).
+        /// </summary>
+        public OnBoardControlService VehicleModule()
+        {
+            if (onBoardControl == null)
+            {
+                onBoardControl = new OnBoardControlService(this);
+            }
+            return onBoardControl;
+        }
+
+        /// <summary>
+        /// The results the vehicle gives of its checks, by the keys of <see cref="TestKey"/>.
+        /// </summary>
+        public DiagnosticService GetTestResults()
+        {
+            return DiagnosticService;
+        }
+
+        /// <summary>
+        /// Whether the vehicle speaks OBD-II, and the PIDs it supports there.
+        /// </summary>
+        public DiagnosticService GetObdSystemsSupported()
+        {
+            return DiagnosticService;
+        }
+
+        public DiagnosticService GetOnBoardDiagnosticsProtocol()
+        {
+            return DiagnosticService;
+        }
+
+        /// <summary>
+        /// True for a PID of mode 06 (an on-board monitoring test), whose key starts with "06";
+        /// such a PID is a test result, no live value.
+        /// </summary>
+        public static bool IsModeSixPid(PidCodepoint pid)
+        {
+            return pid != null && pid.GetIdentifier().StartsWith("06", StringComparison.Ordinal);
+        }
+
+        /// <summary>
+        /// The PIDs the selected ECU announced while connecting; null before one answered.
+        /// </summary>
+        internal EcuPidInfo GetSelectedPids()
+        {
+            return SelectedPids();
+        }
+
+        /// <summary>
+        /// The ECUs chosen for requests.
+        /// </summary>
+        internal IList<EcuIdentifier> GetSelectedEcus()
+        {
+            return ecus != null ? ecus.GetSelectedEcus() : new EcuIdentifier[0];
+        }
+
+        /// <summary>
+        /// The name an ECU was found under; its address when it has none.
+        /// </summary>
+        internal string GetEcuName(EcuIdentifier ecu)
+        {
+            string name;
+            return ecus != null && ecus.GetEcuNames().TryGetValue(ecu, out name) ? name : ecu.ToString();
         }
     }
 }
