@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Xml;
 
 namespace Core
 {
@@ -370,8 +373,10 @@ namespace Core
             EventHandler<IsMetricChangedEventArgs> metric;
             EventHandler<UnitSystemChangedEventArgs> unitSystem;
             EventHandler<HostEvents.SettingsChangedEventArgs> settings;
+            EventHandler<__na7f9045547466ec8dd4ae6db> vehicleInformation;
             lock (handlerSync)
             {
+                vehicleInformation = vehicleInformationHandlers;
                 options = optionsHandlers;
                 preferences = preferencesHandlers;
                 metric = metricHandlers;
@@ -397,6 +402,10 @@ namespace Core
             if (settings != null)
             {
                 settings(this, new HostEvents.SettingsChangedEventArgs());
+            }
+            if (vehicleInformation != null)
+            {
+                vehicleInformation(this, new __na7f9045547466ec8dd4ae6db(document));
             }
         }
 
@@ -449,6 +458,10 @@ namespace Core
                     if (connected)
                     {
                         connectionId++;
+                        if (fastPolling)
+                        {
+                            SendTiming();
+                        }
                     }
                     connection = connectionHandlers;
                 }
@@ -462,6 +475,359 @@ namespace Core
             {
                 adapter(this, new AdapterStateEventArgs());
             }
+        }
+    
+
+        private EventHandler<__na7f9045547466ec8dd4ae6db> vehicleInformationHandlers;
+        private readonly Calibration calibration = new Calibration();
+        private readonly FeatureSwitch simulator = new FeatureSwitch();
+        private readonly FeatureSwitch sharing = new FeatureSwitch();
+        private readonly HashSet<Feature> enabledFeatures = new HashSet<Feature>();
+        private object token;
+        private volatile bool fastPolling;
+        private volatile bool attemptUnsupportedPids;
+
+        /// <summary>
+        /// Hands the core the token the program's guard issued; the core keeps it for as long as
+        /// it runs. No token, no core.
+        /// </summary>
+        public void Initialize(object token)
+        {
+            if (token == null)
+            {
+                throw new ArgumentNullException("token");
+            }
+            this.token = token;
+        }
+
+        /// <summary>
+        /// The calibration table that scales PID values, and whether it is on.
+        /// </summary>
+        public Calibration GetCalibration()
+        {
+            return calibration;
+        }
+
+        /// <summary>
+        /// The simulator, which stands in for a vehicle; off unless switched on.
+        /// </summary>
+        public FeatureSwitch Simulator
+        {
+            get { return simulator; }
+        }
+
+        /// <summary>
+        /// The sharing of data, switched as the user's options say.
+        /// </summary>
+        public FeatureSwitch Sharing
+        {
+            get { return sharing; }
+        }
+
+        /// <summary>
+        /// Turns on a feature of the program, as the licence allows.
+        /// </summary>
+        public void EnableFeature(Feature feature)
+        {
+            lock (handlerSync)
+            {
+                enabledFeatures.Add(feature);
+            }
+        }
+
+        public void DisableFeature(Feature feature)
+        {
+            lock (handlerSync)
+            {
+                enabledFeatures.Remove(feature);
+            }
+        }
+
+        /// <summary>
+        /// The warning before functions that may affect the vehicle, under the names the
+        /// calibration view asks by: whether it can't be switched off, and whether requests reach
+        /// the vehicle.
+        /// </summary>
+        public bool __nfe74407430b121ceee35c902()
+        {
+            return RequiresWarning();
+        }
+
+        public bool __nd3b149ad2ed82d95bd89e246()
+        {
+            return MayAffectVehicle();
+        }
+
+        /// <summary>
+        /// The communication with the vehicle under the name the monitor report reads it by.
+        /// </summary>
+        public EcuSelectionModel VehicleCommunicationManager
+        {
+            get { return this; }
+        }
+
+        /// <summary>
+        /// True while an ECU is connected.
+        /// </summary>
+        public bool Connected
+        {
+            get { return IsConnected(); }
+        }
+
+        /// <summary>
+        /// The number of connections to an ECU so far; a report read under another number is
+        /// outdated.
+        /// </summary>
+        public int ConnectionCount
+        {
+            get { return GetConnectionId(); }
+        }
+
+        /// <summary>
+        /// Raised when an ECU becomes connected or the connection to it ends.
+        /// </summary>
+        public event EventHandler<DataChangedEventArgs> CommunicationLinkChangingStateEvent
+        {
+            add { AddConnectionChangedHandler(value); }
+            remove { RemoveConnectionChangedHandler(value); }
+        }
+
+        /// <summary>
+        /// The warning's two checks under the names the monitor report asks by.
+        /// </summary>
+        public bool NonEssentialFunctionBusy()
+        {
+            return RequiresWarning();
+        }
+
+        public bool Supports4ByteIdentifiers()
+        {
+            return MayAffectVehicle();
+        }
+
+        /// <summary>
+        /// The unit settings; their current document is the unit chosen for each kind of value.
+        /// </summary>
+        public EcuSelectionModel UnitSettings
+        {
+            get { return this; }
+        }
+
+        public StorageDocument Current
+        {
+            get { return unitDocument; }
+        }
+
+        public EcuSelectionModel GetUserSettings()
+        {
+            return this;
+        }
+
+        public StorageDocument GetStorage()
+        {
+            return unitDocument;
+        }
+
+        /// <summary>
+        /// The handler hears the vehicle's information, with its unit choices, each time the
+        /// units are saved.
+        /// </summary>
+        public void __n92847070d1e952931c9ef1f3(EventHandler<__na7f9045547466ec8dd4ae6db> handler)
+        {
+            lock (handlerSync)
+            {
+                vehicleInformationHandlers += handler;
+            }
+        }
+
+        /// <summary>
+        /// Fast polling: the adapter's aggressive adaptive timing (ATAT2), which waits less for
+        /// the ECUs' answers; off, the normal adaptive timing (ATAT1). It is sent at once while
+        /// the link is open and again on each connection.
+        /// </summary>
+        public void __n0eb7da2096c0e4b9aff57c5f(bool enabled)
+        {
+            fastPolling = enabled;
+            lock (sync)
+            {
+                if (__n4d3728d5b56a1e41d6d05479())
+                {
+                    SendTiming();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Whether PIDs the selected ECU does not list as supported are still requested.
+        /// </summary>
+        public void __n6842dce6dd466eb6e51e9c6a(bool attempt)
+        {
+            attemptUnsupportedPids = attempt;
+        }
+
+        /// <summary>
+        /// The parts that list the vehicle's PIDs, under the names the views call them by.
+        /// </summary>
+        public EcuSelectionModel GetVehicle()
+        {
+            return this;
+        }
+
+        public EcuSelectionModel GetVehicleInfo()
+        {
+            return this;
+        }
+
+        public EcuSelectionModel GetPidProvider()
+        {
+            return this;
+        }
+
+        public EcuSelectionModel GetPidService()
+        {
+            return this;
+        }
+
+        public EcuSelectionModel GetPidDatabase()
+        {
+            return this;
+        }
+
+        /// <summary>
+        /// The mode 01 PIDs the selected ECU supports, without the support ranges; empty without
+        /// a connection.
+        /// </summary>
+        public PidCodepoint[] GetSupportedPids()
+        {
+            EcuPidInfo pids = SelectedPids();
+            List<PidCodepoint> result = new List<PidCodepoint>();
+            for (int number = 1; pids != null && number < 0x100; number++)
+            {
+                if (pids.IsSupported(number) && number % 0x20 != 0)
+                {
+                    result.Add(StandardPid(number));
+                }
+            }
+            return result.ToArray();
+        }
+
+        /// <summary>
+        /// The mode 01 PIDs any ECU of the vehicle supports, without the support ranges.
+        /// </summary>
+        public PidCodepoint[] GetAllPids()
+        {
+            EcuDetectionResult result = ecus;
+            List<PidCodepoint> all = new List<PidCodepoint>();
+            for (int number = 1; result != null && number < 0x100; number++)
+            {
+                if (number % 0x20 != 0 && result.GetSupportedPids().Values.Any(pids => pids.IsSupported(number)))
+                {
+                    all.Add(StandardPid(number));
+                }
+            }
+            return all.ToArray();
+        }
+
+        public PidCodepoint[] GetPids()
+        {
+            return GetAllPids();
+        }
+
+        public PidCodepoint[] GetPidInformation()
+        {
+            return GetAllPids();
+        }
+
+        /// <summary>
+        /// A support range (mode 01 PID 00, 20, 40, ...) only announces which PIDs an ECU answers;
+        /// it holds no value to show or log.
+        /// </summary>
+        public static bool IsExcluded(PidCodepoint pid)
+        {
+            int number;
+            return StandardNumber(pid, out number) && number % 0x20 == 0;
+        }
+
+        /// <summary>
+        /// An address that is no module of its own: the broadcast request, the functional address
+        /// or the tester, whichever object holds it.
+        /// </summary>
+        public static bool IsExcluded(ModuleId module)
+        {
+            return module.Address == ModuleId.Known.Broadcast.Address
+                || module.Address == ModuleId.Known.Functional.Address
+                || module.Address == ModuleId.Known.Tester.Address;
+        }
+
+        /// <summary>
+        /// A PID without a key has nothing to be requested by.
+        /// </summary>
+        public static bool IsUndefined(PidCodepoint pid)
+        {
+            return pid == null || string.IsNullOrEmpty(pid.GetIdentifier());
+        }
+
+        /// <summary>
+        /// The licence the program runs under; restricted while it is not valid.
+        /// </summary>
+        public EcuSelectionModel GetLicense()
+        {
+            return this;
+        }
+
+        public bool IsRestricted()
+        {
+            return !Api.ApiClient.IsTrial.CurrentLicense.IsValid;
+        }
+
+        /// <summary>
+        /// The interface's J1850 safe mode, under the name the advanced settings set it by:
+        /// switched off, requests on J1850 are no longer held to the safe timing.
+        /// </summary>
+        public void SetDisableJ1850SafeMode(bool disable)
+        {
+            j1850SafeModeDisabled = disable;
+        }
+
+        private volatile bool j1850SafeModeDisabled;
+
+        /// <summary>
+        /// False when the selected ECU's support ranges leave a mode 01 PID out and unsupported
+        /// PIDs are not to be tried; the support ranges themselves are always asked.
+        /// </summary>
+        private bool IsRequestAllowed(int mode, int pid)
+        {
+            if (mode != 0x01 || pid % 0x20 == 0 || attemptUnsupportedPids)
+            {
+                return true;
+            }
+            EcuPidInfo pids = SelectedPids();
+            return pids == null || pids.IsSupported(pid);
+        }
+
+        private void SendTiming()
+        {
+            Send(fastPolling ? "ATAT2" : "ATAT1", LinkTimeout);
+        }
+
+        /// <summary>
+        /// The standard PID with the mode 01 number: the one made under its key so far, else a new
+        /// one known by its key.
+        /// </summary>
+        private static PidCodepoint StandardPid(int number)
+        {
+            string key = "01" + number.ToString("X2", CultureInfo.InvariantCulture);
+            XmlElement node = new XmlDocument().CreateElement("Pid");
+            node.InnerText = key;
+            return PidCodepoint.FromXml(node, CultureInfo.InvariantCulture) ?? new PidCodepoint(key, key, string.Empty, true);
+        }
+
+        private static bool StandardNumber(PidCodepoint pid, out int number)
+        {
+            number = 0;
+            string key = pid != null ? pid.GetIdentifier() : null;
+            return key != null && key.Length == 4 && key.StartsWith("01", StringComparison.Ordinal)
+                && int.TryParse(key.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out number);
         }
     }
 }

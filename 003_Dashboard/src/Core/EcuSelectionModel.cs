@@ -400,6 +400,10 @@ namespace Core
         /// </summary>
         public byte[] Request(int mode, int pid)
         {
+            if (!IsRequestAllowed(mode, pid))
+            {
+                return null;
+            }
             lock (sync)
             {
                 RequireLink();

@@ -527,7 +527,7 @@ namespace Dashboard
 
             ecuModel = new Core.EcuSelectionModel();
             ecuModel.Initialize(Protection.Guard.GetToken());
-            ecuModel.Protocol.Select(preferences.Recent.Document);
+            ecuModel.Options.Save(preferences.Recent.Document);
             ecuModel.Connection.EcuSelectionRequired += new EventHandler<Core.EcuSelectionEventArgs>(OnEcuSelectionRequired);
             ecuModel.Status.ConnectionChanged += new EventHandler<Core.DataChangedEventArgs>(OnConnectionChanged);
             ecuModel.MessageReceived += new EventHandler<Core.MessageEventArgs>(OnMessageReceived);
