@@ -35,6 +35,14 @@ namespace Core
             Add(0x0F, "Intake air temperature", "°C", 1, (a, b) => a - 40);
             Add(0x10, "MAF air flow rate", "g/s", 2, (a, b) => (256 * a + b) / 100.0);
             Add(0x11, "Throttle position", "%", 1, (a, b) => a * 100.0 / 255);
+            Add(0x14, "Oxygen sensor 1 voltage", "V", 1, (a, b) => a / 200.0);
+            Add(0x15, "Oxygen sensor 2 voltage", "V", 1, (a, b) => a / 200.0);
+            Add(0x16, "Oxygen sensor 3 voltage", "V", 1, (a, b) => a / 200.0);
+            Add(0x17, "Oxygen sensor 4 voltage", "V", 1, (a, b) => a / 200.0);
+            Add(0x18, "Oxygen sensor 5 voltage", "V", 1, (a, b) => a / 200.0);
+            Add(0x19, "Oxygen sensor 6 voltage", "V", 1, (a, b) => a / 200.0);
+            Add(0x1A, "Oxygen sensor 7 voltage", "V", 1, (a, b) => a / 200.0);
+            Add(0x1B, "Oxygen sensor 8 voltage", "V", 1, (a, b) => a / 200.0);
             Add(0x1F, "Run time since engine start", "s", 2, (a, b) => 256 * a + b);
             Add(0x21, "Distance traveled with MIL on", "km", 2, (a, b) => 256 * a + b);
             Add(0x22, "Fuel rail pressure", "kPa", 2, (a, b) => 0.079 * (256 * a + b));
@@ -52,11 +60,16 @@ namespace Core
             Add(0x45, "Relative throttle position", "%", 1, (a, b) => a * 100.0 / 255);
             Add(0x46, "Ambient air temperature", "°C", 1, (a, b) => a - 40);
             Add(0x47, "Absolute throttle position B", "%", 1, (a, b) => a * 100.0 / 255);
+            Add(0x48, "Absolute throttle position C", "%", 1, (a, b) => a * 100.0 / 255);
             Add(0x49, "Accelerator pedal position D", "%", 1, (a, b) => a * 100.0 / 255);
             Add(0x4A, "Accelerator pedal position E", "%", 1, (a, b) => a * 100.0 / 255);
+            Add(0x4B, "Accelerator pedal position F", "%", 1, (a, b) => a * 100.0 / 255);
             Add(0x4C, "Commanded throttle actuator", "%", 1, (a, b) => a * 100.0 / 255);
             Add(0x4D, "Time run with MIL on", "min", 2, (a, b) => 256 * a + b);
             Add(0x4E, "Time since trouble codes cleared", "min", 2, (a, b) => 256 * a + b);
+            Add(0x52, "Ethanol fuel", "%", 1, (a, b) => a * 100.0 / 255);
+            Add(0x5A, "Relative accelerator pedal position", "%", 1, (a, b) => a * 100.0 / 255);
+            Add(0x5B, "Hybrid battery pack remaining life", "%", 1, (a, b) => a * 100.0 / 255);
             Add(0x5C, "Engine oil temperature", "°C", 1, (a, b) => a - 40);
             Add(0x5E, "Engine fuel rate", "L/h", 2, (a, b) => (256 * a + b) / 20.0);
         }
@@ -65,6 +78,22 @@ namespace Core
         {
             string key = "01" + pid.ToString("X2", CultureInfo.InvariantCulture);
             formulas.Add(pid, new Formula { Pid = new PidCodepoint(key, name, units, true), Length = length, Value = value });
+        }
+
+        /// <summary>
+        /// The value of a numeric PID; false for a PID without a numeric formula (bit-encoded
+        /// PIDs such as the monitor status or the fuel system status) or too few bytes.
+        /// </summary>
+        public static bool TryDecode(int pid, byte[] data, out double value)
+        {
+            value = 0;
+            Formula formula;
+            if (data == null || !formulas.TryGetValue(pid, out formula) || data.Length < formula.Length)
+            {
+                return false;
+            }
+            value = formula.Value(data[0], formula.Length > 1 ? data[1] : 0);
+            return true;
         }
 
         /// <summary>

@@ -58,5 +58,16 @@ namespace Core
         {
             get { return distanceSinceCleared; }
         }
+    
+
+        private readonly PidCodepoint fuelSystemStatus = new PidCodepoint("0103", "Fuel system status", string.Empty, false);
+
+        /// <summary>
+        /// The fuel system status, whose answer tells open and closed loop apart.
+        /// </summary>
+        public PidCodepoint __n6f2f7e2f990ff6b12ae848be
+        {
+            get { return fuelSystemStatus; }
+        }
     }
 }

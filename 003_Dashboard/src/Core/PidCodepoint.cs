@@ -173,5 +173,22 @@ namespace Core
         {
             updateRate = value;
         }
+    
+
+        /// <summary>
+        /// The standard PIDs, under the name the fuel display reads them by.
+        /// </summary>
+        public static PidCatalog __n50aecabee3306f430ed01dab()
+        {
+            return PidCatalog.Instance;
+        }
+
+        /// <summary>
+        /// The fuel rate PID that fuel economy is worked out from.
+        /// </summary>
+        public static PidCodepoint __n438186db0672b9d4d9f0fab1()
+        {
+            return PidCatalog.Instance.Derived;
+        }
     }
 }

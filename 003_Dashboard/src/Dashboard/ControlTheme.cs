@@ -158,5 +158,15 @@ namespace Dashboard
                                     fbc: System.Drawing.Color.DarkGray
                                     )
                                 );
+    
+
+        /// <summary>
+        /// The gradient a control of this theme is filled with: from the theme's back colour to its
+        /// accent colour.
+        /// </summary>
+        public GradientColors cZb
+        {
+            get { return new GradientColors(base.MiddleColor, base.EndColor); }
+        }
     }
 }

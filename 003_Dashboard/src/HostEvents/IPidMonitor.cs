@@ -102,7 +102,12 @@ namespace HostEvents
         {
             EventHandler<DataEventArgs> handler = DataReceived;
             if (handler != null)
+            {
                 handler(this, e);
+                // Speed and fuel rate readings give the fuel economy worked out from them.
+                foreach (DataItem result in __n01baaa01aadb7624b7bd17b7.__n00bd9a8d17fe93e91fb4a867(PidCodepoint.__n438186db0672b9d4d9f0fab1()).Add(e.Item))
+                    handler(this, new DataEventArgs(result));
+            }
         }
 
         protected internal virtual void OnCycleCompleted(CycleEventArgs e)
@@ -230,7 +235,11 @@ namespace HostEvents
 
         public void AddDataHandler(EventHandler<DataEventArgs> handler) { HookModel(); DataReceived += handler; }
         public void RemoveDataHandler(EventHandler<DataEventArgs> handler) { DataReceived -= handler; }
-        public void __n2e0ae788585dbf0fc98e42fb(EventHandler<DataEventArgs> handler) { HookModel(); DataReceived += handler; }
+        /// <summary>
+        /// The fuel display's handler: the fuel system status, the vehicle speed and the fuel rate
+        /// are requested from then on, and the fuel economy worked out from them is raised too.
+        /// </summary>
+        public void __n2e0ae788585dbf0fc98e42fb(EventHandler<DataEventArgs> handler) { HookModel(); DataReceived += handler; Register(FuelInputs.Instance); }
         public void AddResponseReceived(EventHandler<DataEventArgs> handler) { HookModel(); DataReceived += handler; }
         public void AddValueChangedHandler(EventHandler<DataEventArgs> handler) { HookModel(); DataReceived += handler; }
         public void RemoveValueChangedHandler(EventHandler<DataEventArgs> handler) { DataReceived -= handler; }
@@ -504,8 +513,10 @@ namespace HostEvents
             byte[] data = this.model.Request(mode, number);
             if (data == null)
                 return null;
+            if (number == 0x03 && data.Length > 0)
+                return new __nd4d042f3ce5a9b1bac7d686b(PidCatalog.Instance.__n6f2f7e2f990ff6b12ae848be, data);
             double value;
-            if (pid.IsNumeric() && PidValueDecoder.TryDecode(number, data, out value))
+            if (pid.IsNumeric() && ObdValueDecoder.TryDecode(number, data, out value))
                 return new DataItem(pid, value);
             return new PidResponse(pid, BitConverter.ToString(data).Replace('-', ' '));
         }
@@ -528,6 +539,63 @@ namespace HostEvents
             EventHandler<StateEventArgs> handler = StateChanged;
             if (handler != null)
                 handler(this, e);
+        }
+    
+
+        private Logging.DatalogPlayer player;
+
+        /// <summary>
+        /// The player that plays a recorded datalog back through this monitor.
+        /// </summary>
+        public Logging.DatalogPlayer GetPlayer()
+        {
+            lock (this.hostSync)
+            {
+                if (this.player == null)
+                    this.player = new Logging.DatalogPlayer(this);
+                return this.player;
+            }
+        }
+
+        /// <summary>
+        /// The monitor answers whether the core is connected.
+        /// </summary>
+        public IPidMonitor GetPidQuery()
+        {
+            HookModel();
+            return this;
+        }
+
+        /// <summary>
+        /// The settings of the core the monitor reads from.
+        /// </summary>
+        public Core.EcuSelectionModel GetSettings()
+        {
+            return this.model;
+        }
+
+        /// <summary>
+        /// The units the connected core shows values in.
+        /// </summary>
+        public StorageDocument GetUnitDocument()
+        {
+            return this.model.GetUnitDocument();
+        }
+    
+
+        /// <summary>
+        /// The PIDs the fuel display needs read: the fuel system status, and the vehicle speed and
+        /// fuel rate that fuel economy is worked out from.
+        /// </summary>
+        private sealed class FuelInputs : IPlotHost
+        {
+            internal static readonly FuelInputs Instance = new FuelInputs();
+
+            public IEnumerable GetRequestedPids()
+            {
+                PidCatalog catalog = PidCatalog.Instance;
+                return new PidCodepoint[] { catalog.__n6f2f7e2f990ff6b12ae848be, catalog.Primary, catalog.Derived };
+            }
         }
     }
 }

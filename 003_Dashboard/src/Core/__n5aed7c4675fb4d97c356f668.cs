@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+
+namespace Core
+{
+    /// <summary>
+    /// The fuel economy worked out from one fuel rate PID and the vehicle speed: the readings of
+    /// both are integrated over the time between them into distance (km) and fuel (L), and each
+    /// new reading gives the fuel used on average (L/h), the instant economy (L/100 km) and the
+    /// economy over all the distance so far (L/100 km).
+    /// </summary>
+    public class __n5aed7c4675fb4d97c356f668
+    {
+        private const string SpeedKey = "010D";
+
+        private readonly object syncRoot = new object();
+        private readonly PidCodepoint source;
+        private readonly __na54938d7f4161098f0c3961f average;
+        private readonly __na54938d7f4161098f0c3961f instant;
+        private readonly __na54938d7f4161098f0c3961f total;
+        private DateTime speedTime;
+        private double speed = double.NaN;
+        private DateTime rateTime;
+        private double rate = double.NaN;
+        private DateTime firstRateTime;
+        private double distance;
+        private double fuel;
+
+        internal __n5aed7c4675fb4d97c356f668(PidCodepoint source)
+        {
+            this.source = source;
+            string key = source.GetIdentifier();
+            average = new __na54938d7f4161098f0c3961f(key + "-AVG", "Average fuel consumption", "L/h");
+            instant = new __na54938d7f4161098f0c3961f(key + "-FE", "Instant fuel economy", "L/100km");
+            total = new __na54938d7f4161098f0c3961f(key + "-TFE", "Total fuel economy", "L/100km");
+        }
+
+        /// <summary>
+        /// The fuel used on average since the first fuel rate reading.
+        /// </summary>
+        public __na54938d7f4161098f0c3961f __n2f65e81845202ddfc60cf962()
+        {
+            return average;
+        }
+
+        /// <summary>
+        /// The fuel economy at the last readings.
+        /// </summary>
+        public __na54938d7f4161098f0c3961f __nffb8474eaa9f59f3bd6c948b()
+        {
+            return instant;
+        }
+
+        /// <summary>
+        /// The fuel economy over all the distance since the first readings.
+        /// </summary>
+        public __na54938d7f4161098f0c3961f __n2c74fc3636ddd39f820a4104()
+        {
+            return total;
+        }
+
+        /// <summary>
+        /// Takes a reading in; a vehicle speed or fuel rate reading gives the three values once
+        /// both have been read, any other reading gives none. Economies over no distance are 0.
+        /// </summary>
+        internal IList<DataItem> Add(PidResponse reading)
+        {
+            List<DataItem> results = new List<DataItem>();
+            DataItem item = reading as DataItem;
+            if (item == null)
+            {
+                return results;
+            }
+            lock (syncRoot)
+            {
+                DateTime time = item.GetTimestamp();
+                if (item.GetPid().GetIdentifier() == SpeedKey)
+                {
+                    if (!double.IsNaN(speed))
+                    {
+                        distance += (speed + item.GetValue()) / 2d * Hours(speedTime, time);
+                    }
+                    speed = item.GetValue();
+                    speedTime = time;
+                }
+                else if (item.GetPid().Matches(source))
+                {
+                    if (double.IsNaN(rate))
+                    {
+                        firstRateTime = time;
+                    }
+                    else
+                    {
+                        fuel += (rate + item.GetValue()) / 2d * Hours(rateTime, time);
+                    }
+                    rate = item.GetValue();
+                    rateTime = time;
+                }
+                else
+                {
+                    return results;
+                }
+                if (double.IsNaN(speed) || double.IsNaN(rate))
+                {
+                    return results;
+                }
+                double hours = Hours(firstRateTime, rateTime);
+                results.Add(new DataItem(average, hours > 0d ? fuel / hours : rate));
+                results.Add(new DataItem(instant, speed > 0d ? rate * 100d / speed : 0d));
+                results.Add(new DataItem(total, distance > 0d ? fuel * 100d / distance : 0d));
+            }
+            return results;
+        }
+
+        private static double Hours(DateTime from, DateTime to)
+        {
+            return Math.Max(0d, (to - from).TotalHours);
+        }
+    }
+}
