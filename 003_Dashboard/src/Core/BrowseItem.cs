@@ -8,8 +8,8 @@ namespace Core
     /// </summary>
     public class BrowseItem : PidCodepoint
     {
-        private readonly string description;
-        private readonly string category;
+        private string description;
+        private string category;
 
         public BrowseItem(string key, string name, string description, string category, string units)
             : base(key, name, units, true)
@@ -26,6 +26,33 @@ namespace Core
         public override string Category
         {
             get { return category; }
+        }
+
+        /// <summary>
+        /// The category the PID is filed under.
+        /// </summary>
+        public string __n8342d2dd00dae69e0a88c4b5()
+        {
+            return category;
+        }
+
+        /// <summary>
+        /// Takes the description, category and units of another PID, so that everything holding
+        /// this PID sees the change.
+        /// </summary>
+        public virtual void SetValues(BrowseItem other)
+        {
+            description = other.description;
+            category = other.category;
+            SetUnits(other.GetUnits());
+        }
+
+        /// <summary>
+        /// The request that reads the PID in a single frame: the mode and PID bytes its key holds.
+        /// </summary>
+        public virtual RequestFrame SingleFrameRequest
+        {
+            get { return RequestFrame.FromHex(GetIdentifier()); }
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Core
 
         private readonly string key;
         private readonly string name;
-        private readonly string units;
+        private string units;
         private readonly bool numeric;
 
         public PidCodepoint(string key, string name, string units, bool numeric)
@@ -172,6 +172,62 @@ namespace Core
         protected void SetUpdateRate(UpdateFrequency value)
         {
             updateRate = value;
+        }
+
+        /// <summary>
+        /// Replaces the PID's unit name, for a PID whose values are copied from another.
+        /// </summary>
+        protected void SetUnits(string value)
+        {
+            units = value;
+        }
+
+        /// <summary>
+        /// The PID's name.
+        /// </summary>
+        public string __n83891d7fe85c33e52c8b4e58()
+        {
+            return name;
+        }
+
+        /// <summary>
+        /// The text that describes the PID.
+        /// </summary>
+        public string __nca53b1b426b669b4171fb4bb()
+        {
+            return Description();
+        }
+
+        /// <summary>
+        /// The name of the PID's unit in the units the document shows.
+        /// </summary>
+        public virtual string __na873faef31815a1fd3c7d02d(StorageDocument document)
+        {
+            return units;
+        }
+
+        /// <summary>
+        /// The range of the PID's value; null when the PID names none.
+        /// </summary>
+        public virtual UnitBounds __ncc39ed14bb60dea5b2f126c9()
+        {
+            return DefaultRange == null ? null : new UnitBounds(DefaultRange);
+        }
+
+        /// <summary>
+        /// How often the PID is polled.
+        /// </summary>
+        public UpdateFrequency __n87e6a36a04ae664cd75cdf8f()
+        {
+            return updateRate;
+        }
+
+        /// <summary>
+        /// The identifier equations refer to the PID by; null for a PID they cannot refer to.
+        /// </summary>
+        public virtual __nc3cc23dd4a7202e19f344b6a __n17564af7f02d007fde572f14()
+        {
+            return null;
         }
     }
 }

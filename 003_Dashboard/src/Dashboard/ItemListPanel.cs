@@ -145,7 +145,7 @@ namespace Dashboard
             {
                 this.mOBD2MessagesListView.Items.Clear();
 
-                foreach (BrowseItem message in ItemCatalog.GetAllItems())
+                foreach (BrowseItem message in ItemCatalog.GetAll())
                 {
                     bool match = true;
 
@@ -210,7 +210,7 @@ namespace Dashboard
 
                 List<string> categories = new List<string>();
 
-                foreach (BrowseItem message in ItemCatalog.GetAllItems())
+                foreach (BrowseItem message in ItemCatalog.GetAll())
                 {
                     string category = message.Category;
 
@@ -261,7 +261,7 @@ namespace Dashboard
 
                 List<string> manufacturers = new List<string>();
 
-                foreach (BrowseItem message in ItemCatalog.GetAllItems())
+                foreach (BrowseItem message in ItemCatalog.GetAll())
                 {
                     if (message is ManufacturedItem)
                     {

@@ -180,7 +180,7 @@ namespace Dashboard {
         }
 
         private void ValidateNameAndManufacturer() {
-            if (Core.ItemCatalog.__n47a4e74ecb711a24d4accdee(this.nameTextBox.Text, this.manufacturerTextBox.Text)) {
+            if (Core.ItemCatalog.Contains(this.nameTextBox.Text, this.manufacturerTextBox.Text)) {
                 if (((this.nameTextBox.Text != this.originalName) 
                             || (this.manufacturerTextBox.Text != this.originalManufacturer))) {
                     this.MarkInvalid(this.nameTextBox);
@@ -422,7 +422,7 @@ namespace Dashboard {
                     value = ((Core.PidCodepoint)(this.awi)).__n17564af7f02d007fde572f14();
                 }
                 else { value = Core.__nc3cc23dd4a7202e19f344b6a.__ne33a6339218acdf3499c758a(); }
-                return new Core.ManufacturedItem(this.nameTextBox.Text, this.descriptionTextBox.Text, this.categoryTextBox.Text, this.manufacturerTextBox.Text, Core.ItemCatalog.__n008f0515478ec4cb76069282(), new Core.__n7ca19a2994e0f667ba5e504e(this.metricUnitTextBox.Text, this.englishUnitTextBox.Text), new Core.AxisRange(double.Parse(this.minValueTextBox.Text), double.Parse(this.maxValueTextBox.Text)), double.Parse(this.scaleFactorTextBox.Text), double.Parse(this.offsetTextBox.Text), this.moduleTextBox.Text, this.modeTextBox.Text, this.pidNumberTextBox.Text, Core.__nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(this.equationTextBox.Text), this.notesTextBox.Text, value, this.awh[this.priorityComboBox.SelectedIndex]);
+                return new Core.ManufacturedItem(this.nameTextBox.Text, this.descriptionTextBox.Text, this.categoryTextBox.Text, this.manufacturerTextBox.Text, Core.ItemCatalog.Current, new Core.UnitNames(this.metricUnitTextBox.Text, this.englishUnitTextBox.Text), new Core.AxisRange(double.Parse(this.minValueTextBox.Text), double.Parse(this.maxValueTextBox.Text)), double.Parse(this.scaleFactorTextBox.Text), double.Parse(this.offsetTextBox.Text), this.moduleTextBox.Text, this.modeTextBox.Text, this.pidNumberTextBox.Text, Core.__nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(this.equationTextBox.Text), this.notesTextBox.Text, value, this.awh[this.priorityComboBox.SelectedIndex]);
             }
         }
 

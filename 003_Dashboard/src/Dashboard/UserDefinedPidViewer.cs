@@ -225,7 +225,7 @@ namespace Dashboard {
 				IEditorPanel editor = editorControl;
 				popup.SetContent((Control)editor);
 				if (popup.ShowDialog(this) == DialogResult.OK) {
-					BrowseItem pid = editor.EditedPID;
+					BrowseItem pid = editor.CurrentPid;
 					// A null result after OK leaves the catalog unchanged.
 					if ((pid != null)) {
 						// Editing updates the selected item in place; adding saves the new one.

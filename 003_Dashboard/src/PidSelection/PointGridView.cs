@@ -389,15 +389,15 @@ namespace PidSelection
 					Core.DataItem dataItem = e.GetData() as Core.DataItem;
 					if (dataItem != null)
 					{
-						if (this.yMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.yMapping).GetSource().Matches(((Core.DataItemBase)dataItem).GetSource()))
+						if (this.yMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.yMapping).GetSource().Matches(dataItem.DescriptionInfo))
 						{
 							this.UpdateY(dataItem.GetValue(this.units));
 						}
-						if (this.xMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.xMapping).GetSource().Matches(((Core.DataItemBase)dataItem).GetSource()))
+						if (this.xMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.xMapping).GetSource().Matches(dataItem.DescriptionInfo))
 						{
 							this.UpdateX(dataItem.GetValue(this.units));
 						}
-						if (this.zMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.zMapping).GetSource().Matches(((Core.DataItemBase)dataItem).GetSource()))
+						if (this.zMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.zMapping).GetSource().Matches(dataItem.DescriptionInfo))
 						{
 							this.UpdateZ(dataItem.GetValue(this.units));
 						}
