@@ -35,7 +35,7 @@ namespace Dashboard
         public string Module
         {
             // Throws if Item is null.
-            get { return Item.GetModuleName(); }
+            get { return Item.GetModule(); }
         }
 
         public bool Enabled

@@ -47,7 +47,7 @@ namespace Dashboard
         {
             // Default units are set before the child controls exist. They stay in effect until
             // BindDataSource supplies the vehicle's units.
-            _units = Core.StorageDocument.__n49402225d621204b15bf20ca();
+            _units = Core.StorageDocument.CreateMetricDefaults();
             InitializeComponent();
 
             // The designer leaves placeholder text. The status labels stay blank until a first

@@ -447,22 +447,22 @@ namespace Dashboard
                 if (this.context.Obd.GetConnection().IsConnected())
                 {
                     List<PidCodepoint> list = new List<PidCodepoint>();
-                    // AllPids and SupportedPids are mutually exclusive here: AllPids wins. Other
+                    // AllSaePids and NumericSaePids are mutually exclusive here: AllSaePids wins. Other
                     // sources are appended, and only catalog items are checked for duplicates, so
                     // the array can contain the same PID more than once.
-                    if (this.settings.Criterion.AllPids)
+                    if (this.settings.Criterion.AllSaePids)
                     {
                         list.AddRange(this.context.Obd.GetVehicle().GetAllPids());
                     }
-                    else if (this.settings.Criterion.SupportedPids)
+                    else if (this.settings.Criterion.NumericSaePids)
                     {
                         list.AddRange(this.context.Obd.GetVehicle().GetSupportedPids());
                     }
-                    if (this.settings.Criterion.StandardPids)
+                    if (this.settings.Criterion.Auxiliary)
                     {
                         list.AddRange(PidCodepoint.GetStandardSet().GetAll());
                     }
-                    if (this.settings.Criterion.CatalogItems)
+                    if (this.settings.Criterion.UserDefined)
                     {
                         foreach (BrowseItem item in ItemCatalog.GetItems())
                         {
@@ -472,7 +472,7 @@ namespace Dashboard
                             }
                         }
                     }
-                    if (this.settings.Criterion.CustomPids)
+                    if (this.settings.Criterion.FuelUsage)
                     {
                         list.AddRange(PidCodepoint.GetCustomSet().GetItems(this.context.Obd));
                     }

@@ -101,7 +101,7 @@ namespace Dashboard
                 var specItem = new PidSpecItem(PluginRegistry.FindBinding((PidDescriptor2)pidResponse.GetPid()));
 
                 writer.WriteStartElement((string)PayloadLoader.PidInfoKey());
-                DataMapping.WriteMapping(specItem, writer, uiCulture);
+                DataMapping.WriteXml(specItem, writer, uiCulture);
                 writer.WriteEndElement();
             }
 
@@ -119,7 +119,7 @@ namespace Dashboard
             // The node is a plugin PID
             if (pidInformationNode != null)
             {
-                PidSpecItem specItem = DataMapping.ReadMapping(pidInformationNode, uiCulture) as PidSpecItem;
+                PidSpecItem specItem = DataMapping.ReadXml(pidInformationNode, uiCulture) as PidSpecItem;
                 if (specItem != null && specItem.GetPid() is PidDescriptor2)
                 {
                     PidSample sample = PidSample.FromXml(node[(string)PayloadLoader.PidResponseKey()], uiCulture, (PidDescriptor2)specItem.GetPid());

@@ -58,7 +58,7 @@ namespace Dashboard
         {
             // Takes the name from the value source in the user's preferred unit system. This needs
             // appContext, so it can only run after ApplyTheme.
-            this.UpdateDisplayName(this.valueSource.GetDisplayName(this.appContext.Obd.GetPreferences().GetUnitSystem()));
+            this.UpdateDisplayName(this.valueSource.GetUnits(this.appContext.Obd.GetPreferences().GetUnitSystem()));
         }
 
         /// <summary>

@@ -31,12 +31,11 @@ namespace HostEvents
         }
 
         /// <summary>
-        /// The bound PID's value as text, in the units the document sets.
+        /// The bound PID's unit label in the units the document sets.
         /// </summary>
         public override string GetTextFor(StorageDocument document)
         {
-            // Phase B: needs the OBD core's value conversion of a PID.
-            throw new NotImplementedException();
+            return document.GetUnitLabel(pid.GetUnits());
         }
 
         public override string ElementName
@@ -80,6 +79,33 @@ namespace HostEvents
         private static DataMapping ReadItem(XmlNode node, CultureInfo uiCulture)
         {
             return new BoundValueSource((PidCodepoint)PidCodepoint.FromXml(node[(string)PayloadLoader.PidKey()], uiCulture));
+        }
+
+        public override string GetName()
+        {
+            return pid.Name;
+        }
+
+        /// <summary>
+        /// The maker of a manufacturer PID; empty for a generic PID.
+        /// </summary>
+        public override string GetModule()
+        {
+            return pid.Manufacturer ?? string.Empty;
+        }
+
+        /// <summary>
+        /// True for a bound source of the same PID.
+        /// </summary>
+        public override bool Matches(DataMapping other)
+        {
+            BoundValueSource bound = other as BoundValueSource;
+            return bound != null && pid.Matches(bound.pid);
+        }
+
+        public override string GetDescription()
+        {
+            return pid.Description();
         }
     }
 }

@@ -22,6 +22,9 @@ namespace HostEvents
 
         public abstract DataMapping Clone();
 
+        /// <summary>
+        /// The unit label of the mapped value in the units the document sets.
+        /// </summary>
         public abstract string GetTextFor(StorageDocument document);
 
         public abstract PidCodepoint[] GetChildren();
@@ -74,6 +77,63 @@ namespace HostEvents
                 }
             }
             return null;
+        }
+
+        /// <summary>
+        /// The name of the mapped value.
+        /// </summary>
+        public abstract string GetName();
+
+        /// <summary>
+        /// The name of the mapped value while the adapter speaks the given protocol; every kind of
+        /// mapping here is named the same in each protocol.
+        /// </summary>
+        public string GetName(Core.Protocol protocol)
+        {
+            return GetName();
+        }
+
+        /// <summary>
+        /// The name of the mapped value in the metric or the English unit system; a kind whose name
+        /// names its unit overrides this.
+        /// </summary>
+        public virtual string Name(bool metric)
+        {
+            return GetName();
+        }
+
+        /// <summary>
+        /// The unit label of the mapped value in the unit system: metric base units, or the English
+        /// unit of each category.
+        /// </summary>
+        public string GetUnits(Dashboard.Unit unitSystem)
+        {
+            return GetTextFor(unitSystem == Dashboard.Unit.Imperial
+                ? StorageDocument.CreateEnglishDefaults()
+                : StorageDocument.CreateMetricDefaults());
+        }
+
+        /// <summary>
+        /// The module the mapped value comes from; empty for a value no module names.
+        /// </summary>
+        public virtual string GetModule()
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// True when the other mapping shows the same value.
+        /// </summary>
+        public abstract bool Matches(DataMapping other);
+
+        public abstract string GetDescription();
+
+        /// <summary>
+        /// Clears what the mapping gathered from the values it received; a mapping that keeps no
+        /// state of its own has nothing to clear.
+        /// </summary>
+        public virtual void Reset()
+        {
         }
     }
 }

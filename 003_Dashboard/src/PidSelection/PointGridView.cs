@@ -31,7 +31,7 @@ namespace PidSelection
 		public PointGridView()
 		{
 			this.digits = 3;
-			this.units = Core.StorageDocument.GetDefaultUnits();
+			this.units = Core.StorageDocument.CreateMetricDefaults();
 			this.axis = Charting.AxisKind.Average;
 			this.InitializeComponent();
 		}
@@ -140,19 +140,19 @@ namespace PidSelection
 		/// <value>
 		/// The parameters.
 		/// </value>
-		public Core.ParameterItem[] CombinedItems
+		public Core.PidCodepoint[] CombinedItems
 		{
 			get
 			{
 				// Parameters from the three mappings are merged in top, middle, bottom order, each
 				// added once; a null mapping or a null parameter list adds nothing.
-				List<Core.ParameterItem> list = new List<Core.ParameterItem>();
+				List<Core.PidCodepoint> list = new List<Core.PidCodepoint>();
 				if (this.settings.TopLabel != null)
 				{
-					Core.ParameterItem[] requiredParameters = ((HostEvents.DataMapping)this.settings.TopLabel).GetRequiredParameters();
+					Core.PidCodepoint[] requiredParameters = ((HostEvents.DataMapping)this.settings.TopLabel).GetChildren();
 					if (requiredParameters != null)
 					{
-						foreach (Core.ParameterItem parameterItem in requiredParameters)
+						foreach (Core.PidCodepoint parameterItem in requiredParameters)
 						{
 							if (!list.Contains(parameterItem))
 							{
@@ -163,10 +163,10 @@ namespace PidSelection
 				}
 				if (this.settings.MiddleLabel != null)
 				{
-					Core.ParameterItem[] requiredParameters2 = ((HostEvents.DataMapping)this.settings.MiddleLabel).GetRequiredParameters();
+					Core.PidCodepoint[] requiredParameters2 = ((HostEvents.DataMapping)this.settings.MiddleLabel).GetChildren();
 					if (requiredParameters2 != null)
 					{
-						foreach (Core.ParameterItem parameterItem2 in requiredParameters2)
+						foreach (Core.PidCodepoint parameterItem2 in requiredParameters2)
 						{
 							if (!list.Contains(parameterItem2))
 							{
@@ -177,10 +177,10 @@ namespace PidSelection
 				}
 				if (this.settings.BottomLabel != null)
 				{
-					Core.ParameterItem[] requiredParameters3 = ((HostEvents.DataMapping)this.settings.BottomLabel).GetRequiredParameters();
+					Core.PidCodepoint[] requiredParameters3 = ((HostEvents.DataMapping)this.settings.BottomLabel).GetChildren();
 					if (requiredParameters3 != null)
 					{
-						foreach (Core.ParameterItem parameterItem3 in requiredParameters3)
+						foreach (Core.PidCodepoint parameterItem3 in requiredParameters3)
 						{
 							if (!list.Contains(parameterItem3))
 							{
@@ -241,7 +241,7 @@ namespace PidSelection
 		private string FormatLabel(HostEvents.DataMapping mapping)
 		{
 			string text = mapping.GetName();
-			string text2 = mapping.GetUnitLabel(this.units);
+			string text2 = mapping.GetTextFor(this.units);
 			if (!string.IsNullOrEmpty(text2))
 			{
 				text = string.Format(App.PayloadLoader.LabelWithUnitFormat(), text, text2);
@@ -389,15 +389,15 @@ namespace PidSelection
 					Core.DataItem dataItem = e.GetData() as Core.DataItem;
 					if (dataItem != null)
 					{
-						if (this.yMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.yMapping).GetSource().Matches(((Core.DataItemBase)dataItem).GetSource()))
+						if (this.yMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.yMapping).GetPid().Matches(((Core.DataItemBase)dataItem).GetSource()))
 						{
 							this.UpdateY(dataItem.GetValue(this.units));
 						}
-						if (this.xMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.xMapping).GetSource().Matches(((Core.DataItemBase)dataItem).GetSource()))
+						if (this.xMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.xMapping).GetPid().Matches(((Core.DataItemBase)dataItem).GetSource()))
 						{
 							this.UpdateX(dataItem.GetValue(this.units));
 						}
-						if (this.zMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.zMapping).GetSource().Matches(((Core.DataItemBase)dataItem).GetSource()))
+						if (this.zMapping is HostEvents.BoundValueSource && ((HostEvents.BoundValueSource)this.zMapping).GetPid().Matches(((Core.DataItemBase)dataItem).GetSource()))
 						{
 							this.UpdateZ(dataItem.GetValue(this.units));
 						}
