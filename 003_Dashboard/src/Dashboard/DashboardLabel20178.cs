@@ -202,6 +202,15 @@ namespace Dashboard
 
         }
         #endregion
+
+        /// <summary>
+        /// The view's data under the name the dashboard reads it by.
+        /// </summary>
+        DataMapping IDataView.ValueSource
+        {
+            get { return DataItem; }
+            set { DataItem = value; }
+        }
     }
 
     /// <summary>

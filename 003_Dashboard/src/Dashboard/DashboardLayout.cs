@@ -1123,9 +1123,9 @@ namespace Dashboard
 
                 foreach (WidgetLayout ls in widgets)
                 {
-                    if (ls.Widget.PidSource != null)
+                    if (ls.Widget.ValueSource != null)
                     {
-                        PidCodepoint[] controlPIDs = ls.Widget.PidSource.GetPids();
+                        PidCodepoint[] controlPIDs = ls.Widget.ValueSource.GetChildren();
                         
                         // Widgets without a PID source or returning null contribute nothing.
                         if (controlPIDs != null)

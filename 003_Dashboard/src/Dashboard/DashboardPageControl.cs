@@ -405,7 +405,7 @@ namespace Dashboard
             {
                 foreach (var item in dashboard.Entries)
                 {
-                    var hasDisplayOptions = item.Widget.Payload;
+                    var hasDisplayOptions = item.Widget.ValueSource;
                     if (hasDisplayOptions != null)
                     {
                         hasDisplayOptions.UnsubscribeDisplayOptions();

@@ -293,6 +293,15 @@ namespace Dashboard
             this.Size = new System.Drawing.Size(150, 100);
             this.ResumeLayout(false);
         }
+
+        /// <summary>
+        /// The view's data under the name the dashboard reads it by.
+        /// </summary>
+        DataMapping IDataView.ValueSource
+        {
+            get { return Pid; }
+            set { Pid = value; }
+        }
     }
 
     /// <summary>

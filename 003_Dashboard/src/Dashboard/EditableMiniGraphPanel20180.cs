@@ -214,6 +214,15 @@ namespace Dashboard
             this.Size = new System.Drawing.Size(449, 88);
             this.ResumeLayout(false);
         }
+
+        /// <summary>
+        /// The view's data under the name the dashboard reads it by.
+        /// </summary>
+        DataMapping IDataView.ValueSource
+        {
+            get { return DataItem; }
+            set { DataItem = value; }
+        }
     }
 
     #region class TripDisplayProperties

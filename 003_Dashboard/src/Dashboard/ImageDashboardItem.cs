@@ -171,6 +171,15 @@ namespace Dashboard
             Size = new Size(260, 195);
             ResumeLayout(false);
         }
+
+        /// <summary>
+        /// The view's data under the name the dashboard reads it by.
+        /// </summary>
+        DataMapping IDataView.ValueSource
+        {
+            get { return Payload; }
+            set { Payload = value; }
+        }
     }
 
     /// <summary>

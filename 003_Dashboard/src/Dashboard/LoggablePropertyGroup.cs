@@ -28,11 +28,11 @@ namespace Dashboard
     {
       get
       {
-        return this.panel.LoggableItem;
+        return this.panel.ValueSource;
       }
       set
       {
-        this.panel.LoggableItem = value;
+        this.panel.ValueSource = value;
       }
     }
   }

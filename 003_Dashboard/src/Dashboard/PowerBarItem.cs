@@ -279,6 +279,15 @@ namespace Dashboard
         }
 
         #endregion
+
+        /// <summary>
+        /// The view's data under the name the dashboard reads it by.
+        /// </summary>
+        DataMapping IDataView.ValueSource
+        {
+            get { return Value; }
+            set { Value = value; }
+        }
     }
 
     public class PowerBarProperties : LoggablePropertyGroup

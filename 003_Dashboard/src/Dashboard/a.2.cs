@@ -32,6 +32,12 @@ namespace Dashboard
         /// Clone returns a separate view, so a caller can dispose one without touching the other.
         /// </summary>
         IDataView Clone();
+
+        /// <summary>
+        /// The data the view shows; null for a view that shows none, whose setter then ignores
+        /// the value.
+        /// </summary>
+        HostEvents.DataMapping ValueSource { get; set; }
     }
 
     public interface IThemable
