@@ -535,13 +535,13 @@ namespace Dashboard
                 {
                     using (StreamWriter writer = new StreamWriter(stream))
                     {
-                        __nee9040f65c341855e070ff43.HtmlPage document = new __nee9040f65c341855e070ff43.HtmlPage(WelmeBex.Resources.General.Strings.Mode09VehicleInformationText);
-                        document.__n62c5e5f8411632eb7f39af42(new __nee9040f65c341855e070ff43.HtmlParagraph());
+                        Html.HtmlPage document = new Html.HtmlPage(WelmeBex.Resources.General.Strings.Mode09VehicleInformationText);
+                        document.Add(new Html.HtmlParagraph());
                         // The report is stamped with the local time of export.
-                        document.__n62c5e5f8411632eb7f39af42(new __nee9040f65c341855e070ff43.HtmlParagraph(string.Format(PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now)));
-                        document.__n62c5e5f8411632eb7f39af42(new __nee9040f65c341855e070ff43.HtmlParagraph());
-                        document.__ncf47191168d05494f4c4377d(__nee9040f65c341855e070ff43.__ne77b9a9ae9e30b0dbdb6f510.__n294315fdc00345643cc05a82(info));
-                        writer.Write(document.__nc47ef14ff0f40a821cadef8c());
+                        document.Add(new Html.HtmlParagraph(string.Format(PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now)));
+                        document.Add(new Html.HtmlParagraph());
+                        document.AddRange(__nee9040f65c341855e070ff43.__ne77b9a9ae9e30b0dbdb6f510.__n294315fdc00345643cc05a82(info));
+                        writer.Write(document.ToHtml());
                     }
                 }
             }

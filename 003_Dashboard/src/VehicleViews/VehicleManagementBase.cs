@@ -162,6 +162,10 @@ namespace VehicleViews
         public void SetActiveVehicle(VehicleInformation vehicle)
         {
             activeVehicle = vehicle;
+            if (records != null)
+            {
+                records.SetVehicle(vehicle);
+            }
             EventHandler handler = VehicleSelected;
             if (handler != null)
             {

@@ -134,28 +134,43 @@ namespace Vehicles
             settings.Indent = true;
             using (XmlWriter writer = XmlWriter.Create(path, settings))
             {
-                writer.WriteStartElement("Vehicle");
-                WriteText(writer, "Vin", vehicle.Vin);
-                WriteText(writer, "Name", vehicle.Name);
-                WriteText(writer, "Make", vehicle.Make);
-                WriteText(writer, "Model", vehicle.Model);
-                WriteText(writer, "Year", vehicle.Year.ToString(CultureInfo.InvariantCulture));
-                WriteText(writer, "Engine", vehicle.Engine);
-                WriteText(writer, "Protocol", vehicle.Protocol.ToString());
-                WriteText(writer, "Addressing", vehicle.Addressing);
-                WriteList(writer, "Ecus", vehicle.GetEcus());
-                WriteList(writer, "CalibrationIds", vehicle.GetCalibrationId());
-                WriteList(writer, "SoftwareIds", vehicle.GetSoftwareId());
-                WriteList(writer, "VerificationNumbers", vehicle.GetVerificationNumber());
-                writer.WriteEndElement();
+                WriteXml(writer, vehicle);
             }
+        }
+
+        /// <summary>
+        /// Writes the vehicle as an element of its own, as its file holds it.
+        /// </summary>
+        internal static void WriteXml(XmlWriter writer, VehicleInformation vehicle)
+        {
+            writer.WriteStartElement("Vehicle");
+            WriteText(writer, "Vin", vehicle.Vin);
+            WriteText(writer, "Name", vehicle.Name);
+            WriteText(writer, "Make", vehicle.Make);
+            WriteText(writer, "Model", vehicle.Model);
+            WriteText(writer, "Year", vehicle.Year.ToString(CultureInfo.InvariantCulture));
+            WriteText(writer, "Engine", vehicle.Engine);
+            WriteText(writer, "Protocol", vehicle.Protocol.ToString());
+            WriteText(writer, "Addressing", vehicle.Addressing);
+            WriteList(writer, "Ecus", vehicle.GetEcus());
+            WriteList(writer, "CalibrationIds", vehicle.GetCalibrationId());
+            WriteList(writer, "SoftwareIds", vehicle.GetSoftwareId());
+            WriteList(writer, "VerificationNumbers", vehicle.GetVerificationNumber());
+            writer.WriteEndElement();
         }
 
         private static VehicleInformation Read(string path)
         {
             XmlDocument document = new XmlDocument();
             document.Load(path);
-            XmlElement root = document.DocumentElement;
+            return ReadXml(document.DocumentElement);
+        }
+
+        /// <summary>
+        /// Reads a vehicle that WriteXml wrote into the element.
+        /// </summary>
+        internal static VehicleInformation ReadXml(XmlElement root)
+        {
             VehicleInformation vehicle = new VehicleInformation();
             vehicle.Vin = ReadText(root, "Vin");
             vehicle.Name = ReadText(root, "Name");

@@ -531,7 +531,7 @@ namespace Diagnostics.Monitor
                 moduleInfo = moduleInfos[0];
             }
 
-            HtmlPage page = HtmlReportBuilder.Build(report, MainForm.AppTitle, this.CompanyName, moduleInfo);
+            Html.HtmlPage page = Html.ReportBuilder.Build(report, MainForm.AppTitle, this.CompanyName, moduleInfo);
 
             // Every display overwrites the same temporary file, which Export later copies, so an
             // export always holds the page shown last.
