@@ -105,5 +105,22 @@ namespace Core
                 bool.Parse(node.Attributes["WaterInFuel"].Value),
                 int.Parse(node.Attributes["AllowedNotComplete"].Value, culture));
         }
+
+        /// <summary>
+        /// True for a standard the user may remove: any but the built-in one, which stands under
+        /// its own name with no county.
+        /// </summary>
+        public bool IsDynamicPid()
+        {
+            return !(State == (string)global::App.PayloadLoader.dkb() && string.IsNullOrEmpty(County));
+        }
+
+        /// <summary>
+        /// The standard's name, as the option texts show it.
+        /// </summary>
+        public string GetModuleName()
+        {
+            return __n83891d7fe85c33e52c8b4e58();
+        }
     }
 }

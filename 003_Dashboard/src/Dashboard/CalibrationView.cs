@@ -27,6 +27,7 @@ namespace Dashboard
         private int readConnectionId = -1;
         private IAppContext appContext;
         private Core.__n53b181dd3a9626422d9f3e29 bav;
+        private Core.EcuSelectionModel bap;
         private bool isReading;
         private ImageCycler busyIndicator;
         private bool isActive;
@@ -395,7 +396,7 @@ namespace Dashboard
             // Reads at once only when the first connection check is false and either the toolbar
             // flag is clear or the second check is false. In every other case the user must
             // confirm first, and that prompt runs on the UI thread.
-            if (!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__nfe74407430b121ceee35c902() && (!this.appContext.Toolbar.cZA.cZH || !this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__nd3b149ad2ed82d95bd89e246()))
+            if (!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().RequiresWarning() && (!this.appContext.Toolbar.cZA.cZH || !this.appContext.Obd.__ne7e9063bebff03565aebe6f0().MayAffectVehicle()))
             {
                 this.ReadData();
             }
@@ -564,7 +565,7 @@ namespace Dashboard
                     // Records the connection the data came from. IsStale compares against this
                     // value so that activating the view rereads only after the connection has
                     // changed.
-                    this.readConnectionId = this.bap.__ne7e9063bebff03565aebe6f0().__n134fc850048a446ccf9c416a();
+                    this.readConnectionId = this.bap.__ne7e9063bebff03565aebe6f0().GetConnectionId();
                     this.BindCalibrations(data.__nd26671a9cd866209a63e07e6());
                     this.BindCounters(data.__nf9f37239c9d8eab3d0c90626());
                     // Set last, after both grids are bound. A failed read keeps the previous data,
@@ -647,11 +648,11 @@ namespace Dashboard
         {
             try
             {
-                __nc555eab45d08845ae9f10d45.__nc555eab45d08845ae9f10d45 message = new __nc555eab45d08845ae9f10d45.__nc555eab45d08845ae9f10d45();
-                message.__n4d7b3ef7300acf70c892d832(WelmeBex.Resources.General.Strings.FunctionsAffectingVehicleOperationWarning);
+                Warnings.OperationWarningPanel message = new Warnings.OperationWarningPanel();
+                message.SetMessage(WelmeBex.Resources.General.Strings.FunctionsAffectingVehicleOperationWarning);
                 // The message is given the negation of the same check that RequestRead tests
                 // first.
-                message.__nee9040f65c341855e070ff43(!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__nfe74407430b121ceee35c902());
+                message.SetOptionEnabled(!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().RequiresWarning());
                 using (Forms2.DialogHost host = new Forms2.DialogHost(false))
                 {
                     host.SetContent(message);
@@ -660,7 +661,7 @@ namespace Dashboard
                         // Stores the choice made in the dialog in the toolbar flag. RequestRead
                         // checks this flag next time, so the choice decides whether later reads
                         // ask again.
-                        this.appContext.Toolbar.cZA.cZH = message.__n58691fae609bc279e385057c();
+                        this.appContext.Toolbar.cZA.cZH = message.IsWarningEnabled();
                         Dispatch.UiDispatcher.InvokeOnUi(new MethodInvoker(this.ReadAfterConfirm));
                     }
                 }
@@ -833,7 +834,7 @@ namespace Dashboard
         {
             get
             {
-                return !(this.readConnectionId == this.bap.__ne7e9063bebff03565aebe6f0().__n134fc850048a446ccf9c416a());
+                return !(this.readConnectionId == this.bap.__ne7e9063bebff03565aebe6f0().GetConnectionId());
             }
         }
 

@@ -3108,8 +3108,8 @@ namespace Dashboard
                 // The button count is taken before plugins load, so any pages they add can be
                 // detected afterwards.
                 int buttonCount = buttonStrip.ButtonCount;
-                legacyPlugins = new ResultCollection(global::Plugins.PluginAssembly.Discover(Application.StartupPath, pluginSearchPattern));
-                foreach (global::Plugins.PluginAssembly assembly in legacyPlugins.Items)
+                legacyPlugins = new ResultCollection(global::B.L.Discover(Application.StartupPath, pluginSearchPattern));
+                foreach (global::B.L assembly in legacyPlugins.Items)
                 {
                     assembly.Plugin.Initialize((WelmeBex.Plugin.IPluginHost)this);
                 }
@@ -3223,7 +3223,7 @@ namespace Dashboard
                 // The registration directory is used for both arguments. Failures are reported but
                 // do not interrupt startup.
                 string directory = ConnectionManager.EnsureHiddenDirectory(context.ProductName);
-                global::Setup.RegistrationService.Register(directory, directory);
+                global::b.RegistrationService.Register(directory, directory);
             }
             catch (Exception ex)
             {

@@ -36,7 +36,7 @@ namespace Dashboard
 
 		private IErrorBanner			ErrorBanner;
 		private IAppContext				SettingsManager;
-		private Interface				OBD;
+		private EcuSelectionModel				OBD;
 		private ImageCycler				TitleImageCycler;
 		private bool					m_ReadingOxygenSensors;
 
@@ -139,7 +139,7 @@ namespace Dashboard
 			OBD = settingsManager.Obd;
 			SettingsManager = settingsManager;
 
-			OBD.Connection.MessagesReceived += new EventHandler<DataChangedEventArgs>(OBD_MessagesReceived);
+			OBD.Connection.ConnectionChanged += new EventHandler<DataChangedEventArgs>(OBD_MessagesReceived);
 			
 			SetDisplayedMode();
 		}
@@ -191,7 +191,7 @@ namespace Dashboard
 				{
 					UiDispatcher.InvokeOnUi(this, new MethodInvoker(MarkOxigenSensorNotAvailable));
 
-					OBD2OxygenSensors = OBD.Mode05.ReadSensors();
+					OBD2OxygenSensors = OBD.OxygenSensorService.ReadAll();
 
 					// Set only after ReadSensors returns without throwing, so a failed read leaves
 					// the old value and the next activation tries again.

@@ -75,5 +75,15 @@ namespace HostEvents
             }
             return new string(chars);
         }
+    
+
+        /// <summary>
+        /// Makes sure the folder of the user PID file exists, so the catalogue can keep the file
+        /// there.
+        /// </summary>
+        public static void InitializePidInfo(string path)
+        {
+            EnsureDirectoryExists(Path.GetDirectoryName(path));
+        }
     }
 }

@@ -79,5 +79,51 @@ namespace __nee9040f65c341855e070ff43
         {
             return value ? WelmeBex.Resources.General.Strings.YesText : WelmeBex.Resources.General.Strings.NoText;
         }
+
+        /// <summary>
+        /// The vehicle's calibration information: the VIN, calibration IDs and verification
+        /// numbers as the calibration view lists them, then the in-use performance tracking
+        /// counters.
+        /// </summary>
+        public static IEnumerable<string> __n294315fdc00345643cc05a82(__n53b181dd3a9626422d9f3e29 info)
+        {
+            List<string> parts = new List<string>();
+            __n0ad8e0b335efc1a90ca24b03 calibrations = info.__nd26671a9cd866209a63e07e6();
+            HtmlTable general = new HtmlTable();
+            general.AddRow(WelmeBex.Resources.General.Strings.VehicleIdentificationNumberText, calibrations.__n1dfac9b8ad10bdae11d863db());
+            foreach (__n3a5a0a8d4f2711d2929c0d39 calibration in calibrations.__n1c582c6efc339e2936664850())
+                general.AddRow(Describe(WelmeBex.Resources.General.Strings.CalibrationIDText, calibration), calibration.__n79cf34b187cf095e3735e2f8());
+            foreach (__n3a5a0a8d4f2711d2929c0d39 verification in calibrations.__n50ee61373a69b818aff26e1d())
+                general.AddRow(Describe(WelmeBex.Resources.General.Strings.CalibrationVerificationNumberText, verification), verification.__n79cf34b187cf095e3735e2f8());
+            parts.Add(general.ToHtml());
+
+            StringBuilder table = new StringBuilder();
+            table.Append("<table><tr>");
+            AppendCell(table, "th", WelmeBex.Resources.General.Strings.CounterText);
+            AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
+            AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
+            table.Append("</tr>");
+            if (info.__nf9f37239c9d8eab3d0c90626() != null)
+            {
+                foreach (__n77976865d207713fc591aa6a counter in info.__nf9f37239c9d8eab3d0c90626())
+                {
+                    table.Append("<tr>");
+                    AppendCell(table, "td", counter.__n292970fc84e859bafae11649());
+                    AppendCell(table, "td", counter.__nca53b1b426b669b4171fb4bb());
+                    AppendCell(table, "td", counter.__n79cf34b187cf095e3735e2f8().ToString());
+                    table.Append("</tr>");
+                }
+            }
+            table.Append("</table>");
+            parts.Add(table.ToString());
+            return parts;
+        }
+
+        private static string Describe(string caption, __n3a5a0a8d4f2711d2929c0d39 identifier)
+        {
+            if (string.IsNullOrEmpty(identifier.__n38ef2cfb132d6c5ebd383418()))
+                return caption;
+            return string.Format(App.PayloadLoader.feo(), caption, identifier.__n38ef2cfb132d6c5ebd383418());
+        }
     }
 }
