@@ -380,7 +380,7 @@ namespace Core
             }
             if (options != null)
             {
-                options(this, new OptionsChangedEventArgs());
+                options(this, new OptionsChangedEventArgs(document));
             }
             if (preferences != null)
             {

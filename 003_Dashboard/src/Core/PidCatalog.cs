@@ -14,6 +14,8 @@ namespace Core
         private readonly PidCodepoint vehicleSpeed = new PidCodepoint("010D", "Vehicle speed", "km/h", true);
         private readonly PidCodepoint fuelRate = new PidCodepoint("015E", "Engine fuel rate", "L/h", true, 2);
         private readonly PidCodepoint distanceSinceCleared = new PidCodepoint("0131", "Distance traveled since codes cleared", "km", true);
+        private readonly PidCodepoint freezeFrameCode = new PidCodepoint("0102", "DTC that caused freeze frame", string.Empty, false);
+        private readonly PidCodepoint runTime = new PidCodepoint("011F", "Run time since engine start", "s", true);
 
         private PidCatalog()
         {
@@ -57,6 +59,22 @@ namespace Core
         public PidCodepoint TripData
         {
             get { return distanceSinceCleared; }
+        }
+
+        /// <summary>
+        /// The code that stored the freeze frame (PID $02).
+        /// </summary>
+        public PidCodepoint FreezeFrameCode
+        {
+            get { return freezeFrameCode; }
+        }
+
+        /// <summary>
+        /// The time run since the engine started, which a new chart plots first.
+        /// </summary>
+        public PidCodepoint ElapsedTime
+        {
+            get { return runTime; }
         }
     }
 }

@@ -129,7 +129,7 @@ namespace Core
             return new TroubleCodeResults(vehicleInfo, vin, protocol, codes.ToArray(), status);
         }
 
-        private static void WriteCode(XmlWriter writer, string elementName, TroubleCode code)
+        internal static void WriteCode(XmlWriter writer, string elementName, TroubleCode code)
         {
             writer.WriteStartElement(elementName);
             writer.WriteAttributeString("code", code.GetCode() ?? string.Empty);
@@ -142,7 +142,7 @@ namespace Core
             writer.WriteEndElement();
         }
 
-        private static TroubleCode ReadCode(XmlNode node)
+        internal static TroubleCode ReadCode(XmlNode node)
         {
             XmlAttribute service = node.Attributes["service"];
             return new TroubleCode(

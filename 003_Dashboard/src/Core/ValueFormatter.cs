@@ -102,5 +102,29 @@ namespace Core
                     return WelmeBex.Resources.General.Strings.FuelEconomyText;
             }
         }
+
+        /// <summary>
+        /// The text that describes a PID in the lists and statistics.
+        /// </summary>
+        public static string GetDescription(PidCodepoint pid)
+        {
+            return pid.Description();
+        }
+
+        /// <summary>
+        /// The key a PID is read under; a plug-in PID is labelled with it.
+        /// </summary>
+        public static string GetSourceKey(PidCodepoint pid)
+        {
+            return pid.GetIdentifier();
+        }
+
+        /// <summary>
+        /// The name a plot of a PID is titled with.
+        /// </summary>
+        public static string GetDisplayName(PidCodepoint pid)
+        {
+            return pid.Name;
+        }
     }
 }

@@ -230,7 +230,7 @@ namespace Dashboard
 						}
 						// Values are converted to the session's unit system before their text is
 						// taken, so min, max, value and units agree on screen.
-						testResult.ConvertUnits(session.GetUnits().GetUnitSystem());
+						testResult.ConvertUnits(session.GetUnits().IsMetric() ? Vehicle.Diagnostics.ValueUnit.Metric : Vehicle.Diagnostics.ValueUnit.Imperial);
 						ListViewItem item = new ListViewItem(description, group);
 						item.SubItems.AddRange(new string[] { testResult.GetValue(), testResult.GetMinimum(), testResult.GetMaximum(), testResult.GetUnits() });
 						string result;

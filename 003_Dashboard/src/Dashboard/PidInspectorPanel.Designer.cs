@@ -50,7 +50,7 @@ namespace Dashboard
 					{
 						PidRow row = new PidRow();
 						row.PID = pid.GetIdentifier();
-						row.Description = global::Core.ValueFormatter.Describe(pid);
+						row.Description = global::Core.ValueFormatter.GetDescription(pid);
 						bindingSource.Add(row);
 					}
 				}

@@ -654,7 +654,7 @@ namespace Dashboard
 
                     if (status.GetFreezeFrameCode() != null)
                     {
-                        item = new ListViewItem(ValueFormatter.Format(ParameterCatalog.GetInstance().FreezeFrameCode));
+                        item = new ListViewItem(ValueFormatter.Format(PidCodepoint.GetCatalog().FreezeFrameCode));
                         item.SubItems.Add(status.GetFreezeFrameCode().GetCode());
                         this.additionalInfoListView.Items.Add(item);
                     }

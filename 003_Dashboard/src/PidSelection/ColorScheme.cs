@@ -269,5 +269,25 @@ namespace PidSelection
             base.__n4bf5122f344554c53bde2ebb(m);
         }
         #endregion Cloning
+
+        /// <summary>
+        /// The key the saved scheme's file is named with.
+        /// </summary>
+        public static string FileKey
+        {
+            get
+            {
+                return BZa;
+            }
+        }
+
+        /// <summary>
+        /// The colour of text shown on the scheme's dashboard colour: black on a light one,
+        /// white on a dark one.
+        /// </summary>
+        public Color GetForeColor()
+        {
+            return cqb.GetBrightness() > 0.5f ? Color.Black : Color.White;
+        }
     }
 }

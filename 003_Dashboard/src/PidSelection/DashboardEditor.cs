@@ -460,7 +460,7 @@ namespace PidSelection
 
         #endregion Private Methods
 
-        public PlotItem[] CurrentEntries
+        public PidCodepoint[] CurrentEntries
         {
             
             get
@@ -468,7 +468,7 @@ namespace PidSelection
                 // When not in edit mode there are no entries, and the UI thread is never touched.
                 if (m_EditMode)
                 {
-                    PlotItem[] items = null;
+                    PidCodepoint[] items = null;
                     MethodInvoker methodInvoker = delegate
                     {
                         try

@@ -140,19 +140,19 @@ namespace PidSelection
 		/// <value>
 		/// The parameters.
 		/// </value>
-		public Core.ParameterItem[] CombinedItems
+		public Core.PidCodepoint[] CombinedItems
 		{
 			get
 			{
 				// Parameters from the three mappings are merged in top, middle, bottom order, each
 				// added once; a null mapping or a null parameter list adds nothing.
-				List<Core.ParameterItem> list = new List<Core.ParameterItem>();
+				List<Core.PidCodepoint> list = new List<Core.PidCodepoint>();
 				if (this.settings.TopLabel != null)
 				{
-					Core.ParameterItem[] requiredParameters = ((HostEvents.DataMapping)this.settings.TopLabel).GetRequiredParameters();
+					Core.PidCodepoint[] requiredParameters = ((HostEvents.DataMapping)this.settings.TopLabel).GetRequiredParameters();
 					if (requiredParameters != null)
 					{
-						foreach (Core.ParameterItem parameterItem in requiredParameters)
+						foreach (Core.PidCodepoint parameterItem in requiredParameters)
 						{
 							if (!list.Contains(parameterItem))
 							{
@@ -163,10 +163,10 @@ namespace PidSelection
 				}
 				if (this.settings.MiddleLabel != null)
 				{
-					Core.ParameterItem[] requiredParameters2 = ((HostEvents.DataMapping)this.settings.MiddleLabel).GetRequiredParameters();
+					Core.PidCodepoint[] requiredParameters2 = ((HostEvents.DataMapping)this.settings.MiddleLabel).GetRequiredParameters();
 					if (requiredParameters2 != null)
 					{
-						foreach (Core.ParameterItem parameterItem2 in requiredParameters2)
+						foreach (Core.PidCodepoint parameterItem2 in requiredParameters2)
 						{
 							if (!list.Contains(parameterItem2))
 							{
@@ -177,10 +177,10 @@ namespace PidSelection
 				}
 				if (this.settings.BottomLabel != null)
 				{
-					Core.ParameterItem[] requiredParameters3 = ((HostEvents.DataMapping)this.settings.BottomLabel).GetRequiredParameters();
+					Core.PidCodepoint[] requiredParameters3 = ((HostEvents.DataMapping)this.settings.BottomLabel).GetRequiredParameters();
 					if (requiredParameters3 != null)
 					{
-						foreach (Core.ParameterItem parameterItem3 in requiredParameters3)
+						foreach (Core.PidCodepoint parameterItem3 in requiredParameters3)
 						{
 							if (!list.Contains(parameterItem3))
 							{
