@@ -479,7 +479,6 @@ namespace Core
     
 
         private EventHandler<__na7f9045547466ec8dd4ae6db> vehicleInformationHandlers;
-        private readonly Calibration calibration = new Calibration();
         private readonly FeatureSwitch simulator = new FeatureSwitch();
         private readonly FeatureSwitch sharing = new FeatureSwitch();
         private readonly HashSet<Feature> enabledFeatures = new HashSet<Feature>();
@@ -498,14 +497,6 @@ namespace Core
                 throw new ArgumentNullException("token");
             }
             this.token = token;
-        }
-
-        /// <summary>
-        /// The calibration table that scales PID values, and whether it is on.
-        /// </summary>
-        public Calibration GetCalibration()
-        {
-            return calibration;
         }
 
         /// <summary>
