@@ -810,7 +810,7 @@ namespace Core
             string key = "01" + number.ToString("X2", CultureInfo.InvariantCulture);
             XmlElement node = new XmlDocument().CreateElement("Pid");
             node.InnerText = key;
-            return PidCodepoint.FromXml(node, CultureInfo.InvariantCulture) ?? new PidCodepoint(key, key, string.Empty, true);
+            return PidCodepoint.FromXml(node, CultureInfo.InvariantCulture) ?? new StandardPid(key, key, string.Empty, true);
         }
 
         private static bool StandardNumber(PidCodepoint pid, out int number)

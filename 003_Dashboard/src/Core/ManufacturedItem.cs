@@ -229,20 +229,7 @@ namespace Core
         /// </summary>
         public static IEnumerable<ManufacturedItem> GetPredefinedPids()
         {
-            List<ManufacturedItem> items = new List<ManufacturedItem>();
-            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PIDs");
-            if (Directory.Exists(folder))
-            {
-                foreach (string file in Directory.GetFiles(folder, "*." + ItemCatalog.FileExtension))
-                {
-                    ManufacturedItem item = Load(file, null);
-                    if (item != null)
-                    {
-                        items.Add(item);
-                    }
-                }
-            }
-            return items;
+            return PredefinedPidFactory.Create(GetPredefinedIds());
         }
 
         /// <summary>
@@ -283,6 +270,15 @@ namespace Core
         /// </summary>
         public static ManufacturedItem Load(string file, ItemCatalog catalog)
         {
+            return Load(file, catalog, false);
+        }
+
+        /// <summary>
+        /// The PID a file holds, as a predefined PID where the file is one the program ships; null
+        /// when the file holds none.
+        /// </summary>
+        internal static ManufacturedItem Load(string file, ItemCatalog catalog, bool predefined)
+        {
             XmlDocument document = new XmlDocument();
             try
             {
@@ -298,15 +294,20 @@ namespace Core
                 return null;
             }
             CultureInfo culture = CultureInfo.InvariantCulture;
-            return new ManufacturedItem(
-                Text(root, "Name"), Text(root, "Description"), Text(root, "Category"), Text(root, "Manufacturer"), catalog,
-                new UnitNames(Text(root, "MetricUnits"), Text(root, "EnglishUnits")),
-                AxisRange.FromXml(root["Range"], culture),
-                double.Parse(Text(root, "Scale"), culture), double.Parse(Text(root, "Offset"), culture),
-                Text(root, "Module"), Text(root, "Mode"), Text(root, "PID"),
-                __nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(Text(root, "Equation")),
-                Text(root, "Notes"), __nc3cc23dd4a7202e19f344b6a.Parse(Text(root, "Id")),
-                (UpdateFrequency)Enum.Parse(typeof(UpdateFrequency), Text(root, "Priority")));
+            UnitNames unitNames = new UnitNames(Text(root, "MetricUnits"), Text(root, "EnglishUnits"));
+            AxisRange range = AxisRange.FromXml(root["Range"], culture);
+            double scale = double.Parse(Text(root, "Scale"), culture);
+            double offset = double.Parse(Text(root, "Offset"), culture);
+            __nfd0ed955d4d10d2c1e892376 equation = __nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(Text(root, "Equation"));
+            __nc3cc23dd4a7202e19f344b6a id = __nc3cc23dd4a7202e19f344b6a.Parse(Text(root, "Id"));
+            UpdateFrequency priority = (UpdateFrequency)Enum.Parse(typeof(UpdateFrequency), Text(root, "Priority"));
+            if (predefined)
+            {
+                return new PredefinedPid(Text(root, "Name"), Text(root, "Description"), Text(root, "Category"), Text(root, "Manufacturer"), catalog,
+                    unitNames, range, scale, offset, Text(root, "Module"), Text(root, "Mode"), Text(root, "PID"), equation, Text(root, "Notes"), id, priority);
+            }
+            return new ManufacturedItem(Text(root, "Name"), Text(root, "Description"), Text(root, "Category"), Text(root, "Manufacturer"), catalog,
+                unitNames, range, scale, offset, Text(root, "Module"), Text(root, "Mode"), Text(root, "PID"), equation, Text(root, "Notes"), id, priority);
         }
 
         private static string Text(XmlElement root, string name)

@@ -77,7 +77,7 @@ namespace Core
         private static void Add(int pid, string name, string units, int length, Func<int, int, double> value)
         {
             string key = "01" + pid.ToString("X2", CultureInfo.InvariantCulture);
-            formulas.Add(pid, new Formula { Pid = new PidCodepoint(key, name, units, true), Length = length, Value = value });
+            formulas.Add(pid, new Formula { Pid = new StandardPid(key, name, units, true), Length = length, Value = value });
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Core
                 return new DataItem(formula.Pid, formula.Value(data[0], formula.Length > 1 ? data[1] : 0));
             }
             string key = "01" + pid.ToString("X2", CultureInfo.InvariantCulture);
-            return new PidResponse(new PidCodepoint(key, key, string.Empty, false), BitConverter.ToString(data).Replace('-', ' '));
+            return new PidResponse(new StandardPid(key, key, string.Empty, false), BitConverter.ToString(data).Replace('-', ' '));
         }
     }
 }

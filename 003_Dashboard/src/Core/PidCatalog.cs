@@ -10,12 +10,12 @@ namespace Core
     {
         internal static readonly PidCatalog Instance = new PidCatalog();
 
-        private readonly PidCodepoint engineSpeed = new PidCodepoint("010C", "Engine RPM", "rpm", true);
-        private readonly PidCodepoint vehicleSpeed = new PidCodepoint("010D", "Vehicle speed", "km/h", true);
-        private readonly PidCodepoint fuelRate = new PidCodepoint("015E", "Engine fuel rate", "L/h", true, 2);
-        private readonly PidCodepoint distanceSinceCleared = new PidCodepoint("0131", "Distance traveled since codes cleared", "km", true);
-        private readonly PidCodepoint freezeFrameCode = new PidCodepoint("0102", "DTC that caused freeze frame", string.Empty, false);
-        private readonly PidCodepoint runTime = new PidCodepoint("011F", "Run time since engine start", "s", true);
+        private readonly PidCodepoint engineSpeed = new StandardPid("010C", "Engine RPM", "rpm", true);
+        private readonly PidCodepoint vehicleSpeed = new StandardPid("010D", "Vehicle speed", "km/h", true);
+        private readonly PidCodepoint fuelRate = new StandardPid("015E", "Engine fuel rate", "L/h", true, 2);
+        private readonly PidCodepoint distanceSinceCleared = new StandardPid("0131", "Distance traveled since codes cleared", "km", true);
+        private readonly PidCodepoint freezeFrameCode = new StandardPid("0102", "DTC that caused freeze frame", string.Empty, false);
+        private readonly PidCodepoint runTime = new StandardPid("011F", "Run time since engine start", "s", true);
 
         private PidCatalog()
         {
@@ -62,7 +62,7 @@ namespace Core
         }
     
 
-        private readonly PidCodepoint fuelSystemStatus = new PidCodepoint("0103", "Fuel system status", string.Empty, false);
+        private readonly PidCodepoint fuelSystemStatus = new StandardPid("0103", "Fuel system status", string.Empty, false);
 
         /// <summary>
         /// The fuel system status, whose answer tells open and closed loop apart.

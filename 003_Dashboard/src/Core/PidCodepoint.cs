@@ -246,5 +246,75 @@ namespace Core
         {
             return null;
         }
+
+        /// <summary>
+        /// The auxiliary PIDs: the values the adapter measures itself.
+        /// </summary>
+        public static AuxiliaryPidSet GetStandardSet()
+        {
+            return AuxiliaryPidSet.Instance;
+        }
+
+        /// <summary>
+        /// The fuel usage values: the fuel economy worked out from the engine fuel rate.
+        /// </summary>
+        public static __n5aed7c4675fb4d97c356f668 GetCustomSet()
+        {
+            return __n01baaa01aadb7624b7bd17b7.__n00bd9a8d17fe93e91fb4a867(PidCatalog.Instance.Derived);
+        }
+
+        /// <summary>
+        /// A response of a PID known by no key, for an item bound before its PID is known;
+        /// nothing is requested for it.
+        /// </summary>
+        public static PidResponse CreatePlaceholder()
+        {
+            return new PidResponse(new PidCodepoint(string.Empty, string.Empty, string.Empty, true), string.Empty);
+        }
+
+        /// <summary>
+        /// Every PID made so far, one for each key.
+        /// </summary>
+        public static PidCodepoint[] GetAll()
+        {
+            lock (known)
+            {
+                return new List<PidCodepoint>(known.Values).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// The predefined PIDs the program ships: the PID files in its PIDs folder.
+        /// </summary>
+        public static string[] GetPredefinedIds()
+        {
+            string folder = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PIDs");
+            return System.IO.Directory.Exists(folder)
+                ? System.IO.Directory.GetFiles(folder, "*." + ItemCatalog.FileExtension)
+                : new string[0];
+        }
+
+        public static ManufacturerCatalog GetManufacturerCatalog()
+        {
+            return ManufacturerCatalog.Instance;
+        }
+
+        public static CalculatedPidManager GetCalculatedPidManager()
+        {
+            return CalculatedPidManager.Instance;
+        }
+
+        /// <summary>
+        /// The PID made under the key; null when none was.
+        /// </summary>
+        internal static PidCodepoint Find(string key)
+        {
+            PidCodepoint pid;
+            lock (known)
+            {
+                known.TryGetValue(key, out pid);
+            }
+            return pid;
+        }
     }
 }

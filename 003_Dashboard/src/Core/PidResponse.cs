@@ -103,5 +103,13 @@ namespace Core
             string value = element.GetAttribute(ValueAttribute);
             return numeric ? new DataItem(pid, XmlConvert.ToDouble(value)) : new PidResponse(pid, value);
         }
+
+        /// <summary>
+        /// The PID the value was read for.
+        /// </summary>
+        public PidCodepoint Pid
+        {
+            get { return pid; }
+        }
     }
 }

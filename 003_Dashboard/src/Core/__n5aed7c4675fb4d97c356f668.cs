@@ -116,5 +116,17 @@ namespace Core
         {
             return Math.Max(0d, (to - from).TotalHours);
         }
+
+        /// <summary>
+        /// The fuel usage values, when the vehicle answers both the fuel rate and the vehicle
+        /// speed they are worked out from; none otherwise.
+        /// </summary>
+        public PidCodepoint[] GetItems(EcuSelectionModel obd)
+        {
+            PidCodepoint[] answered = obd.GetAllPids();
+            bool supported = Array.Exists(answered, pid => pid.Matches(source))
+                && Array.Exists(answered, pid => pid.GetIdentifier() == SpeedKey);
+            return supported ? new PidCodepoint[] { average, instant, total } : new PidCodepoint[0];
+        }
     }
 }

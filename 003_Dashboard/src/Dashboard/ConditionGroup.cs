@@ -44,7 +44,7 @@ namespace Dashboard
             // other mode only enabled entries of the explicit list count.
             if (mode == default(DisplayMode))
             {
-                if (sensor is SaePidSensor)
+                if (sensor is StandardPid)
                 {
                     // Excluded SAE PIDs are rejected before the AllSaePids flag, so exclusion
                     // always wins.
@@ -58,11 +58,11 @@ namespace Dashboard
 
                     return false;
                 }
-                if (sensor is AuxiliarySensor)
+                if (sensor is ExtendedPid)
                 {
                     return criterion.Auxiliary;
                 }
-                if (sensor is FuelUsageSensor)
+                if (sensor is __na54938d7f4161098f0c3961f)
                 {
                     return criterion.FuelUsage;
                 }
@@ -76,7 +76,7 @@ namespace Dashboard
                 {
                     return criterion.Plugin;
                 }
-                if (sensor is CalculatedSensor)
+                if (sensor is CalculatedPid)
                 {
                     return criterion.Calculated;
                 }

@@ -397,7 +397,7 @@ namespace Dashboard {
                         if (((results != null) 
                                     && (results.Length != 0))) {
                             Core.PidCodepoint newPid = ((HostEvents.BoundValueSource)(results[0])).GetPid();
-                            if (((newPid) is Core.__nf4078feff3099697b696ac32)) {
+                            if (((newPid) is Core.PredefinedPid)) {
                                 this.equationTextBox.Text = (this.equationTextBox.Text + String.Format(global::App.PayloadLoader.ReadSegment60610Of30(), newPid.__n17564af7f02d007fde572f14().__n79cf34b187cf095e3735e2f8()));
                             }
                             else if (((newPid) is Core.ManufacturedItem)) {

@@ -149,7 +149,7 @@ namespace Dashboard {
 								_importPIDFilesDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
 							}
 							_importPIDFilesDialog.DefaultExt = ItemCatalog.FileExtension;
-							_importPIDFilesDialog.Filter = string.Format(Languages.Strings.PIDImportFileFilter,
+							_importPIDFilesDialog.Filter = string.Format(Strings.PIDImportFileFilter,
 								ItemCatalog.FileExtension);
 							if (_importPIDFilesDialog.ShowDialog(this) == DialogResult.OK) {
 								// A file that yields no item is ignored without a message.

@@ -135,5 +135,14 @@ namespace HostEvents
         public virtual void Reset()
         {
         }
+
+        /// <summary>
+        /// Lets go of the display options the mapping's values were gathered in, when they
+        /// change: what it gathered is cleared.
+        /// </summary>
+        public void UnsubscribeDisplayOptions()
+        {
+            Reset();
+        }
     }
 }

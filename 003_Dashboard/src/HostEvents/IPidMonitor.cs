@@ -105,8 +105,16 @@ namespace HostEvents
             {
                 handler(this, e);
                 // Speed and fuel rate readings give the fuel economy worked out from them.
+                // Readings, and the fuel economy, give the calculated PIDs they complete.
+                List<PidResponse> readings = new List<PidResponse> { e.Item };
                 foreach (DataItem result in __n01baaa01aadb7624b7bd17b7.__n00bd9a8d17fe93e91fb4a867(PidCodepoint.__n438186db0672b9d4d9f0fab1()).Add(e.Item))
+                {
                     handler(this, new DataEventArgs(result));
+                    readings.Add(result);
+                }
+                foreach (PidResponse reading in readings)
+                    foreach (DataItem result in CalculatedPidManager.Instance.Add(reading))
+                        handler(this, new DataEventArgs(result));
             }
         }
 
@@ -330,6 +338,12 @@ namespace HostEvents
                     PidCodepoint pid = item as PidCodepoint;
                     if (pid != null && !pids.Exists(p => p.Matches(pid)))
                         pids.Add(pid);
+                    // A calculated PID is worked out from the PIDs its equation refers to.
+                    CalculatedPid calculated = pid as CalculatedPid;
+                    if (calculated != null)
+                        foreach (PidCodepoint input in calculated.GetInputs())
+                            if (!pids.Exists(p => p.Matches(input)))
+                                pids.Add(input);
                 }
             }
             lock (this.hostSync)
@@ -355,10 +369,10 @@ namespace HostEvents
         /// <summary>
         /// Raises the samples plug-ins read as data received.
         /// </summary>
-        public void Publish(IEnumerable<PidResponse> samples)
+        public void Publish(IEnumerable<IPidSample> samples)
         {
-            foreach (PidResponse sample in samples)
-                OnDataReceived(new DataEventArgs(sample));
+            foreach (IPidSample sample in samples)
+                OnDataReceived(new DataEventArgs((PidResponse)sample));
         }
 
         /// <summary>
@@ -498,11 +512,15 @@ namespace HostEvents
 
         /// <summary>
         /// Requests one PID from the selected ECU; a standard PID (key mode and PID in hex, e.g.
-        /// "010C") is decoded by the J1979 formula, a PID with no formula keeps its bytes as hex.
-        /// Null when the ECU does not answer or the key is not a mode 01 request.
+        /// "010C") is decoded by the J1979 formula, a PID with no formula keeps its bytes as hex;
+        /// an auxiliary PID is read by its adapter command. Null when the ECU does not answer or
+        /// the key is not a mode 01 request.
         /// </summary>
         private PidResponse Read(PidCodepoint pid)
         {
+            ExtendedPid auxiliary = pid as ExtendedPid;
+            if (auxiliary != null)
+                return auxiliary.Read(this.model);
             string key = KeyOf(pid);
             int mode, number;
             if (key.Length != 4

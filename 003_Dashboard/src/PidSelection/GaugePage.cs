@@ -137,7 +137,7 @@ namespace PidSelection {
             {
                 return new GaugePage(Strings.FuelDisplayType_InstantFuelEconomy, new BoundValueSource(PidCodepoint.GetCatalog().Primary),
                     new BoundValueSource(PidCodepoint.GetCatalog().Secondary),
-                    new ComputedValueSource(PidFormatter.Create(PidCodepoint.GetCatalog().Derived).ToExpression()), new AxisRange(0, 80, 17),
+                    new FormulaValueSource(PidFormatter.Create(PidCodepoint.GetCatalog().Derived).ToExpression()), new AxisRange(0, 80, 17),
                     new AxisRange(400, 4000, 10), new ColorBands(new double[] {10, 15, 20, 30},
                         new Color[]
                         { Color.Red, Color.Orange, Color.Yellow, Color.LightGreen }), 1, 0, 3, AxisKind.Standard, 60, 22);

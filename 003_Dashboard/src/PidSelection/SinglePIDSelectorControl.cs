@@ -228,9 +228,9 @@ namespace PidSelection
             {
                 UserDefinedPIDsListBox.Clear();
 
-                foreach (UserDefinedPid userDefinedPid in UserDefinedPidFilter.GetUserDefined(PidCodepoint.GetAll()))
+                foreach (ManufacturedItem userDefinedPid in UserDefinedPidFilter.GetUserDefined(PidCodepoint.GetAll()))
                 {
-                    UserDefinedPIDsListBox.AddItem(new UserDefinedPidItem(userDefinedPid));
+                    UserDefinedPIDsListBox.AddItem(new PidListItem(userDefinedPid));
                 }
             }
             finally

@@ -993,6 +993,12 @@ namespace WelmeBex.Resources.General {
             }
         }
         
+        public static string PIDImportFileFilter {
+            get {
+                return ResourceManager.GetString("PIDImportFileFilter", resourceCulture);
+            }
+        }
+        
         /// <summary>
         ///   Looks up a localized string similar to Import Settings.
         /// </summary>
