@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 
 namespace Core
 {
@@ -108,6 +109,14 @@ namespace Core
             }
             string key = "01" + pid.ToString("X2", CultureInfo.InvariantCulture);
             return new PidResponse(new PidCodepoint(key, key, string.Empty, false), BitConverter.ToString(data).Replace('-', ' '));
+        }
+
+        /// <summary>
+        /// The standard PIDs with a formula, in PID order.
+        /// </summary>
+        public static IEnumerable<PidCodepoint> GetPids()
+        {
+            return formulas.OrderBy(entry => entry.Key).Select(entry => entry.Value.Pid);
         }
     }
 }

@@ -39,5 +39,15 @@ namespace Core
             double high = toEnglish(metric.Maximum);
             return new AxisRange(Math.Min(low, high), Math.Max(low, high), metric.NumberOfPoints);
         }
+
+        /// <summary>
+        /// The range in the unit system: metric, or the English units.
+        /// </summary>
+        public AxisRange Find(Dashboard.Unit unitSystem)
+        {
+            return __n862dd992bf8a459e96a81b9e(unitSystem == Dashboard.Unit.Imperial
+                ? StorageDocument.CreateEnglishDefaults()
+                : StorageDocument.CreateMetricDefaults());
+        }
     }
 }

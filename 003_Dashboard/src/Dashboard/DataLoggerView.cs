@@ -1520,7 +1520,7 @@ namespace Dashboard
                     {
                         // Units are read on each access from the scanner's current unit system, so
                         // they follow later changes to that setting.
-                        return pid.GetPid().GetUnits(_scannerService.GetSettings().GetUnitSystem());
+                        return pid.GetUnits(_scannerService.GetSettings().GetUnitSystem());
                     }
                     else
                     {

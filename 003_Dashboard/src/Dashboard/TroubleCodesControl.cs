@@ -673,7 +673,7 @@ namespace Dashboard
                                 text = string.Format(
                                     PayloadLoader.dtn(),
                                     Math.Round(dataItem.GetValue(storage), dataItem.DescriptionInfo.GetDecimalPlaces()),
-                                    dataItem.GetUnits(storage));
+                                    dataItem.GetUnitLabel(storage));
                             }
                             else
                             {

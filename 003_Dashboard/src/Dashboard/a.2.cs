@@ -103,6 +103,11 @@ namespace Dashboard
         Session.UserSettings Preferences { get; }
 
         Routing.NavigationService Navigation { get; }
+
+        /// <summary>
+        /// The PID plugins loaded, as sources of PIDs.
+        /// </summary>
+        PidPlugins.PidSources Plugins { get; }
     }
 
     public enum DisplayMode

@@ -28,6 +28,7 @@ namespace HostEvents
         {
             this.model = model;
             this.messageSink = messageSink;
+            model.SetDataLog(this);
         }
 
         public event EventHandler<ErrorEventArgs> ErrorOccurred;

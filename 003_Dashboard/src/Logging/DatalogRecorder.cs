@@ -72,6 +72,7 @@ namespace Logging
                 pending.Clear();
             }
             logging = true;
+            model.AddLogger(this);
             monitor.DataReceived += Monitor_DataReceived;
             writerThread = new Thread(() => WriteSamples(writer));
             writerThread.IsBackground = true;
@@ -94,6 +95,7 @@ namespace Logging
                 logging = false;
                 System.Threading.Monitor.PulseAll(syncRoot);
             }
+            model.RemoveLogger(this);
             Thread thread = writerThread;
             writerThread = null;
             if (thread != null)

@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+
+namespace Core
+{
+    /// <summary>
+    /// The answers to a PID test: the data each ECU answered with, the request's echo taken off,
+    /// in the order of the ECUs' addresses.
+    /// </summary>
+    public class PidTestResult
+    {
+        private readonly List<byte[]> answers;
+
+        public PidTestResult(IEnumerable<byte[]> answers)
+        {
+            this.answers = new List<byte[]>(answers);
+        }
+
+        /// <summary>
+        /// The number of ECUs that answered.
+        /// </summary>
+        public int __nc940466943a84804ab05fc0e()
+        {
+            return answers.Count;
+        }
+
+        /// <summary>
+        /// The data of the answer at the index, as hex bytes.
+        /// </summary>
+        public string __n9ebb967532f7d7092a33da86(int index)
+        {
+            return BitConverter.ToString(answers[index]).Replace('-', ' ');
+        }
+    }
+}
