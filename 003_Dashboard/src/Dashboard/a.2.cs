@@ -103,6 +103,16 @@ namespace Dashboard
         Session.UserSettings Preferences { get; }
 
         Routing.NavigationService Navigation { get; }
+
+        /// <summary>
+        /// Hands out the scanner of the active vehicle's diagnostic networks.
+        /// </summary>
+        Garage.ScanService ScanService { get; }
+
+        /// <summary>
+        /// Shows the window busy while work runs in the background.
+        /// </summary>
+        ActivityIndicator Activity { get; }
     }
 
     public enum DisplayMode

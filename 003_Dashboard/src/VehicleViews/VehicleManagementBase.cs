@@ -118,6 +118,15 @@ namespace VehicleViews
         }
 
         /// <summary>
+        /// The settings the active vehicle's values are shown with: the core's, whose document
+        /// holds the chosen units.
+        /// </summary>
+        public EcuSelectionModel GetActiveProfile()
+        {
+            return gateway;
+        }
+
+        /// <summary>
         /// The stored vehicles, as last loaded.
         /// </summary>
         public List<VehicleInformation> GetVehicles()

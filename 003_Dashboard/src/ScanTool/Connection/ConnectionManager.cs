@@ -326,7 +326,7 @@ namespace ScanTool.Connection
 
 				using (DialogHost screen = new DialogHost(true)) 
 				{
-					VehicleSelectControl selector = new VehicleSelectControl();
+					App.Search.VehicleSelectionPanel selector = new App.Search.VehicleSelectionPanel();
 					// DialogResult.Abort from the selector opens the vehicle manager below; any
 					// other non-OK result cancels.
 					selector.Initialize(context.VehicleManager.GetCurrentVehicle(), prompt.Scanner, DialogResult.Abort, new Func<bool>(prompt.ConfirmScanPrompt));
@@ -421,7 +421,7 @@ namespace ScanTool.Connection
 
 			VehicleProfile profile = context.VehicleManager.GetCurrentVehicle();
 
-			if (profile != null && MonitorSupport.GetInstance().IsSupported(profile.GetModelKey()))
+			if (profile != null && Vehicles.Catalog.Instance.IsSupported(profile.GetModelKey()))
 			{
 				__na28b7067b65d4c2e73b8f18c.__n25dfd29c09617dcc9852281c grant = ApiClient.IsTrial.CheckItem(ActivationFieldNames.CustomerName);
 				if (grant.IsEnabled())

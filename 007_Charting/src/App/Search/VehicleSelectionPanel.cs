@@ -121,5 +121,70 @@ namespace App.Search
             }
             base.Dispose(disposing);
         }
+
+        /// <summary>
+        /// Shows the vehicle and offers its diagnostic networks, with generic OBD2 first and
+        /// chosen. A network not scanned yet says so; a scanned one tells how many modules
+        /// answered. The rescan button asks the callback, and closes the host with the given
+        /// result once a scan was started.
+        /// </summary>
+        public void Initialize(Core.VehicleProfile vehicle, Garage.VehicleScanner scanner, DialogResult rescanResult, Func<bool> rescan)
+        {
+            this.rescanDialogResult = rescanResult;
+            this.rescanCallback = rescan;
+            this.buttonRescan = new Button()
+            {
+                Text = Strings.NetworkScanCaption,
+                AutoSize = true,
+                Margin = new Padding(3, 3, 20, 3)
+            };
+            this.buttonRescan.Click += ButtonRescan_Click;
+            this.richTextBoxVehicleDescription.Text = vehicle != null ? vehicle.GetName() : Strings.SelectANetworkText;
+
+            this.panelVehicleOptions.Controls.Clear();
+            this.radioButtons.Clear();
+            AddOption(Strings.GenericOBD2Text, null);
+            foreach (VehicleData.Vehicle network in scanner.GetVehicles())
+            {
+                string detail = network.IsScanned()
+                    ? string.Format(Strings.IncludesModulesOnNetworkFormatString, network.GetModuleCount())
+                    : Strings.ModuleHasNotBeenScannedText;
+                AddOption(network.GetName() + " - " + detail, network);
+            }
+            this.radioButtons[0].Checked = true;
+        }
+
+        /// <summary>
+        /// The chosen network; null for generic OBD2.
+        /// </summary>
+        public VehicleData.Vehicle GetSelectedVehicle()
+        {
+            foreach (RadioButton radioButton in this.radioButtons)
+            {
+                if (radioButton.Checked)
+                    return radioButton.Tag as VehicleData.Vehicle;
+            }
+            return null;
+        }
+
+        private void AddOption(string text, VehicleData.Vehicle network)
+        {
+            RadioButton radioButton = new RadioButton()
+            {
+                Text = text,
+                Tag = network,
+                AutoSize = true,
+                Left = 3,
+                Top = 3 + this.radioButtons.Count * 24
+            };
+            this.radioButtons.Add(radioButton);
+            this.panelVehicleOptions.Controls.Add(radioButton);
+        }
+
+        private void ButtonRescan_Click(object sender, EventArgs e)
+        {
+            if (this.rescanCallback != null && this.rescanCallback())
+                CloseHost(this.rescanDialogResult);
+        }
     }
 }
