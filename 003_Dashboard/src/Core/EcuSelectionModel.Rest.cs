@@ -366,7 +366,7 @@ namespace Core
             foreach (EcuIdentifier ecu in result.GetSupportedPids().Keys.OrderBy(ecu => ecu))
             {
                 string name;
-                monitors.Add(new ObdMonitor(ecu, names != null && names.TryGetValue(ecu, out name) ? name : null));
+                monitors.Add(new ObdMonitor(names != null && names.TryGetValue(ecu, out name) && !string.IsNullOrEmpty(name) ? name : ecu.ToString(), ecu.RequestAddress, ecu.Address));
             }
             return monitors;
         }

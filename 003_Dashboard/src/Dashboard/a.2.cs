@@ -108,6 +108,16 @@ namespace Dashboard
         /// The PID plugins loaded, as sources of PIDs.
         /// </summary>
         PidPlugins.PidSources Plugins { get; }
+
+        /// <summary>
+        /// Hands out the scanner of the active vehicle's diagnostic networks.
+        /// </summary>
+        Garage.ScanService ScanService { get; }
+
+        /// <summary>
+        /// Shows the window busy while work runs in the background.
+        /// </summary>
+        ActivityIndicator Activity { get; }
     }
 
     public enum DisplayMode
