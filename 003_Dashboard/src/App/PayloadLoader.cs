@@ -1577,5 +1577,11 @@ namespace App
         internal static string DataLogItemsElement() { return "DataLogItemsElement"; }
         internal static string DataLogItemElement() { return "DataLogItemElement"; }
         internal static string RegistrationRecordsPathText() { return "RegistrationRecordsPathText"; }
+        internal static string ReportsFolderName() { return "ReportsFolderName"; }
+        internal static string CloudStateFileName() { return "CloudStateFileName"; }
+        internal static string CloudUploadPathText() { return "CloudUploadPathText"; }
+        internal static string ActivationCodeFileName() { return "ActivationCodeFileName"; }
+        internal static string LicenseCacheFileName() { return "LicenseCacheFileName"; }
+        internal static string DashboardPluginLicenseKey() { return "DashboardPluginLicenseKey"; }
     }
 }

@@ -34,7 +34,7 @@ namespace Dashboard
     public class MainForm : Form,
         IErrorBanner, WelmeBex.Interfaces.IErrorDisplay,
         HostEvents.IStatusReporter, WelmeBex.Plugin.IPluginHost, WelmeBex.Interfaces.IColorTheme, WelmeBex.Interfaces.IWindowManager, WelmeBex.Resources.IApplyResources,
-        IRefreshable, Session.ILogFolderProvider, HostEvents.IPlotHost, WelmeBex.PIDPlugin.IPIDPluginContext, WelmeBex.PIDPlugin.IErrorHandler
+        IRefreshable, Session.ILogFolderProvider, HostEvents.IPlotHost, WelmeBex.PIDPlugin.IPIDPluginContext, WelmeBex.PIDPlugin.IErrorHandler, Navigation.ResponseWrapperFactory
     {
         private static class PageKeys
         {

@@ -103,6 +103,16 @@ namespace Dashboard
         Session.UserSettings Preferences { get; }
 
         Routing.NavigationService Navigation { get; }
+
+        /// <summary>
+        /// Applies the culture the user chose to the parts that keep their own.
+        /// </summary>
+        Localizer Localizer { get; }
+
+        /// <summary>
+        /// The licence as the views follow it: what it grants and its changes.
+        /// </summary>
+        Licensing.IdentifierService IdentifierService { get; }
     }
 
     public enum DisplayMode

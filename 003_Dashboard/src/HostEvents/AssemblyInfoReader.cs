@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Reflection;
 
 namespace HostEvents
@@ -37,6 +38,16 @@ namespace HostEvents
         public static string GetOSString(Assembly assembly)
         {
             return Environment.OSVersion.VersionString;
+        }
+
+        /// <summary>
+        /// The file version of the assembly's file; its assembly version when it has no file.
+        /// </summary>
+        public static string __n48c72dfaf5269c1a294b55b4(Assembly assembly)
+        {
+            if (string.IsNullOrEmpty(assembly.Location))
+                return assembly.GetName().Version.ToString();
+            return FileVersionInfo.GetVersionInfo(assembly.Location).FileVersion;
         }
     }
 }

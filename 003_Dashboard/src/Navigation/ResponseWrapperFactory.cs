@@ -3,9 +3,10 @@ using System;
 namespace Navigation
 {
     /// <summary>
-    /// Wraps responses.
+    /// The main window as the vehicle manager and its dialogs receive it: the window that wraps
+    /// their answers (the vehicle information dialog is shown over it).
     /// </summary>
-    public class ResponseWrapperFactory
+    public interface ResponseWrapperFactory
     {
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using Core;
@@ -103,6 +104,47 @@ namespace Session
             lock (sync)
             {
                 closed = true;
+            }
+        }
+
+        /// <summary>
+        /// Writes the message log to a file, or adds it to the end of one, followed by the
+        /// sections given (null leaves one out): the extra sections, the settings as name = value
+        /// lines, the stored vehicles and the licensed products.
+        /// </summary>
+        public void Export(string fileName, bool append, IEnumerable<Reporting.ItemLayout> sections, Dictionary<string, string> settings, IEnumerable<Reporting.VehicleRecord> vehicles, IEnumerable<Reporting.ProductRecord> products)
+        {
+            string log;
+            lock (sync)
+            {
+                log = File.Exists(path) ? File.ReadAllText(path) : string.Empty;
+            }
+            using (StreamWriter writer = new StreamWriter(fileName, append))
+            {
+                writer.Write(log);
+                if (sections != null)
+                {
+                    foreach (Reporting.ItemLayout section in sections)
+                        writer.WriteLine(section);
+                }
+                if (settings != null)
+                {
+                    writer.WriteLine("[Settings]");
+                    foreach (KeyValuePair<string, string> setting in settings)
+                        writer.WriteLine(setting.Key + " = " + setting.Value);
+                }
+                if (vehicles != null)
+                {
+                    writer.WriteLine("[Vehicles]");
+                    foreach (Reporting.VehicleRecord vehicle in vehicles)
+                        writer.WriteLine(string.Join("; ", vehicle.Vin, vehicle.Make, vehicle.Model, vehicle.Year.ToString(CultureInfo.InvariantCulture), vehicle.Engine, vehicle.Protocol));
+                }
+                if (products != null)
+                {
+                    writer.WriteLine("[Products]");
+                    foreach (Reporting.ProductRecord product in products)
+                        writer.WriteLine(string.Join("; ", product.LicenseKey, product.IsLicensed.ToString(), product.IsInstalled.ToString(), product.Version));
+                }
             }
         }
     }

@@ -145,5 +145,59 @@ namespace b
                 .Select(path => File.ReadAllLines(path))
                 .Any(record => record.Length >= 4 && !bool.Parse(record[2]));
         }
+
+        /// <summary>
+        /// Registers this installation's licence: when the licence held now is valid, its
+        /// activation code is kept in the storage directory and its account (licence key and
+        /// email address) is cached in the cache directory. Without a valid licence nothing is
+        /// kept.
+        /// </summary>
+        public static void Register(string storagePath, string cachePath)
+        {
+            Licensing.LicenseManagerBase licenses = Api.ApiClient.IsTrial;
+            Licensing.LicenseResult license = licenses.CurrentLicense;
+            if (!licenses.IsValid || license == null || string.IsNullOrEmpty(license.ProductId))
+            {
+                return;
+            }
+            File.WriteAllText(Path.Combine(storagePath, (string)PayloadLoader.ActivationCodeFileName()), license.ProductId);
+
+            List<CachedLicense> accounts = CachedLicenses(cachePath).Where(account => account.UserName != license.ProductId).ToList();
+            accounts.Add(new CachedLicense
+            {
+                UserName = license.ProductId,
+                Password = license.License == null ? null : license.License.Email,
+                AsOf = DateTime.Now
+            });
+            using (FileStream stream = new FileStream(Path.Combine(cachePath, (string)PayloadLoader.LicenseCacheFileName()), FileMode.Create, FileAccess.Write))
+            {
+                new XmlSerializer(typeof(List<CachedLicense>)).Serialize(stream, accounts);
+            }
+        }
+
+        /// <summary>
+        /// Whether the storage directory keeps an activation code of the long form.
+        /// </summary>
+        public static bool HasActivationCode(string storagePath)
+        {
+            string path = Path.Combine(storagePath, (string)PayloadLoader.ActivationCodeFileName());
+            return File.Exists(path) && App.Activation.ProductKeyFormat.IsValidLongKey(File.ReadAllText(path).Trim());
+        }
+
+        /// <summary>
+        /// The accounts cached in the directory; none when nothing was cached yet.
+        /// </summary>
+        public static IList<CachedLicense> CachedLicenses(string cachePath)
+        {
+            string path = Path.Combine(cachePath, (string)PayloadLoader.LicenseCacheFileName());
+            if (!File.Exists(path))
+            {
+                return new List<CachedLicense>();
+            }
+            using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
+            {
+                return (List<CachedLicense>)new XmlSerializer(typeof(List<CachedLicense>)).Deserialize(stream);
+            }
+        }
     }
 }
