@@ -118,6 +118,16 @@ namespace Dashboard
         /// Shows the window busy while work runs in the background.
         /// </summary>
         ActivityIndicator Activity { get; }
+
+        /// <summary>
+        /// Applies the culture the user chose to the parts that keep their own.
+        /// </summary>
+        Localizer Localizer { get; }
+
+        /// <summary>
+        /// The licence as the views follow it: what it grants and its changes.
+        /// </summary>
+        Licensing.IdentifierService IdentifierService { get; }
     }
 
     public enum DisplayMode
