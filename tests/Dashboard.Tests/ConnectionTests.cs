@@ -51,7 +51,7 @@ namespace Dashboard.Tests
 
             Connect();
 
-            Assert.Equal(new[] { ConnectionStatus.Connecting, ConnectionStatus.InterfaceOnly, ConnectionStatus.Connected }, states);
+            Assert.Equal(new List<ConnectionStatus> { ConnectionStatus.Connecting, ConnectionStatus.InterfaceOnly, ConnectionStatus.Connected }, states);
             Assert.True(core.GetConnection().IsConnected());
             Assert.Equal(Core.Protocol.Iso15765Can11Bit500, core.GetActiveProtocol());
             Assert.Equal("AUTO, ISO 15765-4 (CAN 11/500)", core.GetProtocolName());
