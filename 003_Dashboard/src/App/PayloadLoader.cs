@@ -2,7 +2,8 @@ namespace App
 {
     /// <summary>
     /// Accessor for the program's hidden strings. The encoded text is not part of this build, so every
-    /// accessor returns a placeholder made from its own name, which keeps the keys distinct.
+    /// accessor returns a placeholder made from its own name, which keeps the keys distinct; the
+    /// file-dialog filters get it in the filter form their dialogs need ("name|*.*").
     /// </summary>
     internal static class PayloadLoader
     {
@@ -55,7 +56,7 @@ namespace App
         internal static string ButtonStripName() { return "ButtonStripName"; }
         internal static string ButtonsLayoutName() { return "ButtonsLayoutName"; }
         internal static string CalibrationFileExtension() { return "CalibrationFileExtension"; }
-        internal static string CalibrationFileFilterFormat() { return "CalibrationFileFilterFormat"; }
+        internal static string CalibrationFileFilterFormat() { return "CalibrationFileFilterFormat|*.*"; }
         internal static string CalibrationFolderName() { return "CalibrationFolderName"; }
         internal static string CalibrationMenuName() { return "CalibrationMenuName"; }
         internal static string CalibrationMenuText() { return "CalibrationMenuText"; }
@@ -74,7 +75,7 @@ namespace App
         internal static string ColorsGroupName() { return "ColorsGroupName"; }
         internal static string ColorsGroupText() { return "ColorsGroupText"; }
         internal static string ColorsLayoutName() { return "ColorsLayoutName"; }
-        internal static string ConfigurationFileFilter() { return "ConfigurationFileFilter"; }
+        internal static string ConfigurationFileFilter() { return "ConfigurationFileFilter|*.*"; }
         internal static string ConfigurationFolderName() { return "ConfigurationFolderName"; }
         internal static string ConnectButtonName() { return "ConnectButtonName"; }
         internal static string ConnectButtonText() { return "ConnectButtonText"; }
@@ -234,7 +235,7 @@ namespace App
         internal static string ExportDataMenuName() { return "ExportDataMenuName"; }
         internal static string ExportDataMenuText() { return "ExportDataMenuText"; }
         internal static string ExportFileNameFormat() { return "ExportFileNameFormat"; }
-        internal static string ExportFilterFormat() { return "ExportFilterFormat"; }
+        internal static string ExportFilterFormat() { return "ExportFilterFormat|*.*"; }
         internal static string FieldsTableName() { return "FieldsTableName"; }
         internal static string FileElement() { return "FileElement"; }
         internal static string FileFormatVersion() { return "FileFormatVersion"; }
@@ -276,7 +277,7 @@ namespace App
         internal static string GetDefaultGraphFileName() { return "GetDefaultGraphFileName"; }
         internal static string GetDefaultResultDescription() { return "GetDefaultResultDescription"; }
         internal static string GetGraphFileExtension() { return "GetGraphFileExtension"; }
-        internal static string GetGraphFileFilter() { return "GetGraphFileFilter"; }
+        internal static string GetGraphFileFilter() { return "GetGraphFileFilter|*.*"; }
         internal static string GetGraphFolderName() { return "GetGraphFolderName"; }
         internal static string GetOptionsFileFormat() { return "GetOptionsFileFormat"; }
         internal static string GetSeriesFileFormat() { return "GetSeriesFileFormat"; }
@@ -288,7 +289,7 @@ namespace App
         internal static string GraphNumberLabelText() { return "GraphNumberLabelText"; }
         internal static string GraphNumberTextBoxName() { return "GraphNumberTextBoxName"; }
         internal static string GraphSettingsDirectoryName() { return "GraphSettingsDirectoryName"; }
-        internal static string GraphSettingsFileFilter() { return "GraphSettingsFileFilter"; }
+        internal static string GraphSettingsFileFilter() { return "GraphSettingsFileFilter|*.*"; }
         internal static string GraphsDirectoryName() { return "GraphsDirectoryName"; }
         internal static string GridName() { return "GridName"; }
         internal static string GroupColumnName() { return "GroupColumnName"; }
@@ -334,7 +335,7 @@ namespace App
         internal static string LegendForeColorLabelText() { return "LegendForeColorLabelText"; }
         internal static string LegendForeColorPickerName() { return "LegendForeColorPickerName"; }
         internal static string LicenseExtensionText() { return "LicenseExtensionText"; }
-        internal static string LicenseFileFilter() { return "LicenseFileFilter"; }
+        internal static string LicenseFileFilter() { return "LicenseFileFilter|*.*"; }
         internal static string LicenseFileSuffixText() { return "LicenseFileSuffixText"; }
         internal static string LicenseFolderText() { return "LicenseFolderText"; }
         internal static string LicenseMenuName() { return "LicenseMenuName"; }
@@ -505,7 +506,7 @@ namespace App
         internal static string ReadKeyTextBoxName() { return "ReadKeyTextBoxName"; }
         internal static string ReadLayoutPanelName() { return "ReadLayoutPanelName"; }
         internal static string ReadLicenseKeyPanelName() { return "ReadLicenseKeyPanelName"; }
-        internal static string ReadLogFileFilter() { return "ReadLogFileFilter"; }
+        internal static string ReadLogFileFilter() { return "ReadLogFileFilter|*.*"; }
         internal static string ReadManualRadioName() { return "ReadManualRadioName"; }
         internal static string ReadManualRadioText() { return "ReadManualRadioText"; }
         internal static string ReadMaxValueElementText() { return "ReadMaxValueElementText"; }
@@ -630,7 +631,7 @@ namespace App
         internal static string ReadText27884Len14() { return "ReadText27884Len14"; }
         internal static string ReadText28166Len18() { return "ReadText28166Len18"; }
         internal static string ReadText28166Len8() { return "ReadText28166Len8"; }
-        internal static string ReadText29182Len58() { return "ReadText29182Len58"; }
+        internal static string ReadText29182Len58() { return "ReadText29182Len58|*.*"; }
         internal static string ReadText2954Len10() { return "ReadText2954Len10"; }
         internal static string ReadText29618Len32() { return "ReadText29618Len32"; }
         internal static string ReadText30202Len22() { return "ReadText30202Len22"; }
@@ -749,7 +750,7 @@ namespace App
         internal static string ReadText66892Len40() { return "ReadText66892Len40"; }
         internal static string ReadText67104Len26() { return "ReadText67104Len26"; }
         internal static string ReadText67968Len36() { return "ReadText67968Len36"; }
-        internal static string ReadText68418Len100() { return "ReadText68418Len100"; }
+        internal static string ReadText68418Len100() { return "ReadText68418Len100|*.*"; }
         internal static string ReadText6852Len48() { return "ReadText6852Len48"; }
         internal static string ReadText68984Len60() { return "ReadText68984Len60"; }
         internal static string ReadText69044Len22() { return "ReadText69044Len22"; }
@@ -985,7 +986,7 @@ namespace App
         internal static string dfm() { return "dfm"; }
         internal static string dfy() { return "dfy"; }
         internal static string dfz() { return "dfz"; }
-        internal static string dga() { return "dga"; }
+        internal static string dga() { return "dga|*.*"; }
         internal static string dgb() { return "dgb"; }
         internal static string dgc() { return "dgc"; }
         internal static string dgd() { return "dgd"; }
@@ -1011,14 +1012,14 @@ namespace App
         internal static string dgx() { return "dgx"; }
         internal static string dgy() { return "dgy"; }
         internal static string dgz() { return "dgz"; }
-        internal static string dha() { return "dha"; }
+        internal static string dha() { return "dha|*.*"; }
         internal static string dhb() { return "dhb"; }
         internal static string dhc() { return "dhc"; }
         internal static string dhd() { return "dhd"; }
         internal static string dhe() { return "dhe"; }
         internal static string dhf() { return "dhf"; }
         internal static string dhl() { return "dhl"; }
-        internal static string dhm() { return "dhm"; }
+        internal static string dhm() { return "dhm|*.*"; }
         internal static string dhn() { return "dhn"; }
         internal static string dho() { return "dho"; }
         internal static string dhp() { return "dhp"; }
@@ -1039,7 +1040,7 @@ namespace App
         internal static string die() { return "die"; }
         internal static string dif() { return "dif"; }
         internal static string dig() { return "dig"; }
-        internal static string dih() { return "dih"; }
+        internal static string dih() { return "dih|*.*"; }
         internal static string dii() { return "dii"; }
         internal static string dij() { return "dij"; }
         internal static string dik() { return "dik"; }
@@ -1146,7 +1147,7 @@ namespace App
         internal static string dvt() { return "dvt"; }
         internal static string dvu() { return "dvu"; }
         internal static string dwl() { return "dwl"; }
-        internal static string dwm() { return "dwm"; }
+        internal static string dwm() { return "dwm|*.*"; }
         internal static string dwn() { return "dwn"; }
         internal static string dwo() { return "dwo"; }
         internal static string dwp() { return "dwp"; }
@@ -1282,7 +1283,7 @@ namespace App
         internal static string edd() { return "edd"; }
         internal static string ede() { return "ede"; }
         internal static string eee() { return "eee"; }
-        internal static string eef() { return "eef"; }
+        internal static string eef() { return "eef|*.*"; }
         internal static string eeg() { return "eeg"; }
         internal static string eeh() { return "eeh"; }
         internal static string eei() { return "eei"; }
@@ -1315,14 +1316,14 @@ namespace App
         internal static string eld() { return "eld"; }
         internal static string elf() { return "elf"; }
         internal static string elm() { return "elm"; }
-        internal static string eln() { return "eln"; }
+        internal static string eln() { return "eln|*.*"; }
         internal static string elq() { return "elq"; }
         internal static string els() { return "els"; }
         internal static string elt() { return "elt"; }
         internal static string elu() { return "elu"; }
         internal static string elv() { return "elv"; }
         internal static string elw() { return "elw"; }
-        internal static string elx() { return "elx"; }
+        internal static string elx() { return "elx|*.*"; }
         internal static string ely() { return "ely"; }
         internal static string elz() { return "elz"; }
         internal static string ema() { return "ema"; }
