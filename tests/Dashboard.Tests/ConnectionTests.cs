@@ -119,7 +119,7 @@ namespace Dashboard.Tests
         [Fact]
         public void CancelingStopsTheConnectAndClosesTheLink()
         {
-            core.MessageReceived += (sender, e) => core.Cancel();
+            core.AddMessageHandler((sender, e) => core.Cancel());
 
             Assert.Throws<OperationCanceledException>(() => Connect());
             Assert.Equal(ConnectionStatus.Disconnected, core.GetState());

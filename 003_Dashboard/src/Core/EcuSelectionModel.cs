@@ -70,7 +70,8 @@ namespace Core
         }
 
         /// <summary>
-        /// Raised for each command sent while connecting, with the adapter's answer.
+        /// Raised for a message of the core that the user is shown; the answers to the commands
+        /// sent while connecting go to the message handlers instead.
         /// </summary>
         public event EventHandler<MessageEventArgs> MessageReceived;
 
@@ -936,11 +937,6 @@ namespace Core
 
         private void RaiseMessage(string command, string answer)
         {
-            EventHandler<MessageEventArgs> handler = MessageReceived;
-            if (handler != null)
-            {
-                handler(this, new MessageEventArgs(command, answer));
-            }
             EventHandler<MessageReceivedEventArgs> handlers = messageHandlers;
             if (handlers != null)
             {

@@ -5,32 +5,17 @@ using System.Windows.Forms;
 namespace Dispatch
 {
     /// <summary>
-    /// Runs work on the UI thread.
+    /// Runs work off the UI thread and hands work back to it.
     /// </summary>
     public static class UiDispatcher
     {
-        private static SynchronizationContext uiContext;
-
         /// <summary>
-        /// Queues the work on the UI thread's message loop; it runs after the caller returns. The
-        /// UI thread is the first thread that called here with a Windows Forms context; before
-        /// there is one, the work runs at once.
+        /// Runs the work on a worker thread, so the caller returns at once; the work hands its
+        /// screen updates back to the UI thread through InvokeOnUi with a control.
         /// </summary>
         public static void InvokeOnUi(MethodInvoker method)
         {
-            SynchronizationContext context = uiContext;
-            if (context == null)
-            {
-                context = SynchronizationContext.Current as WindowsFormsSynchronizationContext;
-                if (context != null)
-                    uiContext = context;
-            }
-            if (context == null)
-            {
-                method();
-                return;
-            }
-            context.Post(delegate { method(); }, null);
+            ThreadPool.QueueUserWorkItem(delegate { method(); });
         }
 
         /// <summary>

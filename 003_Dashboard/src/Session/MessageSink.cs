@@ -21,6 +21,7 @@ namespace Session
             this.path = path;
             Write(string.Format(CultureInfo.InvariantCulture, "{0} {1} ({2})", title, appVersion, coreVersion));
             dataSource.MessageReceived += OnMessageReceived;
+            dataSource.AddMessageHandler(OnProgressMessage);
         }
 
         /// <summary>
@@ -34,6 +35,11 @@ namespace Session
         private void OnMessageReceived(object sender, MessageEventArgs e)
         {
             Post(e.Caption + ": " + e.Message);
+        }
+
+        private void OnProgressMessage(object sender, Messaging.MessageReceivedEventArgs e)
+        {
+            Post(e.GetMessage());
         }
 
         /// <summary>
