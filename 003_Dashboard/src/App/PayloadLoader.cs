@@ -3,7 +3,9 @@ namespace App
     /// <summary>
     /// Accessor for the program's hidden strings. The encoded text is not part of this build, so every
     /// accessor returns a placeholder made from its own name, which keeps the keys distinct; the
-    /// file-dialog filters get it in the filter form their dialogs need ("name|*.*").
+    /// file-dialog filters get it in the filter form their dialogs need ("name|*.*"), and the formats
+    /// whose arguments a job must show get it with their argument slots ("name {0}"); the names a
+    /// grid binds its columns by are the bound row's own property names.
     /// </summary>
     internal static class PayloadLoader
     {
@@ -172,7 +174,7 @@ namespace App
         internal static string DeleteButtonName() { return "DeleteButtonName"; }
         internal static string DeleteButtonText() { return "DeleteButtonText"; }
         internal static string DescriptionColumnName() { return "DescriptionColumnName"; }
-        internal static string DescriptionPropertyName() { return "DescriptionPropertyName"; }
+        internal static string DescriptionPropertyName() { return nameof(Dashboard.InfoRow.Description); }
         internal static string DescriptionText() { return "DescriptionText"; }
         internal static string DetailGridViewName() { return "DetailGridViewName"; }
         internal static string DetailPrefix() { return "DetailPrefix"; }
@@ -206,7 +208,7 @@ namespace App
         internal static string DistanceRadioButtonName() { return "DistanceRadioButtonName"; }
         internal static string EcuFlowPanelName() { return "EcuFlowPanelName"; }
         internal static string EcuKey() { return "EcuKey"; }
-        internal static string EcuNameFormat() { return "EcuNameFormat"; }
+        internal static string EcuNameFormat() { return "EcuNameFormat {0}"; }
         internal static string EcuNameSuffix() { return "EcuNameSuffix"; }
         internal static string EcuRadioButtonName() { return "EcuRadioButtonName"; }
         internal static string EcuRadioButtonText() { return "EcuRadioButtonText"; }
@@ -372,7 +374,7 @@ namespace App
         internal static string MaxSpeedRadioButtonName() { return "MaxSpeedRadioButtonName"; }
         internal static string MaxSpeedText() { return "MaxSpeedText"; }
         internal static string MenuStripName() { return "MenuStripName"; }
-        internal static string MessageFormat() { return "MessageFormat"; }
+        internal static string MessageFormat() { return "MessageFormat {0}{1}{2}"; }
         internal static string MessageLogFileName() { return "MessageLogFileName"; }
         internal static string MessagesBoxName() { return "MessagesBoxName"; }
         internal static string MinorGridText() { return "MinorGridText"; }
@@ -759,7 +761,7 @@ namespace App
         internal static string ReadText72012Len90() { return "ReadText72012Len90"; }
         internal static string ReadText72612Len42() { return "ReadText72612Len42"; }
         internal static string ReadText74132Len28() { return "ReadText74132Len28"; }
-        internal static string ReadText74222Len26() { return "ReadText74222Len26"; }
+        internal static string ReadText74222Len26() { return "ReadText74222Len26 {0}{1}{2}{1}"; }
         internal static string ReadText74248Len14() { return "ReadText74248Len14"; }
         internal static string ReadText74642Len8() { return "ReadText74642Len8"; }
         internal static string ReadText74790Len8() { return "ReadText74790Len8"; }
@@ -915,7 +917,7 @@ namespace App
         internal static string UserPidsMenuName() { return "UserPidsMenuName"; }
         internal static string UserPidsMenuText() { return "UserPidsMenuText"; }
         internal static string ValueColumnName() { return "ValueColumnName"; }
-        internal static string ValuePropertyName() { return "ValuePropertyName"; }
+        internal static string ValuePropertyName() { return nameof(Dashboard.InfoRow.Value); }
         internal static string ValueWithUnitFormat() { return "ValueWithUnitFormat"; }
         internal static string VehicleKey() { return "VehicleKey"; }
         internal static string VehicleManagerMenuName() { return "VehicleManagerMenuName"; }
@@ -1544,7 +1546,6 @@ namespace App
         internal static string AttemptUnsupportedPidsElement() { return "AttemptUnsupportedPidsElement"; }
         internal static string FastPollingElement() { return "FastPollingElement"; }
         internal static string UpdateModeElement() { return "UpdateModeElement"; }
-        internal static string AlwaysPromptForEcuElement() { return "AlwaysPromptForEcuElement"; }
         internal static string LastEcuElement() { return "LastEcuElement"; }
         internal static string ShareDataElement() { return "ShareDataElement"; }
         internal static string UploadEnabledElement() { return "UploadEnabledElement"; }

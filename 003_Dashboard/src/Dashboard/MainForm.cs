@@ -1725,8 +1725,9 @@ namespace Dashboard
             Core.EcuIdentifier address = default(Core.EcuIdentifier);
             try
             {
-                if (!preferences.General.AlwaysPromptForEcu && !string.IsNullOrEmpty(preferences.General.LastEcu) && Core.EcuIdentifier.TryParse(preferences.General.LastEcu, ref address) && e.Ecus.ContainsKey(address))
+                if (!preferences.General.Visible && !string.IsNullOrEmpty(preferences.General.LastEcu) && Core.EcuIdentifier.TryParse(preferences.General.LastEcu, ref address) && e.Ecus.ContainsKey(address))
                 {
+                    e.SelectEcu(address);
                     return;
                 }
                 // BeginInvoke returns at once, so the thread raising the event is not held while

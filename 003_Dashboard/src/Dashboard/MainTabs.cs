@@ -6,7 +6,8 @@ using WelmeBex.Resources.General;
 namespace Dashboard
 {
     /// <summary>
-    /// The settings page: a tab with the connection view, bound to the program's context.
+    /// The settings page: a tab with the connection view and one with the adapter's identity
+    /// (DeviceInfoPanel), bound to the program's context.
     /// </summary>
     public class MainTabs : UserControl, IPage, IConfigurable, WelmeBex.Resources.IApplyResources
     {
@@ -14,6 +15,8 @@ namespace Dashboard
         private readonly TabControl tabControl;
         private readonly TabPage connectionPage;
         private readonly ConnectionView connectionView;
+        private readonly TabPage deviceInfoPage;
+        private readonly DeviceInfoPanel deviceInfoPanel;
         private bool pageActive;
 
         public MainTabs(IAppContext appContext)
@@ -24,15 +27,22 @@ namespace Dashboard
             connectionView = new ConnectionView() { Dock = DockStyle.Fill };
             connectionPage.Controls.Add(connectionView);
             tabControl.TabPages.Add(connectionPage);
+            deviceInfoPage = new TabPage();
+            deviceInfoPanel = new DeviceInfoPanel() { Dock = DockStyle.Fill };
+            deviceInfoPage.Controls.Add(deviceInfoPanel);
+            tabControl.TabPages.Add(deviceInfoPage);
             Controls.Add(tabControl);
             ApplyResourceStrings();
             connectionView.BindContext(context);
+            deviceInfoPanel.Initialize(context);
         }
 
         public void ApplyResourceStrings()
         {
             connectionPage.Text = Strings.ConnectionSettingsText;
             connectionView.ApplyResourceStrings();
+            deviceInfoPage.Text = Strings.DeviceInformationText;
+            deviceInfoPanel.ApplyResourceStrings();
         }
 
         public void Configure(Skin skin)

@@ -32,7 +32,7 @@ namespace Dashboard
 
 			this.appContext.Toolbar.Search.RememberState = this.startOnLastPage.Checked;
 			this.appContext.Toolbar.Search.StartHidden = this.rememberWindowPosition.Checked;
-			this.appContext.Toolbar.General.AlwaysPromptForEcu = this.promptForEcu.Checked;
+			this.appContext.Toolbar.General.Visible = this.promptForEcu.Checked;
 			this.appContext.Toolbar.Editor.ConfirmExit = this.promptOnExit.Checked;
 			this.appContext.Toolbar.Editor.SendAnonymousUsageDetails = this.sendAnonymousUsage.Checked;
 			this.appContext.Toolbar.Editor.CheckForUpdates = this.checkForUpdates.Checked;
@@ -110,7 +110,7 @@ namespace Dashboard
 		{
 			this.startOnLastPage.Checked = this.appContext.Toolbar.Search.RememberState;
 			this.rememberWindowPosition.Checked = this.appContext.Toolbar.Search.StartHidden;
-			this.promptForEcu.Checked = this.appContext.Toolbar.General.AlwaysPromptForEcu;
+			this.promptForEcu.Checked = this.appContext.Toolbar.General.Visible;
 			this.promptOnExit.Checked = this.appContext.Toolbar.Editor.ConfirmExit;
 			this.sendAnonymousUsage.Checked = this.appContext.Toolbar.Editor.SendAnonymousUsageDetails;
 			this.checkForUpdates.Checked = this.appContext.Toolbar.Editor.CheckForUpdates;

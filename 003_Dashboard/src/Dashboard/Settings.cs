@@ -473,9 +473,6 @@ namespace Dashboard {
             writer.WriteStartElement((string)global::App.PayloadLoader.edd());
             aig.__n3db021ef6c68d5d2e5eb6d9e(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.AlwaysPromptForEcuElement());
-            writer.WriteString(alwaysPromptForEcu.ToString(culture));
-            writer.WriteEndElement();
             writer.WriteStartElement((string)global::App.PayloadLoader.LastEcuElement());
             writer.WriteString(lastEcu);
             writer.WriteEndElement();
@@ -513,8 +510,6 @@ namespace Dashboard {
                     result.visible = bool.Parse(child.InnerText);
                 } else if (name == (string)global::App.PayloadLoader.edd()) {
                     result.aig = Core.__n2f0fd1e89b8de1d57292742e.__n090b950b57d865f7b0779567(child, culture);
-                } else if (name == (string)global::App.PayloadLoader.AlwaysPromptForEcuElement()) {
-                    result.alwaysPromptForEcu = bool.Parse(child.InnerText);
                 } else if (name == (string)global::App.PayloadLoader.LastEcuElement()) {
                     result.lastEcu = child.InnerText;
                 }
@@ -524,17 +519,8 @@ namespace Dashboard {
             result.ahx = Core.__nfe09cbf95619345cde91e0de.__n090b950b57d865f7b0779567(node, culture);
             return result;
         }
-        // The ECU picked when several answer, and whether the user is asked every time.
-        private bool alwaysPromptForEcu;
+        // The ECU picked when several answer; Visible says whether the user is asked every time.
         private string lastEcu = string.Empty;
-        public bool AlwaysPromptForEcu {
-            get {
-                return alwaysPromptForEcu;
-            }
-            set {
-                alwaysPromptForEcu = value;
-            }
-        }
         public string LastEcu {
             get {
                 return lastEcu;

@@ -639,6 +639,9 @@ namespace Dashboard
             this._toolStripTextBoxWriteCommand.BorderStyle = BorderStyle.FixedSingle;
             this._toolStripTextBoxWriteCommand.Name = PayloadLoader.ReadText66000Len46();
             this._toolStripTextBoxWriteCommand.Size = new Size(200, 39);
+            // Mono's tool strip lays a hosted text box out at its own width, which it first sets
+            // to 0; the minimum keeps the width above.
+            this._toolStripTextBoxWriteCommand.TextBox.MinimumSize = new Size(200, 0);
             this._toolStripTextBoxWriteCommand.KeyPress += new KeyPressEventHandler(this.ToolStripTextBoxWriteCommand_KeyPress);
             // 
             // _toolStripButtonSend
