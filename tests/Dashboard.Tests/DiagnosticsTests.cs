@@ -38,6 +38,10 @@ namespace Dashboard.Tests
             Assert.Equal(new[] { "ECM-EngineControl" }, vehicle.GetEcus());
             // The engine ECU gives no verification numbers.
             Assert.Empty(vehicle.GetVerificationNumber());
+            // The calibration view reads the same items, labelled with the ECU's name.
+            __n3a5a0a8d4f2711d2929c0d39 id = __n53b181dd3a9626422d9f3e29.Read(core).__nd26671a9cd866209a63e07e6().__n1c582c6efc339e2936664850().Single();
+            Assert.Equal("ECM-EngineControl", id.__n38ef2cfb132d6c5ebd383418());
+            Assert.Equal("SIMCAL-ECM-00042", id.__n79cf34b187cf095e3735e2f8());
 
             object standard = core.GetTestResults().GetResult(TestKey.Instance().ObdStandard).GetValue();
             Assert.Equal("OBD II (California ARB)", Assert.IsType<n.VerificationResult>(standard).ToString());

@@ -27,6 +27,40 @@ namespace Core
             return pids.Contains(basePid + 32);
         }
 
+        /// <summary>
+        /// Reads the support answers 00, 20, 40 and on that the request gives for a base PID (null
+        /// when the ECU does not answer), while each announces the next.
+        /// </summary>
+        internal static EcuPidInfo Read(Func<int, byte[]> request)
+        {
+            EcuPidInfo supported = new EcuPidInfo();
+            for (int basePid = 0x00; basePid < 0x100; basePid += 0x20)
+            {
+                byte[] mask = request(basePid);
+                if (mask == null || mask.Length < 4 || !supported.AddSupportMask(basePid, mask, 0))
+                {
+                    break;
+                }
+            }
+            return supported;
+        }
+
+        /// <summary>
+        /// The supported PIDs in order, without the range markers (20, 40, ...).
+        /// </summary>
+        internal List<int> GetPids()
+        {
+            List<int> result = new List<int>();
+            foreach (int pid in pids)
+            {
+                if (pid % 32 != 0)
+                {
+                    result.Add(pid);
+                }
+            }
+            return result;
+        }
+
         public bool IsSupported(int pid)
         {
             return pids.Contains(pid);

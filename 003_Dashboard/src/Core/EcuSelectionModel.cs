@@ -405,19 +405,7 @@ namespace Core
             {
                 return null;
             }
-            lock (sync)
-            {
-                RequireLink();
-                string request = mode.ToString("X2", CultureInfo.InvariantCulture) + pid.ToString("X2", CultureInfo.InvariantCulture);
-                Dictionary<EcuIdentifier, byte[]> answers = ParseResponses(Send(request, LinkTimeout));
-                EcuIdentifier selected = ecus != null ? ecus.SelectedEcu : null;
-                byte[] data;
-                if (selected == null || !answers.TryGetValue(selected, out data))
-                {
-                    return null;
-                }
-                return StripEcho(data, mode, pid);
-            }
+            return RequestSelected(mode, pid);
         }
 
         /// <summary>

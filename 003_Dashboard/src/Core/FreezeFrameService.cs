@@ -22,26 +22,7 @@ namespace Core
         /// </summary>
         public FreezeFrame Read(int frame)
         {
-            List<int> pids = new List<int>();
-            for (int basePid = 0x00; basePid < 0x100; basePid += 0x20)
-            {
-                byte[] mask = session.RequestSelected(0x02, basePid, frame);
-                if (mask == null || mask.Length < 4)
-                {
-                    break;
-                }
-                for (int bit = 0; bit < 32; bit++)
-                {
-                    if ((mask[bit / 8] & (0x80 >> (bit % 8))) != 0)
-                    {
-                        pids.Add(basePid + bit + 1);
-                    }
-                }
-                if ((mask[3] & 0x01) == 0)
-                {
-                    break;
-                }
-            }
+            List<int> pids = EcuPidInfo.Read(basePid => session.RequestSelected(0x02, basePid, frame)).GetPids();
             if (pids.Count == 0)
             {
                 return null;
@@ -50,10 +31,6 @@ namespace Core
             List<ParameterBase> values = new List<ParameterBase>();
             foreach (int pid in pids)
             {
-                if (pid % 0x20 == 0)
-                {
-                    continue;
-                }
                 byte[] data = session.RequestSelected(0x02, pid, frame);
                 if (data == null || data.Length == 0)
                 {

@@ -23,22 +23,10 @@ namespace Core
         /// </summary>
         public List<TestRecord> GetBitArraysMode08()
         {
-            EcuPidInfo tests = new EcuPidInfo();
-            for (int baseId = 0x00; baseId < 0x100; baseId += 0x20)
-            {
-                byte[] mask = session.RequestSelected(Request(baseId), 1);
-                if (mask == null || mask.Length < 4 || !tests.AddSupportMask(baseId, mask, 0))
-                {
-                    break;
-                }
-            }
             List<TestRecord> records = new List<TestRecord>();
-            for (int id = 0x01; id < 0x100; id++)
+            foreach (int id in EcuPidInfo.Read(baseId => session.RequestSelected(Request(baseId), 1)).GetPids())
             {
-                if (id % 0x20 != 0 && tests.IsSupported(id))
-                {
-                    records.Add((TestRecord)id);
-                }
+                records.Add((TestRecord)id);
             }
             return records;
         }

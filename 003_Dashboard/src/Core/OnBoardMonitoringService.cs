@@ -76,27 +76,7 @@ namespace Core
         /// </summary>
         private List<int> ReadSupported()
         {
-            List<int> ids = new List<int>();
-            for (int baseId = 0x00; baseId < 0x100; baseId += 0x20)
-            {
-                byte[] mask = session.RequestSelected(0x06, baseId);
-                if (mask == null || mask.Length < 4)
-                {
-                    break;
-                }
-                for (int bit = 0; bit < 31; bit++)
-                {
-                    if ((mask[bit / 8] & (0x80 >> (bit % 8))) != 0)
-                    {
-                        ids.Add(baseId + bit + 1);
-                    }
-                }
-                if ((mask[3] & 0x01) == 0)
-                {
-                    break;
-                }
-            }
-            return ids;
+            return EcuPidInfo.Read(baseId => session.RequestSelected(0x06, baseId)).GetPids();
         }
 
         /// <summary>

@@ -53,15 +53,7 @@ namespace Core
             {
                 return new OxygenSensors(sensors, groups, false);
             }
-            EcuPidInfo tests = new EcuPidInfo();
-            for (int baseId = 0x00; baseId < 0x100; baseId += 0x20)
-            {
-                byte[] mask = session.RequestSelected(Request(baseId, 0), 2);
-                if (mask == null || mask.Length < 4 || !tests.AddSupportMask(baseId, mask, 0))
-                {
-                    break;
-                }
-            }
+            EcuPidInfo tests = EcuPidInfo.Read(baseId => session.RequestSelected(Request(baseId, 0), 2));
             for (int number = 1; number <= sensors.Count; number++)
             {
                 if (!sensors[number - 1].Available())
@@ -69,12 +61,8 @@ namespace Core
                     continue;
                 }
                 List<SensorReading> readings = new List<SensorReading>();
-                for (int tid = 0x01; tid < 0x100; tid++)
+                foreach (int tid in tests.GetPids())
                 {
-                    if (tid % 0x20 == 0 || !tests.IsSupported(tid))
-                    {
-                        continue;
-                    }
                     byte[] data = session.RequestSelected(Request(tid, number), 2);
                     if (data != null && data.Length >= 3)
                     {

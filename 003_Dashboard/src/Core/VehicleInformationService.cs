@@ -48,17 +48,41 @@ namespace Core
             }
             if (types.IsSupported(CalibrationIdType))
             {
-                vehicle.SetCalibrationId(Split(Read(CalibrationIdType), CalibrationIdLength, true));
+                vehicle.SetCalibrationId(ReadCalibrationIds());
             }
             if (types.IsSupported(VerificationNumberType))
             {
-                vehicle.SetVerificationNumber(Split(Read(VerificationNumberType), VerificationNumberLength, false));
+                vehicle.SetVerificationNumber(ReadVerificationNumbers());
             }
             if (types.IsSupported(EcuNameType))
             {
-                vehicle.SetEcus(Split(Read(EcuNameType), EcuNameLength, true));
+                vehicle.SetEcus(ReadEcuNames());
             }
             return vehicle;
+        }
+
+        /// <summary>
+        /// The calibration identifiers (info type 04), without their padding.
+        /// </summary>
+        internal List<string> ReadCalibrationIds()
+        {
+            return Split(Read(CalibrationIdType), CalibrationIdLength, true);
+        }
+
+        /// <summary>
+        /// The calibration verification numbers (info type 06), in hex.
+        /// </summary>
+        internal List<string> ReadVerificationNumbers()
+        {
+            return Split(Read(VerificationNumberType), VerificationNumberLength, false);
+        }
+
+        /// <summary>
+        /// The ECU names (info type 0A), without their padding.
+        /// </summary>
+        internal List<string> ReadEcuNames()
+        {
+            return Split(Read(EcuNameType), EcuNameLength, true);
         }
 
         /// <summary>
@@ -74,7 +98,7 @@ namespace Core
         /// The items' bytes of an info type, without the count (CAN) or the message numbers and
         /// repeated headers (older protocols); null when the ECU does not answer.
         /// </summary>
-        private byte[] Read(int type)
+        internal byte[] Read(int type)
         {
             byte[] data = session.RequestSelected(0x09, type);
             if (data == null || data.Length < 2)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.Text;
 using System.Xml;
 
 namespace Core
@@ -147,87 +146,41 @@ namespace Core
         }
 
         /// <summary>
-        /// Reads the information from the selected ECU. An info type it does not answer leaves
-        /// its part empty; the counters are those of info type 08, else of 0B.
+        /// Reads the information from the selected ECU through the core's mode 09 reader. An info
+        /// type it does not answer leaves its part empty; the counters are those of info type 08,
+        /// else of 0B.
         /// </summary>
         internal static __n53b181dd3a9626422d9f3e29 Read(EcuSelectionModel session)
         {
-            byte[] name = ReadItems(session, 0x0A);
-            string label = name == null ? string.Empty : Ascii(name, 0, name.Length);
+            VehicleInformationService reader = session.VehicleInformationService;
+            string label = string.Join(string.Empty, reader.ReadEcuNames().ToArray());
 
-            byte[] vin = ReadItems(session, 0x02);
+            string vin = reader.ReadVin();
             List<__n3a5a0a8d4f2711d2929c0d39> calibrationIds = new List<__n3a5a0a8d4f2711d2929c0d39>();
-            byte[] ids = ReadItems(session, 0x04);
-            for (int i = 0; ids != null && i + 16 <= ids.Length; i += 16)
+            foreach (string id in reader.ReadCalibrationIds())
             {
-                calibrationIds.Add(new __n3a5a0a8d4f2711d2929c0d39(label, Ascii(ids, i, 16)));
+                calibrationIds.Add(new __n3a5a0a8d4f2711d2929c0d39(label, id));
             }
             List<__n3a5a0a8d4f2711d2929c0d39> verificationNumbers = new List<__n3a5a0a8d4f2711d2929c0d39>();
-            byte[] cvns = ReadItems(session, 0x06);
-            for (int i = 0; cvns != null && i + 4 <= cvns.Length; i += 4)
+            foreach (string cvn in reader.ReadVerificationNumbers())
             {
-                verificationNumbers.Add(new __n3a5a0a8d4f2711d2929c0d39(label, BitConverter.ToString(cvns, i, 4).Replace("-", string.Empty)));
+                verificationNumbers.Add(new __n3a5a0a8d4f2711d2929c0d39(label, cvn));
             }
 
             __n8155675d252720b1ca30eca6 counters = new __n8155675d252720b1ca30eca6();
             string[,] names = sparkCounters;
-            byte[] counts = ReadItems(session, 0x08);
+            byte[] counts = reader.Read(0x08);
             if (counts == null)
             {
                 names = compressionCounters;
-                counts = ReadItems(session, 0x0B);
+                counts = reader.Read(0x0B);
             }
             for (int i = 0; counts != null && i < names.GetLength(0) && 2 * i + 2 <= counts.Length; i++)
             {
                 counters.Add(new __n77976865d207713fc591aa6a(names[i, 0], names[i, 1], (counts[2 * i] << 8) | counts[2 * i + 1]));
             }
 
-            return new __n53b181dd3a9626422d9f3e29(new __n0ad8e0b335efc1a90ca24b03(vin == null ? null : Ascii(vin, 0, vin.Length), calibrationIds, verificationNumbers), counters);
-        }
-
-        /// <summary>
-        /// The data items of one info type; null when the ECU did not answer it. CAN sends them
-        /// in one answer after a count byte; the older protocols in numbered four-byte messages.
-        /// </summary>
-        private static byte[] ReadItems(EcuSelectionModel session, int type)
-        {
-            byte[] data = session.RequestSelected(0x09, type);
-            if (data == null || data.Length < 1)
-            {
-                return null;
-            }
-            List<byte> items = new List<byte>();
-            if (session.IsCan())
-            {
-                for (int i = 1; i < data.Length; i++)
-                {
-                    items.Add(data[i]);
-                }
-            }
-            else
-            {
-                // The first message's mode and type are gone; each next one repeats them.
-                int i = 0;
-                while (i + 5 <= data.Length)
-                {
-                    for (int j = i + 1; j < i + 5; j++)
-                    {
-                        items.Add(data[j]);
-                    }
-                    i += 5;
-                    if (i + 2 > data.Length || data[i] != 0x49 || data[i + 1] != type)
-                    {
-                        break;
-                    }
-                    i += 2;
-                }
-            }
-            return items.ToArray();
-        }
-
-        private static string Ascii(byte[] data, int index, int count)
-        {
-            return Encoding.ASCII.GetString(data, index, count).Trim('\0', ' ');
+            return new __n53b181dd3a9626422d9f3e29(new __n0ad8e0b335efc1a90ca24b03(vin, calibrationIds, verificationNumbers), counters);
         }
 
         private static void WriteIdentifiers(XmlWriter writer, string elementName, IEnumerable<__n3a5a0a8d4f2711d2929c0d39> identifiers)

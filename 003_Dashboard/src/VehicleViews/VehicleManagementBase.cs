@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -20,15 +19,6 @@ namespace VehicleViews
     /// </summary>
     public abstract class VehicleManagementBase : Form
     {
-        private const int VinPid = 0x02;
-        private const int CalibrationIdPid = 0x04;
-        private const int VerificationNumberPid = 0x06;
-        private const int EcuNamePid = 0x0A;
-        private const int CalibrationIdLength = 16;
-        private const int VerificationNumberLength = 4;
-        private const int EcuNameLength = 20;
-        private const int VinLength = 17;
-
         private readonly EcuSelectionModel gateway;
         private readonly IPidMonitor dependencies;
         private readonly Recording.RecordStore records;
@@ -310,8 +300,9 @@ namespace VehicleViews
 
         /// <summary>
         /// Reads the VIN, calibration identifiers, calibration verification numbers and ECU names
-        /// (mode 09 PIDs 02, 04, 06 and 0A) from the connected vehicle. Without an answer to the
-        /// VIN while the engine runs, the engine-running warning is raised and null returned.
+        /// (mode 09 PIDs 02, 04, 06 and 0A) from the connected vehicle through the core's mode 09
+        /// reader. Without an answer to the VIN while the engine runs, the engine-running warning
+        /// is raised and null returned.
         /// </summary>
         private VehicleInformation ReadVehicle(Action<ScanProgress> progress, CancellationToken token)
         {
@@ -319,12 +310,13 @@ namespace VehicleViews
             {
                 throw new InvalidOperationException(Strings.ScanFailedCaption);
             }
+            VehicleInformationService reader = gateway.VehicleInformationService;
             VehicleInformation vehicle = new VehicleInformation();
             vehicle.Protocol = gateway.GetActiveProtocol();
 
             Report(progress, Strings.VINText, 0);
             token.ThrowIfCancellationRequested();
-            byte[] vin = gateway.Request(0x09, VinPid);
+            string vin = reader.ReadVin();
             if (vin == null)
             {
                 byte[] rpm = gateway.Request(0x01, 0x0C);
@@ -336,20 +328,20 @@ namespace VehicleViews
             }
             else
             {
-                vehicle.Vin = DecodeVin(vin);
+                vehicle.Vin = vin;
             }
 
             Report(progress, Strings.Mode09VehicleInformationText, 25);
             token.ThrowIfCancellationRequested();
-            vehicle.SetCalibrationId(DecodeItems(gateway.Request(0x09, CalibrationIdPid), CalibrationIdLength, true));
+            vehicle.SetCalibrationId(reader.ReadCalibrationIds());
 
             Report(progress, Strings.Mode09VehicleInformationText, 50);
             token.ThrowIfCancellationRequested();
-            vehicle.SetVerificationNumber(DecodeItems(gateway.Request(0x09, VerificationNumberPid), VerificationNumberLength, false));
+            vehicle.SetVerificationNumber(reader.ReadVerificationNumbers());
 
             Report(progress, Strings.Mode09VehicleInformationText, 75);
             token.ThrowIfCancellationRequested();
-            vehicle.SetEcus(DecodeItems(gateway.Request(0x09, EcuNamePid), EcuNameLength, true));
+            vehicle.SetEcus(reader.ReadEcuNames());
 
             Report(progress, Strings.Mode09VehicleInformationText, 100);
             return vehicle;
@@ -361,46 +353,6 @@ namespace VehicleViews
             {
                 progress(new ScanProgress(string.Format(Strings.ReadingDataItemText, Strings.ReadingDataText, item), item, percent));
             }
-        }
-
-        /// <summary>
-        /// The VIN is the last 17 characters of the answer; on CAN a count byte comes first, and
-        /// the older protocols pad the first frame with zeros.
-        /// </summary>
-        internal static string DecodeVin(byte[] data)
-        {
-            if (data.Length < VinLength)
-            {
-                return Encoding.ASCII.GetString(data.Where(b => b >= 0x20 && b < 0x7F).ToArray());
-            }
-            return Encoding.ASCII.GetString(data, data.Length - VinLength, VinLength);
-        }
-
-        /// <summary>
-        /// Splits an answer into its items of a fixed length, after the count byte that comes
-        /// first (SAE J1979: number of data items). Text items lose their padding; the others
-        /// are shown in hex.
-        /// </summary>
-        internal static List<string> DecodeItems(byte[] data, int length, bool text)
-        {
-            List<string> items = new List<string>();
-            if (data == null || data.Length < 1)
-            {
-                return items;
-            }
-            int offset = (data.Length - 1) % length == 0 ? 1 : 0;
-            for (int i = offset; i + length <= data.Length; i += length)
-            {
-                if (text)
-                {
-                    items.Add(Encoding.ASCII.GetString(data, i, length).TrimEnd('\0', ' '));
-                }
-                else
-                {
-                    items.Add(BitConverter.ToString(data, i, length).Replace("-", string.Empty));
-                }
-            }
-            return items;
         }
     }
 }
