@@ -23,14 +23,24 @@ namespace Html
             builder.Append("<table>");
             foreach (string[] row in rows)
             {
-                builder.Append("<tr><td>");
-                builder.Append(WebUtility.HtmlEncode(row[0] ?? string.Empty));
-                builder.Append("</td><td>");
-                builder.Append(WebUtility.HtmlEncode(row[1] ?? string.Empty));
-                builder.Append("</td></tr>");
+                builder.Append("<tr>");
+                AppendCell(builder, "td", row[0]);
+                AppendCell(builder, "td", row[1]);
+                builder.Append("</tr>");
             }
             builder.Append("</table>");
             return builder.ToString();
+        }
+
+        /// <summary>
+        /// Appends one cell (td or th) of the text, encoded for HTML; the report builders make
+        /// their tables of these.
+        /// </summary>
+        internal static void AppendCell(StringBuilder builder, string tag, string text)
+        {
+            builder.Append('<').Append(tag).Append('>');
+            builder.Append(WebUtility.HtmlEncode(text ?? string.Empty));
+            builder.Append("</").Append(tag).Append('>');
         }
     }
 }

@@ -29,12 +29,12 @@ namespace Html
                     table = new StringBuilder();
                     table.Append("<h2>").Append(WebUtility.HtmlEncode(groupName)).Append("</h2>");
                     table.Append("<table><tr>");
-                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
-                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
-                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.MinText);
-                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.MaxText);
-                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.UnitsText);
-                    AppendCell(table, "th", WelmeBex.Resources.General.Strings.ResultText);
+                    HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
+                    HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
+                    HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.MinText);
+                    HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.MaxText);
+                    HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.UnitsText);
+                    HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.ResultText);
                     table.Append("</tr>");
                     tables.Add(groupName, table);
                     groupNames.Add(groupName);
@@ -47,12 +47,12 @@ namespace Html
                     : (result.Passed() ? WelmeBex.Resources.General.Strings.PassText : WelmeBex.Resources.General.Strings.FailText);
 
                 table.Append("<tr>");
-                AppendCell(table, "td", result.GetDescription());
-                AppendCell(table, "td", result.GetValue());
-                AppendCell(table, "td", result.GetMinimum());
-                AppendCell(table, "td", result.GetMaximum());
-                AppendCell(table, "td", result.GetUnits());
-                AppendCell(table, "td", outcome);
+                HtmlTable.AppendCell(table, "td", result.GetDescription());
+                HtmlTable.AppendCell(table, "td", result.GetValue());
+                HtmlTable.AppendCell(table, "td", result.GetMinimum());
+                HtmlTable.AppendCell(table, "td", result.GetMaximum());
+                HtmlTable.AppendCell(table, "td", result.GetUnits());
+                HtmlTable.AppendCell(table, "td", outcome);
                 table.Append("</tr>");
             }
 
@@ -60,13 +60,6 @@ namespace Html
             foreach (string groupName in groupNames)
                 parts.Add(tables[groupName].Append("</table>").ToString());
             return parts;
-        }
-
-        private static void AppendCell(StringBuilder builder, string tag, string text)
-        {
-            builder.Append('<').Append(tag).Append('>');
-            builder.Append(WebUtility.HtmlEncode(text ?? string.Empty));
-            builder.Append("</").Append(tag).Append('>');
         }
     }
 }

@@ -26,18 +26,18 @@ namespace Html
 
             StringBuilder table = new StringBuilder();
             table.Append("<table><tr>");
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.NameText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.UnitsText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.NameText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.UnitsText);
             table.Append("</tr>");
             foreach (Dashboard.FreezeFrameView.FrameRow row in rows)
             {
                 table.Append("<tr>");
-                AppendCell(table, "td", row.Name);
-                AppendCell(table, "td", row.Description);
-                AppendCell(table, "td", row.Value);
-                AppendCell(table, "td", row.Units);
+                HtmlTable.AppendCell(table, "td", row.Name);
+                HtmlTable.AppendCell(table, "td", row.Description);
+                HtmlTable.AppendCell(table, "td", row.Value);
+                HtmlTable.AppendCell(table, "td", row.Units);
                 table.Append("</tr>");
             }
             table.Append("</table>");
@@ -116,13 +116,6 @@ namespace Html
         private static IEnumerable<string> Heading(string text)
         {
             return new string[] { "<h2>" + WebUtility.HtmlEncode(text ?? string.Empty) + "</h2>" };
-        }
-
-        private static void AppendCell(StringBuilder builder, string tag, string text)
-        {
-            builder.Append('<').Append(tag).Append('>');
-            builder.Append(WebUtility.HtmlEncode(text ?? string.Empty));
-            builder.Append("</").Append(tag).Append('>');
         }
     }
 }

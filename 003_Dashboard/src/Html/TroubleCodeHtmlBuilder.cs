@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
 using System.Text;
 using Core;
 
@@ -27,31 +26,24 @@ namespace Html
 
             StringBuilder table = new StringBuilder();
             table.Append("<table><tr>");
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.CodeText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.TypeText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.StatusText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.CodeText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.TypeText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.StatusText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
             table.Append("</tr>");
             foreach (TroubleCode code in results.GetCodes())
             {
                 table.Append("<tr>");
-                AppendCell(table, "td", code.GetCode());
-                AppendCell(table, "td", ValueFormatter.Format(code.GetCodeType()));
-                AppendCell(table, "td", ValueFormatter.Format(code.GetStatus()));
-                AppendCell(table, "td", code.GetDescription());
+                HtmlTable.AppendCell(table, "td", code.GetCode());
+                HtmlTable.AppendCell(table, "td", ValueFormatter.Format(code.GetCodeType()));
+                HtmlTable.AppendCell(table, "td", ValueFormatter.Format(code.GetStatus()));
+                HtmlTable.AppendCell(table, "td", code.GetDescription());
                 table.Append("</tr>");
             }
             table.Append("</table>");
             parts.Add(table.ToString());
 
             return parts;
-        }
-
-        private static void AppendCell(StringBuilder builder, string tag, string text)
-        {
-            builder.Append('<').Append(tag).Append('>');
-            builder.Append(WebUtility.HtmlEncode(text ?? string.Empty));
-            builder.Append("</").Append(tag).Append('>');
         }
     }
 }

@@ -21,39 +21,32 @@ namespace Reports
                 StringBuilder table = new StringBuilder();
                 table.Append("<h2>").Append(WebUtility.HtmlEncode(group.Name.Name ?? string.Empty)).Append("</h2>");
                 table.Append("<table><tr>");
-                AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
-                AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
-                AppendCell(table, "th", WelmeBex.Resources.General.Strings.MinimumText);
-                AppendCell(table, "th", WelmeBex.Resources.General.Strings.MaximumText);
-                AppendCell(table, "th", WelmeBex.Resources.General.Strings.UnitsText);
-                AppendCell(table, "th", WelmeBex.Resources.General.Strings.StatusText);
+                Html.HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
+                Html.HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
+                Html.HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.MinimumText);
+                Html.HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.MaximumText);
+                Html.HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.UnitsText);
+                Html.HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.StatusText);
                 table.Append("</tr>");
                 foreach (SensorReading reading in group.OxygenTestQueries)
                 {
                     table.Append("<tr>");
-                    AppendCell(table, "td", reading.Description);
-                    AppendCell(table, "td", reading.Value.ToString());
-                    AppendCell(table, "td", reading.MinimumValue.ToString());
-                    AppendCell(table, "td", reading.MaximumValue.ToString());
-                    AppendCell(table, "td", reading.Units);
+                    Html.HtmlTable.AppendCell(table, "td", reading.Description);
+                    Html.HtmlTable.AppendCell(table, "td", reading.Value.ToString());
+                    Html.HtmlTable.AppendCell(table, "td", reading.MinimumValue.ToString());
+                    Html.HtmlTable.AppendCell(table, "td", reading.MaximumValue.ToString());
+                    Html.HtmlTable.AppendCell(table, "td", reading.Units);
                     // Without test ID $81 no result is known, as in the panel's list.
                     string result = data.TestID81Available
                         ? (reading.Valid ? WelmeBex.Resources.General.Strings.PassText : WelmeBex.Resources.General.Strings.FailText)
                         : WelmeBex.Resources.General.Strings.IncompleteText;
-                    AppendCell(table, "td", result);
+                    Html.HtmlTable.AppendCell(table, "td", result);
                     table.Append("</tr>");
                 }
                 table.Append("</table>");
                 parts.Add(table.ToString());
             }
             return parts;
-        }
-
-        private static void AppendCell(StringBuilder builder, string tag, string text)
-        {
-            builder.Append('<').Append(tag).Append('>');
-            builder.Append(WebUtility.HtmlEncode(text ?? string.Empty));
-            builder.Append("</").Append(tag).Append('>');
         }
     }
 }

@@ -22,18 +22,18 @@ namespace __nee9040f65c341855e070ff43
 
             StringBuilder table = new StringBuilder();
             table.Append("<table><tr>");
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.NameText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.ContinuousText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.AvailableText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.CompleteText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.NameText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.ContinuousText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.AvailableText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.CompleteText);
             table.Append("</tr>");
             foreach (ReadinessMonitor monitor in status.__n9625ce1c0a2c4c1d9680c7a3().__n8d7342ef58aca7314ec2d8fa())
             {
                 table.Append("<tr>");
-                AppendCell(table, "td", monitor.GetName());
-                AppendCell(table, "td", YesNo(monitor.GetIsContinuous()));
-                AppendCell(table, "td", YesNo(monitor.GetIsAvailable()));
-                AppendCell(table, "td", YesNo(monitor.GetIsComplete()));
+                HtmlTable.AppendCell(table, "td", monitor.GetName());
+                HtmlTable.AppendCell(table, "td", YesNo(monitor.GetIsContinuous()));
+                HtmlTable.AppendCell(table, "td", YesNo(monitor.GetIsAvailable()));
+                HtmlTable.AppendCell(table, "td", YesNo(monitor.GetIsComplete()));
                 table.Append("</tr>");
             }
             table.Append("</table>");
@@ -68,13 +68,6 @@ namespace __nee9040f65c341855e070ff43
             return new string[] { list.ToString() };
         }
 
-        private static void AppendCell(StringBuilder builder, string tag, string text)
-        {
-            builder.Append('<').Append(tag).Append('>');
-            builder.Append(WebUtility.HtmlEncode(text ?? string.Empty));
-            builder.Append("</").Append(tag).Append('>');
-        }
-
         private static string YesNo(bool value)
         {
             return value ? WelmeBex.Resources.General.Strings.YesText : WelmeBex.Resources.General.Strings.NoText;
@@ -99,18 +92,18 @@ namespace __nee9040f65c341855e070ff43
 
             StringBuilder table = new StringBuilder();
             table.Append("<table><tr>");
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.CounterText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
-            AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.CounterText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.DescriptionText);
+            HtmlTable.AppendCell(table, "th", WelmeBex.Resources.General.Strings.ValueText);
             table.Append("</tr>");
             if (info.__nf9f37239c9d8eab3d0c90626() != null)
             {
                 foreach (__n77976865d207713fc591aa6a counter in info.__nf9f37239c9d8eab3d0c90626())
                 {
                     table.Append("<tr>");
-                    AppendCell(table, "td", counter.__n292970fc84e859bafae11649());
-                    AppendCell(table, "td", counter.__nca53b1b426b669b4171fb4bb());
-                    AppendCell(table, "td", counter.__n79cf34b187cf095e3735e2f8().ToString());
+                    HtmlTable.AppendCell(table, "td", counter.__n292970fc84e859bafae11649());
+                    HtmlTable.AppendCell(table, "td", counter.__nca53b1b426b669b4171fb4bb());
+                    HtmlTable.AppendCell(table, "td", counter.__n79cf34b187cf095e3735e2f8().ToString());
                     table.Append("</tr>");
                 }
             }
