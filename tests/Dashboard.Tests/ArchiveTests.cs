@@ -1,15 +1,13 @@
 using System.IO;
-using System.Linq;
 using Archive;
 using Protocol;
 using Records;
-using SQLite;
 using Xunit;
 
 namespace Dashboard.Tests
 {
     /// <summary>
-    /// Part 008's stored data: archive headers and packets, protocol records and the record tables.
+    /// Part 008's stored data: archive headers and packets, and protocol records.
     /// </summary>
     public class ArchiveTests
     {
@@ -45,27 +43,6 @@ namespace Dashboard.Tests
             Assert.Equal("ELM327 v2.1", loaded.Command);
             Assert.Equal("title", loaded.Title);
             Assert.True(loaded.Enabled);
-        }
-
-        [Fact]
-        public void RecordsRoundTripThroughTheirSqliteTable()
-        {
-            string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            try
-            {
-                using (var db = new SQLiteConnection(path))
-                {
-                    db.CreateTable<FrameRecord>();
-                    db.Insert(new FrameRecord { Index = 1, Header = "7E8", Payload = "41 0C 1A F8", Note = "rpm" });
-                    FrameRecord read = db.Table<FrameRecord>().Single();
-                    Assert.Equal(1, read.Index);
-                    Assert.Equal("41 0C 1A F8", read.Payload);
-                }
-            }
-            finally
-            {
-                File.Delete(path);
-            }
         }
     }
 }

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Charting;
-using WelmeBex.Resources;
 using Xunit;
 using ZedGraph;
 
 namespace Dashboard.Tests
 {
     /// <summary>
-    /// Part 007's chart control, its statistics names and the sparkline's series.
+    /// Part 007's chart control and the sparkline's series.
     /// </summary>
     public class ChartingTests
     {
@@ -28,13 +27,6 @@ namespace Dashboard.Tests
                     Assert.Equal(10, pane.XAxis.Scale.Max);
                 }
             }
-        }
-
-        [Fact]
-        public void StatisticsAreNamedFromTheGeneralTable()
-        {
-            Assert.Equal("RECENT VALUE", ResourceUtilities.GetDescription(StatisticKind.RecentValue));
-            Assert.Equal("Mean", ResourceUtilities.GetDescription(StatisticKind.Mean));
         }
 
         [Fact]

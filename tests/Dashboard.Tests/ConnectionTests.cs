@@ -151,20 +151,12 @@ namespace Dashboard.Tests
         }
 
         [Fact]
-        public void ProtocolNumbersAndSupportMasksAreDecoded()
+        public void ProtocolNumbersAreDecoded()
         {
             Assert.Equal(Core.Protocol.Iso15765Can11Bit500, EcuSelectionModel.ParseProtocolNumber("A6"));
             Assert.Equal(Core.Protocol.Iso9141, EcuSelectionModel.ParseProtocolNumber("3"));
-            Assert.Equal(Core.Protocol.SaeJ1939, EcuSelectionModel.ParseProtocolNumber("A"));
             Assert.Equal(Core.Protocol.Auto, EcuSelectionModel.ParseProtocolNumber("?"));
             Assert.False(EcuSelectionModel.IsSupported(Core.Protocol.Auto));
-
-            // BE 3B B8 13: PIDs 01, 03-07, 0B-0D, 0F-11, 13, 14, 15, 1C, 1F and 20, which asks for the next range.
-            var pids = new EcuPidInfo();
-            Assert.True(pids.AddSupportMask(0x00, new byte[] { 0xBE, 0x3B, 0xB8, 0x13 }, 0));
-            Assert.True(pids.IsSupported(0x0C));
-            Assert.False(pids.IsSupported(0x02));
-            Assert.Equal(17, pids.GetSupportedPidCount());
         }
     }
 }

@@ -53,7 +53,7 @@ namespace Dashboard.Tests
             using (Process process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" /d \"" + empty + "\"") { UseShellExecute = false }))
             {
                 string log = "";
-                for (int i = 0; i < 300 && !log.Contains("FatalException="); i++)
+                for (int i = 0; i < 300 && !(log.Contains("BaseDir=" + empty) && log.Contains("FatalException=")); i++)
                 {
                     Thread.Sleep(100);
                     try { log = File.ReadAllText(LogPath); } catch (IOException) { }

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Security.Cryptography;
-using System.Text;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using Licensing;
@@ -18,9 +16,6 @@ namespace Dashboard.Tests
     /// </summary>
     public class LicensingTests : IDisposable
     {
-        // One signing key of the test's own serves every licence written here.
-        private static readonly RSACryptoServiceProvider SigningKey = new RSACryptoServiceProvider(2048);
-
         private readonly string directory = Path.Combine(Path.GetTempPath(), "LicensingTests" + Guid.NewGuid().ToString("N"));
 
         public LicensingTests()
@@ -61,8 +56,8 @@ namespace Dashboard.Tests
         }
 
         /// <summary>
-        /// Writes a licence for this product and machine, signed with a key of the test's own:
-        /// well formed in every way, but not signed by the program's licensing key.
+        /// Writes a licence document for this product and machine, well formed in every way but
+        /// with a signature that no key made: no key is made here.
         /// </summary>
         private string WriteLicense(string type, DateTime expiration)
         {
@@ -77,8 +72,7 @@ namespace Dashboard.Tests
                     new XElement("Attribute", new XAttribute("name", "Product"), Product.OBDwiz.ToString()),
                     new XElement("Attribute", new XAttribute("name", "Machine"), Environment.MachineName),
                     new XElement("Attribute", new XAttribute("name", "Activated"), bool.TrueString)));
-            byte[] content = Encoding.UTF8.GetBytes(document.ToString(SaveOptions.DisableFormatting));
-            document.Add(new XElement("Signature", Convert.ToBase64String(SigningKey.SignData(content, CryptoConfig.MapNameToOID("SHA256")))));
+            document.Add(new XElement("Signature", Convert.ToBase64String(new byte[256])));
             string path = Path.Combine(directory, type + expiration.Ticks + ".lic");
             document.Save(path);
             return path;

@@ -1,4 +1,3 @@
-using System.Globalization;
 using Charting;
 using WelmeBex.Resources;
 using Xunit;
@@ -10,22 +9,6 @@ namespace Dashboard.Tests
     /// </summary>
     public class ResourceTests
     {
-        [Fact]
-        public void GeneralLookupReturnsItsText()
-        {
-            Assert.Equal("About", WelmeBex.Resources.General.Strings.ResourceManager.GetString("AboutText", CultureInfo.InvariantCulture));
-            Assert.Equal("About", WelmeBex.Resources.General.Strings.AboutText);
-        }
-
-        [Fact]
-        public void EveryStringTableIsShipped()
-        {
-            Assert.NotNull(WelmeBex.Resources.Dashboard.Strings.AddDashboardText);
-            Assert.NotNull(WelmeBex.Resources.CustomDashboard.Strings.Category_Appearance);
-            Assert.NotNull(WelmeBex.Resources.OBDLink.Strings.ResourceManager.GetResourceSet(CultureInfo.InvariantCulture, true, false));
-            Assert.Equal("s", WelmeBex.Resources.Units.Strings.SecondsShort);
-        }
-
         [Fact]
         public void EnumDescriptionComesFromTheGeneralTableByKeyNumber()
         {

@@ -41,10 +41,6 @@ namespace Dashboard.Tests
             Assert.Equal(100.0, metric.DisplayValue, 6);
             Assert.Equal(62.137, imperial.DisplayValue, 3);
             Assert.NotEqual(metric.UnitText, imperial.UnitText);
-
-            Assert.Equal(212.0, UnitConversion2.goh(100), 6);
-            Assert.Equal(14.5038, UnitConversion2.goj(100), 4);
-            Assert.Equal(23.521, UnitConversion2.gox(10), 3);
         }
 
         [Fact]

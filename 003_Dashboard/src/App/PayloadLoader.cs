@@ -4,8 +4,7 @@ namespace App
     /// Accessor for the program's hidden strings. The encoded text is not part of this build, so every
     /// accessor returns a placeholder made from its own name, which keeps the keys distinct; the
     /// file-dialog filters get it in the filter form their dialogs need ("name|*.*"), and the formats
-    /// whose arguments a job must show get it with their argument slots ("name {0}"); the names a
-    /// grid binds its columns by are the bound row's own property names.
+    /// whose arguments a job must show get it with their argument slots ("name {0}").
     /// </summary>
     internal static class PayloadLoader
     {
@@ -174,7 +173,7 @@ namespace App
         internal static string DeleteButtonName() { return "DeleteButtonName"; }
         internal static string DeleteButtonText() { return "DeleteButtonText"; }
         internal static string DescriptionColumnName() { return "DescriptionColumnName"; }
-        internal static string DescriptionPropertyName() { return nameof(Dashboard.InfoRow.Description); }
+        internal static string DescriptionPropertyName() { return "DescriptionPropertyName"; }
         internal static string DescriptionText() { return "DescriptionText"; }
         internal static string DetailGridViewName() { return "DetailGridViewName"; }
         internal static string DetailPrefix() { return "DetailPrefix"; }
@@ -917,7 +916,7 @@ namespace App
         internal static string UserPidsMenuName() { return "UserPidsMenuName"; }
         internal static string UserPidsMenuText() { return "UserPidsMenuText"; }
         internal static string ValueColumnName() { return "ValueColumnName"; }
-        internal static string ValuePropertyName() { return nameof(Dashboard.InfoRow.Value); }
+        internal static string ValuePropertyName() { return "ValuePropertyName"; }
         internal static string ValueWithUnitFormat() { return "ValueWithUnitFormat"; }
         internal static string VehicleKey() { return "VehicleKey"; }
         internal static string VehicleManagerMenuName() { return "VehicleManagerMenuName"; }

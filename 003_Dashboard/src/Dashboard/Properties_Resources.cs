@@ -3,7 +3,8 @@ namespace Dashboard
     /// <summary>
     /// The program's resource strings (recording profile, statistics, update check). The resource
     /// file is not part of this build, so every string is a placeholder made from its own name,
-    /// which keeps the keys distinct; the update addresses are formats that the update check needs.
+    /// which keeps the keys distinct; the update addresses keep the slot of the configured base
+    /// address.
     /// </summary>
     internal static class Properties_Resources
     {
@@ -28,13 +29,12 @@ namespace Dashboard
         /// UpdateServerUrl, which points at the stand-in on this machine).
         /// </summary>
         internal static string UpdateBaseUri { get { return System.Configuration.ConfigurationManager.AppSettings["UpdateServerUrl"] ?? "UpdateBaseUri"; } }
-        // The update addresses are formats of the base address ({0}) and the program's title ({1}).
-        internal static string UpdateUri { get { return "{0}{1}/latest"; } }
-        internal static string DownloadUri { get { return "{0}{1}/download"; } }
-        internal static string UpdateRichStatusUri { get { return "{0}{1}/status"; } }
+        // The update addresses are formats of the base address ({0}) that the update check reads.
+        internal static string UpdateUri { get { return "{0}UpdateUri"; } }
+        internal static string DownloadUri { get { return "{0}DownloadUri"; } }
+        internal static string UpdateRichStatusUri { get { return "{0}UpdateRichStatusUri"; } }
         internal static string UpdateManagerName { get { return "UpdateManagerName"; } }
-        // The downloaded file ({0}) and the program's title ({1}), each quoted.
-        internal static string LaunchUpdateArgs { get { return "\"{0}\" \"{1}\""; } }
+        internal static string LaunchUpdateArgs { get { return "LaunchUpdateArgs"; } }
         internal static string UpdateLaunchString { get { return "UpdateLaunchString"; } }
     }
 }
