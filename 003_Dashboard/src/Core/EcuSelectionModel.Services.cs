@@ -584,16 +584,20 @@ namespace Core
         }
 
         /// <summary>
-        /// The warning's two checks under the names the monitor report asks by.
+        /// The warning's check under the name the monitor report asks by.
         /// </summary>
         public bool NonEssentialFunctionBusy()
         {
             return RequiresWarning();
         }
 
+        /// <summary>
+        /// True when the vehicle talks with 4-byte (29-bit CAN) identifiers.
+        /// </summary>
         public bool Supports4ByteIdentifiers()
         {
-            return MayAffectVehicle();
+            Protocol protocol = GetActiveProtocol();
+            return protocol == Protocol.Iso15765Can29Bit500 || protocol == Protocol.Iso15765Can29Bit250 || protocol == Protocol.SaeJ1939;
         }
 
         /// <summary>
