@@ -207,6 +207,9 @@ namespace ScanTool.Connection
 			flow.Progress = new ConnectingControl(context);
 			flow.Dialog.SetContent(flow.Progress);
 			flow.Dialog.ControlBox = false;
+			// The progress control gets its window here on the UI thread, so its close on
+			// Connected is queued behind ShowDialog instead of running on the worker first.
+			IntPtr progressWindow = flow.Progress.Handle;
 
 			// The flow runs through the dispatcher, and the modal dialog is shown from inside it.
 			// The progress control is returned at once, before connecting finishes.
