@@ -266,7 +266,7 @@ namespace Dashboard
 		{
 			ecuSelection = context.Obd;
 			errorBanner = context.ErrorBanner;
-			ecuSelection.GetDataSource().__n59946f9e28350f7a827995b6(OnDataChanged);
+			ecuSelection.GetDataSource().AddDataChangedHandler(OnDataChanged);
 		}
 
 		public void ApplyResourceStrings()
