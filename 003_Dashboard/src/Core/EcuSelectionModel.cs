@@ -36,6 +36,7 @@ namespace Core
         private EventHandler<MessageReceivedEventArgs> messageHandlers;
         private EventHandler<StatusChangedEventArgs> statusHandlers;
         private EventHandler<DataChangedEventArgs> linkHandlers;
+        private Dashboard.CommLinkSettings commLink = new Dashboard.CommLinkSettings();
 
         /// <summary>
         /// The version of the OBD core.
@@ -176,6 +177,15 @@ namespace Core
         }
 
         /// <summary>
+        /// The current vehicle's advanced communication settings, followed by every command sent:
+        /// see IsWithheld, Send and Connect.
+        /// </summary>
+        public void SetCommLinkSettings(Dashboard.CommLinkSettings settings)
+        {
+            commLink = settings;
+        }
+
+        /// <summary>
         /// Off unless set: features that need a stopped vehicle stay disabled while it moves.
         /// </summary>
         public bool AllowInMotion()
@@ -306,7 +316,19 @@ namespace Core
                     Send("ATSH" + network.RequestHeader.ToString("X3", CultureInfo.InvariantCulture), LinkTimeout);
                     Send("ATCRA" + network.ResponseHeader.ToString("X3", CultureInfo.InvariantCulture), LinkTimeout);
                 }
-                DetectEcus();
+                try
+                {
+                    DetectEcus();
+                }
+                catch (n.NetworkNotSupportedException)
+                {
+                    // The adapter's search covers the OBD-II protocols; the others are tried in
+                    // turn only when the settings ask for them.
+                    if (protocol != Protocol.Auto || !commLink.GetTryNonOBD2Protocols() || !DetectOnNonObd2Protocols())
+                    {
+                        throw;
+                    }
+                }
                 ReadProtocol();
                 enhancedVehicle = vehicle;
                 SetState(ConnectionStatus.Connected);
@@ -607,6 +629,23 @@ namespace Core
             ecus = found;
         }
 
+        private bool DetectOnNonObd2Protocols()
+        {
+            foreach (Protocol other in new[] { Protocol.SaeJ1939, Protocol.User1Can, Protocol.User2Can })
+            {
+                Send("ATSP" + ((int)other).ToString("X", CultureInfo.InvariantCulture), LinkTimeout);
+                try
+                {
+                    DetectEcus();
+                    return true;
+                }
+                catch (n.NetworkNotSupportedException)
+                {
+                }
+            }
+            return false;
+        }
+
         private void ReadProtocol()
         {
             activeProtocol = ParseProtocolNumber(FirstLine(Send("ATDPN", LinkTimeout)));
@@ -624,15 +663,39 @@ namespace Core
 
         /// <summary>
         /// Writes one command and reads until the prompt, returning the answer's lines without the
-        /// echo, blank lines and the prompt.
+        /// echo, blank lines and the prompt. A withheld command is not written and has no lines;
+        /// one the adapter answers "?" joins the automatic unsupported commands.
         /// </summary>
         private List<string> Send(string command, int timeout)
         {
+            if (IsWithheld(command))
+            {
+                return new List<string>();
+            }
             byte[] request = Encoding.ASCII.GetBytes(command + "\r");
             link.Write(request, 0, request.Length);
             link.Flush();
             string reply = ReadUntilPrompt(timeout);
-            return SplitReply(reply, command);
+            List<string> lines = SplitReply(reply, command);
+            if (lines.Count == 1 && lines[0] == "?")
+            {
+                commLink.GetAutomaticUnsupportedCommands().Add(command);
+            }
+            return lines;
+        }
+
+        /// <summary>
+        /// A command the advanced settings keep from the adapter: one listed as unsupported, by
+        /// the user or automatically; a mode 09 request while mode 09 is disabled; a header change
+        /// while the headers are frozen.
+        /// </summary>
+        private bool IsWithheld(string command)
+        {
+            string compact = Compact(command);
+            return commLink.GetUserEnteredUnsupportedCommands().Exists(listed => Compact(listed) == compact)
+                || commLink.GetAutomaticUnsupportedCommands().Exists(listed => Compact(listed) == compact)
+                || (commLink.GetDisableMode09() && compact.StartsWith("09", StringComparison.Ordinal))
+                || (commLink.GetFreezeHeaders() && compact.StartsWith("ATSH", StringComparison.Ordinal));
         }
 
         private string ReadUntilPrompt(int timeout)

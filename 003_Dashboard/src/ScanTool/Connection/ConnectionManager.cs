@@ -574,6 +574,7 @@ namespace ScanTool.Connection
 						// The connection method is pushed into the OBD settings before Connect,
 						// which reads the device chosen just above.
 						Manager.context.Obd.GetSettings().SetConnectionMethod(Manager.context.Toolbar.General.Level);
+						Manager.context.Obd.GetSettings().SetCommLinkSettings(Manager.context.Toolbar.CurrentVehicle.CommLink);
 
 						Core.Protocol protocol = Manager.context.Toolbar.General.Status;
 

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using AdapterSimulator;
+using Core;
+using Xunit;
+
+namespace Dashboard.Tests
+{
+    /// <summary>
+    /// The connection's jobs as the program joins them: the adapter information, the advanced
+    /// communication settings, the network address and the file dialogs, against the adapter
+    /// simulator on 127.0.0.1.
+    /// </summary>
+    public class ConnectionJobsTests : IDisposable
+    {
+        private readonly Simulator simulator = new Simulator();
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "ConnectionJobsTests" + Guid.NewGuid().ToString("N"));
+        private readonly PreferenceStore preferences;
+        private readonly EcuSelectionModel core = new EcuSelectionModel();
+
+        public ConnectionJobsTests()
+        {
+            Directory.CreateDirectory(folder);
+            preferences = new PreferenceStore(Path.Combine(folder, "settings.xml"), Path.Combine(folder, "recent.xml"));
+            simulator.Start();
+            preferences.General.Values.__n1f21dd15c6ae8aa77b81cb50(simulator.Port);
+        }
+
+        public void Dispose()
+        {
+            core.Disconnect();
+            simulator.Dispose();
+            Directory.Delete(folder, true);
+        }
+
+        private CommLinkSettings CommLink
+        {
+            get { return preferences.CurrentVehicle.CommLink; }
+        }
+
+        /// <summary>
+        /// Connects as the connection manager does: the current vehicle's communication settings
+        /// are handed to the core first.
+        /// </summary>
+        private void Connect()
+        {
+            core.GetSettings().SetCommLinkSettings(CommLink);
+            core.Connect(preferences.General.Values, preferences.General.Status, false, preferences.General.Extras, null, true, null);
+        }
+
+        [Fact]
+        public void TheAdapterInformationFillsAfterTheProtocolIsFound()
+        {
+            DeviceInfoPanel panel = new DeviceInfoPanel();
+            panel.Initialize(new DashboardContext(preferences, null, core, null, null, null, null, null, null, null, null, null, null, null, null));
+
+            Connect();
+
+            // Name, firmware, device, vendor, protocol and OBD standard.
+            BindingSource rows = (BindingSource)panel.Controls.OfType<DataGridView>().Single().DataSource;
+            Assert.Equal(6, rows.Count);
+        }
+
+        [Fact]
+        public void UnsupportedCommandsAreNotSentAndTheOnesAnsweredWithAQuestionMarkAreListed()
+        {
+            CommLink.GetUserEnteredUnsupportedCommands().Add(" sti");
+            Connect();
+
+            ScanSession identity = core.ReadHardwareInfo();
+            Assert.True(string.IsNullOrEmpty(identity.GetFirmwareId()));
+            Assert.Equal("OBD-II Adapter Simulator r1.0", identity.GetDeviceName());
+            // The serial number command is answered "?" once; listed then, it is not sent again.
+            core.ReadHardwareInfo();
+            Assert.Equal(new[] { "STSN" }, CommLink.GetAutomaticUnsupportedCommands());
+            Assert.Equal(string.Empty, core.__nf42873d00ca77c33fd074094("STSN", null));
+        }
+
+        [Fact]
+        public void DisabledMode09AndFrozenHeadersKeepTheirRequestsOffTheBus()
+        {
+            CommLink.SetDisableMode09(true);
+            CommLink.SetFreezeHeaders(true);
+            Connect();
+
+            Assert.Null(core.Request(0x09, 0x02));
+            Assert.Equal(2, core.Request(0x01, 0x0C).Length);
+            // The module's header is not set, so both ECUs still answer.
+            string reply = core.__nf42873d00ca77c33fd074094("0100", "ATSH7E1");
+            Assert.Contains("7E8", reply);
+            Assert.Contains("7E9", reply);
+        }
+
+        [Fact]
+        public void TheNonObd2ProtocolsAreTriedWhenTheSearchFindsNothing()
+        {
+            simulator.IgnitionOn = false;
+            CommLink.SetTryNonOBD2Protocols(true);
+
+            Assert.Throws<n.NetworkNotSupportedException>(() => Connect());
+            // The last one tried, user CAN 2, is the adapter's protocol now.
+            Assert.Equal("C", core.__nf42873d00ca77c33fd074094("ATDPN", null));
+        }
+    }
+}
