@@ -55,53 +55,38 @@ public enum IPField
     }
 
     /// <summary>
-    /// An input for an IPv4 address, one field per octet, typed as dotted text; its Text is the
-    /// address as typed.
+    /// An input for an IPv4 address, one field per octet, typed as dotted text into the field
+    /// itself, so a mark on its background shows; its Text is the address as typed.
     /// </summary>
-    public class IPAddressControl : UserControl
+    public class IPAddressControl : TextBox
     {
-        private readonly TextBox box = new TextBox();
-
         public event EventHandler<FieldChangedEventArgs> FieldChanged;
 
-        public IPAddressControl()
-        {
-            box.Dock = DockStyle.Fill;
-            box.TextChanged += OnBoxTextChanged;
-            Controls.Add(box);
-            Height = box.PreferredHeight;
-        }
-
         /// <summary>
-        /// The address shown; null while the text is no complete address.
+        /// The address shown; null while the text is no complete four-part address.
         /// </summary>
         public System.Net.IPAddress IPAddress
         {
             get
             {
                 System.Net.IPAddress address;
-                return System.Net.IPAddress.TryParse(box.Text, out address) ? address : null;
+                return Text.Split('.').Length == 4 && System.Net.IPAddress.TryParse(Text, out address) ? address : null;
             }
-            set { box.Text = value == null ? string.Empty : value.ToString(); }
-        }
-
-        public override string Text
-        {
-            get { return box.Text; }
-            set { box.Text = value; }
+            set { Text = value == null ? string.Empty : value.ToString(); }
         }
 
         /// <summary>
         /// Reports the octet the caret is in and its value (-1 while it holds no number).
         /// </summary>
-        private void OnBoxTextChanged(object sender, EventArgs e)
+        protected override void OnTextChanged(EventArgs e)
         {
+            base.OnTextChanged(e);
             EventHandler<FieldChangedEventArgs> handler = FieldChanged;
             if (handler == null)
                 return;
-            string before = box.Text.Substring(0, Math.Min(box.SelectionStart, box.Text.Length));
+            string before = Text.Substring(0, Math.Min(SelectionStart, Text.Length));
             int field = Math.Min(before.Split('.').Length - 1, (int)IPField.OctetFour);
-            string[] octets = box.Text.Split('.');
+            string[] octets = Text.Split('.');
             int value;
             if (field >= octets.Length || !int.TryParse(octets[field], out value))
                 value = -1;

@@ -104,5 +104,24 @@ namespace Dashboard.Tests
             // The last one tried, user CAN 2, is the adapter's protocol now.
             Assert.Equal("C", core.__nf42873d00ca77c33fd074094("ATDPN", null));
         }
+
+        [Fact]
+        public void OnlyAWholeAddressIsStoredAndAnInvalidOneIsMarked()
+        {
+            TcpIpSettingsControl page = new TcpIpSettingsControl();
+            page.LoadSettings(new DashboardContext(preferences, null, core, null, null, null, null, null, null, null, null, null, null, null, null));
+            Control input = page.Controls[0].Controls[0].Controls.OfType<WelmeBex.Controls.IPAddressControl>().Single();
+
+            // "300" parses as 0.0.1.44, and "300.1.2.3" as nothing: neither is stored.
+            foreach (string typed in new[] { "300", "300.1.2.3" })
+            {
+                input.Text = typed;
+                Assert.Equal("127.0.0.1", preferences.General.Values.__na86e240e1071eee3eca5eb55().ToString());
+                Assert.Equal(System.Drawing.Color.MistyRose, input.BackColor);
+            }
+            input.Text = "10.0.0.7";
+            Assert.Equal("10.0.0.7", preferences.General.Values.__na86e240e1071eee3eca5eb55().ToString());
+            Assert.NotEqual(System.Drawing.Color.MistyRose, input.BackColor);
+        }
     }
 }

@@ -87,16 +87,16 @@ namespace Dashboard
         }
 
         /// <summary>
-        /// Only a complete address that IPAddress.TryParse accepts is stored; a partial entry
+        /// Only a complete four-part address that IPAddress.TryParse accepts is stored; a partial entry
         /// leaves the previous stored address in place and marks the control.
         /// </summary>
         private void interfaceControl1_FieldChanged(object sender, WelmeBex.Controls.FieldChangedEventArgs e)
         {
             try
             {
-                IPAddress val;
+                IPAddress val = ipAddressControl1.IPAddress;
 
-                if (IPAddress.TryParse(((Control)ipAddressControl1).Text, out val))
+                if (val != null)
                 {
                     obdState.Toolbar.General.Values.__nf4ee7a6ea1077854dcc1f696(val);
                     azs.__ndbc1b4c900ffe48d575b5da5(ipAddressControl1);
