@@ -123,5 +123,23 @@ namespace Dashboard.Tests
             Assert.Equal("10.0.0.7", preferences.General.Values.__na86e240e1071eee3eca5eb55().ToString());
             Assert.NotEqual(System.Drawing.Color.MistyRose, input.BackColor);
         }
+
+        [Fact]
+        public void EveryFileDialogFilterIsInFilterForm()
+        {
+            // A file dialog refuses a filter that is not "name|pattern" pairs.
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                foreach (string filter in new[] {
+                    App.PayloadLoader.ReadText33936Len48(), App.PayloadLoader.GraphSettingsFileFilter(), App.PayloadLoader.GetGraphFileFilter(),
+                    App.PayloadLoader.LicenseFileFilter(), App.PayloadLoader.eef(), App.PayloadLoader.ReadLogFileFilter(), App.PayloadLoader.dhm(),
+                    App.PayloadLoader.dih(), App.PayloadLoader.dga(), App.PayloadLoader.dha(), App.PayloadLoader.CalibrationFileFilterFormat(),
+                    App.PayloadLoader.ConfigurationFileFilter(), App.PayloadLoader.ReadText68418Len100(), App.PayloadLoader.ExportFilterFormat(),
+                    App.PayloadLoader.elx(), App.PayloadLoader.eln(), App.PayloadLoader.dwm(), DashboardEditor.Filter })
+                {
+                    dialog.Filter = filter;
+                }
+            }
+        }
     }
 }

@@ -644,7 +644,7 @@ namespace App
         internal static string ReadText33120Len12() { return "ReadText33120Len12"; }
         internal static string ReadText33584Len18() { return "ReadText33584Len18"; }
         internal static string ReadText33864Len18() { return "ReadText33864Len18"; }
-        internal static string ReadText33936Len48() { return "ReadText33936Len48"; }
+        internal static string ReadText33936Len48() { return "ReadText33936Len48|*.*"; }
         internal static string ReadText34164Len18() { return "ReadText34164Len18"; }
         internal static string ReadText34250Len18() { return "ReadText34250Len18"; }
         internal static string ReadText34710Len24() { return "ReadText34710Len24"; }
