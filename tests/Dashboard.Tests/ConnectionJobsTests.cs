@@ -125,6 +125,31 @@ namespace Dashboard.Tests
         }
 
         [Fact]
+        public void TheNetworkPageShowsTheAdapterAddressStoredSinceItWasLastShown()
+        {
+            preferences.General.Level = PowerCycleState.STN_WiFi;
+            using (ConnectionView view = new ConnectionView())
+            {
+                view.BindContext(new DashboardContext(preferences, null, core, new HostEvents.IPidMonitor(core, null), null, null, null, null, null, null, null, null, null, null, null));
+
+                // As Auto-Detect does: the adapter found is stored, and its page shown again.
+                preferences.General.Values = new __n4c307d97e2a3bb9675a8d72c(System.Net.IPAddress.Parse("127.0.0.2"), 35123);
+                ComboBox type = Find<ComboBox>(view).Single(box => box.Name == App.PayloadLoader.ReadText6852Len48());
+                // The USB adapter's page, then the network adapter's again (the last type).
+                type.SelectedIndex = 1;
+                type.SelectedIndex = type.Items.Count - 1;
+
+                TcpIpSettingsControl page = Find<TcpIpSettingsControl>(view).Single();
+                Assert.Equal(new[] { "127.0.0.2", "35123" }, Find<TextBox>(page).Select(box => box.Text).ToArray());
+            }
+        }
+
+        private static IEnumerable<T> Find<T>(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => child is T ? new[] { (T)(object)child } : Find<T>(child));
+        }
+
+        [Fact]
         public void EveryFileDialogFilterIsInFilterForm()
         {
             // A file dialog refuses a filter that is not "name|pattern" pairs.

@@ -171,8 +171,9 @@ namespace Dashboard
                     if (_wifiControl == null)
                     {
                         _wifiControl = new TcpIpSettingsControl();
-                        _wifiControl.LoadSettings(_appContext);
                     }
+                    // Read each time it is shown, so an address found by Auto-Detect shows.
+                    _wifiControl.LoadSettings(_appContext);
 
                     _wifiControl.Dock = DockStyle.Fill;
                     deviceSettingsPanel.Controls.Add(_wifiControl);
