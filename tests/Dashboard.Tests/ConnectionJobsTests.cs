@@ -59,7 +59,7 @@ namespace Dashboard.Tests
 
             Connect();
 
-            // Name, firmware, device, vendor, protocol and OBD standard.
+            // Device name, firmware, hardware (the ELM version), vendor, protocol and OBD standard.
             BindingSource rows = (BindingSource)panel.Controls.OfType<DataGridView>().Single().DataSource;
             Assert.Equal(6, rows.Count);
         }
@@ -144,11 +144,6 @@ namespace Dashboard.Tests
             }
         }
 
-        private static IEnumerable<T> Find<T>(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(child => child is T ? new[] { (T)(object)child } : Find<T>(child));
-        }
-
         [Fact]
         public void EveryFileDialogFilterIsInFilterForm()
         {
@@ -165,6 +160,11 @@ namespace Dashboard.Tests
                     dialog.Filter = filter;
                 }
             }
+        }
+
+        private static IEnumerable<T> Find<T>(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => child is T ? new[] { (T)(object)child } : Find<T>(child));
         }
     }
 }

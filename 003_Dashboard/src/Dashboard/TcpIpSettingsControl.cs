@@ -87,8 +87,8 @@ namespace Dashboard
         }
 
         /// <summary>
-        /// Only a complete four-part address that IPAddress.TryParse accepts is stored; a partial entry
-        /// leaves the previous stored address in place and marks the control.
+        /// Only a complete four-part address that IPAddress.TryParse accepts is stored; a partial
+        /// entry leaves the previous stored address in place and marks the control.
         /// </summary>
         private void interfaceControl1_FieldChanged(object sender, WelmeBex.Controls.FieldChangedEventArgs e)
         {
