@@ -2,7 +2,7 @@
 // OBD adapter speaking the ELM327/STN command set over TCP on 127.0.0.1, in front of a simulated car
 // whose values change with time (see Simulator, Elm327 and Vehicle).
 //
-// Usage: AdapterSimulator.exe [port] [--ignition-off]   (port 35000 when not given)
+// Usage: AdapterSimulator.exe [port] [--ignition-off] [--parked]   (port 35000 when not given)
 using System;
 using System.Threading;
 
@@ -13,23 +13,27 @@ namespace AdapterSimulator
         static int Main(string[] args)
         {
             int port = 35000;
-            bool ignitionOn = true;
+            bool ignitionOn = true, parked = false;
             foreach (string arg in args)
             {
                 if (arg == "--ignition-off")
                 {
                     ignitionOn = false;
                 }
+                else if (arg == "--parked")
+                {
+                    parked = true;
+                }
                 else if (!int.TryParse(arg, out port))
                 {
-                    Console.Error.WriteLine("Usage: AdapterSimulator.exe [port] [--ignition-off]");
+                    Console.Error.WriteLine("Usage: AdapterSimulator.exe [port] [--ignition-off] [--parked]");
                     return 2;
                 }
             }
 
-            var simulator = new Simulator { IgnitionOn = ignitionOn };
+            var simulator = new Simulator { IgnitionOn = ignitionOn, Parked = parked };
             simulator.Start(port);
-            Console.WriteLine("Adapter simulator listening on 127.0.0.1:" + simulator.Port + (ignitionOn ? "" : " (ignition off)"));
+            Console.WriteLine("Adapter simulator listening on 127.0.0.1:" + simulator.Port + (ignitionOn ? "" : " (ignition off)") + (parked ? " (parked)" : ""));
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }

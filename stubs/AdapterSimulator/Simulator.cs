@@ -36,6 +36,13 @@ namespace AdapterSimulator
             set { vehicle.IgnitionOn = value; }
         }
 
+        /// <summary>The car parked with the engine idling: speed 0, so in-motion guards let requests through.</summary>
+        public bool Parked
+        {
+            get { return vehicle.Parked; }
+            set { vehicle.Parked = value; }
+        }
+
         /// <summary>Starts listening on 127.0.0.1 at the given port; 0 takes a free port.</summary>
         public void Start(int port = 0)
         {

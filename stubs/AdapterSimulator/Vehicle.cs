@@ -54,19 +54,26 @@ namespace AdapterSimulator
 
         public bool IgnitionOn { get; set; } = true;
 
+        /// <summary>The car stands still with the engine idling (speed 0); the freeze frame keeps its drive.</summary>
+        public bool Parked { get; set; }
+
         double Seconds => clock.Elapsed.TotalSeconds;
 
         /// <summary>Battery voltage at the adapter's pin 16: charging with the engine running.</summary>
         public double BatteryVoltage => IgnitionOn ? 14.1 + 0.1 * Math.Sin(Seconds / 5) : 12.6 - 0.05 * Math.Sin(Seconds / 30);
 
-        static double Speed(double t) => 45 + 40 * Math.Sin(2 * Math.PI * t / 90);
-        static double Rpm(double t) => 800 + 28 * Speed(t);
-        static double Load(double t) => 18 + 0.5 * Speed(t);
+        double Speed(double t) => Parked ? 0 : 45 + 40 * Math.Sin(2 * Math.PI * t / 90);
+        double Rpm(double t) => 800 + 28 * Speed(t);
+        double Load(double t) => 18 + 0.5 * Speed(t);
         static double ShortTermTrim(double t) => 3 * Math.Sin(2 * Math.PI * t / 7);
 
         /// <summary>Kilometres driven between two moments (the integral of Speed).</summary>
-        static double Kilometres(double from, double to)
+        double Kilometres(double from, double to)
         {
+            if (Parked)
+            {
+                return 0;
+            }
             Func<double, double> distance = t => 45 * t - 40 * 90 / (2 * Math.PI) * Math.Cos(2 * Math.PI * t / 90);
             return (distance(to) - distance(from)) / 3600;
         }
@@ -180,7 +187,7 @@ namespace AdapterSimulator
         }
 
         /// <summary>Live values at t seconds after the engine started.</summary>
-        static byte[] Live(int pid, double t)
+        byte[] Live(int pid, double t)
         {
             double speed = Speed(t), rpm = Rpm(t), load = Load(t), trim = ShortTermTrim(t);
             switch (pid)
