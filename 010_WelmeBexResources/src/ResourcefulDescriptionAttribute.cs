@@ -32,8 +32,9 @@ namespace WelmeBex.Resources
                 {
                     read = true;
                     // The base value starts as the resource key and is replaced by the localized
-                    // text, read once in the culture given by Culture.
-                    base.DescriptionValue = ResourceManager.GetString(base.Description, Culture);
+                    // text, read once in the culture given by Culture; a key with no entry stays as
+                    // its own placeholder.
+                    base.DescriptionValue = ResourceManager.GetString(base.Description, Culture) ?? base.Description;
                 }
                 return base.Description;
             }
