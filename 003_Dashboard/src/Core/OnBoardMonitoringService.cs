@@ -33,6 +33,24 @@ namespace Core
             { 0x96, 0.1 }, { 0xAF, 0.01 }, { 0xB0, 0.003052 }, { 0xFC, 0.01 }, { 0xFD, 0.001 }, { 0xFE, 0.25 }
         };
 
+        /// <summary>
+        /// The unit of each unit and scaling id (J1979 appendix E); the raw ids have none.
+        /// </summary>
+        private static readonly Dictionary<int, string> units = new Dictionary<int, string>
+        {
+            { 0x07, "rpm" }, { 0x08, "km/h" }, { 0x09, "km/h" }, { 0x0A, "mV" }, { 0x0B, "V" }, { 0x0C, "V" },
+            { 0x0D, "mA" }, { 0x0E, "A" }, { 0x0F, "A" }, { 0x10, "ms" }, { 0x11, "ms" }, { 0x12, "s" },
+            { 0x13, "mOhm" }, { 0x14, "Ohm" }, { 0x15, "kOhm" }, { 0x16, "°C" }, { 0x17, "kPa" }, { 0x18, "kPa" },
+            { 0x19, "kPa" }, { 0x1A, "kPa" }, { 0x1B, "kPa" }, { 0x1C, "°" }, { 0x1D, "°" }, { 0x1E, "lambda" },
+            { 0x1F, "A/F" }, { 0x20, "ratio" }, { 0x21, "mHz" }, { 0x22, "Hz" }, { 0x23, "kHz" }, { 0x24, "counts" },
+            { 0x25, "km" }, { 0x26, "mV/ms" }, { 0x27, "g/s" }, { 0x28, "g/s" }, { 0x29, "Pa/s" }, { 0x2A, "kg/h" },
+            { 0x2B, "switches" }, { 0x2C, "g/cyl" }, { 0x2D, "mg/stroke" }, { 0x2F, "%" }, { 0x30, "%" }, { 0x31, "L" },
+            { 0x32, "in" }, { 0x33, "ratio" }, { 0x34, "min" }, { 0x35, "ms" }, { 0x36, "g" }, { 0x37, "g" },
+            { 0x38, "g" }, { 0x39, "%" },
+            { 0x8A, "mV" }, { 0x8B, "V" }, { 0x8C, "V" }, { 0x8D, "mA" }, { 0x8E, "A" }, { 0x90, "ms" },
+            { 0x96, "°C" }, { 0xAF, "%" }, { 0xB0, "%" }, { 0xFC, "kPa" }, { 0xFD, "kPa" }, { 0xFE, "Pa" }
+        };
+
         private readonly EcuSelectionModel session;
 
         internal OnBoardMonitoringService(EcuSelectionModel session)
@@ -94,6 +112,8 @@ namespace Core
                 {
                     factor = 1;
                 }
+                string unitText;
+                units.TryGetValue(unit, out unitText);
                 double offset = unit == 0x16 ? -40 : unit == 0x39 ? -327.68 : 0;
                 bool signed = unit >= 0x80;
                 int raw = (records[i + 3] << 8) | records[i + 4];
@@ -102,7 +122,7 @@ namespace Core
                 bool ran = raw != 0 || rawMin != 0 || rawMax != 0;
                 ValueKind kind = factor == 1 && offset == 0 ? ValueKind.Integer : ValueKind.Float;
                 results.Add(new RangedTroubleCode((ObdMonitorId)records[i], kind, records[i + 1],
-                    Scale(rawMin, signed, factor, offset), Scale(rawMax, signed, factor, offset), Scale(raw, signed, factor, offset), ran));
+                    Scale(rawMin, signed, factor, offset), Scale(rawMax, signed, factor, offset), Scale(raw, signed, factor, offset), ran) { Units = unitText });
             }
             return results;
         }

@@ -53,6 +53,7 @@ namespace Vehicle.Diagnostics
             xmlWriter.WriteAttributeString("Max", maxValue.ToString(ci));
             xmlWriter.WriteAttributeString("Value", value.ToString(ci));
             xmlWriter.WriteAttributeString("Valid", IsValid.ToString());
+            xmlWriter.WriteAttributeString("Units", GetUnits());
             xmlWriter.WriteEndElement();
         }
     
@@ -79,7 +80,7 @@ namespace Vehicle.Diagnostics
                 double.Parse(node.Attributes["Min"].Value, ci),
                 double.Parse(node.Attributes["Max"].Value, ci),
                 double.Parse(node.Attributes["Value"].Value, ci),
-                bool.Parse(node.Attributes["Valid"].Value));
+                bool.Parse(node.Attributes["Valid"].Value)) { Units = node.Attributes["Units"]?.Value };
         }
     }
 }

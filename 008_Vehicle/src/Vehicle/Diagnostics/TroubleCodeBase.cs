@@ -11,6 +11,11 @@ namespace Vehicle.Diagnostics
         public string Description { get; private set; }
 
         /// <summary>
+        /// The unit the vehicle gives the value and limits in; none for a raw value.
+        /// </summary>
+        public string Units { get; internal set; }
+
+        /// <summary>
         /// True when the tested value lies within its limits.
         /// </summary>
         public abstract bool IsPassed { get; }
@@ -78,11 +83,11 @@ namespace Vehicle.Diagnostics
         public abstract string GetMaximum();
 
         /// <summary>
-        /// The unit system the result is shown in.
+        /// The unit of the value and limits.
         /// </summary>
         public string GetUnits()
         {
-            return ResourceUtilities.GetDescription(outputEquipmentUnitType);
+            return Units ?? string.Empty;
         }
 
         /// <summary>
