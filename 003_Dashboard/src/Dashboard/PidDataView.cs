@@ -75,6 +75,7 @@ namespace Dashboard
         {
             this.context = appContext;
             this.context.PidMonitor.RegisterHost((IPlotHost)this);
+            this.ContentChanged += (sender, e) => this.context.PidMonitor.UpdateSubscriptions();
             this.LoadSettings();
             this.context.Obd.GetConnection().AddStateChanged(new EventHandler<DataChangedEventArgs>(this.OnConnectionChanged));
             this.context.PidMonitor.AddResponseReceived(new EventHandler<DataEventArgs>(this.OnResponseReceived));
