@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 using WelmeBex.Resources.General;
@@ -17,6 +18,7 @@ namespace Warnings
 
         public OperationWarningPanel()
         {
+            Size = new Size(420, 160);
             messageLabel.Dock = DockStyle.Fill;
             doNotShowAgainCheckBox.Dock = DockStyle.Bottom;
             doNotShowAgainCheckBox.Text = Strings.DoNotDisplayMessageAgainText;
@@ -27,9 +29,11 @@ namespace Warnings
             buttons.AutoSize = true;
             Button noButton = new Button();
             noButton.Text = Strings.CancelText;
+            noButton.AutoSize = true;
             noButton.DialogResult = DialogResult.No;
             Button yesButton = new Button();
             yesButton.Text = Strings.ContinueText;
+            yesButton.AutoSize = true;
             yesButton.DialogResult = DialogResult.Yes;
             buttons.Controls.Add(noButton);
             buttons.Controls.Add(yesButton);
@@ -39,9 +43,12 @@ namespace Warnings
             Controls.Add(buttons);
         }
 
+        /// <summary>
+        /// Shows the message with its line breaks ({NL}) and the program's title in {0}.
+        /// </summary>
         public void SetMessage(string message)
         {
-            messageLabel.Text = message;
+            messageLabel.Text = string.Format(message.Replace("{NL}", Environment.NewLine), Dashboard.MainForm.AppTitle);
         }
 
         /// <summary>
