@@ -35,7 +35,7 @@ namespace Core
             {
                 if (status != null)
                 {
-                    status(Strings.ReadingTroubleCodesText);
+                    status(string.Format(Strings.ReadingTroubleCodesText, session.GetSelectedEcuName()));
                 }
                 codes.AddRange(ReadCodes(0x03, CodeStatus.Confirmed));
                 codes.AddRange(ReadCodes(0x07, CodeStatus.Pending));

@@ -283,5 +283,14 @@ namespace Core
             string name;
             return ecus != null && ecus.GetEcuNames().TryGetValue(ecu, out name) ? name : ecu.ToString();
         }
+
+        /// <summary>
+        /// The name of the ECU requests go to; empty before one is chosen.
+        /// </summary>
+        internal string GetSelectedEcuName()
+        {
+            EcuIdentifier selected = ecus != null ? ecus.SelectedEcu : null;
+            return selected != null ? GetEcuName(selected) : string.Empty;
+        }
     }
 }

@@ -234,7 +234,7 @@ namespace Dashboard
                 this.clearCodesButton.Enabled = false;
                 this.saveButton.Enabled = false;
 
-                this.ShowStatus(WelmeBex.Resources.General.Strings.ReadingTroubleCodesText);
+                this.ShowStatus(string.Format(WelmeBex.Resources.General.Strings.ReadingTroubleCodesText, this.device.GetSelectedEcuName()));
                 // The previous image is cleared before the cycler starts animating.
                 this.ShowImage(null);
                 this.imageCycler.Running = true;
