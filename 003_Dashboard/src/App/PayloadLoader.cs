@@ -4,7 +4,8 @@ namespace App
     /// Accessor for the program's hidden strings. The encoded text is not part of this build, so every
     /// accessor returns a placeholder made from its own name, which keeps the keys distinct; the
     /// file-dialog filters get it in the filter form their dialogs need ("name|*.*"), and the formats
-    /// whose arguments a job must show get it with their argument slots ("name {0}").
+    /// whose arguments a job must show get it with their argument slots ("name {0}"); a separator that
+    /// the same code also writes as a literal is that literal.
     /// </summary>
     internal static class PayloadLoader
     {
@@ -503,7 +504,7 @@ namespace App
         internal static string ReadKeyLabelName() { return "ReadKeyLabelName"; }
         internal static string ReadKeyLabelText() { return "ReadKeyLabelText"; }
         internal static string ReadKeyPromptText() { return "ReadKeyPromptText"; }
-        internal static string ReadKeySeparator() { return "ReadKeySeparator"; }
+        internal static string ReadKeySeparator() { return "-"; }
         internal static string ReadKeyTextBoxName() { return "ReadKeyTextBoxName"; }
         internal static string ReadLayoutPanelName() { return "ReadLayoutPanelName"; }
         internal static string ReadLicenseKeyPanelName() { return "ReadLicenseKeyPanelName"; }

@@ -33,7 +33,7 @@ namespace App.Activation
 			pagePanel = new Panel { Dock = DockStyle.Fill };
 			nextButton = new Button { Text = Strings.NextArrowText, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(476, 8), Size = new Size(75, 25) };
 			cancelButton = new Button { Text = Strings.CancelText, DialogResult = DialogResult.Cancel, Anchor = AnchorStyles.Top | AnchorStyles.Right, Location = new Point(557, 8), Size = new Size(75, 25) };
-			Panel buttonPanel = new Panel { Dock = DockStyle.Bottom, Height = 41 };
+			Panel buttonPanel = new Panel { Dock = DockStyle.Bottom, Size = new Size(652, 41) };
 			buttonPanel.Controls.Add(nextButton);
 			buttonPanel.Controls.Add(cancelButton);
 			nextButton.Click += OnNextClick;
