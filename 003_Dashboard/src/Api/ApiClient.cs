@@ -195,6 +195,14 @@ namespace Api
             }
         }
 
+        /// <summary>
+        /// The product id, for the records other parts send the web services.
+        /// </summary>
+        internal static Licensing.Product ProductKey
+        {
+            get { return IsTrial.ValidationKey; }
+        }
+
         protected override Licensing.ValidationTargets CurrentDetails
         {
             get

@@ -99,7 +99,8 @@ namespace b
             global::Registration.RegistrationRecord record = new global::Registration.RegistrationRecord()
             {
                 SerialNumber = obdLinkSerialNumber,
-                DeviceName = emailAddress
+                DeviceName = emailAddress,
+                Product = Api.ApiClient.ProductKey
             };
             using (MemoryStream body = new MemoryStream())
             {
