@@ -146,9 +146,9 @@ namespace Dashboard
 
         private void OnVehicleRetrieved(VehicleInformation vehicle, List<FailedAttempt> failedAttempts)
         {
-            // Saving and showing the result are marshalled to the UI thread through a task object
-            // holding the vehicle and failed attempts.
-            UiDispatcher.InvokeOnUi(new MethodInvoker(new VehicleSelectionTask { Vehicle = vehicle, UI = this, FailedAttempts = failedAttempts }.ExecuteSelection));
+            // The scan's thread saves the result and waits while the UI thread shows it, so the
+            // scan's callback runs once the user has given the details.
+            new VehicleSelectionTask { Vehicle = vehicle, UI = this, FailedAttempts = failedAttempts }.ExecuteSelection();
         }
 
         protected override void HandleError(Exception e)
@@ -219,6 +219,11 @@ namespace Dashboard
             {
                 this.HandleError(ex);
             }
+        }
+
+        private void ShowScanFailed()
+        {
+            MessageBox.Show(this.owner, Strings.InvalidVinCaption, Strings.ScanFailedCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
         private sealed class CloseAction
@@ -306,12 +311,18 @@ namespace Dashboard
             {
                 try
                 {
+                    // A vehicle read with neither a VIN nor a name can't be stored: the scan failed.
+                    if (string.IsNullOrEmpty(Vehicle.FolderName))
+                    {
+                        UiDispatcher.InvokeAndWait((Control)UI.owner, new MethodInvoker(UI.ShowScanFailed));
+                        return;
+                    }
                     VehicleStore.Save(Vehicle);
                     // Waits for the other instance, then pauses 250 ms before showing the result
-                    // on the UI thread.
+                    // on the UI thread, and returns when it has been shown.
                     SingleInstanceGuard.WaitForOtherInstance();
                     Thread.Sleep(250);
-                    UiDispatcher.InvokeOnUi((Control)UI.owner, ShowResult ?? (ShowResult = new MethodInvoker(ShowVehicleResult)));
+                    UiDispatcher.InvokeAndWait((Control)UI.owner, ShowResult ?? (ShowResult = new MethodInvoker(ShowVehicleResult)));
                 }
                 catch (Exception ex)
                 {
