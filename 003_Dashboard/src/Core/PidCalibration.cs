@@ -29,5 +29,15 @@ namespace Core
         {
             enabled = value;
         }
+
+        /// <summary>
+        /// The PID's reading as calibration gives it: while calibration is on and the table has a
+        /// row for the PID, the value times the row's scale factor plus its offset; else the value.
+        /// </summary>
+        public double Apply(PidCodepoint pid, double value)
+        {
+            CalibrationRow row = enabled && table != null ? table.Find(pid) : null;
+            return row != null ? value * row.ScaleFactor + row.Offset : value;
+        }
     }
 }

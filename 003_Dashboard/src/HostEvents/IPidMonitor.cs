@@ -536,7 +536,7 @@ namespace HostEvents
                 return new __nd4d042f3ce5a9b1bac7d686b(PidCatalog.Instance.__n6f2f7e2f990ff6b12ae848be, data);
             double value;
             if (pid.IsNumeric() && ObdValueDecoder.TryDecode(number, data, out value))
-                return new DataItem(pid, value);
+                return new DataItem(pid, this.model.GetCalibration().Apply(pid, value));
             return new PidResponse(pid, BitConverter.ToString(data).Replace('-', ' '));
         }
 
