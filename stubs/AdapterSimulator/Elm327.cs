@@ -34,6 +34,7 @@ namespace AdapterSimulator
         static readonly Regex Accepted = new Regex("^(AT[0-2]|ST[0-9A-F]{2}|M[01]|AL|NL|PC|CFC[01]|R[01])$");
 
         readonly Vehicle vehicle;
+        readonly PowerSave powerSave = new PowerSave();
         bool echo, linefeeds, spaces, headers, autoFormat, automatic, found;
         int protocol, header, receiveFilter;
         string lastCommand = "";
@@ -99,7 +100,7 @@ namespace AdapterSimulator
             {
                 return Request(command);
             }
-            return new List<string> { "?" };
+            return powerSave.Execute(command) ?? new List<string> { "?" };
         }
 
         string At(string a)

@@ -108,8 +108,9 @@ namespace Core
 
         /// <summary>
         /// Reads the STN scan tool's power save configuration (STSLCS): the UART sleep and wake
-        /// and the external input's sleep and wake. The power save mode is on while a sleep
-        /// trigger is; a scan tool that does not answer has neither part.
+        /// and the external input's sleep and wake, and the voltage level sleep trigger with its
+        /// time (five minutes or less, else twenty). The power save mode is on while a UART or
+        /// external sleep trigger is; a scan tool that does not answer has neither part.
         /// </summary>
         public PowerSaveConfig GetPowerSaveConfig()
         {
@@ -126,11 +127,16 @@ namespace Core
                     }
                 }
             }
-            string uartSleep, uartWake, externalSleep, externalWake;
+            string uartSleep, uartWake, externalSleep, externalWake, levelSleep;
+            ScanModeSettings sleepTrigger = null;
+            if (lines.TryGetValue("VL SLEEP", out levelSleep))
+            {
+                sleepTrigger = new ScanModeSettings(true, IsOn(levelSleep), Numbers(levelSleep).LastOrDefault() <= 300 ? WakeDuration.FiveMinutes : WakeDuration.TwentyMinutes, null);
+            }
             if (!lines.TryGetValue("UART SLEEP", out uartSleep) || !lines.TryGetValue("UART WAKE", out uartWake)
                 || !lines.TryGetValue("EXT SLEEP", out externalSleep) || !lines.TryGetValue("EXT WAKE", out externalWake))
             {
-                return new PowerSaveConfig(null, null);
+                return new PowerSaveConfig(sleepTrigger, null);
             }
             uint[] wakePulse = Numbers(uartWake);
             PowerSaveState state = new PowerSaveState(
@@ -139,31 +145,38 @@ namespace Core
                 IsOn(externalSleep), FirstNumber(externalSleep),
                 IsOn(externalWake), FirstNumber(externalWake));
             state.SetMode(state.__nb3dccdde5880d23912dd5f44() || state.__nc4ff22dc36e2db32812137ce() ? PowerSaveMode.Rabbit : PowerSaveMode.Default);
-            return new PowerSaveConfig(null, state);
+            return new PowerSaveConfig(sleepTrigger, state);
         }
 
         /// <summary>
         /// Writes the power save configuration to the STN scan tool; it takes effect once the
         /// scan tool is power cycled. In the default mode the sleep triggers are switched off, so
-        /// the scan tool stays awake.
+        /// the scan tool stays awake. The voltage level trigger sleeps below 13 V for its time and
+        /// wakes above it.
         /// </summary>
         public void SetPowerSaveConfig(PowerSaveConfig config)
         {
             PowerSaveState state = config.GetPowerSaveState();
-            if (state == null)
+            ScanModeSettings sleepTrigger = config.GetScanModeSettings();
+            List<string> commands = new List<string>();
+            if (sleepTrigger != null)
             {
-                return;
+                commands.Add(string.Format(CultureInfo.InvariantCulture, "STSLVL {0}, {0}", OnOff(sleepTrigger.IsWakeEnabled())));
+                commands.Add(string.Format(CultureInfo.InvariantCulture, "STSLVLS <13.00, {0}", sleepTrigger.GetWakeDuration() == WakeDuration.FiveMinutes ? 300 : 1200));
             }
-            bool saving = state.GetMode() == PowerSaveMode.Rabbit;
-            string[] commands =
+            if (state != null)
             {
-                string.Format(CultureInfo.InvariantCulture, "STSLU {0}, {1}", OnOff(saving && state.__nb3dccdde5880d23912dd5f44()), OnOff(state.__n2c59c64d02d31b09170286e4())),
-                string.Format(CultureInfo.InvariantCulture, "STSLUIT {0}", state.__n4621202f7bf793e79e5d8461()),
-                string.Format(CultureInfo.InvariantCulture, "STSLUWP {0}, {1}", state.__nef0795e17023f958570d0734(), state.__n3302182e96b3380ab2f5ac0f()),
-                string.Format(CultureInfo.InvariantCulture, "STSLX {0}, {1}", OnOff(saving && state.__nc4ff22dc36e2db32812137ce()), OnOff(state.__n206107ec45949656d1e05499())),
-                string.Format(CultureInfo.InvariantCulture, "STSLXS {0}", state.__n12dbc33e823a33441c411b03()),
-                string.Format(CultureInfo.InvariantCulture, "STSLXW {0}", state.__na192894aa4a2455d4762f03e()),
-            };
+                bool saving = state.GetMode() == PowerSaveMode.Rabbit;
+                commands.AddRange(new string[]
+                {
+                    string.Format(CultureInfo.InvariantCulture, "STSLU {0}, {1}", OnOff(saving && state.__nb3dccdde5880d23912dd5f44()), OnOff(state.__n2c59c64d02d31b09170286e4())),
+                    string.Format(CultureInfo.InvariantCulture, "STSLUIT {0}", state.__n4621202f7bf793e79e5d8461()),
+                    string.Format(CultureInfo.InvariantCulture, "STSLUWP {0}, {1}", state.__nef0795e17023f958570d0734(), state.__n3302182e96b3380ab2f5ac0f()),
+                    string.Format(CultureInfo.InvariantCulture, "STSLX {0}, {1}", OnOff(saving && state.__nc4ff22dc36e2db32812137ce()), OnOff(state.__n206107ec45949656d1e05499())),
+                    string.Format(CultureInfo.InvariantCulture, "STSLXST {0}", state.__n12dbc33e823a33441c411b03()),
+                    string.Format(CultureInfo.InvariantCulture, "STSLXWT {0}", state.__na192894aa4a2455d4762f03e()),
+                });
+            }
             lock (sync)
             {
                 RequireLink();
