@@ -1539,6 +1539,7 @@ namespace App
         internal static string KnowSendPermissionElement() { return "KnowSendPermissionElement"; }
         internal static string DisclaimerAcceptedElement() { return "DisclaimerAcceptedElement"; }
         internal static string AutoConnectElement() { return "AutoConnectElement"; }
+        internal static string RememberLayoutElement() { return "RememberLayoutElement"; }
         internal static string DwellTimeElement() { return "DwellTimeElement"; }
         internal static string PollingEnabledElement() { return "PollingEnabledElement"; }
         internal static string KeepAliveEnabledElement() { return "KeepAliveEnabledElement"; }

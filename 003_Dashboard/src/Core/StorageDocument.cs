@@ -28,7 +28,12 @@ namespace Core
         public bool SetUnit(MeasurementUnit key, UnitOption unit)
         {
             UnitOption current;
-            if (this.units.TryGetValue(key, out current) && current == unit)
+            if (!this.units.TryGetValue(key, out current))
+            {
+                // A unit not stored yet shows its category's metric base unit, as GetUnit does.
+                current = UnitCategories.GetAll().Where(category => category.GetSettingKey() == key).Select(category => category.GetOptions().First()).FirstOrDefault();
+            }
+            if (current == unit)
             {
                 return false;
             }

@@ -72,7 +72,7 @@ namespace Dashboard
         }
         private void UpdateAutoConnect()
         {
-            this.autoConnectCheckBox.Checked = this._preferences.Editor.Enabled;
+            this.autoConnectCheckBox.Checked = this._preferences.Editor.AutoConnect;
             SetAutoConnectCheckboxImage();
         }
         private void HandleUnexpectedException(Exception exception)
@@ -364,7 +364,7 @@ namespace Dashboard
             {
                 if (_preferences != null)
                 {
-                    _preferences.Editor.Enabled = autoConnectCheckBox.Checked;
+                    _preferences.Editor.AutoConnect = autoConnectCheckBox.Checked;
                 }
                 SetAutoConnectCheckboxImage();
             }

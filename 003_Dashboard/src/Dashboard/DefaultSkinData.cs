@@ -202,6 +202,7 @@ namespace Dashboard {
 		/// </summary>
 		private bool rememberState = true;
 		private bool closeToTray;
+		private bool rememberLayout;
 		private System.Windows.Forms.FormWindowState windowState
 			= System.Windows.Forms.FormWindowState.Maximized;
 		/// <summary>
@@ -237,6 +238,11 @@ namespace Dashboard {
 		public bool RememberState {
 			get { return this.rememberState; }
 			set { this.rememberState = value; }
+		}
+
+		public bool RememberLayout {
+			get { return this.rememberLayout; }
+			set { this.rememberLayout = value; }
 		}
 
 		/// <summary>
@@ -324,6 +330,10 @@ namespace Dashboard {
 			writer.WriteString(this.closeToTray.ToString(culture));
 			writer.WriteEndElement();
 
+			writer.WriteStartElement(PayloadLoader.RememberLayoutElement());
+			writer.WriteString(this.rememberLayout.ToString(culture));
+			writer.WriteEndElement();
+
 		}
 
 		/// <summary>
@@ -380,6 +390,8 @@ namespace Dashboard {
 					_options.windowLocation = new Point(_x, _y);
 				} else if (_name == PayloadLoader.ebn()) {
 					_options.closeToTray = bool.Parse(_childNode.InnerText);
+				} else if (_name == PayloadLoader.RememberLayoutElement()) {
+					_options.rememberLayout = bool.Parse(_childNode.InnerText);
 				}
 			}
 

@@ -12,7 +12,7 @@ namespace Dashboard {
                     eula.DisplayAgreeDisagreeButtons = true;
                     f.SetContent(eula);
                     f.ShowDialog(owner);
-                    if (!eula.DisclaimerAccepted) {
+                    if (eula.DisclaimerAccepted) {
                         mru.Editor.DisclaimerAccepted = DISC_ACCEPTED;
                     }
                 }

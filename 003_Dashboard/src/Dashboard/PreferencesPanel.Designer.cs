@@ -31,7 +31,7 @@ namespace Dashboard
 			bool shouldReloadObd = false;
 
 			this.appContext.Toolbar.Search.RememberState = this.startOnLastPage.Checked;
-			this.appContext.Toolbar.Search.StartHidden = this.rememberWindowPosition.Checked;
+			this.appContext.Toolbar.Search.RememberLayout = this.rememberWindowPosition.Checked;
 			this.appContext.Toolbar.General.Visible = this.promptForEcu.Checked;
 			this.appContext.Toolbar.Editor.ConfirmExit = this.promptOnExit.Checked;
 			this.appContext.Toolbar.Editor.SendAnonymousUsageDetails = this.sendAnonymousUsage.Checked;
@@ -72,7 +72,7 @@ namespace Dashboard
 
 			if (shouldReloadObd)
 			{
-				MessageBox.Show(this, Strings.ApplicationRestartRequireMessage, Strings.ApplicationRestartRequireCaption,
+				MessageBox.Show(this, string.Format(Strings.ApplicationRestartRequireMessage, MainForm.AppTitle), Strings.ApplicationRestartRequireCaption,
 					MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
@@ -109,7 +109,7 @@ namespace Dashboard
 		private void LoadPreferences()
 		{
 			this.startOnLastPage.Checked = this.appContext.Toolbar.Search.RememberState;
-			this.rememberWindowPosition.Checked = this.appContext.Toolbar.Search.StartHidden;
+			this.rememberWindowPosition.Checked = this.appContext.Toolbar.Search.RememberLayout;
 			this.promptForEcu.Checked = this.appContext.Toolbar.General.Visible;
 			this.promptOnExit.Checked = this.appContext.Toolbar.Editor.ConfirmExit;
 			this.sendAnonymousUsage.Checked = this.appContext.Toolbar.Editor.SendAnonymousUsageDetails;

@@ -134,9 +134,9 @@ namespace Options
         public TimedTextControl(ScanDepth mode)
         {
             InitializeComponent();
-            // Only Normal and Full get a label. Any other mode leaves textLabel null, and Text then
+            // Only Quick and Full get a label. Any other mode leaves textLabel null, and Text then
             // only stores the value.
-            if (mode == ScanDepth.Normal || mode == ScanDepth.Full)
+            if (mode == ScanDepth.Quick || mode == ScanDepth.Full)
             {
                 textLabel = new Label()
                 {
