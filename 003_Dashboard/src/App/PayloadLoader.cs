@@ -663,7 +663,7 @@ namespace App
         internal static string ReadText38674Len26() { return "ReadText38674Len26"; }
         internal static string ReadText394Len14() { return "ReadText394Len14"; }
         internal static string ReadText39554Len48() { return "ReadText39554Len48"; }
-        internal static string ReadText40362Len14() { return "ReadText40362Len14"; }
+        internal static string ReadText40362Len14() { return "{0}.{1}"; }
         internal static string ReadText4044Len22() { return "ReadText4044Len22"; }
         internal static string ReadText41328Len14() { return "ReadText41328Len14"; }
         internal static string ReadText41328Len24() { return "ReadText41328Len24"; }

@@ -6,8 +6,9 @@ using WelmeBex.Resources.General;
 namespace Dashboard
 {
     /// <summary>
-    /// The settings page: a tab with the connection view and one with the adapter's identity
-    /// (DeviceInfoPanel), bound to the program's context.
+    /// The settings page: a tab with the connection view, one with the adapter's identity
+    /// (DeviceInfoPanel), the PID monitor's polling settings, the PIDs' update rates and the
+    /// About page, bound to the program's context.
     /// </summary>
     public class MainTabs : UserControl, IPage, IConfigurable, WelmeBex.Resources.IApplyResources
     {
@@ -17,6 +18,12 @@ namespace Dashboard
         private readonly ConnectionView connectionView;
         private readonly TabPage deviceInfoPage;
         private readonly DeviceInfoPanel deviceInfoPanel;
+        private readonly TabPage pollingPage;
+        private readonly PollingOptions.PollingSettingsPanel pollingPanel;
+        private readonly TabPage ratesPage;
+        private readonly ProcessListControl ratesControl;
+        private readonly TabPage aboutTabPage;
+        private readonly AboutPage aboutPage;
         private bool pageActive;
 
         public MainTabs(IAppContext appContext)
@@ -31,10 +38,25 @@ namespace Dashboard
             deviceInfoPanel = new DeviceInfoPanel() { Dock = DockStyle.Fill };
             deviceInfoPage.Controls.Add(deviceInfoPanel);
             tabControl.TabPages.Add(deviceInfoPage);
+            pollingPage = new TabPage();
+            pollingPanel = new PollingOptions.PollingSettingsPanel() { Dock = DockStyle.Fill };
+            pollingPage.Controls.Add(pollingPanel);
+            tabControl.TabPages.Add(pollingPage);
+            ratesPage = new TabPage();
+            ratesControl = new ProcessListControl() { Dock = DockStyle.Fill };
+            ratesPage.Controls.Add(ratesControl);
+            tabControl.TabPages.Add(ratesPage);
+            aboutTabPage = new TabPage();
+            aboutPage = new AboutPage() { Dock = DockStyle.Fill };
+            aboutTabPage.Controls.Add(aboutPage);
+            tabControl.TabPages.Add(aboutTabPage);
             Controls.Add(tabControl);
             ApplyResourceStrings();
             connectionView.BindContext(context);
             deviceInfoPanel.Initialize(context);
+            pollingPanel.BindSession(context);
+            ratesControl.BindHost(context);
+            aboutPage.ShowCredits(context);
         }
 
         public void ApplyResourceStrings()
@@ -43,6 +65,12 @@ namespace Dashboard
             connectionView.ApplyResourceStrings();
             deviceInfoPage.Text = Strings.DeviceInformationText;
             deviceInfoPanel.ApplyResourceStrings();
+            pollingPage.Text = Strings.PidMonitorText;
+            pollingPanel.ApplyResourceStrings();
+            ratesPage.Text = Strings.PidSetupText;
+            ratesControl.ApplyResourceStrings();
+            aboutTabPage.Text = Strings.AboutText;
+            aboutPage.ApplyResourceStrings();
         }
 
         public void Configure(Skin skin)
