@@ -474,6 +474,22 @@ namespace Dashboard
             WelmeBex.Resources.Localization.SetCulture(preferences.Editor.Culture);
 
             InitializeComponent();
+            // The saved window state replaces the designer's Maximized before the form has its
+            // window: under Mono, a change from Maximized to Normal after that but before the first
+            // show leaves the page container stacked above the status bar, which stays blank.
+            if (preferences.Search.StartHidden)
+            {
+                // A window saved as minimized comes back as Normal, so it never starts
+                // invisible on the taskbar.
+                if (preferences.Search.WindowState == FormWindowState.Minimized)
+                {
+                    WindowState = FormWindowState.Normal;
+                }
+                else
+                {
+                    WindowState = preferences.Search.WindowState;
+                }
+            }
 
             Dictionary<string, TimedTextControl> dic = new Dictionary<string, TimedTextControl>()
             {
@@ -1463,16 +1479,6 @@ namespace Dashboard
                         this.SuspendLayout();
                         Size = preferences.Search.WindowSize;
                         Location = preferences.Search.WindowLocation;
-                        // A window saved as minimized comes back as Normal, so it never starts
-                        // invisible on the taskbar.
-                        if (preferences.Search.WindowState == FormWindowState.Minimized)
-                        {
-                            WindowState = FormWindowState.Normal;
-                        }
-                        else
-                        {
-                            WindowState = preferences.Search.WindowState;
-                        }
                         this.ResumeLayout();
                     }
                     else
