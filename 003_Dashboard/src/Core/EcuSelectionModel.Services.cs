@@ -728,9 +728,12 @@ namespace Core
             return GetAllPids();
         }
 
+        /// <summary>
+        /// The PID database: every PID the program knows, whether or not a connected ECU answers it.
+        /// </summary>
         public PidCodepoint[] GetPidInformation()
         {
-            return GetAllPids();
+            return PidCodepoint.GetAll();
         }
 
         /// <summary>

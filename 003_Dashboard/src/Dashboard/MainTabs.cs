@@ -25,6 +25,7 @@ namespace Dashboard
         private readonly TabPage aboutTabPage;
         private readonly AboutPage aboutPage;
         private bool pageActive;
+        private bool ratesBound;
 
         public MainTabs(IAppContext appContext)
         {
@@ -55,8 +56,21 @@ namespace Dashboard
             connectionView.BindContext(context);
             deviceInfoPanel.Initialize(context);
             pollingPanel.BindSession(context);
-            ratesControl.BindHost(context);
             aboutPage.ShowCredits(context);
+            tabControl.SelectedIndexChanged += OnTabSelected;
+        }
+
+        /// <summary>
+        /// The update rates list the PIDs the program knows when their tab is first opened, as
+        /// ProcessListControl reads them once, when bound.
+        /// </summary>
+        private void OnTabSelected(object sender, EventArgs e)
+        {
+            if (tabControl.SelectedTab == ratesPage && !ratesBound)
+            {
+                ratesBound = true;
+                ratesControl.BindHost(context);
+            }
         }
 
         public void ApplyResourceStrings()

@@ -474,7 +474,7 @@ namespace Dashboard
             // 
             // colPid
             // 
-            this.colPid.DataPropertyName = "Pid";
+            this.colPid.DataPropertyName = "PIDNumber";
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.colPid.DefaultCellStyle = dataGridViewCellStyle2;
             this.colPid.FillWeight = 22F;
@@ -484,7 +484,7 @@ namespace Dashboard
             // 
             // colDescription
             // 
-            this.colDescription.DataPropertyName = "Description";
+            this.colDescription.DataPropertyName = "Name";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.colDescription.DefaultCellStyle = dataGridViewCellStyle3;
             this.colDescription.HeaderText = "Description";
