@@ -54,6 +54,33 @@ namespace Dashboard.Tests
             }
         }
 
+        /// <summary>
+        /// Answers the next modal dialog by its button with the given caption, or closes any other
+        /// window that opens (and counts it), so a dialog the job must not show cannot hang the run.
+        /// </summary>
+        private static Timer Answer(string caption, List<string> others)
+        {
+            Timer timer = new Timer() { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToArray())
+                {
+                    Button button = caption == null ? null : All(form).OfType<Button>().FirstOrDefault(candidate => candidate.Text == caption);
+                    if (button != null)
+                    {
+                        button.PerformClick();
+                    }
+                    else
+                    {
+                        others.Add(form.GetType().Name);
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
         [Fact]
         public void StatusBarTextCellsShowTheirText()
         {
@@ -87,7 +114,81 @@ namespace Dashboard.Tests
                 page.CreateControl();
                 tabs.SelectedIndex = 3;
                 Assert.Contains(rates.Cast<PidRateEntry>(), entry => entry.GetPid() == speed);
+
+                // The About page is made, its version gauge read through the number format.
+                Assert.Single(tabs.TabPages[4].Controls.OfType<AboutPage>());
             }
+        }
+
+        [Theory]
+        [InlineData(true, 1)]
+        [InlineData(false, 0)]
+        public void TheDisclaimerAnswerIsStoredAsChosen(bool agree, int stored)
+        {
+            List<string> others = new List<string>();
+            using (Answer(agree ? WelmeBex.Resources.General.Strings.IAgreeCaption : WelmeBex.Resources.General.Strings.IDoNotAgreeCaption, others))
+            {
+                Dialogs.ShowDisclaimer(null, preferences);
+            }
+            Assert.Empty(others);
+            preferences.Save();
+            Load();
+            Assert.Equal(stored, preferences.Editor.DisclaimerAccepted);
+        }
+
+        [Fact]
+        public void TheWindowLayoutChoiceSurvivesTheExitsSaveAndLoad()
+        {
+            // The licence is read as at start (none here); the language shown is the one stored.
+            Api.ApiClient.IsTrial.Refresh();
+            preferences.Editor.Culture = WelmeBex.Resources.Localization.CultureSettings[0].CultureInfo;
+            List<string> others = new List<string>();
+            using (Answer(null, others))
+            using (PreferencesPanel panel = new PreferencesPanel(context))
+            {
+                All(panel).OfType<CheckBox>().Single(box => box.Name == "rememberWindowPosition").Checked = false;
+                panel.SaveSettings();
+                Application.DoEvents();
+            }
+            Assert.Empty(others);
+            // On exit the main window marks its layout as saved.
+            preferences.Search.StartHidden = true;
+            preferences.Save();
+            Load();
+            using (PreferencesPanel panel = new PreferencesPanel(context))
+            {
+                Assert.False(All(panel).OfType<CheckBox>().Single(box => box.Name == "rememberWindowPosition").Checked);
+            }
+            Assert.True(preferences.Search.StartHidden);
+        }
+
+        [Fact]
+        public void ChoosingTheUnitAlreadyShownIsNoChange()
+        {
+            StorageDocument document = StorageDocument.CreateBuilder().Build();
+            UnitCategory category = UnitCategories.GetAll()[0];
+            UnitOption[] units = category.GetOptions().ToArray();
+            // Nothing stored yet: the metric base unit is shown.
+            Assert.False(document.SetUnit(category.GetSettingKey(), units[0]));
+            Assert.True(document.SetUnit(category.GetSettingKey(), units[1]));
+            Assert.Same(units[1], document.GetUnit(category));
+            Assert.False(document.SetUnit(category.GetSettingKey(), units[1]));
+        }
+
+        [Fact]
+        public void ConnectOnStartupIsKept()
+        {
+            using (MainTabs page = new MainTabs(context))
+            {
+                ToolStripButton connectOnStartup = All(page).OfType<ToolStrip>().SelectMany(strip => strip.Items.OfType<ToolStripButton>())
+                    .Single(button => button.Text == WelmeBex.Resources.General.Strings.ConnectOnStartupText);
+                Assert.False(connectOnStartup.Checked);
+                connectOnStartup.PerformClick();
+            }
+            preferences.Save();
+            Load();
+            // MainForm connects at start when this is set (and the licence is valid).
+            Assert.True(preferences.Editor.AutoConnect);
         }
     }
 }
