@@ -633,7 +633,7 @@ namespace App
         internal static string ReadText28166Len18() { return "ReadText28166Len18"; }
         internal static string ReadText28166Len8() { return "ReadText28166Len8"; }
         internal static string ReadText29182Len58() { return "ReadText29182Len58|*.*"; }
-        internal static string ReadText2954Len10() { return "ReadText2954Len10"; }
+        internal static string ReadText2954Len10() { return "*.{0}"; }
         internal static string ReadText29618Len32() { return "ReadText29618Len32"; }
         internal static string ReadText30202Len22() { return "ReadText30202Len22"; }
         internal static string ReadText30800Len36() { return "ReadText30800Len36"; }
@@ -1082,7 +1082,7 @@ namespace App
         internal static string dlc() { return "dlc"; }
         internal static string dld() { return "dld"; }
         internal static string dli() { return "dli"; }
-        internal static string dlx() { return "dlx"; }
+        internal static string dlx() { return "0.0"; }
         internal static string dnv() { return "dnv"; }
         internal static string dnw() { return "dnw"; }
         internal static string dnx() { return "dnx"; }

@@ -6,6 +6,7 @@ using System.Xml;
 
 using App;
 using Core;
+using Dispatch;
 using HostEvents;
 using WelmeBex.Controls;
 using WelmeBex.Resources.CustomDashboard;
@@ -101,8 +102,10 @@ namespace Dashboard {
           // The data bus sends every value to every handler, so each item is checked against this
           // gauge's definition and others are ignored.
           if (item != null && item.GetPid().Matches(((BoundValueSource)mh).GetPid())) {
-            base.CurrentValue = scale * item.GetValue();
-            UpdateDisplayName(item.GetName());
+            UiDispatcher.InvokeOnUi(this, (MethodInvoker)delegate {
+              base.CurrentValue = scale * item.GetValue();
+              UpdateDisplayName(item.GetName());
+            });
           }
         }
       }

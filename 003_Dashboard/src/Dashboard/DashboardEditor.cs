@@ -247,7 +247,7 @@ namespace Dashboard {
           dashboards.Add(new FileNameInfo(file));
         }
       } else {
-        files = new string[] { DashboardPageControl.DatabasePath };
+        dashboards.Add(new FileNameInfo(DashboardPageControl.DatabasePath));
       }
       return dashboards.ToArray();
     }

@@ -23,7 +23,7 @@ namespace Dashboard
         private bool removeTrailingZeros;
         private int roundedDecimalPlaces;
         private ControlGeometryBase descriptor;
-        private DataMapping pidCode;
+        private DataMapping pidCode = new BoundValueSource(PidCodepoint.GetCatalog().Default);
         private IContainer components;
 
         #region Public Interface
@@ -218,6 +218,24 @@ namespace Dashboard
             writer.WriteStartElement((string)global::App.PayloadLoader.ReadText43748Len46());
             writer.WriteString(roundedDecimalPlaces.ToString(culture_info));
             writer.WriteEndElement();
+        }
+
+        public override void ReadXml(XmlNode node, CultureInfo culture_info)
+        {
+            base.ReadXml(node, culture_info);
+            foreach (XmlNode n in node)
+            {
+                if (n.Name == (string)global::App.PayloadLoader.ReadText29618Len32())
+                {
+                    removeTrailingZeros = bool.Parse(n.InnerText);
+                }
+                else if (n.Name == (string)global::App.PayloadLoader.ReadText43748Len46())
+                {
+                    roundedDecimalPlaces = int.Parse(n.InnerText, culture_info);
+                }
+            }
+            ValueSource = DataMapping.ReadXml(node[(string)global::App.PayloadLoader.ReadPidElementName()], culture_info)
+                ?? new BoundValueSource(PidCodepoint.GetCatalog().Default);
         }
 
         #endregion

@@ -514,14 +514,21 @@ namespace HostEvents
         /// <summary>
         /// Requests one PID from the selected ECU; a standard PID (key mode and PID in hex, e.g.
         /// "010C") is decoded by the J1979 formula, a PID with no formula keeps its bytes as hex;
-        /// an auxiliary PID is read by its adapter command. Null when the ECU does not answer or
-        /// the key is not a mode 01 request.
+        /// an auxiliary PID is read by its adapter command, a user PID by its own request and
+        /// formula. Null when the ECU does not answer or the key is not a mode 01 request.
         /// </summary>
         private PidResponse Read(PidCodepoint pid)
         {
             ExtendedPid auxiliary = pid as ExtendedPid;
             if (auxiliary != null)
                 return auxiliary.Read(this.model);
+            ManufacturedItem user = pid as ManufacturedItem;
+            if (user != null)
+            {
+                RequestFrame frame = user.SingleFrameRequest;
+                byte[] answer = this.model.RequestSelected(frame.ToHexCode(), frame.GetBytes().Length - 1);
+                return answer == null ? null : new DataItem(pid, ItemCatalog.__n64a6a010cc2ed34828c8a3b7(user, answer));
+            }
             string key = KeyOf(pid);
             int mode, number;
             if (key.Length != 4

@@ -1,0 +1,143 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using AdapterSimulator;
+using Core;
+using HostEvents;
+using Xunit;
+
+namespace Dashboard.Tests
+{
+    /// <summary>
+    /// The dashboards, the PID label and the PIDs the monitor polls, against the adapter simulator
+    /// on 127.0.0.1 where a job reads the vehicle.
+    /// </summary>
+    public class DashboardJobsTests : IDisposable
+    {
+        private static readonly FieldInfo documents = typeof(MainForm).GetField("documentsDirectory", BindingFlags.NonPublic | BindingFlags.Static);
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "DashboardJobsTests" + Guid.NewGuid().ToString("N"));
+        private readonly object keptDocuments = documents.GetValue(null);
+        private readonly Simulator simulator = new Simulator();
+        private readonly PreferenceStore preferences;
+        private readonly EcuSelectionModel core = new EcuSelectionModel();
+
+        public DashboardJobsTests()
+        {
+            Directory.CreateDirectory(folder);
+            // The dashboards folder lies under the documents folder, here a folder of the test's own.
+            documents.SetValue(null, folder);
+            preferences = new PreferenceStore(Path.Combine(folder, "settings.xml"), Path.Combine(folder, "recent.xml"));
+            simulator.Start();
+            preferences.General.Values.__n1f21dd15c6ae8aa77b81cb50(simulator.Port);
+            // Saved PIDs read back as the main window makes them readable at its start.
+            DataMapping.Register(BoundValueSource.CreateDescriptor());
+        }
+
+        public void Dispose()
+        {
+            core.Disconnect();
+            simulator.Dispose();
+            documents.SetValue(null, keptDocuments);
+            Directory.Delete(folder, true);
+        }
+
+        private static string SaveDashboard(string name, params IDataView[] items)
+        {
+            var layout = new DashboardLayout();
+            foreach (var item in items)
+            {
+                layout.AddControl(item);
+            }
+            string path = Path.Combine(DashboardEditor.DataDirectory, name + "." + DashboardEditor.DefaultExtension);
+            layout.SaveToFile(path);
+            return path;
+        }
+
+        [Fact]
+        public void SavedDashboardsAreListedAndNextAndPreviousSwitchBetweenThem()
+        {
+            // With none saved the built-in default is the only one.
+            Assert.Equal(new[] { DashboardPageControl.DatabasePath }, DashboardEditor.LoadDashboards().Select(file => file.FullName));
+
+            string first = SaveDashboard("first");
+            string second = SaveDashboard("second", new AlignedLabel());
+            Assert.Equal(new[] { first, second }, DashboardEditor.LoadDashboards().Select(file => file.FullName).OrderBy(name => name));
+
+            var monitor = new IPidMonitor(core, null);
+            var context = new DashboardContext(preferences, null, core, monitor, null, folder, folder, null, null, null, null, null,
+                new Session.UserSettings(folder, core, monitor, null, null, null), null, null);
+            using (var page = new DashboardPageControl(context))
+            {
+                page.MoveToDashboard(true);
+                string shown = page.CurrentItem.FilePath;
+                Assert.Contains(shown, new[] { first, second });
+                page.MoveToDashboard(true);
+                Assert.Equal(shown == first ? second : first, page.CurrentItem.FilePath);
+                page.MoveToDashboard(false);
+                Assert.Equal(shown, page.CurrentItem.FilePath);
+            }
+        }
+
+        [Fact]
+        public void APidLabelStartsOnTheDefaultPidAndReloadsItsPidRoundingAndDecimals()
+        {
+            var label = new PidLabel();
+            Assert.Equal(PidCatalog.Instance.Default.Name, label.ValueSource.ToString());
+            Assert.NotNull(label.Caption);
+
+            label.ValueSource = new BoundValueSource(PidCatalog.Instance.Derived);
+            label.TextAlignment = true;
+            label.LabelTypeName = 3;
+            label.Location = new Point(40, 30);
+            string path = SaveDashboard("label", label);
+
+            var reloaded = (PidLabel)DashboardLayout.LoadFromFile(path).Entries.Single().Widget;
+            Assert.Equal(PidCatalog.Instance.Derived.GetIdentifier(), ((BoundValueSource)reloaded.ValueSource).GetPid().GetIdentifier());
+            Assert.Equal(true, reloaded.TextAlignment);
+            Assert.Equal(3, reloaded.LabelTypeName);
+            Assert.Equal(new Point(40, 30), reloaded.Location);
+        }
+
+        private class Host : IPlotHost
+        {
+            public PidCodepoint[] Pids;
+
+            public IEnumerable GetRequestedPids()
+            {
+                return Pids;
+            }
+        }
+
+        [Fact]
+        public void TheMonitorPollsStandardPidsWithTheirNameAndUnitAndUserPidsByTheirOwnRequestAndFormula()
+        {
+            core.Connect(preferences.General.Values, preferences.General.Status, false, preferences.General.Extras, null, true, null);
+            PidCodepoint coolant = core.GetSupportedPids().Single(pid => pid.GetIdentifier() == "0105");
+            Assert.Equal("Engine coolant temperature", coolant.Name);
+            Assert.Equal("°C", coolant.GetUnits());
+
+            // The long-term fuel trim's byte (134) less 128, asked as the user wrote it.
+            var trim = new ManufacturedItem("Trim byte", "Trim less 128", "Tests", "Maker", null, new UnitNames("n", "n"), new AxisRange(0, 255), 1, 0,
+                "", "01", "07", __nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28("A - 128"), "", new __nc3cc23dd4a7202e19f344b6a(Guid.NewGuid()), UpdateFrequency.MediumFrequency);
+            var values = new Dictionary<string, DataItem>();
+            var monitor = new IPidMonitor(core, null);
+            monitor.AddDataHandler((sender, e) => { lock (values) values[e.GetValue().GetPid().GetIdentifier()] = e.GetValue() as DataItem; });
+            monitor.Register(new Host { Pids = new[] { coolant, trim } });
+            for (int i = 0; i < 100 && values.Count < 2; i++)
+            {
+                Thread.Sleep(100);
+            }
+
+            lock (values)
+            {
+                Assert.Equal("°C", values["0105"].GetUnits());
+                Assert.Equal(6, values[trim.GetIdentifier()].GetValue());
+            }
+        }
+    }
+}
