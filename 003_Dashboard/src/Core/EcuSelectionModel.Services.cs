@@ -814,8 +814,7 @@ namespace Core
             string key = "01" + number.ToString("X2", CultureInfo.InvariantCulture);
             XmlElement node = new XmlDocument().CreateElement("Pid");
             node.InnerText = key;
-            return ObdValueDecoder.GetPids().FirstOrDefault(pid => pid.GetIdentifier() == key)
-                ?? PidCodepoint.FromXml(node, CultureInfo.InvariantCulture) ?? new StandardPid(key, key, string.Empty, true);
+            return PidCodepoint.FromXml(node, CultureInfo.InvariantCulture) ?? new StandardPid(key, key, string.Empty, true);
         }
 
         private static bool StandardNumber(PidCodepoint pid, out int number)

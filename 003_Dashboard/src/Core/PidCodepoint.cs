@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Xml;
 
 namespace Core
@@ -66,7 +67,8 @@ namespace Core
         }
 
         /// <summary>
-        /// The PID whose key the node holds; null when the node is missing or names no known PID.
+        /// The PID whose key the node holds, a standard PID as the value decoder makes it; null when
+        /// the node is missing or names no known PID.
         /// </summary>
         public static PidCodepoint FromXml(XmlNode node, CultureInfo uiCulture)
         {
@@ -79,7 +81,7 @@ namespace Core
             {
                 known.TryGetValue(node.InnerText.Trim(), out pid);
             }
-            return pid;
+            return pid ?? ObdValueDecoder.GetPids().FirstOrDefault(standard => standard.GetIdentifier() == node.InnerText.Trim());
         }
 
         /// <summary>
