@@ -707,7 +707,7 @@ namespace App
         internal static string ReadText54514Len62() { return "ReadText54514Len62"; }
         internal static string ReadText54996Len10() { return "ReadText54996Len10"; }
         internal static string ReadText56354Len22() { return "ReadText56354Len22"; }
-        internal static string ReadText56392Len46() { return "ReadText56392Len46"; }
+        internal static string ReadText56392Len46() { return "ReadText56392Len46{0}.{1}"; }
         internal static string ReadText56438Len38() { return "ReadText56438Len38"; }
         internal static string ReadText56880Len18() { return "ReadText56880Len18"; }
         internal static string ReadText57040Len12() { return "ReadText57040Len12"; }

@@ -67,6 +67,8 @@ namespace Core
 
         /// <summary>
         /// The PID whose key the node holds; null when the node is missing or names no known PID.
+        /// The PIDs the program offers (standard, auxiliary, fuel usage and manufacturer PIDs) are
+        /// made first, so a PID saved before a restart is found before any view made it.
         /// </summary>
         public static PidCodepoint FromXml(XmlNode node, CultureInfo uiCulture)
         {
@@ -74,10 +76,14 @@ namespace Core
             {
                 return null;
             }
-            PidCodepoint pid;
-            lock (known)
+            PidCodepoint pid = Find(node.InnerText.Trim());
+            if (pid == null)
             {
-                known.TryGetValue(node.InnerText.Trim(), out pid);
+                ObdValueDecoder.GetPids();
+                GetStandardSet().GetAll();
+                GetCustomSet();
+                GetManufacturerCatalog().GetAll();
+                pid = Find(node.InnerText.Trim());
             }
             return pid;
         }

@@ -13,7 +13,7 @@ namespace Logging
     /// recorder's own thread. Only live values are kept: nothing is recorded while the core is
     /// not connected (a log being played back goes through the same monitor).
     /// </summary>
-    public class DatalogRecorder
+    public class DatalogRecorder : HostEvents.IPlotHost
     {
         /// <summary>
         /// The extension of a datalog file.
@@ -74,6 +74,7 @@ namespace Logging
             logging = true;
             model.AddLogger(this);
             monitor.DataReceived += Monitor_DataReceived;
+            monitor.Register(this);
             writerThread = new Thread(() => WriteSamples(writer));
             writerThread.IsBackground = true;
             writerThread.Start();
@@ -90,6 +91,7 @@ namespace Logging
                 return;
             }
             monitor.DataReceived -= Monitor_DataReceived;
+            monitor.Unregister(this);
             lock (syncRoot)
             {
                 logging = false;
@@ -116,6 +118,19 @@ namespace Logging
                 pending.Enqueue(new KeyValuePair<TimeSpan, Core.PidResponse>(DateTime.Now - started, value));
                 System.Threading.Monitor.PulseAll(syncRoot);
             }
+        }
+
+        /// <summary>
+        /// While recording, the logged items' PIDs are requested, whatever view is shown.
+        /// </summary>
+        public System.Collections.IEnumerable GetRequestedPids()
+        {
+            List<Core.PidCodepoint> pids = new List<Core.PidCodepoint>();
+            foreach (HostEvents.DataMapping item in settings.GetItems())
+            {
+                pids.AddRange(item.GetChildren());
+            }
+            return pids;
         }
 
         private bool IsLogged(Core.PidCodepoint pid)
@@ -163,6 +178,7 @@ namespace Logging
             {
                 logging = false;
                 monitor.DataReceived -= Monitor_DataReceived;
+                monitor.Unregister(this);
                 OnLogError(new HostEvents.LogErrorEventArgs(error));
             }
         }

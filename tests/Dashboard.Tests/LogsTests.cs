@@ -1,0 +1,97 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Xml;
+using AdapterSimulator;
+using Core;
+using Xunit;
+
+namespace Dashboard.Tests
+{
+    /// <summary>
+    /// The Logs page's jobs (recording, playback, CSV logs, the fuel trip, graphs) against the
+    /// adapter simulator's car, through the program's own recorder, player and monitor.
+    /// </summary>
+    public class LogsTests : IDisposable
+    {
+        private readonly Simulator simulator = new Simulator();
+        private readonly EcuSelectionModel core = new EcuSelectionModel();
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "LogsTests" + Guid.NewGuid().ToString("N"));
+        private readonly HostEvents.IPidMonitor monitor;
+        private readonly Session.UserSettings settings;
+
+        public LogsTests()
+        {
+            Directory.CreateDirectory(folder);
+            simulator.Start();
+            core.Connect(new __n4c307d97e2a3bb9675a8d72c(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, __n2f0fd1e89b8de1d57292742e.__nbde3000611644832522fafc8(), null, true, null);
+            monitor = new HostEvents.IPidMonitor(core, null);
+            HostEvents.DataMapping.Register(HostEvents.BoundValueSource.CreateDescriptor());
+            settings = new Session.UserSettings(folder, core, monitor, null, null, null);
+        }
+
+        public void Dispose()
+        {
+            monitor.Close();
+            core.Disconnect();
+            simulator.Dispose();
+            Directory.Delete(folder, true);
+        }
+
+        private string Record(int milliseconds)
+        {
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Default));
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Primary));
+            string file = Path.Combine(folder, "drive." + Logging.DatalogRecorder.FileExtension);
+            Logging.DatalogRecorder recorder = new Logging.DatalogRecorder(core, monitor, settings);
+            recorder.Start(file);
+            Thread.Sleep(milliseconds);
+            recorder.Stop(1000);
+            return file;
+        }
+
+        [Fact]
+        public void RecordingRequestsTheLoggedItemsWithNoOtherView()
+        {
+            string file = Record(1500);
+
+            XmlDocument log = new XmlDocument();
+            log.Load(file);
+            var samples = log.DocumentElement.ChildNodes.Cast<XmlElement>().ToLookup(sample => sample.GetAttribute("Name"), sample => sample.GetAttribute("Value"));
+            Assert.Equal(new[] { "Engine RPM", "Vehicle speed" }, samples.Select(pid => pid.Key).OrderBy(name => name).ToArray());
+            Assert.True(samples["Engine RPM"].Distinct().Count() > 1);
+            // Nothing is requested once recording stops.
+            Assert.Empty(monitor.GetMonitoredPids());
+        }
+
+        [Fact]
+        public void LoggedItemsComeBackWithTheirPidsAfterARestart()
+        {
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Default));
+            settings.AddItem(new HostEvents.BoundValueSource(AuxiliaryPidSet.Instance.GetAll()[0]));
+
+            // A new application domain starts with no PIDs made, as the program does.
+            AppDomain restarted = AppDomain.CreateDomain("restart", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                restarted.SetData("folder", folder);
+                restarted.DoCallBack(ReadLoggedItems);
+                Assert.Equal(new[] { "Engine RPM", "Battery voltage" }, (string[])restarted.GetData("names"));
+            }
+            finally
+            {
+                AppDomain.Unload(restarted);
+            }
+        }
+
+        private static void ReadLoggedItems()
+        {
+            HostEvents.DataMapping.Register(HostEvents.BoundValueSource.CreateDescriptor());
+            Session.UserSettings read = new Session.UserSettings((string)AppDomain.CurrentDomain.GetData("folder"), null, null, null, null, null);
+            AppDomain.CurrentDomain.SetData("names", read.GetItems().Select(item => item.GetName()).ToArray());
+        }
+    }
+}
