@@ -22,6 +22,13 @@ namespace Dashboard.Tests
         private readonly string folder = Path.Combine(Path.GetTempPath(), "LogsTests" + Guid.NewGuid().ToString("N"));
         private readonly HostEvents.IPidMonitor monitor;
         private readonly Session.UserSettings settings;
+        private readonly LogFolder logFolder = new LogFolder();
+
+        private sealed class LogFolder : Session.ILogFolderProvider
+        {
+            public bool CanExport { get; set; }
+            public string LogFolderPath { get; set; }
+        }
 
         public LogsTests()
         {
@@ -30,7 +37,8 @@ namespace Dashboard.Tests
             core.Connect(new __n4c307d97e2a3bb9675a8d72c(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, __n2f0fd1e89b8de1d57292742e.__nbde3000611644832522fafc8(), null, true, null);
             monitor = new HostEvents.IPidMonitor(core, null);
             HostEvents.DataMapping.Register(HostEvents.BoundValueSource.CreateDescriptor());
-            settings = new Session.UserSettings(folder, core, monitor, null, null, null);
+            logFolder.LogFolderPath = folder;
+            settings = new Session.UserSettings(folder, core, monitor, null, null, logFolder);
         }
 
         public void Dispose()
@@ -65,6 +73,33 @@ namespace Dashboard.Tests
             Assert.True(samples["Engine RPM"].Distinct().Count() > 1);
             // Nothing is requested once recording stops.
             Assert.Empty(monitor.GetMonitoredPids());
+        }
+
+        [Fact]
+        public void ACsvLogIsWrittenToTheLogFolderWhileRecording()
+        {
+            settings.Configure(new Session.LogFormatSettings(Session.LogFormatSettings.TimeFormat.Seconds, Session.LogFormatSettings.NumberOfDecimals.Two));
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Default));
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Primary));
+            // Recording starts: the page reads the requests again.
+            logFolder.CanExport = true;
+            monitor.UpdateSubscriptions();
+            Thread.Sleep(1500);
+            logFolder.CanExport = false;
+            monitor.UpdateSubscriptions();
+
+            string file = Directory.GetFiles(folder, "*." + LogFile.FileExtension).Single();
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal("Seconds,Engine RPM (rpm),Vehicle speed (km/h)", lines[0]);
+            Assert.Matches(@"^\d+\.\d{3},(\d+\.\d{2},|,\d+\.\d{2})$", lines[1]);
+            // The earlier CSV form reads it back: both PIDs, with changing values.
+            List<TimeSpan> times = new List<TimeSpan>();
+            List<PidResponse> values = LogFile.Read(file, times);
+            Assert.Equal(new[] { "Engine RPM", "Vehicle speed" }, values.Select(value => value.GetPid().Name).Distinct().OrderBy(name => name).ToArray());
+            Assert.True(values.Where(value => value.GetPid().Name == "Engine RPM").Select(value => ((DataItem)value).GetValue()).Distinct().Count() > 1);
+            // Nothing more is written once recording stopped.
+            Thread.Sleep(300);
+            Assert.Equal(lines.Length, File.ReadAllLines(file).Length);
         }
 
         [Fact]

@@ -530,7 +530,7 @@ namespace App
         internal static string ReadPidElementName() { return "ReadPidElementName"; }
         internal static string ReadPidKey() { return "ReadPidKey"; }
         internal static string ReadPlotElementName() { return "ReadPlotElementName"; }
-        internal static string ReadPlotNodesPath() { return "ReadPlotNodesPath"; }
+        internal static string ReadPlotNodesPath() { return "ReadPlotsElementName/ReadPlotElementName"; }
         internal static string ReadPlotsElementName() { return "ReadPlotsElementName"; }
         internal static string ReadPlotsFileName() { return "ReadPlotsFileName"; }
         internal static string ReadPlotsFolderName() { return "ReadPlotsFolderName"; }

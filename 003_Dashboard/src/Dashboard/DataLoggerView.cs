@@ -423,6 +423,8 @@ namespace Dashboard
                     }
                     UpdateSampleTimeControls();
                     StartLoggingIfNecessary();
+                    // A CSV log's items are requested while recording, and the log ends with it.
+                    protocolTranslator.UpdateSubscriptions();
                 }
             }
             catch (Exception error)

@@ -43,6 +43,7 @@ namespace Dashboard
             ApplyResourceStrings();
             dataLogger.Attach(context);
             plots.Initialize(context);
+            plots.SettingsChanged += new EventHandler(OnPlotsChanged);
             fuelReport.Initialize(context);
         }
 
@@ -100,6 +101,15 @@ namespace Dashboard
         private void UpdateActiveTabs()
         {
             fuelReport.IsReportActive = pageActive && tabControl.SelectedTab == fuelPage;
+        }
+
+        /// <summary>
+        /// Plots added or removed are requested at once and kept for the next start.
+        /// </summary>
+        private void OnPlotsChanged(object sender, EventArgs e)
+        {
+            context.PidMonitor.UpdateSubscriptions();
+            plots.Save();
         }
 
         private void OnSelectedTabChanged(object sender, EventArgs e)

@@ -7,5 +7,14 @@ namespace Session
     /// </summary>
     public interface ILogFolderProvider
     {
+        /// <summary>
+        /// Whether a CSV log is being recorded.
+        /// </summary>
+        bool CanExport { get; }
+
+        /// <summary>
+        /// The folder CSV logs are written to.
+        /// </summary>
+        string LogFolderPath { get; }
     }
 }

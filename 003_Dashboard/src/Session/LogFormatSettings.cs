@@ -31,6 +31,10 @@ namespace Session
         /// </summary>
         public enum TimeFormat
         {
+            /// <summary>Seconds since the log began, as the earlier CSV logs read back.</summary>
+            Seconds,
+            /// <summary>The time of day the value was read.</summary>
+            TimeOfDay,
         }
 
         /// <summary>
@@ -38,6 +42,10 @@ namespace Session
         /// </summary>
         public enum NumberOfDecimals
         {
+            Zero,
+            One,
+            Two,
+            Three,
         }
     }
 }

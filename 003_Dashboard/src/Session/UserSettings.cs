@@ -12,9 +12,11 @@ namespace Session
     /// <summary>
     /// The user's session settings for the data log: the items that are logged and the format
     /// they are written in. They are kept in a file in the data directory and written again on
-    /// every change, after which the change handlers run.
+    /// every change, after which the change handlers run. While the log folders say a CSV log is
+    /// recorded, the logged items are requested and each live value is written as a row of a CSV
+    /// file in the log folder: its time, then the value in the item's column.
     /// </summary>
-    public class UserSettings
+    public class UserSettings : IPlotHost
     {
         private readonly object sync = new object();
         private readonly string path;
@@ -22,6 +24,11 @@ namespace Session
         private LogFormatSettings format = new LogFormatSettings(default(LogFormatSettings.TimeFormat), default(LogFormatSettings.NumberOfDecimals));
         private EventHandler changed;
         private EventHandler optionsChanged;
+        private readonly EcuSelectionModel dataSource;
+        private readonly ILogFolderProvider logFolders;
+        private StreamWriter csv;
+        private DateTime csvStarted;
+        private List<PidCodepoint> csvColumns;
 
         public UserSettings(string dataDirectory, EcuSelectionModel dataSource, IPidMonitor monitor, Recording.RecordStore records, IStatusReporter statusReporter, ILogFolderProvider logFolders)
         {
@@ -35,6 +42,105 @@ namespace Session
             catch (XmlException)
             {
                 items.Clear();
+            }
+            this.dataSource = dataSource;
+            this.logFolders = logFolders;
+            if (monitor != null)
+            {
+                monitor.AddDataReceived(OnDataReceived);
+                monitor.AddMonitoredPidsChangedHandler(OnMonitoredPidsChanged);
+                monitor.Register(this);
+            }
+        }
+
+        /// <summary>
+        /// The logged items' PIDs while a CSV log is recorded; none otherwise.
+        /// </summary>
+        public System.Collections.IEnumerable GetRequestedPids()
+        {
+            return logFolders.CanExport ? LoggedPids() : null;
+        }
+
+        private List<PidCodepoint> LoggedPids()
+        {
+            List<PidCodepoint> pids = new List<PidCodepoint>();
+            foreach (DataMapping item in GetItems())
+            {
+                pids.AddRange(item.GetChildren());
+            }
+            return pids;
+        }
+
+        /// <summary>
+        /// The requests are read again when recording starts or stops: a CSV log ends then.
+        /// </summary>
+        private void OnMonitoredPidsChanged(object sender, EventArgs e)
+        {
+            lock (sync)
+            {
+                if (!logFolders.CanExport)
+                {
+                    CloseCsv();
+                }
+            }
+        }
+
+        private void OnDataReceived(object sender, DataEventArgs e)
+        {
+            PidResponse value = e.GetValue();
+            lock (sync)
+            {
+                if (value == null || !logFolders.CanExport || !dataSource.IsConnected())
+                {
+                    CloseCsv();
+                    return;
+                }
+                if (csv == null)
+                {
+                    OpenCsv();
+                }
+                int column = csvColumns.FindIndex(pid => pid.Matches(value.GetPid()));
+                if (column < 0)
+                {
+                    return;
+                }
+                DateTime now = DateTime.Now;
+                StringBuilder row = new StringBuilder(format.GetTimeFormat() == LogFormatSettings.TimeFormat.TimeOfDay
+                    ? now.ToString("HH:mm:ss.fff", CultureInfo.InvariantCulture)
+                    : (now - csvStarted).TotalSeconds.ToString("0.000", CultureInfo.InvariantCulture));
+                row.Append(',', column + 1);
+                DataItem item = value as DataItem;
+                row.Append(item != null ? item.GetValue().ToString("F" + (int)format.GetNumberOfDecimals(), CultureInfo.InvariantCulture) : value.ToString().Replace(',', ' '));
+                row.Append(',', csvColumns.Count - column - 1);
+                csv.WriteLine(row.ToString());
+            }
+        }
+
+        /// <summary>
+        /// A new file in the log folder, named by the time it begins, whose header names the time
+        /// column by its format and each logged PID as "name (units)".
+        /// </summary>
+        private void OpenCsv()
+        {
+            csvStarted = DateTime.Now;
+            csvColumns = LoggedPids();
+            string file = Path.Combine(logFolders.LogFolderPath, DirectoryHelper.FormatFileTimestamp(csvStarted) + "." + LogFile.FileExtension);
+            csv = new StreamWriter(file, false, Encoding.UTF8);
+            csv.AutoFlush = true;
+            StringBuilder header = new StringBuilder(format.GetTimeFormat().ToString());
+            foreach (PidCodepoint pid in csvColumns)
+            {
+                header.Append(',').Append(pid.Name).Append(" (").Append(pid.GetUnits()).Append(')');
+            }
+            csv.WriteLine(header.ToString());
+        }
+
+        private void CloseCsv()
+        {
+            if (csv != null)
+            {
+                csv.Dispose();
+                csv = null;
             }
         }
 
