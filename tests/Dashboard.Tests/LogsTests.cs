@@ -76,6 +76,30 @@ namespace Dashboard.Tests
         }
 
         [Fact]
+        public void PlaybackRunsOnTheLogsOwnTimeLine()
+        {
+            string file = Record(1500);
+            core.Disconnect();
+            XmlDocument log = new XmlDocument();
+            log.Load(file);
+            DateTime started = DateTime.Parse(log.DocumentElement.GetAttribute("Time"), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
+            DateTime[] recorded = log.DocumentElement.ChildNodes.Cast<XmlElement>().Select(sample => started.AddMilliseconds(long.Parse(sample.GetAttribute("Time")))).ToArray();
+
+            List<DateTime> played = new List<DateTime>();
+            monitor.DataReceived += (sender, e) => { if (e.GetValue() is DataItem item) lock (played) played.Add(item.GetTimestamp()); };
+            Logging.DatalogPlayer player = monitor.GetPlayer();
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            player.Play(file);
+            while (player.IsPlaying() && watch.Elapsed < TimeSpan.FromSeconds(10))
+                Thread.Sleep(50);
+
+            // Played at the pace recorded, each value stamped with the time it was recorded at.
+            Assert.True(watch.Elapsed > TimeSpan.FromSeconds(1), watch.Elapsed.ToString());
+            lock (played)
+                Assert.Equal(recorded, played.Take(recorded.Length).ToArray());
+        }
+
+        [Fact]
         public void ACsvLogIsWrittenToTheLogFolderWhileRecording()
         {
             settings.Configure(new Session.LogFormatSettings(Session.LogFormatSettings.TimeFormat.Seconds, Session.LogFormatSettings.NumberOfDecimals.Two));

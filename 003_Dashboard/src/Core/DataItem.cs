@@ -19,6 +19,15 @@ namespace Core
             this.value = value;
         }
 
+        /// <summary>
+        /// A value read at the given time, as a played back log gives it.
+        /// </summary>
+        public DataItem(PidCodepoint pid, double value, DateTime timestamp)
+            : this(pid, value)
+        {
+            this.timestamp = timestamp;
+        }
+
         public double GetValue()
         {
             return value;

@@ -165,14 +165,15 @@ namespace Logging
         }
 
         /// <summary>
-        /// The samples of a datalog, in file order, with their times from the recording's start.
-        /// A PID not known yet is made from the name and units the sample carries.
+        /// The samples of a datalog, in file order, with their times from the recording's start;
+        /// numbers are stamped with the time they were recorded at. A PID not known yet is made from the name and units the sample carries.
         /// </summary>
         internal static List<Core.PidResponse> Read(string filePath, List<TimeSpan> times)
         {
             List<Core.PidResponse> values = new List<Core.PidResponse>();
             XmlDocument document = new XmlDocument();
             document.Load(filePath);
+            DateTime started = DateTime.Parse(document.DocumentElement.GetAttribute(DatalogRecorder.TimeAttribute), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind);
             foreach (XmlNode node in document.DocumentElement.SelectNodes(DatalogRecorder.SampleElement))
             {
                 XmlElement sample = (XmlElement)node;
@@ -185,8 +186,9 @@ namespace Logging
                 Core.PidCodepoint pid = Core.PidCodepoint.FromXml(pidNode, CultureInfo.InvariantCulture)
                     ?? new Core.PidCodepoint(pidNode.InnerText.Trim(), sample.GetAttribute(DatalogRecorder.NameAttribute), sample.GetAttribute(DatalogRecorder.UnitsAttribute), numeric);
                 string value = sample.GetAttribute(DatalogRecorder.ValueAttribute);
-                values.Add(numeric ? new Core.DataItem(pid, XmlConvert.ToDouble(value)) : new Core.PidResponse(pid, value));
-                times.Add(TimeSpan.FromMilliseconds(long.Parse(sample.GetAttribute(DatalogRecorder.TimeAttribute), CultureInfo.InvariantCulture)));
+                TimeSpan time = TimeSpan.FromMilliseconds(long.Parse(sample.GetAttribute(DatalogRecorder.TimeAttribute), CultureInfo.InvariantCulture));
+                values.Add(numeric ? new Core.DataItem(pid, XmlConvert.ToDouble(value), started + time) : new Core.PidResponse(pid, value));
+                times.Add(time);
             }
             return values;
         }
