@@ -127,6 +127,21 @@ namespace Dashboard.Tests
         }
 
         [Fact]
+        public void TheFuelTallyRequestsTheSpeedAndCountsTheTrip()
+        {
+            Recording.RecordStore records = new Recording.RecordStore(monitor, core);
+            Thread.Sleep(1500);
+
+            ButtonEnabledEventArgs.TallyEntry trip = records.GetCurrentLog().GetEntries().Single();
+            Assert.True(trip.IsOngoing());
+            Assert.True(trip.GetDistance() > 0);
+            Assert.True(trip.GetMaxSpeed() > 0);
+            // The trip ends with the connection.
+            core.Disconnect();
+            Assert.False(records.GetCurrentLog().GetEntries().Single().IsOngoing());
+        }
+
+        [Fact]
         public void LoggedItemsComeBackWithTheirPidsAfterARestart()
         {
             settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Default));

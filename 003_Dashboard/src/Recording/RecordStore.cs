@@ -23,7 +23,8 @@ namespace Recording
 
         public RecordStore(IPidMonitor monitor, EcuSelectionModel model)
         {
-            monitor.AddDataReceived(new EventHandler<DataEventArgs>(OnDataReceived));
+            // The fuel display's handler: the speed and fuel rate are requested from then on.
+            monitor.__n2e0ae788585dbf0fc98e42fb(new EventHandler<DataEventArgs>(OnDataReceived));
             model.Status.ConnectionChanged += new EventHandler<DataChangedEventArgs>(OnConnectionChanged);
         }
 
