@@ -407,10 +407,12 @@ namespace Dashboard
             {
                 context.ErrorBanner.ClearError();
                 // btnRecord uses CheckOnClick, so Checked already holds the new state here. If
-                // there are no items, the preference is left unchanged and nothing starts.
+                // there are no items, the preference is left unchanged, nothing starts and the
+                // button is released again.
                 if ((btnRecord.Checked) && (!context.Preferences.GetItems().Any()))
                 {
                     System.Windows.Forms.MessageBox.Show(this, WelmeBex.Resources.General.Strings.YouMustSelectAtLeastOneItemToLogText, WelmeBex.Resources.General.Strings.ErrorCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    btnRecord.Checked = false;
                 }
                 else
                 {
@@ -1497,6 +1499,18 @@ namespace Dashboard
                     {
                         return string.Empty;
                     }
+                }
+            }
+
+            /// <summary>
+            /// The key of a BoundValueSource item's PID; empty for any other DataMapping.
+            /// </summary>
+            public string PID
+            {
+                get
+                {
+                    var pid = Item as HostEvents.BoundValueSource;
+                    return pid != null ? pid.GetPid().GetIdentifier() : string.Empty;
                 }
             }
 
