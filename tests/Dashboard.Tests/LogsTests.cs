@@ -127,6 +127,27 @@ namespace Dashboard.Tests
         }
 
         [Fact]
+        public void AnOldCsvLogIsConvertedWithItsKnownPids()
+        {
+            string csv = Path.Combine(folder, "old." + LogFile.FileExtension);
+            File.WriteAllLines(csv, new[] { "Time,Engine RPM (rpm),Oil pressure (kPa)", "0.5,1500,", "1.0,,300.5", "x,1,1" });
+            string converted = Path.ChangeExtension(csv, Logging.DatalogRecorder.FileExtension);
+            Logging.DatalogPlayer player = monitor.GetPlayer();
+            Assert.True(player.RequiresConversion(csv));
+
+            player.Convert(csv, converted);
+
+            List<TimeSpan> times = new List<TimeSpan>();
+            List<PidResponse> values = Logging.DatalogPlayer.Read(converted, times);
+            // A column named as a known PID is that PID, so its plot gets the values; another
+            // keeps its title and units; a row whose time is no number is skipped.
+            Assert.True(values[0].GetPid().Matches(PidCatalog.Instance.Default));
+            Assert.Equal(1500, ((DataItem)values[0]).GetValue());
+            Assert.Equal(new[] { "Oil pressure", "kPa" }, new[] { values[1].GetPid().Name, values[1].GetPid().GetUnits() });
+            Assert.Equal(new[] { TimeSpan.FromSeconds(0.5), TimeSpan.FromSeconds(1) }, times);
+        }
+
+        [Fact]
         public void TheFuelTallyRequestsTheSpeedAndCountsTheTrip()
         {
             Recording.RecordStore records = new Recording.RecordStore(monitor, core);

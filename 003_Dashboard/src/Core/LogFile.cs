@@ -8,7 +8,8 @@ namespace Core
     /// <summary>
     /// A log file of the earlier, comma-separated form: a header row naming the time column and
     /// then each value as "name (units)", and a row per reading with the time in seconds and the
-    /// values. The player plays such a file only after converting it to a datalog.
+    /// values. The player plays such a file only after converting it to a datalog. A column
+    /// named as a PID the program offers is that PID's.
     /// </summary>
     public static class LogFile
     {
@@ -39,7 +40,7 @@ namespace Core
                     units = title.Substring(open + 1, title.Length - open - 2).Trim();
                     title = title.Substring(0, open).Trim();
                 }
-                pids[column] = new PidCodepoint(title, title, units, true);
+                pids[column] = PidCodepoint.FindByName(title) ?? new PidCodepoint(title, title, units, true);
             }
             for (int row = 1; row < lines.Length; row++)
             {

@@ -79,13 +79,27 @@ namespace Core
             PidCodepoint pid = Find(node.InnerText.Trim());
             if (pid == null)
             {
-                ObdValueDecoder.GetPids();
-                GetStandardSet().GetAll();
-                GetCustomSet();
-                GetManufacturerCatalog().GetAll();
+                MakeOfferedPids();
                 pid = Find(node.InnerText.Trim());
             }
             return pid;
+        }
+
+        private static void MakeOfferedPids()
+        {
+            ObdValueDecoder.GetPids();
+            GetStandardSet().GetAll();
+            GetCustomSet();
+            GetManufacturerCatalog().GetAll();
+        }
+
+        /// <summary>
+        /// The PID the program offers under the name, as a log names its columns; null when none.
+        /// </summary>
+        internal static PidCodepoint FindByName(string name)
+        {
+            MakeOfferedPids();
+            return Array.Find(GetAll(), pid => pid.Name == name);
         }
 
         /// <summary>
