@@ -24,6 +24,14 @@ namespace Dashboard
             pane.XAxis.Scale.MaxAuto = false;
             pane.YAxis.Scale.MinAuto = false;
             pane.YAxis.Scale.MaxAuto = false;
+            // The texts are drawn in the family the control's font resolved to: ZedGraph makes a
+            // new font on every draw while its font's name differs from the family asked for (one
+            // not installed here), and the fonts it drops, finalised while others are made,
+            // corrupt libgdiplus's memory.
+            foreach (FontSpec spec in new[] { pane.Title.FontSpec, pane.Legend.FontSpec, pane.XAxis.Title.FontSpec, pane.XAxis.Scale.FontSpec, pane.YAxis.Title.FontSpec, pane.YAxis.Scale.FontSpec })
+            {
+                spec.Family = this.Font.Name;
+            }
             this.Controls.Add(this.graph);
         }
 

@@ -167,6 +167,9 @@ namespace PidSelection
 			// Tally updates are routed through TallyUpdated, which moves the refresh onto the UI
 			// thread before touching any control.
 			this.m_appContext.DataStore.AddTallyUpdatedHandler(new EventHandler<Tallies.TallyUpdatedEventArgs>(this.TallyUpdated));
+			// The window is made now, on the UI thread, so a tally updated before the fuel tab is
+			// first shown is drawn there too, not on the monitor's thread.
+			this.CreateHandle();
 			this.m_aggregationLineChart.SetErrorDisplay(appContext.ErrorBanner);
 			// Any failure while reading the saved colour scheme is ignored. A missing file, an
 			// unreadable file or a failed load all end with the default scheme below.

@@ -146,6 +146,10 @@ namespace PidSelection
                 this.writeError(x);
             }
 
+            // The window is made now, on the UI thread, so samples that arrive before the graphs
+            // are first shown are drawn there too, not on the monitor's thread.
+            this.CreateHandle();
+
             // Registered last, after any saved plots are loaded.
             this.context.PidMonitor.RegisterPlotHost(this);
         }
@@ -628,8 +632,8 @@ namespace PidSelection
                     PlotBinding entry = null;
                     PlotView plotWindow = null;
 
-                    // The sample is added under the lock, but SetPlot runs after release so the UI
-                    // control is not touched while holding it.
+                    // The sample is added under the lock; SetPlot runs after release, on the UI
+                    // thread.
                     lock (this.syncObj)
                     {
                         if (this.entries.TryGetValue(item.GetDefinition(), out entry))
@@ -652,10 +656,11 @@ namespace PidSelection
                     }
 
                     // entry can be set while plotWindow is still null when AddSample returned
-                    // false; both are checked so nothing is redrawn then.
+                    // false; both are checked so nothing is redrawn then. The samples are read
+                    // under the lock, so the next one is not added while they are drawn.
                     if ((entry != null) && (plotWindow != null))
                     {
-                        entry.Control.SetPlot(plotWindow);
+                        UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate { lock (this.syncObj) entry.Control.SetPlot(plotWindow); }));
                     }
                 }
             }
