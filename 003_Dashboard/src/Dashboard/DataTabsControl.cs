@@ -7,8 +7,9 @@ using WelmeBex.Resources.General;
 namespace Dashboard
 {
     /// <summary>
-    /// The logs page: tabs with the data logger, the graphs and the fuel report, each bound to the
-    /// program's context.
+    /// The logs page: tabs with the data logger, the graphs, the fuel report and the charts (graphs
+    /// with cursors, zoom and pan, collected once or continuously, kept in files), each bound to
+    /// the program's context.
     /// </summary>
     public class DataTabsControl : UserControl, IPage, IConfigurable, WelmeBex.Resources.IApplyResources
     {
@@ -17,9 +18,11 @@ namespace Dashboard
         private readonly TabPage loggerPage;
         private readonly TabPage graphPage;
         private readonly TabPage fuelPage;
+        private readonly TabPage chartPage;
         private readonly DataLoggerView dataLogger;
         private readonly PlotPanel plots;
         private readonly FuelReportControl fuelReport;
+        private readonly ChartControl charts;
         private bool pageActive;
 
         public DataTabsControl(IAppContext appContext)
@@ -29,15 +32,19 @@ namespace Dashboard
             loggerPage = new TabPage();
             graphPage = new TabPage();
             fuelPage = new TabPage();
+            chartPage = new TabPage();
             dataLogger = new DataLoggerView() { Dock = DockStyle.Fill };
             plots = new PlotPanel() { Dock = DockStyle.Fill };
             fuelReport = new FuelReportControl() { Dock = DockStyle.Fill };
+            charts = new ChartControl() { Dock = DockStyle.Fill };
             loggerPage.Controls.Add(dataLogger);
             graphPage.Controls.Add(plots);
             fuelPage.Controls.Add(fuelReport);
+            chartPage.Controls.Add(charts);
             tabControl.TabPages.Add(loggerPage);
             tabControl.TabPages.Add(graphPage);
             tabControl.TabPages.Add(fuelPage);
+            tabControl.TabPages.Add(chartPage);
             tabControl.SelectedIndexChanged += new EventHandler(OnSelectedTabChanged);
             Controls.Add(tabControl);
             ApplyResourceStrings();
@@ -45,6 +52,8 @@ namespace Dashboard
             plots.Initialize(context);
             plots.SettingsChanged += new EventHandler(OnPlotsChanged);
             fuelReport.Initialize(context);
+            charts.Attach(context);
+            charts.ViewChanged += new EventHandler(OnChartsChanged);
         }
 
         /// <summary>
@@ -63,6 +72,7 @@ namespace Dashboard
             dataLogger.Refresh();
             plots.Refresh();
             fuelReport.Refresh();
+            charts.Refresh();
         }
 
         public void ApplyResourceStrings()
@@ -70,8 +80,10 @@ namespace Dashboard
             loggerPage.Text = Strings.DataLoggingText;
             graphPage.Text = Strings.GraphsText;
             fuelPage.Text = Strings.FuelText;
+            chartPage.Text = Strings.GraphingText;
             dataLogger.ApplyResourceStrings();
             fuelReport.ApplyResourceStrings();
+            charts.ApplyResourceStrings();
         }
 
         public void Configure(Skin skin)
@@ -79,6 +91,7 @@ namespace Dashboard
             ThemeManager.ApplyTheme(this, skin);
             plots.Configure(skin);
             fuelReport.Configure(skin);
+            charts.Configure(skin);
         }
 
         public bool PageActive
@@ -110,6 +123,14 @@ namespace Dashboard
         {
             context.PidMonitor.UpdateSubscriptions();
             plots.Save();
+        }
+
+        /// <summary>
+        /// The charts' series are requested while they collect, and no longer once they stop.
+        /// </summary>
+        private void OnChartsChanged(object sender, EventArgs e)
+        {
+            context.PidMonitor.UpdateSubscriptions();
         }
 
         private void OnSelectedTabChanged(object sender, EventArgs e)
