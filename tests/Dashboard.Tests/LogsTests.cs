@@ -24,6 +24,19 @@ namespace Dashboard.Tests
         private readonly Session.UserSettings settings;
         private readonly LogFolder logFolder = new LogFolder();
 
+        /// <summary>
+        /// Asks for the chart's series while it collects, as the charts view does.
+        /// </summary>
+        private sealed class ChartHost : HostEvents.IPlotHost
+        {
+            public Charting.GraphCollection Charts;
+
+            public System.Collections.IEnumerable GetRequestedPids()
+            {
+                return ((Forms2.IGraphing)Charts).IsRunning() ? Charts.GetSeries().GetPidItems() : null;
+            }
+        }
+
         private sealed class LogFolder : Session.ILogFolderProvider
         {
             public bool CanExport { get; set; }
@@ -124,6 +137,33 @@ namespace Dashboard.Tests
             // Nothing more is written once recording stopped.
             Thread.Sleep(300);
             Assert.Equal(lines.Length, File.ReadAllLines(file).Length);
+        }
+
+        [Fact]
+        public void AChartCollectsTheLiveValuesOfItsSeries()
+        {
+            Forms2.GraphSeriesList series = new Forms2.GraphSeriesList();
+            series.Add(new Forms2.GraphSeries(new HostEvents.BoundValueSource(PidCatalog.Instance.Default), System.Drawing.Color.Red));
+            ChartHost host = new ChartHost { Charts = new Charting.GraphCollection(series, Dashboard.Unit.Metric) };
+            Forms2.IGraphing charts = host.Charts;
+            monitor.DataReceived += (sender, e) => charts.AddData(e.GetData());
+            monitor.Register(host);
+
+            charts.StartGraphing(Forms2.GraphCollectionType.Continuous, Dashboard.Unit.Metric, null, monitor.GetInterval());
+            monitor.UpdateSubscriptions();
+            Thread.Sleep(1500);
+            charts.StopGraphing();
+            monitor.UpdateSubscriptions();
+
+            ZedGraph.PointPairList values = series[0].GetValues();
+            Assert.True(values.Count > 1);
+            Assert.True(values.Select(point => point.Y).Distinct().Count() > 1);
+            Assert.True(values.Last().X > values.First().X);
+            // Stopped, it neither asks for nor takes values.
+            Assert.Empty(monitor.GetMonitoredPids());
+            int count = values.Count;
+            charts.AddData(new DataItem(PidCatalog.Instance.Default, 900));
+            Assert.Equal(count, values.Count);
         }
 
         [Fact]
