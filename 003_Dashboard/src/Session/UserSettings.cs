@@ -90,7 +90,7 @@ namespace Session
             PidResponse value = e.GetValue();
             lock (sync)
             {
-                if (value == null || !logFolders.CanExport || !dataSource.IsConnected())
+                if (!logFolders.CanExport || !dataSource.IsConnected())
                 {
                     CloseCsv();
                     return;
@@ -99,7 +99,7 @@ namespace Session
                 {
                     OpenCsv();
                 }
-                int column = csvColumns.FindIndex(pid => pid.Matches(value.GetPid()));
+                int column = value == null ? -1 : csvColumns.FindIndex(pid => pid.Matches(value.GetPid()));
                 if (column < 0)
                 {
                     return;
