@@ -70,7 +70,7 @@ namespace Dashboard.Tests
 
             var monitor = new IPidMonitor(core, null);
             var context = new DashboardContext(preferences, null, core, monitor, null, folder, folder, null, null, null, null, null,
-                new Session.UserSettings(folder, core, monitor, null, null, null), null, null);
+                new Session.UserSettings(folder, core, null, null, null, null), null, null);
             using (var page = new DashboardPageControl(context))
             {
                 page.MoveToDashboard(true);

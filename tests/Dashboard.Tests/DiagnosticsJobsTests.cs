@@ -88,7 +88,7 @@ namespace Dashboard.Tests
         public void PidValuesAreRequestedOnceTheViewMonitors()
         {
             HostEvents.IPidMonitor monitor = new HostEvents.IPidMonitor(core, null);
-            Session.UserSettings settings = new Session.UserSettings(folder, core, monitor, null, null, null);
+            Session.UserSettings settings = new Session.UserSettings(folder, core, null, null, null, null);
             DashboardContext context = new DashboardContext(null, null, core, monitor, null, folder, folder, null, null, null, null, null, settings, null, null);
             ManualResetEvent rpm = new ManualResetEvent(false);
             monitor.AddDataReceived((sender, e) =>

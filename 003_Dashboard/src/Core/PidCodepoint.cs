@@ -68,7 +68,9 @@ namespace Core
 
         /// <summary>
         /// The PID whose key the node holds, a standard PID as the value decoder makes it; null when
-        /// the node is missing or names no known PID.
+        /// the node is missing or names no known PID. The PIDs the program offers (standard,
+        /// auxiliary, fuel usage and manufacturer PIDs) are made first, so a PID saved before a
+        /// restart is found before any view made it.
         /// </summary>
         public static PidCodepoint FromXml(XmlNode node, CultureInfo uiCulture)
         {
@@ -76,12 +78,30 @@ namespace Core
             {
                 return null;
             }
-            PidCodepoint pid;
-            lock (known)
+            PidCodepoint pid = Find(node.InnerText.Trim());
+            if (pid == null)
             {
-                known.TryGetValue(node.InnerText.Trim(), out pid);
+                MakeOfferedPids();
+                pid = Find(node.InnerText.Trim());
             }
             return pid ?? ObdValueDecoder.GetPids().FirstOrDefault(standard => standard.GetIdentifier() == node.InnerText.Trim());
+        }
+
+        private static void MakeOfferedPids()
+        {
+            ObdValueDecoder.GetPids();
+            GetStandardSet().GetAll();
+            GetCustomSet();
+            GetManufacturerCatalog().GetAll();
+        }
+
+        /// <summary>
+        /// The PID the program offers under the name, as a log names its columns; null when none.
+        /// </summary>
+        internal static PidCodepoint FindByName(string name)
+        {
+            MakeOfferedPids();
+            return Array.Find(GetAll(), pid => pid.Name == name);
         }
 
         /// <summary>

@@ -407,10 +407,12 @@ namespace Dashboard
             {
                 context.ErrorBanner.ClearError();
                 // btnRecord uses CheckOnClick, so Checked already holds the new state here. If
-                // there are no items, the preference is left unchanged and nothing starts.
+                // there are no items, the preference is left unchanged, nothing starts and the
+                // button is released again.
                 if ((btnRecord.Checked) && (!context.Preferences.GetItems().Any()))
                 {
                     System.Windows.Forms.MessageBox.Show(this, WelmeBex.Resources.General.Strings.YouMustSelectAtLeastOneItemToLogText, WelmeBex.Resources.General.Strings.ErrorCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    btnRecord.Checked = false;
                 }
                 else
                 {
@@ -423,6 +425,8 @@ namespace Dashboard
                     }
                     UpdateSampleTimeControls();
                     StartLoggingIfNecessary();
+                    // A CSV log's items are requested while recording, and the log ends with it.
+                    protocolTranslator.UpdateSubscriptions();
                 }
             }
             catch (Exception error)
@@ -1495,6 +1499,18 @@ namespace Dashboard
                     {
                         return string.Empty;
                     }
+                }
+            }
+
+            /// <summary>
+            /// The key of a BoundValueSource item's PID; empty for any other DataMapping.
+            /// </summary>
+            public string PID
+            {
+                get
+                {
+                    var pid = Item as HostEvents.BoundValueSource;
+                    return pid != null ? pid.GetPid().GetIdentifier() : string.Empty;
                 }
             }
 

@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Xml;
+using AdapterSimulator;
+using Core;
+using Xunit;
+
+namespace Dashboard.Tests
+{
+    /// <summary>
+    /// The Logs page's jobs (recording, playback, CSV logs, the fuel trip, graphs) against the
+    /// adapter simulator's car, through the program's own recorder, player and monitor.
+    /// </summary>
+    public class LogsTests : IDisposable
+    {
+        private readonly Simulator simulator = new Simulator();
+        private readonly EcuSelectionModel core = new EcuSelectionModel();
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "LogsTests" + Guid.NewGuid().ToString("N"));
+        private readonly HostEvents.IPidMonitor monitor;
+        private readonly Session.UserSettings settings;
+        private readonly LogFolder logFolder = new LogFolder();
+
+        /// <summary>
+        /// Asks for the chart's series while it collects, as the charts view does.
+        /// </summary>
+        private sealed class ChartHost : HostEvents.IPlotHost
+        {
+            public Charting.GraphCollection Charts;
+
+            public System.Collections.IEnumerable GetRequestedPids()
+            {
+                return ((Forms2.IGraphing)Charts).IsRunning() ? Charts.GetSeries().GetPidItems() : null;
+            }
+        }
+
+        private sealed class LogFolder : Session.ILogFolderProvider
+        {
+            public bool CanExport { get; set; }
+            public string LogFolderPath { get; set; }
+        }
+
+        public LogsTests()
+        {
+            Directory.CreateDirectory(folder);
+            simulator.Start();
+            core.Connect(new __n4c307d97e2a3bb9675a8d72c(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, __n2f0fd1e89b8de1d57292742e.__nbde3000611644832522fafc8(), null, true, null);
+            monitor = new HostEvents.IPidMonitor(core, null);
+            HostEvents.DataMapping.Register(HostEvents.BoundValueSource.CreateDescriptor());
+            logFolder.LogFolderPath = folder;
+            settings = new Session.UserSettings(folder, core, monitor, null, null, logFolder);
+        }
+
+        public void Dispose()
+        {
+            monitor.Close();
+            core.Disconnect();
+            simulator.Dispose();
+            Directory.Delete(folder, true);
+        }
+
+        private string Record(int milliseconds)
+        {
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Default));
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Primary));
+            string file = Path.Combine(folder, "drive." + Logging.DatalogRecorder.FileExtension);
+            Logging.DatalogRecorder recorder = new Logging.DatalogRecorder(core, monitor, settings);
+            recorder.Start(file);
+            Thread.Sleep(milliseconds);
+            recorder.Stop(1000);
+            return file;
+        }
+
+        [Fact]
+        public void RecordingRequestsTheLoggedItemsWithNoOtherView()
+        {
+            string file = Record(1500);
+
+            XmlDocument log = new XmlDocument();
+            log.Load(file);
+            var samples = log.DocumentElement.ChildNodes.Cast<XmlElement>().ToLookup(sample => sample.GetAttribute("Name"), sample => sample.GetAttribute("Value"));
+            Assert.Equal(new[] { "Engine RPM", "Vehicle speed" }, samples.Select(pid => pid.Key).OrderBy(name => name).ToArray());
+            Assert.True(samples["Engine RPM"].Distinct().Count() > 1);
+            // Nothing is requested once recording stops.
+            Assert.Empty(monitor.GetMonitoredPids());
+        }
+
+        [Fact]
+        public void PlaybackRunsOnTheLogsOwnTimeLine()
+        {
+            string file = Record(1500);
+            core.Disconnect();
+            XmlDocument log = new XmlDocument();
+            log.Load(file);
+            DateTime started = DateTime.Parse(log.DocumentElement.GetAttribute("Time"), System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind);
+            DateTime[] recorded = log.DocumentElement.ChildNodes.Cast<XmlElement>().Select(sample => started.AddMilliseconds(long.Parse(sample.GetAttribute("Time")))).ToArray();
+
+            List<DateTime> played = new List<DateTime>();
+            monitor.DataReceived += (sender, e) => { if (e.GetValue() is DataItem item) lock (played) played.Add(item.GetTimestamp()); };
+            Logging.DatalogPlayer player = monitor.GetPlayer();
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            player.Play(file);
+            while (player.IsPlaying() && watch.Elapsed < TimeSpan.FromSeconds(10))
+                Thread.Sleep(50);
+
+            // Played at the pace recorded, each value stamped with the time it was recorded at.
+            Assert.True(watch.Elapsed > TimeSpan.FromSeconds(1), watch.Elapsed.ToString());
+            lock (played)
+                Assert.Equal(recorded, played.Take(recorded.Length).ToArray());
+        }
+
+        [Fact]
+        public void ACsvLogIsWrittenToTheLogFolderWhileRecording()
+        {
+            settings.Configure(new Session.LogFormatSettings(Session.LogFormatSettings.TimeFormat.Seconds, Session.LogFormatSettings.NumberOfDecimals.Two));
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Default));
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Primary));
+            // Recording starts: the page reads the requests again.
+            logFolder.CanExport = true;
+            monitor.UpdateSubscriptions();
+            Thread.Sleep(1500);
+            logFolder.CanExport = false;
+            monitor.UpdateSubscriptions();
+
+            string file = Directory.GetFiles(folder, "*." + LogFile.FileExtension).Single();
+            string[] lines = File.ReadAllLines(file);
+            Assert.Equal("Seconds,Engine RPM (rpm),Vehicle speed (km/h)", lines[0]);
+            Assert.Matches(@"^\d+\.\d{3},(\d+\.\d{2},|,\d+\.\d{2})$", lines[1]);
+            // The earlier CSV form reads it back: both PIDs, with changing values.
+            List<TimeSpan> times = new List<TimeSpan>();
+            List<PidResponse> values = LogFile.Read(file, times);
+            Assert.Equal(new[] { "Engine RPM", "Vehicle speed" }, values.Select(value => value.GetPid().Name).Distinct().OrderBy(name => name).ToArray());
+            Assert.True(values.Where(value => value.GetPid().Name == "Engine RPM").Select(value => ((DataItem)value).GetValue()).Distinct().Count() > 1);
+            // Nothing more is written once recording stopped.
+            Thread.Sleep(300);
+            Assert.Equal(lines.Length, File.ReadAllLines(file).Length);
+        }
+
+        [Fact]
+        public void AChartCollectsTheLiveValuesOfItsSeries()
+        {
+            Forms2.GraphSeriesList series = new Forms2.GraphSeriesList();
+            series.Add(new Forms2.GraphSeries(new HostEvents.BoundValueSource(PidCatalog.Instance.Default), System.Drawing.Color.Red));
+            ChartHost host = new ChartHost { Charts = new Charting.GraphCollection(series, Dashboard.Unit.Metric) };
+            Forms2.IGraphing charts = host.Charts;
+            monitor.DataReceived += (sender, e) => charts.AddData(e.GetData());
+            monitor.Register(host);
+
+            charts.StartGraphing(Forms2.GraphCollectionType.Continuous, Dashboard.Unit.Metric, null, monitor.GetInterval());
+            monitor.UpdateSubscriptions();
+            Thread.Sleep(1500);
+            charts.StopGraphing();
+            monitor.UpdateSubscriptions();
+
+            ZedGraph.PointPairList values = series[0].GetValues();
+            Assert.True(values.Count > 1);
+            Assert.True(values.Select(point => point.Y).Distinct().Count() > 1);
+            Assert.True(values.Last().X > values.First().X);
+            // Stopped, it neither asks for nor takes values.
+            Assert.Empty(monitor.GetMonitoredPids());
+            int count = values.Count;
+            charts.AddData(new DataItem(PidCatalog.Instance.Default, 900));
+            Assert.Equal(count, values.Count);
+        }
+
+        [Fact]
+        public void AnOldCsvLogIsConvertedWithItsKnownPids()
+        {
+            string csv = Path.Combine(folder, "old." + LogFile.FileExtension);
+            File.WriteAllLines(csv, new[] { "Time,Engine RPM (rpm),Oil pressure (kPa)", "0.5,1500,", "1.0,,300.5", "x,1,1" });
+            string converted = Path.ChangeExtension(csv, Logging.DatalogRecorder.FileExtension);
+            Logging.DatalogPlayer player = monitor.GetPlayer();
+            Assert.True(player.RequiresConversion(csv));
+
+            player.Convert(csv, converted);
+
+            List<TimeSpan> times = new List<TimeSpan>();
+            List<PidResponse> values = Logging.DatalogPlayer.Read(converted, times);
+            // A column named as a known PID is that PID, so its plot gets the values; another
+            // keeps its title and units; a row whose time is no number is skipped.
+            Assert.True(values[0].GetPid().Matches(PidCatalog.Instance.Default));
+            Assert.Equal(1500, ((DataItem)values[0]).GetValue());
+            Assert.Equal(new[] { "Oil pressure", "kPa" }, new[] { values[1].GetPid().Name, values[1].GetPid().GetUnits() });
+            Assert.Equal(new[] { TimeSpan.FromSeconds(0.5), TimeSpan.FromSeconds(1) }, times);
+        }
+
+        [Fact]
+        public void TheFuelTallyRequestsTheSpeedAndCountsTheTrip()
+        {
+            Recording.RecordStore records = new Recording.RecordStore(monitor, core);
+            Thread.Sleep(1500);
+
+            ButtonEnabledEventArgs.TallyEntry trip = records.GetCurrentLog().GetEntries().Single();
+            Assert.True(trip.IsOngoing());
+            Assert.True(trip.GetDistance() > 0);
+            Assert.True(trip.GetMaxSpeed() > 0);
+            // The trip ends with the connection.
+            core.Disconnect();
+            Assert.False(records.GetCurrentLog().GetEntries().Single().IsOngoing());
+        }
+
+        [Fact]
+        public void LoggedItemsComeBackWithTheirPidsAfterARestart()
+        {
+            settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Default));
+            settings.AddItem(new HostEvents.BoundValueSource(AuxiliaryPidSet.Instance.GetAll()[0]));
+
+            // A new application domain starts with no PIDs made, as the program does.
+            AppDomain restarted = AppDomain.CreateDomain("restart", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                restarted.SetData("folder", folder);
+                restarted.DoCallBack(ReadLoggedItems);
+                Assert.Equal(new[] { "Engine RPM", "Battery voltage" }, (string[])restarted.GetData("names"));
+            }
+            finally
+            {
+                AppDomain.Unload(restarted);
+            }
+        }
+
+        private static void ReadLoggedItems()
+        {
+            HostEvents.DataMapping.Register(HostEvents.BoundValueSource.CreateDescriptor());
+            Session.UserSettings read = new Session.UserSettings((string)AppDomain.CurrentDomain.GetData("folder"), null, null, null, null, null);
+            AppDomain.CurrentDomain.SetData("names", read.GetItems().Select(item => item.GetName()).ToArray());
+        }
+    }
+}
