@@ -448,12 +448,12 @@ namespace App
         internal static string PrivacyPolicyUrl() { return "PrivacyPolicyUrl"; }
         internal static string ProductIdText() { return "ProductIdText"; }
         internal static string PropertiesButtonName() { return "PropertiesButtonName"; }
-        internal static string ProtocolFormat() { return "ProtocolFormat"; }
+        internal static string ProtocolFormat() { return "ProtocolFormat {0}"; }
         internal static string ProtocolKey() { return "ProtocolKey"; }
         internal static string RabbitRadioButtonName() { return "RabbitRadioButtonName"; }
         internal static string RabbitRadioButtonText() { return "RabbitRadioButtonText"; }
         internal static string RadioButtonTableLayoutPanelName() { return "RadioButtonTableLayoutPanelName"; }
-        internal static string RateFormat() { return "RateFormat"; }
+        internal static string RateFormat() { return "RateFormat {0}"; }
         internal static string RateKey() { return "RateKey"; }
         internal static string Read1536Len8() { return "Read1536Len8"; }
         internal static string Read8322Len42() { return "Read8322Len42"; }

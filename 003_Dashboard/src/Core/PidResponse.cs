@@ -55,15 +55,16 @@ namespace Core
         }
 
         /// <summary>
-        /// The kind of data the response is: a response of a PID the core reads by a standard
-        /// mode (01 or 02) is standard data; others (plug-in and calculated PIDs) have no kind.
+        /// The kind of data the response is: a numeric response (a DataItem) of a PID the core reads
+        /// by a standard mode (01 or 02) is standard data; others (text answers, plug-in and
+        /// calculated PIDs) have no kind.
         /// </summary>
         public DataKind Kind
         {
             get
             {
                 string key = pid.GetIdentifier();
-                bool standard = key != null && key.Length == 4
+                bool standard = this is DataItem && key != null && key.Length == 4
                     && (key.StartsWith("01", StringComparison.Ordinal) || key.StartsWith("02", StringComparison.Ordinal));
                 return standard ? DataKind.Defaults.Standard : null;
             }
