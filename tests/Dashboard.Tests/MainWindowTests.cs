@@ -113,7 +113,7 @@ namespace Dashboard.Tests
                 PidCodepoint speed = PidCodepoint.GetCatalog().Primary;
                 page.CreateControl();
                 tabs.SelectedIndex = 3;
-                Assert.Contains(rates.Cast<PidRateEntry>(), entry => entry.GetPid() == speed);
+                Assert.Contains(rates.Cast<PidRateEntry>(), entry => entry.GetPid().Matches(speed));
 
                 // The About page is made, its version gauge read through the number format.
                 Assert.Single(tabs.TabPages[4].Controls.OfType<AboutPage>());
