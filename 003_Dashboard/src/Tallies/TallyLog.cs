@@ -18,9 +18,10 @@ namespace Tallies
         private double lastSpeed = double.NaN;
         private DateTime lastFuelRateTime;
         private double lastFuelRate = double.NaN;
+        private DateTime lastNotified;
 
         /// <summary>
-        /// Raised after a trip was extended, ended or removed.
+        /// Raised after a trip was extended (at most once a second), ended or removed.
         /// </summary>
         public event EventHandler<TallyUpdatedEventArgs> TallyUpdated;
 
@@ -49,7 +50,7 @@ namespace Tallies
                 lastSpeed = speed;
                 lastSpeedTime = time;
             }
-            OnTallyUpdated();
+            OnTripExtended(time);
         }
 
         /// <summary>
@@ -66,7 +67,7 @@ namespace Tallies
                 lastFuelRate = fuelRate;
                 lastFuelRateTime = time;
             }
-            OnTallyUpdated();
+            OnTripExtended(time);
         }
 
         /// <summary>
@@ -122,6 +123,20 @@ namespace Tallies
         private static double Hours(DateTime from, DateTime to)
         {
             return Math.Max(0d, (to - from).TotalHours);
+        }
+
+        /// <summary>
+        /// A trip is extended by every reading, several a second, and each update redraws the fuel
+        /// report on the UI thread: extensions are told at most once a second.
+        /// </summary>
+        private void OnTripExtended(DateTime time)
+        {
+            if ((time - lastNotified).TotalSeconds < 1d)
+            {
+                return;
+            }
+            lastNotified = time;
+            OnTallyUpdated();
         }
 
         private void OnTallyUpdated()
