@@ -804,7 +804,7 @@ namespace App
         internal static string ReportPageName() { return "ReportPageName"; }
         internal static string ReportPageText() { return "ReportPageText"; }
         internal static string ReportTitleFormat() { return "ReportTitleFormat"; }
-        internal static string ResponseTimeFormat() { return "ResponseTimeFormat"; }
+        internal static string ResponseTimeFormat() { return "ResponseTimeFormat {0}"; }
         internal static string RootElementName() { return "RootElementName"; }
         internal static string RowHeaderPadding() { return "RowHeaderPadding"; }
         internal static string SaveButtonName() { return "SaveButtonName"; }

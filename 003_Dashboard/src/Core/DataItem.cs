@@ -86,10 +86,10 @@ namespace Core
             return value;
         }
 
-        public string Description
-        {
-            get { return GetPid().Description(); }
-        }
+        /// <summary>
+        /// The protocol the value was read over, as the status bar shows it.
+        /// </summary>
+        public string Description { get; set; }
 
         /// <summary>
         /// The unit system the value is shown in.

@@ -733,6 +733,7 @@ namespace Core
         /// </summary>
         public PidCodepoint[] GetPidInformation()
         {
+            PidCodepoint.MakeOfferedPids();
             return PidCodepoint.GetAll();
         }
 

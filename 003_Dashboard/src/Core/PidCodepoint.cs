@@ -87,7 +87,7 @@ namespace Core
             return pid ?? ObdValueDecoder.GetPids().FirstOrDefault(standard => standard.GetIdentifier() == node.InnerText.Trim());
         }
 
-        private static void MakeOfferedPids()
+        internal static void MakeOfferedPids()
         {
             ObdValueDecoder.GetPids();
             GetStandardSet().GetAll();

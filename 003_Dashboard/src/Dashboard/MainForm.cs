@@ -1477,6 +1477,9 @@ namespace Dashboard
                     if (preferences.Search.StartHidden)
                     {
                         this.SuspendLayout();
+                        // Under Mono the designer's CenterScreen is applied at the first show and
+                        // would move the restored window.
+                        StartPosition = FormStartPosition.Manual;
                         Size = preferences.Search.WindowSize;
                         Location = preferences.Search.WindowLocation;
                         this.ResumeLayout();
@@ -1581,7 +1584,7 @@ namespace Dashboard
             // Only the window state is read here. Size and location were kept up to date while the
             // window was Normal.
             preferences.Search.WindowState = WindowState;
-            preferences.Search.StartHidden = true;
+            preferences.Search.StartHidden = preferences.Search.RememberLayout;
             preferences.Save();
             pidMonitor.SaveState(DataDirectory);
             if (ApiClient.IsTrial.CurrentLicense.IsValid)
@@ -1685,7 +1688,7 @@ namespace Dashboard
                 // second, while the average still takes every cycle.
                 if (rateThrottle.IsActive())
                 {
-                    if (preferences.Editor.Mode == HostEvents.__n4c989e7b0bdd8d9c81d6e18d.ResponseTime)
+                    if (preferences.Editor.cZD == HostEvents.UpdateMode.TimeBased)
                     {
                         ProgressValue = (int)Math.Round(average);
                     }

@@ -71,7 +71,7 @@ namespace Dashboard
 					// priority here.
 					if (!Core.EcuSelectionModel.IsUndefined(p))
 					{
-						bsPids.Add(new PidRateEntry(p, Core.UpdateScheduler.GetInterval(p.GetUpdateRate())));
+						bsPids.Add(new PidRateEntry(p, m_MonitoringSystem.PidMonitor.GetCollectionsManager().GetUpdateRate(p)));
 					}
 				}
 			}

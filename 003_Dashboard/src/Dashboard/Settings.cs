@@ -1002,7 +1002,7 @@ namespace Dashboard {
         }
         // The monitor's polling options, as the polling settings panel reads and writes them.
         private int dwellTime;
-        private bool pollingEnabled;
+        private bool pollingEnabled = true;
         private bool keepAliveEnabled;
         private bool attemptUnsupportedPids;
         private bool fastPolling;

@@ -145,8 +145,8 @@ namespace HostEvents
             return dwellTime;
         }
 
-        private bool pollingEnabled;
-        private bool keepAliveEnabled;
+        private volatile bool pollingEnabled = true;
+        private volatile bool keepAliveEnabled;
 
         /// <summary>
         /// Whether the monitor keeps polling the PIDs it watches.
@@ -476,6 +476,14 @@ namespace HostEvents
                     List<PidCodepoint> pids;
                     lock (this.hostSync)
                         pids = this.monitored;
+                    // Polling unticked requests no PID; keep-alive then keeps the session open.
+                    if (!this.pollingEnabled)
+                    {
+                        if (this.keepAliveEnabled)
+                            this.model.SendKeepAlive(false);
+                        Thread.Sleep(500);
+                        continue;
+                    }
                     foreach (PidCodepoint pid in pids)
                     {
                         if (!this.running || this.paused)
@@ -495,7 +503,9 @@ namespace HostEvents
                 }
                 catch (Exception ex)
                 {
-                    OnErrorOccurred(new ErrorEventArgs(ex));
+                    // A read cut short by a disconnect is no error.
+                    if (this.model.IsConnected())
+                        OnErrorOccurred(new ErrorEventArgs(ex));
                     Thread.Sleep(500);
                 }
                 EventHandler<TimerEventArgs> tickHandler = TimerTick;
@@ -543,7 +553,7 @@ namespace HostEvents
                 return new __nd4d042f3ce5a9b1bac7d686b(PidCatalog.Instance.__n6f2f7e2f990ff6b12ae848be, data);
             double value;
             if (pid.IsNumeric() && ObdValueDecoder.TryDecode(number, data, out value))
-                return new DataItem(pid, this.model.GetCalibration().Apply(pid, value));
+                return new DataItem(pid, this.model.GetCalibration().Apply(pid, value)) { Description = ValueFormatter.Format(this.model.GetActiveProtocol()) };
             return new PidResponse(pid, BitConverter.ToString(data).Replace('-', ' '));
         }
 
