@@ -139,5 +139,37 @@ namespace Dashboard.Tests
                 Assert.Equal(6, values[trim.GetIdentifier()].GetValue());
             }
         }
+
+        [Fact]
+        public void UntickedPollingStopsTheRequestsAndADisconnectIsNoError()
+        {
+            core.Connect(preferences.General.Values, preferences.General.Status, false, preferences.General.Extras, null, true, null);
+            PidCodepoint coolant = core.GetSupportedPids().Single(pid => pid.GetIdentifier() == "0105");
+            var values = new List<DataItem>();
+            var errors = new List<Exception>();
+            var monitor = new IPidMonitor(core, null);
+            monitor.ErrorOccurred += (sender, e) => errors.Add(e.Exception);
+            monitor.AddDataHandler((sender, e) => { lock (values) values.Add((DataItem)e.GetValue()); });
+            monitor.Register(new Host { Pids = new[] { coolant } });
+            Func<int> count = () => { lock (values) return values.Count; };
+            for (int i = 0; i < 100 && count() == 0; i++)
+                Thread.Sleep(100);
+            // The status bar's protocol cell shows the protocol the value was read over.
+            Assert.Equal("ISO 15765-4 (CAN 11/500)", values[0].Description);
+
+            monitor.__nc33efb034236031362e49c12(false);
+            Thread.Sleep(500);
+            int stopped = count();
+            Thread.Sleep(1000);
+            Assert.Equal(stopped, count());
+            monitor.__nc33efb034236031362e49c12(true);
+            for (int i = 0; i < 100 && count() == stopped; i++)
+                Thread.Sleep(100);
+            Assert.True(count() > stopped);
+
+            core.Disconnect();
+            Thread.Sleep(1000);
+            Assert.Empty(errors);
+        }
     }
 }

@@ -108,6 +108,11 @@ namespace Dashboard.Tests
                 Assert.Equal(TimeSpan.FromMilliseconds(50), monitor.GetInterval());
                 Assert.Equal(50, preferences.Editor.cZB);
 
+                // Update Time is the timing mode the status bar reads; its format shows the number.
+                All(page).OfType<RadioButton>().Single(radio => radio.Name == "mTickBasedTimeRadioButton").Checked = true;
+                Assert.Equal(HostEvents.UpdateMode.TimeBased, preferences.Editor.cZD);
+                Assert.EndsWith(" 12", string.Format(App.PayloadLoader.ResponseTimeFormat(), 12));
+
                 // The PID rates list the PIDs the program knows.
                 BindingSource rates = (BindingSource)All(page).OfType<DataGridView>().Single(grid => grid.Name == "dgPids").DataSource;
                 PidCodepoint speed = PidCodepoint.GetCatalog().Primary;
@@ -151,15 +156,34 @@ namespace Dashboard.Tests
                 Application.DoEvents();
             }
             Assert.Empty(others);
-            // On exit the main window marks its layout as saved.
-            preferences.Search.StartHidden = true;
+            // On exit the main window marks its layout to be restored as the box chose.
+            preferences.Search.StartHidden = preferences.Search.RememberLayout;
             preferences.Save();
             Load();
             using (PreferencesPanel panel = new PreferencesPanel(context))
             {
                 Assert.False(All(panel).OfType<CheckBox>().Single(box => box.Name == "rememberWindowPosition").Checked);
             }
-            Assert.True(preferences.Search.StartHidden);
+            Assert.False(preferences.Search.StartHidden);
+        }
+
+        [Fact]
+        public void TheRatesGridShowsTheRatesTheMonitorReloadedForEveryPidOffered()
+        {
+            PidCodepoint speed = PidCodepoint.GetCatalog().Primary;
+            monitor.GetCollectionsManager().SetUpdateRate(speed, 9);
+            monitor.SaveState(folder);
+            monitor.Close();
+            Load();
+            monitor.LoadState(folder);
+            using (MainTabs page = new MainTabs(context))
+            {
+                BindingSource rates = (BindingSource)All(page).OfType<DataGridView>().Single(grid => grid.Name == "dgPids").DataSource;
+                page.CreateControl();
+                All(page).OfType<TabControl>().Single().SelectedIndex = 3;
+                Assert.Equal(9u, rates.Cast<PidRateEntry>().Single(entry => entry.GetPid().Matches(speed)).UpdateRate);
+                Assert.Contains(rates.Cast<PidRateEntry>(), entry => entry.GetPid().GetIdentifier() == "0105");
+            }
         }
 
         [Fact]
