@@ -68,10 +68,7 @@ namespace Dashboard.Tests
             string second = SaveDashboard("second", new AlignedLabel());
             Assert.Equal(new[] { first, second }, DashboardEditor.LoadDashboards().Select(file => file.FullName).OrderBy(name => name));
 
-            var monitor = new IPidMonitor(core, null);
-            var context = new DashboardContext(preferences, null, core, monitor, null, folder, folder, null, null, null, null, null,
-                new Session.UserSettings(folder, core, null, null, null, null), null, null);
-            using (var page = new DashboardPageControl(context))
+            using (var page = new DashboardPageControl(NewContext(new IPidMonitor(core, null))))
             {
                 page.MoveToDashboard(true);
                 string shown = page.CurrentItem.FilePath;
@@ -80,6 +77,48 @@ namespace Dashboard.Tests
                 Assert.Equal(shown == first ? second : first, page.CurrentItem.FilePath);
                 page.MoveToDashboard(false);
                 Assert.Equal(shown, page.CurrentItem.FilePath);
+            }
+        }
+
+        private DashboardContext NewContext(IPidMonitor monitor)
+        {
+            return new DashboardContext(preferences, null, core, monitor, null, folder, folder, null, null, null, null, null,
+                new Session.UserSettings(folder, core, null, null, null, null), null, null);
+        }
+
+        [Fact]
+        public void ADigitalDisplayAddedOrReboundOnTheShownDashboardIsReadAtOnce()
+        {
+            var monitor = new IPidMonitor(core, null);
+            using (var page = new DashboardPageControl(NewContext(monitor)))
+            {
+                page.PageActive = true;
+                IDataView display = new DigitalDisplayWidget();
+                page.CurrentItem.AddControl(display);
+                Assert.Contains(PidCatalog.Instance.Default, monitor.GetMonitoredPids());
+
+                display.ValueSource = new BoundValueSource(PidCatalog.Instance.Derived);
+                Assert.Equal(new[] { PidCatalog.Instance.Derived }, monitor.GetMonitoredPids());
+            }
+        }
+
+        [Fact]
+        public void TheSelectorOpensOnTheCurrentSavedDashboardAndGivesThePickedOne()
+        {
+            string first = SaveDashboard("first");
+            string second = SaveDashboard("second");
+            var context = NewContext(new IPidMonitor(core, null));
+            context.Toolbar.Editor.Filters.FilePath = second;
+            using (var form = new Forms2.DialogHost())
+            {
+                var selector = new DashboardSelectorControl(context);
+                form.SetContent(selector);
+                form.Show();
+                Assert.Equal(second, selector.GetSelectedDashboard().FullName);
+
+                var grid = selector.Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                grid.CurrentCell = grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Single(row => ((FileNameInfo)row.DataBoundItem).FullName == first).Cells[0];
+                Assert.Equal(first, selector.GetSelectedDashboard().FullName);
             }
         }
 

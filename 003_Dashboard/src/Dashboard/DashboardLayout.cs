@@ -907,6 +907,8 @@ namespace Dashboard
             if (!themeApplied)
             {
                 appContext = iprefs;
+                // An item added or deleted changes the PIDs the monitor reads for this dashboard.
+                ControlsModified += (sender, e) => appContext.PidMonitor.UpdateSubscriptions();
 
                 foreach (WidgetLayout ls in widgets)
                 {

@@ -21,6 +21,7 @@ namespace Dashboard
         private DataGridView _dashboardsDataGridView;
         private BindingSource _dashboardsBindingSource;
         private DataGridViewTextBoxColumn _nameColumn;
+        private int _selectedIndex = -1;
 
         public DashboardSelectorControl(IAppContext app) {
 
@@ -40,12 +41,11 @@ namespace Dashboard
 
         private void FillDataGrid() {
 
-            // Binding is suspended while rows are added and resumed before the current cell is
-            // set, because Rows is indexed by the final position.
+            // Binding is suspended while rows are added; the current cell is set in OnLoad, because
+            // the grid has its bound rows only once it is shown.
             _dashboardsBindingSource.SuspendBinding();
 
             var index = 0;
-            var selectedIndex = -1;
 
             foreach (var dashboardInfo in DashboardEditor.LoadDashboards()) {
 
@@ -54,16 +54,19 @@ namespace Dashboard
                 // The row whose full name matches the active dashboard file becomes current; with
                 // no match, no row is selected explicitly.
                 if (Equals(dashboardInfo.FullName, _app.Toolbar.Editor.Filters.FilePath)) {
-                    selectedIndex = index;
+                    _selectedIndex = index;
                 }
 
                 index++;
             }
 
             _dashboardsBindingSource.ResumeBinding();
+        }
 
-            if (selectedIndex != -1) {
-                _dashboardsDataGridView.CurrentCell = _dashboardsDataGridView.Rows[selectedIndex].Cells[0];
+        protected override void OnLoad(EventArgs e) {
+            base.OnLoad(e);
+            if (_selectedIndex != -1) {
+                _dashboardsDataGridView.CurrentCell = _dashboardsDataGridView.Rows[_selectedIndex].Cells[0];
             }
         }
 

@@ -95,7 +95,16 @@ namespace Dashboard
         public DataMapping Pid
         {
             get { return m_PID; }
-            set { m_PID = value; UpdateDisplayText(); } 
+            set
+            {
+                m_PID = value;
+                UpdateDisplayText();
+                // Before ApplyTheme there is no monitor; once attached, the new PID is read at once.
+                if (this.mOwner != null)
+                {
+                    this.mOwner.PidMonitor.UpdateSubscriptions();
+                }
+            }
         }
 
         public String Name
