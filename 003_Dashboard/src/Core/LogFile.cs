@@ -42,13 +42,21 @@ namespace Core
                 }
                 pids[column] = PidCodepoint.FindByName(title) ?? new PidCodepoint(title, title, units, true);
             }
+            TimeSpan? firstTime = null;
             for (int row = 1; row < lines.Length; row++)
             {
                 string[] cells = lines[row].Split(',');
                 double seconds;
+                TimeSpan timeOfDay;
                 if (cells.Length == 0 || !double.TryParse(cells[0], NumberStyles.Float, CultureInfo.InvariantCulture, out seconds))
                 {
-                    continue;
+                    // A time of day (HH:mm:ss.fff) counts from the first row's.
+                    if (cells.Length == 0 || !TimeSpan.TryParse(cells[0], CultureInfo.InvariantCulture, out timeOfDay))
+                    {
+                        continue;
+                    }
+                    firstTime = firstTime ?? timeOfDay;
+                    seconds = (timeOfDay - firstTime.Value).TotalSeconds;
                 }
                 for (int column = 1; column < cells.Length && column < pids.Length; column++)
                 {

@@ -460,6 +460,7 @@ namespace Dashboard
             rateAverage = new WelmeBex.Controls.SimpleMovingAverage(0.9);
             persistentError = string.Empty;
             rateThrottle = new WelmeBex.Controls.TimedFlag(250);
+            dataThrottle = new WelmeBex.Controls.TimedFlag(250);
 
             isLoading = true;
             //Prevent visibility until form is finalized for display
@@ -1637,6 +1638,11 @@ namespace Dashboard
         {
             try
             {
+                // The status bar follows the data at most once per 250 ms, not once per sample.
+                if (!dataThrottle.IsActive())
+                {
+                    return;
+                }
                 // During playback, data updates the remaining time. Otherwise, standard items
                 // update the protocol text.
                 if (pidMonitor.Playback.IsPlaying)
@@ -3402,6 +3408,7 @@ namespace Dashboard
         private Dictionary<string, ToolStripMenuItem> pageMenuItems;
         private WelmeBex.Controls.SimpleMovingAverage rateAverage;
         private WelmeBex.Controls.TimedFlag rateThrottle;
+        private WelmeBex.Controls.TimedFlag dataThrottle;
         private Form loadingForm;
         private TrialState trialState;
         private Action pendingAction;

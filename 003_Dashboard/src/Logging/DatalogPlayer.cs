@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Threading;
@@ -133,21 +134,17 @@ namespace Logging
         /// </summary>
         public void Stop()
         {
-            Thread thread;
             lock (syncRoot)
             {
-                thread = playThread;
                 playThread = null;
             }
             if (state == HostEvents.PlaybackState.Stopped)
             {
                 return;
             }
+            // The play thread is not waited for: it may be waiting for the UI thread that stops
+            // it, and it ends at its next step, no longer being the play thread.
             ChangeState(HostEvents.PlaybackState.Stopped);
-            if (thread != null && thread != Thread.CurrentThread)
-            {
-                thread.Join();
-            }
             monitor.Playback.Stop();
         }
 
@@ -196,21 +193,25 @@ namespace Logging
         private void PlayValues(List<TimeSpan> times, List<Core.PidResponse> values)
         {
             TimeSpan position = TimeSpan.Zero;
+            Stopwatch clock = Stopwatch.StartNew();
             for (int index = 0; index < values.Count; index++)
             {
                 while (position < times[index])
                 {
-                    if (state == HostEvents.PlaybackState.Stopped)
+                    if (playThread != Thread.CurrentThread)
                     {
                         return;
                     }
                     Thread.Sleep(TickMilliseconds);
+                    // The position moves by the time that really passed, delivering included.
+                    TimeSpan elapsed = clock.Elapsed;
+                    clock.Restart();
                     if (state == HostEvents.PlaybackState.Started)
                     {
-                        position += TimeSpan.FromMilliseconds(TickMilliseconds * (fastForward ? FastForwardFactor : 1));
+                        position += TimeSpan.FromTicks(elapsed.Ticks * (fastForward ? FastForwardFactor : 1));
                     }
                 }
-                if (state == HostEvents.PlaybackState.Stopped)
+                if (playThread != Thread.CurrentThread)
                 {
                     return;
                 }

@@ -650,7 +650,13 @@ namespace PidSelection
                             if (plot.AddSample((float)item.GetValue(units), item.GetTimestamp()))
                             {
                                 plot.UnitLabel = item.GetUnitLabel(units);
-                                plotWindow = plot.Window;
+                                // One redraw a plot is queued at a time, and none while the
+                                // graphs are hidden, so the UI thread is not flooded.
+                                if (!entry.Pending && this.Visible)
+                                {
+                                    entry.Pending = true;
+                                    plotWindow = plot.Window;
+                                }
                             }
                         }
                     }
@@ -660,7 +666,7 @@ namespace PidSelection
                     // under the lock, so the next one is not added while they are drawn.
                     if ((entry != null) && (plotWindow != null))
                     {
-                        UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate { lock (this.syncObj) entry.Control.SetPlot(plotWindow); }));
+                        UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate { lock (this.syncObj) { entry.Pending = false; entry.Control.SetPlot(plotWindow); } }));
                     }
                 }
             }
@@ -831,6 +837,8 @@ namespace PidSelection
             public PlotControl Control { get; private set; }
 
             public RollingSeries Model { get; private set; }
+
+            public bool Pending;
         }
 
         System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
