@@ -59,7 +59,7 @@ namespace Dashboard.Tests
             Assert.NotNull(asked);
             Assert.Equal(new[] { "7E8", "7E9" }, asked.Ecus.Keys.Select(ecu => ecu.ToString()).ToArray());
             Assert.Equal("7E8", asked.SelectedEcu.ToString());
-            Assert.Equal(25, asked.Ecus[new EcuIdentifier(0x7E8)].GetSupportedPidCount());
+            Assert.Equal(26, asked.Ecus[new EcuIdentifier(0x7E8)].GetSupportedPidCount());
             Assert.Equal(2, asked.Ecus[new EcuIdentifier(0x7E9)].GetSupportedPidCount());
         }
 

@@ -48,7 +48,7 @@ namespace Dashboard.Tests
 
             Assert.True(core.GetObdSystemsSupported().IsOnBoardDiagnosticProtocolSupported());
             PidCodepoint[] pids = core.GetOnBoardDiagnosticsProtocol().GetSupportedPids();
-            Assert.Equal(25, pids.Length);
+            Assert.Equal(26, pids.Length);
             Assert.DoesNotContain(pids, pid => pid.GetIdentifier() == "0120");
             Assert.DoesNotContain(pids, EcuSelectionModel.IsModeSixPid);
         }

@@ -99,7 +99,8 @@ namespace Dashboard.Tests
             DateTime[] recorded = log.DocumentElement.ChildNodes.Cast<XmlElement>().Select(sample => started.AddMilliseconds(long.Parse(sample.GetAttribute("Time")))).ToArray();
 
             List<DateTime> played = new List<DateTime>();
-            monitor.DataReceived += (sender, e) => { if (e.GetValue() is DataItem item) lock (played) played.Add(item.GetTimestamp()); };
+            // The fuel economies the monitor works out from the speed (once a fuel rate was read) are left aside.
+            monitor.DataReceived += (sender, e) => { if (e.GetValue() is DataItem item && new[] { "Engine RPM", "Vehicle speed" }.Contains(item.GetPid().Name)) lock (played) played.Add(item.GetTimestamp()); };
             Logging.DatalogPlayer player = monitor.GetPlayer();
             System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
             player.Play(file);
@@ -113,9 +114,41 @@ namespace Dashboard.Tests
         }
 
         [Fact]
-        public void ACsvLogIsWrittenToTheLogFolderWhileRecording()
+        public void StopDuringPlaybackReturnsAtOnceAndPlaybackKeepsTheLogsPace()
         {
-            settings.Configure(new Session.LogFormatSettings(Session.LogFormatSettings.TimeFormat.Seconds, Session.LogFormatSettings.NumberOfDecimals.Two));
+            string file = Record(1500);
+            core.Disconnect();
+            List<TimeSpan> times = new List<TimeSpan>();
+            Logging.DatalogPlayer.Read(file, times);
+            // The first value takes a second to deliver, as a busy window may.
+            object window = new object();
+            int delivered = 0;
+            monitor.DataReceived += (sender, e) => { if (Interlocked.Increment(ref delivered) == 1) Thread.Sleep(1000); lock (window) { } };
+            Logging.DatalogPlayer player = monitor.GetPlayer();
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            player.Play(file);
+            while (player.IsPlaying() && watch.Elapsed < TimeSpan.FromSeconds(10))
+                Thread.Sleep(20);
+            Assert.True(watch.Elapsed < times.Last() + TimeSpan.FromSeconds(0.5), watch.Elapsed + " for " + times.Last());
+
+            // Stopped by the window while the player waits for it, Stop returns and the player ends.
+            player.Play(file);
+            Thread.Sleep(200);
+            System.Threading.Tasks.Task stop = System.Threading.Tasks.Task.Run(() => { lock (window) { Thread.Sleep(200); player.Stop(); } });
+            Assert.True(stop.Wait(3000));
+            Assert.False(player.IsPlaying());
+            Thread.Sleep(200);
+            int count = delivered;
+            Thread.Sleep(300);
+            Assert.Equal(count, delivered);
+        }
+
+        [Theory]
+        [InlineData(Session.LogFormatSettings.TimeFormat.Seconds, @"^\d+\.\d{3},")]
+        [InlineData(Session.LogFormatSettings.TimeFormat.TimeOfDay, @"^\d{2}:\d{2}:\d{2}\.\d{3},")]
+        public void ACsvLogIsWrittenToTheLogFolderWhileRecording(Session.LogFormatSettings.TimeFormat format, string time)
+        {
+            settings.Configure(new Session.LogFormatSettings(format, Session.LogFormatSettings.NumberOfDecimals.Two));
             settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Default));
             settings.AddItem(new HostEvents.BoundValueSource(PidCatalog.Instance.Primary));
             // Recording starts: the page reads the requests again.
@@ -127,11 +160,13 @@ namespace Dashboard.Tests
 
             string file = Directory.GetFiles(folder, "*." + LogFile.FileExtension).Single();
             string[] lines = File.ReadAllLines(file);
-            Assert.Equal("Seconds,Engine RPM (rpm),Vehicle speed (km/h)", lines[0]);
-            Assert.Matches(@"^\d+\.\d{3},(\d+\.\d{2},|,\d+\.\d{2})$", lines[1]);
-            // The earlier CSV form reads it back: both PIDs, with changing values.
+            Assert.Equal(format + ",Engine RPM (rpm),Vehicle speed (km/h)", lines[0]);
+            Assert.Matches(time + @"(\d+\.\d{2},|,\d+\.\d{2})$", lines[1]);
+            // The earlier CSV form reads it back: both PIDs, with changing values, timed from the start.
             List<TimeSpan> times = new List<TimeSpan>();
             List<PidResponse> values = LogFile.Read(file, times);
+            Assert.InRange(times.Last().TotalSeconds - times.First().TotalSeconds, 0.5, 2);
+            Assert.InRange(times.First().TotalSeconds, 0, 0.5);
             Assert.Equal(new[] { "Engine RPM", "Vehicle speed" }, values.Select(value => value.GetPid().Name).Distinct().OrderBy(name => name).ToArray());
             Assert.True(values.Where(value => value.GetPid().Name == "Engine RPM").Select(value => ((DataItem)value).GetValue()).Distinct().Count() > 1);
             // Nothing more is written once recording stopped.
@@ -197,6 +232,8 @@ namespace Dashboard.Tests
             Assert.True(trip.IsOngoing());
             Assert.True(trip.GetDistance() > 0);
             Assert.True(trip.GetMaxSpeed() > 0);
+            // The economy comes from the simulated engine's fuel rate and the speed.
+            Assert.InRange(records.__n1e27ab2bab5aace1f0eea7b7(), 5, 60);
             // The trip ends with the connection.
             core.Disconnect();
             Assert.False(records.GetCurrentLog().GetEntries().Single().IsOngoing());
