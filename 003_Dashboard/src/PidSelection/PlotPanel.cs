@@ -662,8 +662,9 @@ namespace PidSelection
                     }
 
                     // entry can be set while plotWindow is still null when AddSample returned
-                    // false; both are checked so nothing is redrawn then. The samples are read
-                    // under the lock, so the next one is not added while they are drawn.
+                    // false or no redraw is due; both are checked so nothing is redrawn then.
+                    // The samples are read under the lock, so the next one is not added while
+                    // they are drawn.
                     if ((entry != null) && (plotWindow != null))
                     {
                         UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate { lock (this.syncObj) { entry.Pending = false; entry.Control.SetPlot(plotWindow); } }));
