@@ -650,17 +650,24 @@ namespace PidSelection
                             if (plot.AddSample((float)item.GetValue(units), item.GetTimestamp()))
                             {
                                 plot.UnitLabel = item.GetUnitLabel(units);
-                                plotWindow = plot.Window;
+                                // One redraw a plot is queued at a time, and none while the
+                                // graphs are hidden, so the UI thread is not flooded.
+                                if (!entry.Pending && this.Visible)
+                                {
+                                    entry.Pending = true;
+                                    plotWindow = plot.Window;
+                                }
                             }
                         }
                     }
 
                     // entry can be set while plotWindow is still null when AddSample returned
-                    // false; both are checked so nothing is redrawn then. The samples are read
-                    // under the lock, so the next one is not added while they are drawn.
+                    // false or no redraw is due; both are checked so nothing is redrawn then.
+                    // The samples are read under the lock, so the next one is not added while
+                    // they are drawn.
                     if ((entry != null) && (plotWindow != null))
                     {
-                        UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate { lock (this.syncObj) entry.Control.SetPlot(plotWindow); }));
+                        UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate { lock (this.syncObj) { entry.Pending = false; entry.Control.SetPlot(plotWindow); } }));
                     }
                 }
             }
@@ -831,6 +838,8 @@ namespace PidSelection
             public PlotControl Control { get; private set; }
 
             public RollingSeries Model { get; private set; }
+
+            public bool Pending;
         }
 
         System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
