@@ -839,7 +839,7 @@ namespace PidSelection
 
             public RollingSeries Model { get; private set; }
 
-            public bool Pending;
+            public bool Pending { get; set; }
         }
 
         System.Collections.IEnumerable HostEvents.IPlotHost.GetRequestedPids()
