@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 
 namespace AdapterSimulator
 {
@@ -185,6 +186,8 @@ namespace AdapterSimulator
                 found = true;
             }
 
+            // An adapter on the car's bus answers after some 20 ms, not at once.
+            Thread.Sleep(20);
             // Functional requests (7DF) reach every ECU; physical ones (7E0-7E7) the ECU answering on id + 8.
             int? target = header == 0x7DF ? (int?)null : header + 8;
             var answers = vehicle.Request(request, target)
