@@ -99,8 +99,9 @@ namespace Dashboard.Tests
             DateTime[] recorded = log.DocumentElement.ChildNodes.Cast<XmlElement>().Select(sample => started.AddMilliseconds(long.Parse(sample.GetAttribute("Time")))).ToArray();
 
             List<DateTime> played = new List<DateTime>();
-            // The fuel economies the monitor works out from the speed (once a fuel rate was read) are left aside.
-            monitor.DataReceived += (sender, e) => { if (e.GetValue() is DataItem item && new[] { "Engine RPM", "Vehicle speed" }.Contains(item.GetPid().Name)) lock (played) played.Add(item.GetTimestamp()); };
+            // The fuel economies the monitor works out from the speed (once a fuel rate was read)
+            // are left aside, and so is the live reading that was in flight at the disconnect.
+            monitor.DataReceived += (sender, e) => { if (FromPlayer() && e.GetValue() is DataItem item && new[] { "Engine RPM", "Vehicle speed" }.Contains(item.GetPid().Name)) lock (played) played.Add(item.GetTimestamp()); };
             Logging.DatalogPlayer player = monitor.GetPlayer();
             System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
             player.Play(file);
@@ -123,13 +124,28 @@ namespace Dashboard.Tests
             // The first value takes a second to deliver, as a busy window may.
             object window = new object();
             int delivered = 0;
-            monitor.DataReceived += (sender, e) => { if (Interlocked.Increment(ref delivered) == 1) Thread.Sleep(1000); lock (window) { } };
+            monitor.DataReceived += (sender, e) => { if (FromPlayer() && Interlocked.Increment(ref delivered) == 1) Thread.Sleep(1000); lock (window) { } };
             Logging.DatalogPlayer player = monitor.GetPlayer();
-            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
-            player.Play(file);
-            while (player.IsPlaying() && watch.Elapsed < TimeSpan.FromSeconds(10))
-                Thread.Sleep(20);
-            Assert.True(watch.Elapsed < times.Last() + TimeSpan.FromSeconds(0.5), watch.Elapsed + " for " + times.Last());
+            // Fast forward is pressed once the log plays, as the window allows.
+            Func<bool, TimeSpan> play = fastForward =>
+            {
+                System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+                player.Play(file);
+                if (fastForward)
+                    player.SetFastForward(true);
+                while (player.IsPlaying() && watch.Elapsed < TimeSpan.FromSeconds(10))
+                    Thread.Sleep(20);
+                return watch.Elapsed;
+            };
+            TimeSpan elapsed = play(false);
+            Assert.True(elapsed < times.Last() + TimeSpan.FromSeconds(0.5), elapsed + " for " + times.Last());
+
+            // Fast forward plays it four times as fast; the next log played from its start keeps
+            // its own pace again.
+            elapsed = play(true);
+            Assert.True(elapsed < times.Last() - TimeSpan.FromSeconds(0.5), elapsed + " for " + times.Last());
+            elapsed = play(false);
+            Assert.True(elapsed >= times.Last(), elapsed + " for " + times.Last());
 
             // Stopped by the window while the player waits for it, Stop returns and the player ends.
             player.Play(file);
@@ -141,6 +157,15 @@ namespace Dashboard.Tests
             int count = delivered;
             Thread.Sleep(300);
             Assert.Equal(count, delivered);
+        }
+
+        /// <summary>
+        /// Whether a value comes from the player rather than from the monitor's poll loop, whose
+        /// request in flight at a disconnect is still raised after it.
+        /// </summary>
+        private static bool FromPlayer()
+        {
+            return Thread.CurrentThread.Name != "PidMonitor";
         }
 
         [Theory]
@@ -236,7 +261,7 @@ namespace Dashboard.Tests
             Assert.InRange(records.__n1e27ab2bab5aace1f0eea7b7(), 5, 60);
             // The trip ends with the connection.
             core.Disconnect();
-            Assert.False(records.GetCurrentLog().GetEntries().Single().IsOngoing());
+            Assert.False(trip.IsOngoing());
         }
 
         [Fact]

@@ -88,13 +88,15 @@ namespace Logging
         }
 
         /// <summary>
-        /// Plays the datalog from its start; a log already playing is stopped first.
+        /// Plays the datalog from its start, at its own pace; a log already playing is stopped
+        /// first.
         /// </summary>
         public void Play(string filePath)
         {
             List<TimeSpan> times = new List<TimeSpan>();
             List<Core.PidResponse> values = Read(filePath, times);
             Stop();
+            fastForward = false;
             TimeSpan duration = times.Count > 0 ? times[times.Count - 1] : TimeSpan.Zero;
             Thread thread = new Thread(() => PlayValues(times, values));
             thread.IsBackground = true;
