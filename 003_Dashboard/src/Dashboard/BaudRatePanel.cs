@@ -242,6 +242,7 @@ namespace Dashboard {
 				// kept until that option is checked.
 				if (customPortButton.Checked) {
 					Settings.SetPortName(String.Format(global::App.PayloadLoader.ReadText25532Len12(), customPortTextBox.Text));
+					selectedPortName = Settings.GetPortName();
 				}
 			} catch (Exception ex) {
 				appContext.ErrorBanner.DisplayError(ex);
