@@ -459,14 +459,17 @@ namespace Dashboard
                     {
                         CalibrationTable table = this.Table;
 
-                        foreach (DataGridViewRow gridRow in this.dataGridView.SelectedRows)
-                        {
-                            CalibrationRow row = (CalibrationRow)this.bindingSource[gridRow.Index];
+                        System.Collections.Generic.List<CalibrationRow> rows = new System.Collections.Generic.List<CalibrationRow>();
 
+                        foreach (DataGridViewRow gridRow in this.dataGridView.SelectedRows)
+                            rows.Add((CalibrationRow)this.bindingSource[gridRow.Index]);
+
+                        foreach (CalibrationRow row in rows)
+                        {
                             if (table != null)
                                 table.Remove(row.GetPid());
 
-                            this.bindingSource.RemoveAt(gridRow.Index);
+                            this.bindingSource.Remove(row);
                         }
                     }
 
