@@ -771,7 +771,7 @@ namespace Dashboard
                     loggedItemsBindingSource.SuspendBinding();
                     try
                     {
-                        foreach (System.Windows.Forms.DataGridViewRow selectedRow in gridLoggedItems.SelectedRows)
+                        foreach (System.Windows.Forms.DataGridViewRow selectedRow in gridLoggedItems.SelectedRows.Cast<System.Windows.Forms.DataGridViewRow>().OrderByDescending(row => row.Index).ToList())
                         {
                             LogItemRow itemToDelete = (LogItemRow)loggedItemsBindingSource[selectedRow.Index];
 
