@@ -290,6 +290,11 @@ namespace Dashboard
             {
                 components.Dispose();
             }
+            if (disposing && this.mOwner != null)
+            {
+                this.mOwner.Obd.GetUnitSettings().IsMetricChanged -= new EventHandler<IsMetricChangedEventArgs>(m_Owner_UnitTypeConversionEvent);
+                this.mOwner.PidMonitor.PIDUpdated -= new EventHandler<DataEventArgs>(pIDUpdatedEvent_handler);
+            }
             
             base.Dispose(disposing);
         }
