@@ -246,6 +246,25 @@ namespace Dashboard
         }
 
         /// <summary>
+        /// Runs the assignment on the UI thread and reports any failure in the error banner.
+        /// </summary>
+        /// <param name="assign"></param>
+        private void AssignOnUi(Action assign)
+        {
+            global::Dispatch.UiDispatcher.InvokeOnUi(this, new MethodInvoker(() =>
+            {
+                try
+                {
+                    assign();
+                }
+                catch (Exception ex)
+                {
+                    HandleException(ex);
+                }
+            }));
+        }
+
+        /// <summary>
         /// Reassigns the units of the gauge when the vehicle information changes.
         /// </summary>
         /// <param name="sender"></param>
@@ -293,15 +312,18 @@ namespace Dashboard
                     Core.__n5aed7c4675fb4d97c356f668 fe1Result = Core.__n01baaa01aadb7624b7bd17b7.__n00bd9a8d17fe93e91fb4a867(Core.PidCodepoint.__n438186db0672b9d4d9f0fab1());
                     if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == fe1Result.__n2f65e81845202ddfc60cf962())
                     {
-                        AverageFuelEconomy = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();
+                        double average = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();
+                        AssignOnUi(() => AverageFuelEconomy = average);
                     }
                     else if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == fe1Result.__nffb8474eaa9f59f3bd6c948b())
                     {
-                        InstantFuelEconomy = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();
+                        double instant = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();
+                        AssignOnUi(() => InstantFuelEconomy = instant);
                     }
                     else if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == fe1Result.__n2c74fc3636ddd39f820a4104())
                     {
-                        TotalFuelEconomy = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();
+                        double total = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();
+                        AssignOnUi(() => TotalFuelEconomy = total);
                     }
                 }
             }
