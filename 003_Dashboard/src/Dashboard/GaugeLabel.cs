@@ -191,6 +191,7 @@ namespace Dashboard {
 		/// </summary>
 		public void ClearText() {
 			this.Text = string.Empty;
+			lastText = string.Empty;
 		}
 
 		/// <summary>
