@@ -97,8 +97,8 @@ namespace Dashboard {
                 pidSelectionPanel.Visible = false;
                 tableLayoutPanelContent.Visible = true;
             }
-            toolStripSeparatorFilter.Visible = tableLayoutPanelContent.Visible;
-            toolStripDropDownButtonFilter.Visible = tableLayoutPanelContent.Visible;
+            toolStripSeparatorFilter.Visible = mode != DisplayMode.Simple;
+            toolStripDropDownButtonFilter.Visible = mode != DisplayMode.Simple;
             // Syncs the combo box with the mode, for example after an import, without re-entering
             // this method through OnModeChanged.
             suppressEvents = true;
