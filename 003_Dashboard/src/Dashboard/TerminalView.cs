@@ -216,6 +216,9 @@ namespace Dashboard
             catch (Exception ex)
             {
                 HandleException(ex);
+                UiDispatcher.InvokeOnUi(
+                    this,
+                    () => EnableControls(_appContext.Obd.GetConnection().__n4d3728d5b56a1e41d6d05479()));
             }
         }
 
