@@ -729,7 +729,7 @@ namespace Diagnostics.Monitor
                 MonitorStatusReport readReport = Report;
                 if (readReport != null)
                 {
-                    if (_StoreReport(readReport, string.Format("{0}*.{1}", FileExtension)))
+                    if (_StoreReport(readReport, string.Format("{0}*.{1}", Strings.DefaultReport, FileExtension)))
                     {
                         MessageBox.Show(this, Strings.StoreDataSuccessText, Strings.StoreDataCaption, WinForms.MessageBoxButtons.OK, WinForms.MessageBoxIcon.Information);
                     }
