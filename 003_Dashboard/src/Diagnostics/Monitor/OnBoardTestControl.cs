@@ -376,6 +376,11 @@ namespace Diagnostics.Monitor
 			}
 			catch ( Exception ex )
 			{
+				UiDispatcher.InvokeOnUi( this, delegate()
+				{
+					busyImageCycler.Running = false;
+					SetMessage( null );
+				} );
 				HandleError( ex );
 			}
 			finally
