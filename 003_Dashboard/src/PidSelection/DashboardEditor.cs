@@ -317,7 +317,7 @@ namespace PidSelection
 
                         if (dialog.ShowDialog(this) == DialogResult.OK)
                         {
-                            if (!control.HasData)
+                            if (control.HasData)
                             {
                                 DialogResult result = MessageBox.Show(this, WelmeBex.Resources.General.Strings.DataMapDataWillBeLostPrompt,
                                     WelmeBex.Resources.General.Strings.DoYouWantToContinueQuestion, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
