@@ -677,11 +677,15 @@ namespace PidSelection
 		{
 		}
 		/// <summary>
-		/// Only the designer container is disposed here. The tally handler added in Initialize is
-		/// not removed.
+		/// The tally handler added in Initialize is removed before the designer container is
+		/// disposed.
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && this.m_appContext != null)
+			{
+				this.m_appContext.DataStore.RemoveTallyUpdatedHandler(new EventHandler<Tallies.TallyUpdatedEventArgs>(this.TallyUpdated));
+			}
 			if (disposing && this.components != null)
 			{
 				this.components.Dispose();

@@ -65,6 +65,11 @@ namespace Recording
             tallyLog.TallyUpdated += handler;
         }
 
+        public void RemoveTallyUpdatedHandler(EventHandler<Tallies.TallyUpdatedEventArgs> handler)
+        {
+            tallyLog.TallyUpdated -= handler;
+        }
+
         /// <summary>
         /// The active vehicle's results database; null while no vehicle is active.
         /// </summary>
