@@ -1575,9 +1575,9 @@ namespace PidSelection
             _colorsTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             _colorsTableLayoutPanel.Controls.Add(_graphBackColorLabel, 0, 0);
             _colorsTableLayoutPanel.Controls.Add(_labelBackColorLabel, 0, 1);
-            _colorsTableLayoutPanel.Controls.Add(_legendBackColorLabel, 0, 3);
-            _colorsTableLayoutPanel.Controls.Add(_axisColorLabel, 0, 4);
-            _colorsTableLayoutPanel.Controls.Add(_legendForeColorLabel, 0, 2);
+            _colorsTableLayoutPanel.Controls.Add(_legendBackColorLabel, 0, 2);
+            _colorsTableLayoutPanel.Controls.Add(_axisColorLabel, 0, 3);
+            _colorsTableLayoutPanel.Controls.Add(_legendForeColorLabel, 0, 4);
             _colorsTableLayoutPanel.Controls.Add(_graphBackColorButton, 1, 0);
             _colorsTableLayoutPanel.Controls.Add(_labelBackColorButton, 1, 1);
             _colorsTableLayoutPanel.Controls.Add(_legendBackColorButton, 1, 2);
