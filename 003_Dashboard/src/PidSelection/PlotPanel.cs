@@ -391,14 +391,16 @@ namespace PidSelection
             }
 
 
-            // Each pass moves the shown page back one while its panel is empty, stopping at page
+            // Each pass moves the shown page back, at least one and no further than the last
+            // remaining page, while its panel is empty, stopping at page
             // zero; sequencePlots removes empty panels from plotViews but the host may still hold
             // the removed one.
             while ((this.plotViewHost.Controls.Count > 0) && (((StackedPanelControl)this.plotViewHost.Controls[0]).IsEmpty))
             {
                 // We are deleting the active page, show the prior page if it exists..
                 if (this.pageNumber <= 0) { break; }
-                this.pageNumber--;
+                this.pageNumber = Math.Min(this.pageNumber - 1, this.plotViews.Count - 1);
+                if (this.pageNumber < 0) { this.pageNumber = 0; break; }
                 this.maximizeView(this.plotViews[this.pageNumber]);
             }
         }
