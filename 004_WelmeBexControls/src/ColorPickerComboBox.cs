@@ -48,6 +48,7 @@ namespace WelmeBex.Controls
         {
             var g = e.Graphics;
             var rcItem = e.Bounds;
+            e.DrawBackground();
 
             if (e.Index >= 0)
             {
@@ -84,15 +85,18 @@ namespace WelmeBex.Controls
                     return _colorWrapper.Color;
                 }
 
-                return Color.FromName(this.SelectedItem?.ToString());
+                return this.SelectedItem == null ? Color.Empty : Color.FromName(this.SelectedItem.ToString());
             }
 
             set
             {
                 // For a colour with no known name, Name is its hex ARGB text. That matches no
-                // item, so the selection stays null and the colour goes into the wrapper entry.
-                this.SelectedItem = value.Name;
-                if (this.SelectedItem == null)
+                // item, so the colour goes into the wrapper entry.
+                if (this.Items.Contains(value.Name))
+                {
+                    this.SelectedItem = value.Name;
+                }
+                else
                 {
                     _colorWrapper.Color = value;
                     this.SelectedItem = _colorWrapper;
