@@ -28,16 +28,16 @@ namespace WelmeBex.Controls
             // Each part is drawn only when the grid asks for it in paintParts.
             if ((paintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background)
             {
-                using (var brush = new SolidBrush(this.Selected ? cellStyle.SelectionBackColor : cellStyle.BackColor))
+                using (var brush = new SolidBrush((cellState & DataGridViewElementStates.Selected) == DataGridViewElementStates.Selected ? cellStyle.SelectionBackColor : cellStyle.BackColor))
                 {
                     graphics.FillRectangle(brush, cellBounds);
                 }
             }
 
-            if ((paintParts & DataGridViewPaintParts.ContentForeground) == DataGridViewPaintParts.ContentForeground)
+            if (value is Color color && (paintParts & DataGridViewPaintParts.ContentForeground) == DataGridViewPaintParts.ContentForeground)
             {
-                // The value is unboxed directly, so it must be a Color. A null value throws here.
-                using (var pen = new Pen((Color)value, 4))
+                // The line is drawn only when the value is a Color; a null value draws no line.
+                using (var pen = new Pen(color, 4))
                 {
                     // The division is an integer division: a cell 23 high at Y 0 gives a line at Y
                     // 11, inset 10 px from each side.
