@@ -39,7 +39,7 @@ namespace WelmeBex.Controls
 
         /// <summary>
         /// The static event keeps every subscribed instance reachable until UnSubscribeEvents is
-        /// called.
+        /// called or the instance is disposed.
         /// </summary>
         public static event EventHandler<DesignTimeEventArgs> DesignTimeChanged;
 
@@ -619,6 +619,11 @@ namespace WelmeBex.Controls
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                this.UnSubscribeEvents();
+            }
+
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
