@@ -754,6 +754,7 @@ namespace WelmeBex.Controls
                 if (refreshInterval == int.MaxValue)
                 {
                     exiting = true;
+                    thread = null;
                     displayedValue = currentVal;
                 }
             }
@@ -795,7 +796,8 @@ namespace WelmeBex.Controls
                 {
                     // Sleeping in finally keeps the pace even after an error, so a failing paint
                     // does not spin the thread.
-                    Thread.Sleep(refreshInterval);
+                    if (!exiting)
+                        Thread.Sleep(refreshInterval);
                 }
             }
             thread = null;
