@@ -676,7 +676,7 @@ namespace WelmeBex.Controls
             // With the defaults: 6 spacings, offset 0, labels -15, -10, ... 15 (7 values).
             double offset = 0.5 * (maxValue - minValue - pointToPointSize);
 
-            if (offset + pointToPointSize < maxValue)
+            if (minValue + offset + pointToPointSize + distanceBetweenMajorTicks <= maxValue)
             {
                 minorTicksQuantity += 2;
             }
