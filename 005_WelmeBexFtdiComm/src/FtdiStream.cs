@@ -198,6 +198,8 @@ namespace WelmeBex.FtdiComm
                 else
                     throw new IOException(writer);
             }
+            else if (status != FTDI.FT_STATUS.FT_OK)
+                throw new IOException(read ? reader : writer);
         }
     }
 }
