@@ -74,7 +74,7 @@ namespace Charting
       aoq();
       using(Graphics g = CreateGraphics())
       {
-        graph.MasterPane.SetLayout(g, PaneLayout.ExplicitCol12);
+        graph.MasterPane.SetLayout(g, PaneLayout.SingleColumn);
       }
 
       graph.MasterPane.InnerPaneGap = 0.0f;
