@@ -27,8 +27,8 @@ namespace Charts
 
         public DataSeries(List<float> barValues, List<float> barTimes, BindingValue valueBinding, BindingValue timeBinding, bool timeBased)
         {
-            // This is set to true whatever timeBased is passed.
-            barTimeBased = true;
+            // This is set from the timeBased that is passed.
+            barTimeBased = timeBased;
             // The lists are stored by reference, so later changes to them need the ranges
             // recomputed.
             barArray = barValues;
