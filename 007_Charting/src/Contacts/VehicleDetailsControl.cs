@@ -147,15 +147,20 @@ namespace Contacts
                     state.Parent = this;
                     state.IsValid = false;
                     state.IsDuplicate = false;
-                    state.ModelText = Owner.m_ModelTextBox.Text;
+                    string yearText = null, make = null, option = null;
+                    Owner.Invoke(new MethodInvoker(() =>
+                    {
+                        state.ModelText = Owner.m_ModelTextBox.Text;
+                        yearText = Owner.m_YearTextBox.Text;
+                        make = Owner.m_MakeTextBox.Text;
+                        option = Owner.m_OptionTextBox.Text;
+                    }));
 
                     int year;
                     // A year that does not parse as an integer leaves IsValid false, so the link
                     // is hidden and, on save, the not-found message is shown.
-                    if (int.TryParse(Owner.m_YearTextBox.Text, out year))
+                    if (int.TryParse(yearText, out year))
                     {
-                        string make = Owner.m_MakeTextBox.Text;
-                        string option = Owner.m_OptionTextBox.Text;
 
                         // A duplicate is checked only when validating on save; then the vehicle
                         // counts as valid and duplicate and the database is never asked. Otherwise
