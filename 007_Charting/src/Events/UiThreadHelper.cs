@@ -51,9 +51,15 @@ namespace Events
 				action();
 			};
 
+			MethodInvoker marshal = delegate { control.InvokeIfRequired(work); };
+
 			// Act on the invocation once it is complete.
-			work.BeginInvoke(delegate(IAsyncResult asyncResult)
-			{ work.EndInvoke(asyncResult); }, null);
+			marshal.BeginInvoke(delegate(IAsyncResult asyncResult)
+			{
+				marshal.EndInvoke(asyncResult);
+				if (processInvokeResult != null)
+					processInvokeResult(asyncResult);
+			}, null);
 		}
 
 		#endregion // Invocation Helpers
