@@ -187,8 +187,8 @@ namespace Shell
                         _openFileDialog.Filter = string.Format(StringTable.GetText4252Len26(), Strings.AllFilesText);
                     }
 
-                    // Throws NullReferenceException when the first edited value is null.
-                    if (value.ToString() != string.Empty)
+                    // Skipped when the first edited value is null or empty.
+                    if (value != null && value.ToString() != string.Empty)
                     {
                         // Starts browsing in the folder that holds the current file.
                         _openFileDialog.InitialDirectory = Path.GetDirectoryName($"{_fileObject}");
