@@ -41,10 +41,10 @@ namespace Archive
 			if ((data[0] & 0x80) == 128)
 			{
 				HasError = true;
-				// data[1] is read before the length check, so this branch assumes at least two
-				// bytes after Unwrap. A version byte is taken only when data[1] is 1 and a third
+				// The length is checked before data[1] is read, so a short buffer gives an unknown
+				// version. A version byte is taken only when data[1] is 1 and a third
 				// byte exists.
-				if (data[1] != 1 || data.Length < 3)
+				if (data.Length < 3 || data[1] != 1)
 				{
 					Version = VersionKind.Unknown;
 				}
