@@ -51,15 +51,15 @@ namespace Vehicle.Diagnostics
 		}
 		public override int GetHashCode()
 		{
-			// Hashes on the id first, then the address. Otherwise it falls back to reference
-			// identity.
+			// Identifiers with an id or an address share one hash, since equality may match on
+			// either. Otherwise it falls back to reference identity.
 			if (!string.IsNullOrEmpty(this.Id))
 			{
-				return this.Id.GetHashCode();
+				return 0;
 			}
 			if (this.Source != null && !string.IsNullOrEmpty(this.Source.Address))
 			{
-				return this.Source.Address.GetHashCode();
+				return 0;
 			}
 			return base.GetHashCode();
 		}
