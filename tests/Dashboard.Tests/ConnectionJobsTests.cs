@@ -145,6 +145,28 @@ namespace Dashboard.Tests
         }
 
         [Fact]
+        public void TheTerminalTakesAnotherCommandAfterOneFailed()
+        {
+            // The licence is read as at start (none here).
+            Api.ApiClient.IsTrial.Refresh();
+            Connect();
+            using (TerminalView terminal = new TerminalView())
+            {
+                terminal.Attach(new DashboardContext(preferences, new ErrorBanner(), core, new HostEvents.IPidMonitor(core, null), null, null, null, null, null, null, null, null, null, null, null));
+                ToolStripItem send = Find<ToolStrip>(terminal).SelectMany(strip => strip.Items.Cast<ToolStripItem>()).Single(item => item.Name == App.PayloadLoader.ReadText64900Len46());
+
+                // The adapter drops while the link stays open, so the command sent throws.
+                simulator.Stop();
+                send.PerformClick();
+
+                DateTime end = DateTime.Now.AddSeconds(5);
+                while (!send.Enabled && DateTime.Now < end)
+                    System.Threading.Thread.Sleep(50);
+                Assert.True(send.Enabled);
+            }
+        }
+
+        [Fact]
         public void EveryFileDialogFilterIsInFilterForm()
         {
             // A file dialog refuses a filter that is not "name|pattern" pairs.
@@ -160,6 +182,14 @@ namespace Dashboard.Tests
                     dialog.Filter = filter;
                 }
             }
+        }
+
+        private sealed class ErrorBanner : IErrorBanner
+        {
+            public string ErrorMessage { set { } }
+            public ConnectionStatus ConnectionState { set { } }
+            public void DisplayError(Exception ex) { }
+            public void ClearError() { }
         }
 
         private static IEnumerable<T> Find<T>(Control parent)
