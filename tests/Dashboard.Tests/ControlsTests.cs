@@ -1,4 +1,6 @@
+using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using WelmeBex.Controls;
 using WelmeBex.FtdiComm;
 using Xunit;
@@ -26,6 +28,19 @@ namespace Dashboard.Tests
 
                 gauge.CurrentValue = 123.4567;
                 Assert.Equal(123.46, gauge.CurrentValue);
+            }
+        }
+
+        [Fact]
+        public void ColorGridPaintsARowWithoutAColour()
+        {
+            using (var grid = new DataGridView { Size = new Size(200, 100) })
+            using (var bitmap = new Bitmap(200, 100))
+            {
+                grid.Columns.Add(new DataGridColorViewColumn());
+                grid.Rows.Add(new object[] { null });
+
+                grid.DrawToBitmap(bitmap, new Rectangle(0, 0, 200, 100));
             }
         }
 
