@@ -24,6 +24,8 @@ namespace Dashboard.Tests
             var error = new HeaderReader(new byte[] { 3, 0x80, 1, 2 });
             Assert.True(error.HasError);
             Assert.Equal(VersionKind.Version2, error.Version);
+            // An error header with no byte after it is an error of unknown version.
+            Assert.Equal(VersionKind.Unknown, new HeaderReader(new byte[] { 1, 0x80 }).Version);
 
             Assert.True(new HeaderReader(new byte[] { 9, 0x46 }).HasError);
             Assert.Throws<HeaderFormatException>(() => new ArchiveHeader(new HeaderReader(new byte[] { 2, 0x47, 1 })));
