@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -134,6 +135,29 @@ namespace Dashboard.Tests
             manager.Reload();
 
             Assert.Equal(Vin, manager.GetActiveVehicle().Vin);
+        }
+
+        [Fact]
+        public void AMonitorReportReadFromTheVehicleIsStoredUnderIt()
+        {
+            VehicleStore.Save(new VehicleInformation { Vin = Vin, Name = "Family car" });
+            var banner = new ErrorBanner();
+            var manager = new VehicleManagementForm(null, core, null, null, null, banner, folder, null);
+            var context = new DashboardContext(null, banner, core, null, null, folder, folder, null, null, null, manager, null, null, null, null);
+            using (var control = new Diagnostics.Monitor.MonitorReportControl())
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                control.Initialize(context);
+                typeof(Diagnostics.Monitor.MonitorReportControl).GetProperty("Report", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(control, new MonitorStatusReport(Vin, null, null, null, null, null, null, null));
+                // The store's message box is answered.
+                timer.Tick += (sender, e) => { foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) form.DialogResult = DialogResult.OK; };
+                timer.Start();
+                typeof(Diagnostics.Monitor.MonitorReportControl).GetMethod("Button_store_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(control, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Empty(banner.Errors);
+            Assert.Single(VehicleDataStore.ListStored(VehicleDataStore.FindByVin(Vin), FileSelection.StoredDataKind.MonitorStatusReport));
         }
 
         private sealed class PlotHost : HostEvents.IPlotHost
