@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using App;
 using App.Localization;
@@ -247,7 +248,7 @@ namespace Dashboard {
                 if (dataGridViewSeries.SelectedRows.Count > 0) {
                     bindingSource.SuspendBinding();
                     try {
-                        foreach (DataGridViewRow row in dataGridViewSeries.SelectedRows) {
+                        foreach (DataGridViewRow row in dataGridViewSeries.SelectedRows.Cast<DataGridViewRow>().OrderByDescending(selectedRow => selectedRow.Index).ToList()) {
                             // Each row is looked up in bindingSource by its row index, relying on
                             // grid rows matching bindingSource positions.
                             DashboardItemEntry series = (DashboardItemEntry) bindingSource[row.Index];
