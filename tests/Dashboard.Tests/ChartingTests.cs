@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using Charting;
 using Xunit;
 using ZedGraph;
@@ -26,6 +27,17 @@ namespace Dashboard.Tests
                     Assert.Equal(0, pane.XAxis.Scale.Min);
                     Assert.Equal(10, pane.XAxis.Scale.Max);
                 }
+            }
+        }
+
+        [Fact]
+        public void ChartPanesFillItsWidthOneAboveTheOther()
+        {
+            using (var chart = new ChartControl(2) { Size = new Size(800, 600) })
+            {
+                PaneList panes = ((ZedGraphControl)chart.Controls[0]).MasterPane.PaneList;
+                Assert.Equal(new RectangleF(0, 0, 800, 300), panes[0].Rect);
+                Assert.Equal(new RectangleF(0, 300, 800, 300), panes[1].Rect);
             }
         }
 
