@@ -227,6 +227,27 @@ namespace Dashboard.Tests
         }
 
         [Fact]
+        public void RemovingEveryPlotWhileTheSecondPageIsShownGoesBackToTheFirst()
+        {
+            using (PidSelection.PlotPanel plots = new PidSelection.PlotPanel())
+            {
+                Action<string, object[]> call = (name, args) => typeof(PidSelection.PlotPanel).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(plots, args);
+                // Two plots fill a page, so the third opens the second page, which is then shown.
+                PidCodepoint[] pids = { PidCatalog.Instance.Default, PidCatalog.Instance.Primary, PidCatalog.Instance.Derived };
+                foreach (PidCodepoint pid in pids)
+                    call("addPlot", new object[] { pid });
+                call("onToolbar_OnNext", new object[] { null, EventArgs.Empty });
+
+                // As the plot configuration does when every plot is taken off.
+                foreach (PidCodepoint pid in pids)
+                    call("removePlot", new object[] { pid });
+                call("sequencePlots", null);
+
+                Assert.Null(plots.PlotKeys);
+            }
+        }
+
+        [Fact]
         public void AnOldCsvLogIsConvertedWithItsKnownPids()
         {
             string csv = Path.Combine(folder, "old." + LogFile.FileExtension);
