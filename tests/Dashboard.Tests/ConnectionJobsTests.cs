@@ -26,7 +26,7 @@ namespace Dashboard.Tests
             Directory.CreateDirectory(folder);
             preferences = new PreferenceStore(Path.Combine(folder, "settings.xml"), Path.Combine(folder, "recent.xml"));
             simulator.Start();
-            preferences.General.Values.__n1f21dd15c6ae8aa77b81cb50(simulator.Port);
+            preferences.General.Values.SetPort(simulator.Port);
         }
 
         public void Dispose()
@@ -76,7 +76,7 @@ namespace Dashboard.Tests
             // The serial number command is answered "?" once; listed then, it is not sent again.
             core.ReadHardwareInfo();
             Assert.Equal(new[] { "STSN" }, CommLink.GetAutomaticUnsupportedCommands());
-            Assert.Equal(string.Empty, core.__nf42873d00ca77c33fd074094("STSN", null));
+            Assert.Equal(string.Empty, core.SendTerminalCommand("STSN", null));
         }
 
         [Fact]
@@ -89,7 +89,7 @@ namespace Dashboard.Tests
             Assert.Null(core.Request(0x09, 0x02));
             Assert.Equal(2, core.Request(0x01, 0x0C).Length);
             // The module's header is not set, so both ECUs still answer.
-            string reply = core.__nf42873d00ca77c33fd074094("0100", "ATSH7E1");
+            string reply = core.SendTerminalCommand("0100", "ATSH7E1");
             Assert.Contains("7E8", reply);
             Assert.Contains("7E9", reply);
         }
@@ -102,7 +102,7 @@ namespace Dashboard.Tests
 
             Assert.Throws<n.NetworkNotSupportedException>(() => Connect());
             // The last one tried, user CAN 2, is the adapter's protocol now.
-            Assert.Equal("C", core.__nf42873d00ca77c33fd074094("ATDPN", null));
+            Assert.Equal("C", core.SendTerminalCommand("ATDPN", null));
         }
 
         [Fact]
@@ -116,11 +116,11 @@ namespace Dashboard.Tests
             foreach (string typed in new[] { "300", "300.1.2.3" })
             {
                 input.Text = typed;
-                Assert.Equal("127.0.0.1", preferences.General.Values.__na86e240e1071eee3eca5eb55().ToString());
+                Assert.Equal("127.0.0.1", preferences.General.Values.GetAddress().ToString());
                 Assert.Equal(System.Drawing.Color.MistyRose, input.BackColor);
             }
             input.Text = "10.0.0.7";
-            Assert.Equal("10.0.0.7", preferences.General.Values.__na86e240e1071eee3eca5eb55().ToString());
+            Assert.Equal("10.0.0.7", preferences.General.Values.GetAddress().ToString());
             Assert.NotEqual(System.Drawing.Color.MistyRose, input.BackColor);
         }
 
@@ -133,7 +133,7 @@ namespace Dashboard.Tests
                 view.BindContext(new DashboardContext(preferences, null, core, new HostEvents.IPidMonitor(core, null), null, null, null, null, null, null, null, null, null, null, null));
 
                 // As Auto-Detect does: the adapter found is stored, and its page shown again.
-                preferences.General.Values = new __n4c307d97e2a3bb9675a8d72c(System.Net.IPAddress.Parse("127.0.0.2"), 35123);
+                preferences.General.Values = new NetworkAdapterSettings(System.Net.IPAddress.Parse("127.0.0.2"), 35123);
                 ComboBox type = Find<ComboBox>(view).Single(box => box.Name == App.PayloadLoader.ReadText6852Len48());
                 // The USB adapter's page, then the network adapter's again (the last type).
                 type.SelectedIndex = 1;

@@ -25,7 +25,7 @@ namespace Dashboard.Tests
             Directory.CreateDirectory(folder);
             preferences = new PreferenceStore(Path.Combine(folder, "settings.xml"), Path.Combine(folder, "recent.xml"));
             simulator.Start();
-            preferences.General.Values.__n1f21dd15c6ae8aa77b81cb50(simulator.Port);
+            preferences.General.Values.SetPort(simulator.Port);
             core.AddStatusHandler((sender, e) => states.Add(e.GetStatus()));
         }
 
@@ -45,7 +45,7 @@ namespace Dashboard.Tests
         public void ConnectingFindsTheInterfaceTheProtocolAndBothEcus()
         {
             // The network adapter setting points at this machine by default.
-            Assert.Equal("127.0.0.1", preferences.General.Values.__na86e240e1071eee3eca5eb55().ToString());
+            Assert.Equal("127.0.0.1", preferences.General.Values.GetAddress().ToString());
             EcuSelectionEventArgs asked = null;
             core.EcuSelectionRequired += (sender, e) => asked = e;
 
@@ -85,9 +85,9 @@ namespace Dashboard.Tests
         {
             Connect();
 
-            Assert.Equal("ELM327 v1.4b", core.__nf42873d00ca77c33fd074094("ATI", null));
+            Assert.Equal("ELM327 v1.4b", core.SendTerminalCommand("ATI", null));
             // A module line first sets the header, so only that ECU answers.
-            string reply = core.__nf42873d00ca77c33fd074094("0100", "ATSH7E1");
+            string reply = core.SendTerminalCommand("0100", "ATSH7E1");
             Assert.StartsWith("7E9 06 41 00", reply);
             Assert.DoesNotContain("7E8", reply);
 
@@ -106,14 +106,14 @@ namespace Dashboard.Tests
             var vehicleSilent = Assert.Throws<n.NetworkNotSupportedException>(() => Connect());
             Assert.Contains("UNABLE TO CONNECT", vehicleSilent.GetDetails());
             Assert.Equal(ConnectionStatus.InterfaceOnly, core.GetState());
-            Assert.Equal("ELM327 v1.4b", core.__nf42873d00ca77c33fd074094("ATI", null));
+            Assert.Equal("ELM327 v1.4b", core.SendTerminalCommand("ATI", null));
 
             // Nothing listening: the link does not open at all.
             simulator.Stop();
             var adapterMissing = Assert.Throws<n.NetworkNotSupportedException>(() => Connect());
             Assert.Contains("127.0.0.1:" + simulator.Port, adapterMissing.GetDetails());
             Assert.Equal(ConnectionStatus.Disconnected, core.GetState());
-            Assert.False(core.__n4d3728d5b56a1e41d6d05479());
+            Assert.False(core.IsLinkOpen());
         }
 
         [Fact]
@@ -123,7 +123,7 @@ namespace Dashboard.Tests
 
             Assert.Throws<OperationCanceledException>(() => Connect());
             Assert.Equal(ConnectionStatus.Disconnected, core.GetState());
-            Assert.False(core.__n4d3728d5b56a1e41d6d05479());
+            Assert.False(core.IsLinkOpen());
         }
 
         [Fact]

@@ -33,7 +33,7 @@ namespace Dashboard.Tests
             documents.SetValue(null, folder);
             preferences = new PreferenceStore(Path.Combine(folder, "settings.xml"), Path.Combine(folder, "recent.xml"));
             simulator.Start();
-            preferences.General.Values.__n1f21dd15c6ae8aa77b81cb50(simulator.Port);
+            preferences.General.Values.SetPort(simulator.Port);
             // Saved PIDs read back as the main window makes them readable at its start.
             DataMapping.Register(BoundValueSource.CreateDescriptor());
         }
@@ -162,7 +162,7 @@ namespace Dashboard.Tests
 
             // The long-term fuel trim's byte (134) less 128, asked as the user wrote it.
             var trim = new ManufacturedItem("Trim byte", "Trim less 128", "Tests", "Maker", null, new UnitNames("n", "n"), new AxisRange(0, 255), 1, 0,
-                "", "01", "07", __nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28("A - 128"), "", new __nc3cc23dd4a7202e19f344b6a(Guid.NewGuid()), UpdateFrequency.MediumFrequency);
+                "", "01", "07", PidEquation.Parse("A - 128"), "", new PidIdentifier(Guid.NewGuid()), UpdateFrequency.MediumFrequency);
             var values = new Dictionary<string, DataItem>();
             var monitor = new IPidMonitor(core, null);
             monitor.AddDataHandler((sender, e) => { lock (values) values[e.GetValue().GetPid().GetIdentifier()] = e.GetValue() as DataItem; });
@@ -196,12 +196,12 @@ namespace Dashboard.Tests
             // The status bar's protocol cell shows the protocol the value was read over.
             Assert.Equal("ISO 15765-4 (CAN 11/500)", values[0].Description);
 
-            monitor.__nc33efb034236031362e49c12(false);
+            monitor.SetPollingEnabled(false);
             Thread.Sleep(500);
             int stopped = count();
             Thread.Sleep(1000);
             Assert.Equal(stopped, count());
-            monitor.__nc33efb034236031362e49c12(true);
+            monitor.SetPollingEnabled(true);
             for (int i = 0; i < 100 && count() == stopped; i++)
                 Thread.Sleep(100);
             Assert.True(count() > stopped);

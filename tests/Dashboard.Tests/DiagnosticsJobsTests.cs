@@ -29,7 +29,7 @@ namespace Dashboard.Tests
         {
             Directory.CreateDirectory(folder);
             simulator.Start();
-            core.Connect(new __n4c307d97e2a3bb9675a8d72c(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, __n2f0fd1e89b8de1d57292742e.__nbde3000611644832522fafc8(), null, true, null);
+            core.Connect(new NetworkAdapterSettings(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, GeneralSettingsExtras.GetDefault(), null, true, null);
         }
 
         public void Dispose()

@@ -19,7 +19,7 @@ namespace Dashboard.Tests
         public DiagnosticsTests()
         {
             simulator.Start();
-            core.Connect(new __n4c307d97e2a3bb9675a8d72c(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, __n2f0fd1e89b8de1d57292742e.__nbde3000611644832522fafc8(), null, true, null);
+            core.Connect(new NetworkAdapterSettings(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, GeneralSettingsExtras.GetDefault(), null, true, null);
         }
 
         public void Dispose()
@@ -39,9 +39,9 @@ namespace Dashboard.Tests
             // The engine ECU gives no verification numbers.
             Assert.Empty(vehicle.GetVerificationNumber());
             // The calibration view reads the same items, labelled with the ECU's name.
-            __n3a5a0a8d4f2711d2929c0d39 id = __n53b181dd3a9626422d9f3e29.Read(core).__nd26671a9cd866209a63e07e6().__n1c582c6efc339e2936664850().Single();
-            Assert.Equal("ECM-EngineControl", id.__n38ef2cfb132d6c5ebd383418());
-            Assert.Equal("SIMCAL-ECM-00042", id.__n79cf34b187cf095e3735e2f8());
+            CalibrationIdentifier id = CalibrationInformation.Read(core).GetCalibrations().GetCalibrationIds().Single();
+            Assert.Equal("ECM-EngineControl", id.GetLabel());
+            Assert.Equal("SIMCAL-ECM-00042", id.GetValue());
 
             object standard = core.GetTestResults().GetResult(TestKey.Instance().ObdStandard).GetValue();
             Assert.Equal("OBD II (California ARB)", Assert.IsType<n.VerificationResult>(standard).ToString());

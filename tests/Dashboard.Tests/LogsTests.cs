@@ -47,7 +47,7 @@ namespace Dashboard.Tests
         {
             Directory.CreateDirectory(folder);
             simulator.Start();
-            core.Connect(new __n4c307d97e2a3bb9675a8d72c(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, __n2f0fd1e89b8de1d57292742e.__nbde3000611644832522fafc8(), null, true, null);
+            core.Connect(new NetworkAdapterSettings(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, GeneralSettingsExtras.GetDefault(), null, true, null);
             monitor = new HostEvents.IPidMonitor(core, null);
             HostEvents.DataMapping.Register(HostEvents.BoundValueSource.CreateDescriptor());
             logFolder.LogFolderPath = folder;
@@ -279,7 +279,7 @@ namespace Dashboard.Tests
             Assert.True(trip.GetDistance() > 0);
             Assert.True(trip.GetMaxSpeed() > 0);
             // The economy comes from the simulated engine's fuel rate and the speed.
-            Assert.InRange(records.__n1e27ab2bab5aace1f0eea7b7(), 5, 60);
+            Assert.InRange(records.GetTotalFuelEconomy(), 5, 60);
             // The trip ends with the connection.
             core.Disconnect();
             Assert.False(trip.IsOngoing());

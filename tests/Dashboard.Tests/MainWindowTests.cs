@@ -104,7 +104,7 @@ namespace Dashboard.Tests
                 // kept in the settings.
                 RadioButton dwell50 = All(page).OfType<RadioButton>().Single(radio => radio.Name == "mDwellTime50MsecRadioButton");
                 dwell50.Checked = true;
-                Assert.Equal(50, HostEvents.IPidMonitor.__n3eafc9dedcfa321ec259758f());
+                Assert.Equal(50, HostEvents.IPidMonitor.GetDwellTime());
                 Assert.Equal(TimeSpan.FromMilliseconds(50), monitor.GetInterval());
                 Assert.Equal(50, preferences.Editor.cZB);
 

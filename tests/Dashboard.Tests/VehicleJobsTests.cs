@@ -34,7 +34,7 @@ namespace Dashboard.Tests
         public VehicleJobsTests()
         {
             simulator.Start();
-            core.Connect(new __n4c307d97e2a3bb9675a8d72c(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, __n2f0fd1e89b8de1d57292742e.__nbde3000611644832522fafc8(), null, true, null);
+            core.Connect(new NetworkAdapterSettings(IPAddress.Loopback, simulator.Port), Core.Protocol.Auto, false, GeneralSettingsExtras.GetDefault(), null, true, null);
             VehicleStore.Initialize(folder);
         }
 
@@ -205,7 +205,7 @@ namespace Dashboard.Tests
 
             read = core.GetFirmware().GetPowerSaveConfig();
             Assert.Equal(PowerSaveMode.Rabbit, read.GetPowerSaveState().GetMode());
-            Assert.Equal(600, read.GetPowerSaveState().__n4621202f7bf793e79e5d8461());
+            Assert.Equal(600, read.GetPowerSaveState().GetUartSleepTimeout());
             Assert.True(read.GetScanModeSettings().IsWakeEnabled());
             Assert.Equal(WakeDuration.FiveMinutes, read.GetScanModeSettings().GetWakeDuration());
         }

@@ -34,22 +34,6 @@ namespace Core
             get { return this.Max; }
         }
 
-        /// <summary>
-        /// The lowest value of the range.
-        /// </summary>
-        public double __n7ca19a2994e0f667ba5e504e()
-        {
-            return this.Min;
-        }
-
-        /// <summary>
-        /// The highest value of the range.
-        /// </summary>
-        public double __n22bc4de3a478ac1fc40d8817()
-        {
-            return this.Max;
-        }
-
         public AxisRange Clone()
         {
             return new AxisRange(this.Min, this.Max, this.NumberOfPoints);

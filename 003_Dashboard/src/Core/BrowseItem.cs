@@ -29,14 +29,6 @@ namespace Core
         }
 
         /// <summary>
-        /// The category the PID is filed under.
-        /// </summary>
-        public string __n8342d2dd00dae69e0a88c4b5()
-        {
-            return category;
-        }
-
-        /// <summary>
         /// Takes the description, category and units of another PID, so that everything holding
         /// this PID sees the change.
         /// </summary>

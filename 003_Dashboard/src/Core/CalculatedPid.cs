@@ -11,10 +11,10 @@ namespace Core
     /// </summary>
     public class CalculatedPid : PidCodepoint
     {
-        private readonly __nfd0ed955d4d10d2c1e892376 equation;
+        private readonly PidEquation equation;
         private readonly Dictionary<string, double> inputs = new Dictionary<string, double>();
 
-        public CalculatedPid(string key, string name, string units, __nfd0ed955d4d10d2c1e892376 equation)
+        public CalculatedPid(string key, string name, string units, PidEquation equation)
             : base(key, name, units, true, 2)
         {
             if (equation.BytesNeeded > 0)
@@ -68,9 +68,9 @@ namespace Core
         /// <summary>
         /// The equation with each PID it refers to named, for a PID that has no name of its own.
         /// </summary>
-        internal static string NameOf(__nfd0ed955d4d10d2c1e892376 equation)
+        internal static string NameOf(PidEquation equation)
         {
-            return Regex.Replace(equation.__n04b2e8f0dd0d86f551fa96df(), @"\[([^\]]*)\]", match =>
+            return Regex.Replace(equation.GetText(), @"\[([^\]]*)\]", match =>
             {
                 PidCodepoint pid = Find(match.Groups[1].Value.Trim());
                 return pid != null ? "[" + pid.Name + "]" : match.Value;

@@ -26,8 +26,8 @@ namespace Core
         /// </summary>
         public CalculatedPid Get(string formula)
         {
-            __nfd0ed955d4d10d2c1e892376 equation = __nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(formula);
-            string key = KeyPrefix + equation.__n04b2e8f0dd0d86f551fa96df().Trim();
+            PidEquation equation = PidEquation.Parse(formula);
+            string key = KeyPrefix + equation.GetText().Trim();
             lock (pids)
             {
                 CalculatedPid pid;

@@ -81,11 +81,6 @@ namespace Core
             return value;
         }
 
-        public double __n1a9c95f530f9361bdd5ee32e()
-        {
-            return value;
-        }
-
         /// <summary>
         /// The protocol the value was read over, as the status bar shows it.
         /// </summary>

@@ -66,7 +66,7 @@ namespace Core
         /// The monitor status of PID 01: the lamp, the number of stored codes and the readiness
         /// monitors the vehicle reports, continuous ones first.
         /// </summary>
-        public __n2347f5a2b07e8617c56ff8a8 __n529b91346a49c9373fac3acc()
+        public ReadinessStatus ReadReadinessStatus()
         {
             byte[] data = session.RequestSelected(0x01, 0x01);
             if (data == null || data.Length < 4)
@@ -201,7 +201,7 @@ namespace Core
         /// (bit 3 set for compression ignition), C the other monitors supported, D those
         /// incomplete.
         /// </summary>
-        internal static __n2347f5a2b07e8617c56ff8a8 DecodeMonitorStatus(byte[] data)
+        internal static ReadinessStatus DecodeMonitorStatus(byte[] data)
         {
             List<ReadinessMonitor> monitors = new List<ReadinessMonitor>();
             string[] continuous = { Readiness.MonitorNames.MisfireName, Readiness.MonitorNames.FuelSystemName, Readiness.MonitorNames.ComponentsName };
@@ -220,7 +220,7 @@ namespace Core
                     monitors.Add(new ReadinessMonitor(others[bit], (data[2] & (1 << bit)) != 0, (data[3] & (1 << bit)) == 0, false));
                 }
             }
-            return new __n2347f5a2b07e8617c56ff8a8((data[0] & 0x80) != 0, data[0] & 0x7F, monitors);
+            return new ReadinessStatus((data[0] & 0x80) != 0, data[0] & 0x7F, monitors);
         }
 
         /// <summary>

@@ -20,19 +20,11 @@ namespace Core
         }
 
         /// <summary>
-        /// The vehicle information part under the name the calibration view calls it by.
-        /// </summary>
-        public EcuSelectionModel __n149b1d6f31f516a564ad2058()
-        {
-            return this;
-        }
-
-        /// <summary>
         /// Reads the selected ECU's calibration information.
         /// </summary>
-        public __n53b181dd3a9626422d9f3e29 __n8d9866e5e3adebe26b3eb11c()
+        public CalibrationInformation ReadCalibrationInformation()
         {
-            return __n53b181dd3a9626422d9f3e29.Read(this);
+            return CalibrationInformation.Read(this);
         }
     }
 }

@@ -83,14 +83,6 @@ namespace Core
             get { return DiagnosticService; }
         }
 
-        /// <summary>
-        /// The monitor status part, as the monitor view calls it.
-        /// </summary>
-        public DiagnosticService __nbf8fd52fdbba98dd43f09870()
-        {
-            return DiagnosticService;
-        }
-
         public OnBoardMonitoringService GetOnBoardMonitor()
         {
             return OnBoardMonitoringService;

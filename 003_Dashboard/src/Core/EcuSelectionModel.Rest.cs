@@ -23,18 +23,10 @@ namespace Core
         private bool autoScanEnabled;
 
         /// <summary>
-        /// The PID test and the PID ranges, under the name the PID and data map editors call them by.
-        /// </summary>
-        public EcuSelectionModel __nac4c48212645d7b15a4939bd()
-        {
-            return this;
-        }
-
-        /// <summary>
         /// Tests a PID: its request is sent to the vehicle and each ECU's positive answer is kept,
         /// the request's echo taken off.
         /// </summary>
-        public PidTestResult __n102b784cfb8285d548e006fd(PidCodepoint pid)
+        public PidTestResult TestPid(PidCodepoint pid)
         {
             BrowseItem item = pid as BrowseItem;
             RequestFrame frame = item != null ? item.SingleFrameRequest : RequestFrame.FromHex(pid.GetIdentifier());
@@ -67,9 +59,9 @@ namespace Core
         /// <summary>
         /// The stored range of the PID's value; null when the PID names none.
         /// </summary>
-        public UnitBounds __n862dd992bf8a459e96a81b9e(PidCodepoint pid)
+        public UnitBounds GetRange(PidCodepoint pid)
         {
-            return pid.__ncc39ed14bb60dea5b2f126c9();
+            return pid.GetBounds();
         }
 
         /// <summary>
@@ -82,7 +74,7 @@ namespace Core
 
         public UnitBounds Find(PidCodepoint pid)
         {
-            return __n862dd992bf8a459e96a81b9e(pid);
+            return GetRange(pid);
         }
 
         /// <summary>
@@ -144,7 +136,7 @@ namespace Core
                 IsOn(uartWake), wakePulse.Length > 0 ? wakePulse[0] : 0, wakePulse.Length > 1 ? wakePulse[1] : 0,
                 IsOn(externalSleep), FirstNumber(externalSleep),
                 IsOn(externalWake), FirstNumber(externalWake));
-            state.SetMode(state.__nb3dccdde5880d23912dd5f44() || state.__nc4ff22dc36e2db32812137ce() ? PowerSaveMode.Rabbit : PowerSaveMode.Default);
+            state.SetMode(state.GetUartSleepEnabled() || state.GetExternalSleepEnabled() ? PowerSaveMode.Rabbit : PowerSaveMode.Default);
             return new PowerSaveConfig(sleepTrigger, state);
         }
 
@@ -169,12 +161,12 @@ namespace Core
                 bool saving = state.GetMode() == PowerSaveMode.Rabbit;
                 commands.AddRange(new string[]
                 {
-                    string.Format(CultureInfo.InvariantCulture, "STSLU {0}, {1}", OnOff(saving && state.__nb3dccdde5880d23912dd5f44()), OnOff(state.__n2c59c64d02d31b09170286e4())),
-                    string.Format(CultureInfo.InvariantCulture, "STSLUIT {0}", state.__n4621202f7bf793e79e5d8461()),
-                    string.Format(CultureInfo.InvariantCulture, "STSLUWP {0}, {1}", state.__nef0795e17023f958570d0734(), state.__n3302182e96b3380ab2f5ac0f()),
-                    string.Format(CultureInfo.InvariantCulture, "STSLX {0}, {1}", OnOff(saving && state.__nc4ff22dc36e2db32812137ce()), OnOff(state.__n206107ec45949656d1e05499())),
-                    string.Format(CultureInfo.InvariantCulture, "STSLXST {0}", state.__n12dbc33e823a33441c411b03()),
-                    string.Format(CultureInfo.InvariantCulture, "STSLXWT {0}", state.__na192894aa4a2455d4762f03e()),
+                    string.Format(CultureInfo.InvariantCulture, "STSLU {0}, {1}", OnOff(saving && state.GetUartSleepEnabled()), OnOff(state.GetUartWakeEnabled())),
+                    string.Format(CultureInfo.InvariantCulture, "STSLUIT {0}", state.GetUartSleepTimeout()),
+                    string.Format(CultureInfo.InvariantCulture, "STSLUWP {0}, {1}", state.GetPulseMinimum(), state.GetPulseMaximum()),
+                    string.Format(CultureInfo.InvariantCulture, "STSLX {0}, {1}", OnOff(saving && state.GetExternalSleepEnabled()), OnOff(state.GetExternalWakeEnabled())),
+                    string.Format(CultureInfo.InvariantCulture, "STSLXST {0}", state.GetMinimumActiveTime()),
+                    string.Format(CultureInfo.InvariantCulture, "STSLXWT {0}", state.GetMinimumInactiveTime()),
                 });
             }
             lock (sync)
@@ -382,22 +374,6 @@ namespace Core
                 monitors.Add(new ObdMonitor(names != null && names.TryGetValue(ecu, out name) && !string.IsNullOrEmpty(name) ? name : ecu.ToString(), ecu.RequestAddress, ecu.Address));
             }
             return monitors;
-        }
-
-        /// <summary>
-        /// The adapter, under the name the firmware check reaches it by.
-        /// </summary>
-        public EcuSelectionModel __n84544549f03ea199820cff32()
-        {
-            return this;
-        }
-
-        /// <summary>
-        /// The adapter's identity, read from it now.
-        /// </summary>
-        public ScanSession __nc0e34a52ea444cb7ea5e5a57()
-        {
-            return ReadHardwareInfo();
         }
 
         private void OnResetConnectionChanged(object sender, DataChangedEventArgs e)

@@ -103,14 +103,6 @@ namespace Core
             return this;
         }
 
-        /// <summary>
-        /// The polling part: the connection method in use is read through it.
-        /// </summary>
-        public EcuSelectionModel __n5c72d233c59d0c9905290e1b()
-        {
-            return this;
-        }
-
         public EcuSelectionModel GetMonitor()
         {
             return this;
@@ -144,14 +136,6 @@ namespace Core
         public EcuSelectionModel GetUnitRepository()
         {
             return this;
-        }
-
-        /// <summary>
-        /// The units part under the name the fuel and data map views call it by.
-        /// </summary>
-        public EcuSelectionModel __neb6336a44c070bf894025770()
-        {
-            return GetUnits();
         }
 
         /// <summary>
@@ -253,14 +237,6 @@ namespace Core
         }
 
         /// <summary>
-        /// The handler hears when an ECU becomes connected or the connection to it ends.
-        /// </summary>
-        public void __n9d0d2a871992e43ac9ec3e49(EventHandler<DataChangedEventArgs> handler)
-        {
-            AddConnectionChangedHandler(handler);
-        }
-
-        /// <summary>
         /// The handler hears each change of the adapter's state.
         /// </summary>
         public void AddStateChangedHandler(EventHandler<AdapterStateEventArgs> handler)
@@ -293,15 +269,7 @@ namespace Core
         /// </summary>
         public PowerCycleState GetPowerCycleState()
         {
-            return __n4d3728d5b56a1e41d6d05479() ? connectionMethod : PowerCycleState.Unavailable;
-        }
-
-        /// <summary>
-        /// The connection method under the name the connection view reads it by.
-        /// </summary>
-        public PowerCycleState __n9c2c1716e0d41d9000b4f27d()
-        {
-            return GetPowerCycleState();
+            return IsLinkOpen() ? connectionMethod : PowerCycleState.Unavailable;
         }
 
         /// <summary>
@@ -315,14 +283,6 @@ namespace Core
         public StorageDocument GetUnitDocument()
         {
             return unitDocument;
-        }
-
-        /// <summary>
-        /// The unit document under the name the fuel and data map views read it by.
-        /// </summary>
-        public StorageDocument __n86bea3946b11e12937757ea7()
-        {
-            return GetUnitDocument();
         }
 
         /// <summary>
@@ -373,7 +333,7 @@ namespace Core
             EventHandler<IsMetricChangedEventArgs> metric;
             EventHandler<UnitSystemChangedEventArgs> unitSystem;
             EventHandler<HostEvents.SettingsChangedEventArgs> settings;
-            EventHandler<__na7f9045547466ec8dd4ae6db> vehicleInformation;
+            EventHandler<VehicleInformationChangedEventArgs> vehicleInformation;
             lock (handlerSync)
             {
                 vehicleInformation = vehicleInformationHandlers;
@@ -405,7 +365,7 @@ namespace Core
             }
             if (vehicleInformation != null)
             {
-                vehicleInformation(this, new __na7f9045547466ec8dd4ae6db(document));
+                vehicleInformation(this, new VehicleInformationChangedEventArgs(document));
             }
         }
 
@@ -478,7 +438,7 @@ namespace Core
         }
     
 
-        private EventHandler<__na7f9045547466ec8dd4ae6db> vehicleInformationHandlers;
+        private EventHandler<VehicleInformationChangedEventArgs> vehicleInformationHandlers;
         private readonly FeatureSwitch simulator = new FeatureSwitch();
         private readonly FeatureSwitch sharing = new FeatureSwitch();
         private readonly HashSet<Feature> enabledFeatures = new HashSet<Feature>();
@@ -532,21 +492,6 @@ namespace Core
             {
                 enabledFeatures.Remove(feature);
             }
-        }
-
-        /// <summary>
-        /// The warning before functions that may affect the vehicle, under the names the
-        /// calibration view asks by: whether it can't be switched off, and whether requests reach
-        /// the vehicle.
-        /// </summary>
-        public bool __nfe74407430b121ceee35c902()
-        {
-            return RequiresWarning();
-        }
-
-        public bool __nd3b149ad2ed82d95bd89e246()
-        {
-            return MayAffectVehicle();
         }
 
         /// <summary>
@@ -627,7 +572,7 @@ namespace Core
         /// The handler hears the vehicle's information, with its unit choices, each time the
         /// units are saved.
         /// </summary>
-        public void __n92847070d1e952931c9ef1f3(EventHandler<__na7f9045547466ec8dd4ae6db> handler)
+        public void AddVehicleInformationChangedHandler(EventHandler<VehicleInformationChangedEventArgs> handler)
         {
             lock (handlerSync)
             {
@@ -640,12 +585,12 @@ namespace Core
         /// the ECUs' answers; off, the normal adaptive timing (ATAT1). It is sent at once while
         /// the link is open and again on each connection.
         /// </summary>
-        public void __n0eb7da2096c0e4b9aff57c5f(bool enabled)
+        public void SetFastPolling(bool enabled)
         {
             fastPolling = enabled;
             lock (sync)
             {
-                if (__n4d3728d5b56a1e41d6d05479())
+                if (IsLinkOpen())
                 {
                     SendTiming();
                 }
@@ -655,7 +600,7 @@ namespace Core
         /// <summary>
         /// Whether PIDs the selected ECU does not list as supported are still requested.
         /// </summary>
-        public void __n6842dce6dd466eb6e51e9c6a(bool attempt)
+        public void SetAttemptUnsupportedPids(bool attempt)
         {
             attemptUnsupportedPids = attempt;
         }

@@ -96,14 +96,6 @@ namespace Core
             return this;
         }
 
-        /// <summary>
-        /// The connection part under the name the views call it by.
-        /// </summary>
-        public EcuSelectionModel __ne7e9063bebff03565aebe6f0()
-        {
-            return GetConnection();
-        }
-
         public EcuSelectionModel GetSettings()
         {
             return this;
@@ -166,7 +158,7 @@ namespace Core
         /// <summary>
         /// The handler hears when the link to the adapter opens or closes.
         /// </summary>
-        public void __n59946f9e28350f7a827995b6(EventHandler<DataChangedEventArgs> handler)
+        public void AddLinkChangedHandler(EventHandler<DataChangedEventArgs> handler)
         {
             linkHandlers += handler;
         }
@@ -209,7 +201,7 @@ namespace Core
         /// <summary>
         /// True while the link to the adapter is open, with or without an ECU.
         /// </summary>
-        public bool __n4d3728d5b56a1e41d6d05479()
+        public bool IsLinkOpen()
         {
             return link != null;
         }
@@ -275,7 +267,7 @@ namespace Core
         /// with the link closed; no ECU answering raises it with the link left open to the adapter
         /// (InterfaceOnly), so the terminal can still talk to it.
         /// </summary>
-        public void Connect(ConnectionDevice device, Protocol protocol, bool stopScan, __n2f0fd1e89b8de1d57292742e options, VehicleData.Vehicle vehicle, bool skipUi, NetworkDefinition network)
+        public void Connect(ConnectionDevice device, Protocol protocol, bool stopScan, GeneralSettingsExtras options, VehicleData.Vehicle vehicle, bool skipUi, NetworkDefinition network)
         {
             lock (sync)
             {
@@ -387,7 +379,7 @@ namespace Core
         /// Sends what the terminal typed and returns the adapter's answer as text, one line per
         /// line received. A module given first (a header setting) is sent before the command.
         /// </summary>
-        public string __nf42873d00ca77c33fd074094(string command, string module)
+        public string SendTerminalCommand(string command, string module)
         {
             lock (sync)
             {
@@ -459,7 +451,7 @@ namespace Core
         /// <summary>
         /// True while the FTDI driver answers, so its USB adapters can be listed.
         /// </summary>
-        public bool __n78cda7279a826205c2c61edf()
+        public bool IsFtdiDriverAvailable()
         {
             uint count = 0;
             try
@@ -485,10 +477,10 @@ namespace Core
             {
                 foreach (int rate in new[] { 38400, 115200, 9600, 230400, 500000 })
                 {
-                    candidates.Add(new __nfe09cbf95619345cde91e0de(port.GetName(), rate));
+                    candidates.Add(new SerialAdapterSettings(port.GetName(), rate));
                 }
             }
-            candidates.Add(__n4c307d97e2a3bb9675a8d72c.__nbde3000611644832522fafc8());
+            candidates.Add(NetworkAdapterSettings.GetDefault());
             lock (sync)
             {
                 foreach (ConnectionDevice candidate in candidates)

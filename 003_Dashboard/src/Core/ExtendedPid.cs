@@ -23,7 +23,7 @@ namespace Core
         /// </summary>
         internal DataItem Read(EcuSelectionModel model)
         {
-            string answer = model.__nf42873d00ca77c33fd074094(command, null);
+            string answer = model.SendTerminalCommand(command, null);
             foreach (string line in answer.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string text = line.Trim().TrimEnd(GetUnits().ToCharArray()).Trim();

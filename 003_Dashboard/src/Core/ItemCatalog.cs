@@ -237,18 +237,18 @@ namespace Core
         /// units. The PIDs the equation refers to must be in the catalogue; with no reply they
         /// count as zero. Throws when the PID's request or equation is not valid.
         /// </summary>
-        public static double __n64a6a010cc2ed34828c8a3b7(ManufacturedItem pid, byte[] data)
+        public static double CalculateValue(ManufacturedItem pid, byte[] data)
         {
-            if (!ManufacturedItem.__n6150db03afcc4497a54d4746(pid.__n2c1b979b47ed73c42edcedec()))
+            if (!ManufacturedItem.IsModule(pid.GetModule()))
             {
-                throw new FormatException(string.Format("'{0}' is not a module.", pid.__n2c1b979b47ed73c42edcedec()));
+                throw new FormatException(string.Format("'{0}' is not a module.", pid.GetModule()));
             }
-            if (!ManufacturedItem.__ne52173ad368edee11df41c91(pid.__nb2fdc5b479aec0efd50bbc77()))
+            if (!ManufacturedItem.IsMode(pid.GetMode()))
             {
-                throw new FormatException(string.Format("'{0}' is not a mode.", pid.__nb2fdc5b479aec0efd50bbc77()));
+                throw new FormatException(string.Format("'{0}' is not a mode.", pid.GetMode()));
             }
             RequestFrame request = pid.SingleFrameRequest;
-            __nfd0ed955d4d10d2c1e892376 equation = pid.__nb1c2af9f9f35078c9e8375f3();
+            PidEquation equation = pid.GetEquation();
             bool trial = data == null;
             byte[] bytes = data ?? new byte[equation.BytesNeeded];
             return equation.Evaluate(bytes, id =>

@@ -25,12 +25,12 @@ namespace Core
         private string module;
         private string mode;
         private string pidNumber;
-        private __nfd0ed955d4d10d2c1e892376 equation;
+        private PidEquation equation;
         private string notes;
-        private readonly __nc3cc23dd4a7202e19f344b6a id;
+        private readonly PidIdentifier id;
 
-        public ManufacturedItem(string name, string description, string category, string manufacturer, ItemCatalog catalog, UnitNames unitNames, AxisRange range, double scale, double offset, string module, string mode, string pidNumber, __nfd0ed955d4d10d2c1e892376 equation, string notes, __nc3cc23dd4a7202e19f344b6a id, UpdateFrequency priority)
-            : base(id.__n79cf34b187cf095e3735e2f8(), name, description, category, unitNames.Metric)
+        public ManufacturedItem(string name, string description, string category, string manufacturer, ItemCatalog catalog, UnitNames unitNames, AxisRange range, double scale, double offset, string module, string mode, string pidNumber, PidEquation equation, string notes, PidIdentifier id, UpdateFrequency priority)
+            : base(id.GetValue(), name, description, category, unitNames.Metric)
         {
             this.manufacturer = manufacturer;
             this.catalog = catalog;
@@ -68,7 +68,7 @@ namespace Core
         /// <summary>
         /// A copy of the PID, with the same identifier, to edit without changing the original.
         /// </summary>
-        public ManufacturedItem __nfaed07d98482fa52db5fdef1()
+        public ManufacturedItem Copy()
         {
             return new ManufacturedItem(Name, Description(), Category, manufacturer, catalog, unitNames, range.Clone(), scale, offset, module, mode, pidNumber, equation, notes, id, GetUpdateRate());
         }
@@ -76,7 +76,7 @@ namespace Core
         /// <summary>
         /// The maker that defines the PID.
         /// </summary>
-        public string __n2de7125d2e5be127f194b3c7()
+        public string GetManufacturer()
         {
             return manufacturer;
         }
@@ -84,7 +84,7 @@ namespace Core
         /// <summary>
         /// The factor a metric value is multiplied by to give the English value.
         /// </summary>
-        public double __n57e6f3b58177d11d60fac887()
+        public double GetScale()
         {
             return scale;
         }
@@ -92,7 +92,7 @@ namespace Core
         /// <summary>
         /// What is added to the scaled metric value to give the English value.
         /// </summary>
-        public double __n9902303c3854658f275e5011()
+        public double GetOffset()
         {
             return offset;
         }
@@ -100,7 +100,7 @@ namespace Core
         /// <summary>
         /// The module (header, in hex) the request is sent to; empty for the default.
         /// </summary>
-        public string __n2c1b979b47ed73c42edcedec()
+        public string GetModule()
         {
             return module;
         }
@@ -108,7 +108,7 @@ namespace Core
         /// <summary>
         /// The OBD mode, in hex.
         /// </summary>
-        public string __nb2fdc5b479aec0efd50bbc77()
+        public string GetMode()
         {
             return mode;
         }
@@ -116,7 +116,7 @@ namespace Core
         /// <summary>
         /// The PID number, in hex.
         /// </summary>
-        public string __n8ed074399be646d1b7738eac()
+        public string GetPidNumber()
         {
             return pidNumber;
         }
@@ -124,7 +124,7 @@ namespace Core
         /// <summary>
         /// The equation that gives the value from the reply's data bytes.
         /// </summary>
-        public __nfd0ed955d4d10d2c1e892376 __nb1c2af9f9f35078c9e8375f3()
+        public PidEquation GetEquation()
         {
             return equation;
         }
@@ -132,22 +132,22 @@ namespace Core
         /// <summary>
         /// The user's notes on the PID.
         /// </summary>
-        public string __n286941ae1ed69edef6db9229()
+        public string GetNotes()
         {
             return notes;
         }
 
-        public override string __na873faef31815a1fd3c7d02d(StorageDocument document)
+        public override string GetUnitName(StorageDocument document)
         {
             return unitNames.GetName(document);
         }
 
-        public override UnitBounds __ncc39ed14bb60dea5b2f126c9()
+        public override UnitBounds GetBounds()
         {
             return new UnitBounds(range, ToEnglish);
         }
 
-        public override __nc3cc23dd4a7202e19f344b6a __n17564af7f02d007fde572f14()
+        public override PidIdentifier GetEquationIdentifier()
         {
             return id;
         }
@@ -195,7 +195,7 @@ namespace Core
         /// Whether the text is a module: empty (the default module) or a header of one to eight
         /// hex digits.
         /// </summary>
-        public static bool __n6150db03afcc4497a54d4746(string text)
+        public static bool IsModule(string text)
         {
             return text != null && (text.Trim().Length == 0 || (text.Trim().Length <= 8 && IsHex(text.Trim())));
         }
@@ -203,7 +203,7 @@ namespace Core
         /// <summary>
         /// Whether the text is a mode: one or two hex digits.
         /// </summary>
-        public static bool __ne52173ad368edee11df41c91(string text)
+        public static bool IsMode(string text)
         {
             return text != null && text.Trim().Length > 0 && text.Trim().Length <= 2 && IsHex(text.Trim());
         }
@@ -219,7 +219,7 @@ namespace Core
             {
                 return null;
             }
-            ManufacturedItem copy = item.__nfaed07d98482fa52db5fdef1();
+            ManufacturedItem copy = item.Copy();
             copy.catalog = catalog;
             return copy;
         }
@@ -243,7 +243,7 @@ namespace Core
             {
                 CultureInfo culture = CultureInfo.InvariantCulture;
                 writer.WriteStartElement(RootElement);
-                writer.WriteElementString("Id", id.__n79cf34b187cf095e3735e2f8());
+                writer.WriteElementString("Id", id.GetValue());
                 writer.WriteElementString("Name", Name);
                 writer.WriteElementString("Description", Description());
                 writer.WriteElementString("Category", Category ?? string.Empty);
@@ -258,7 +258,7 @@ namespace Core
                 writer.WriteElementString("Module", module);
                 writer.WriteElementString("Mode", mode);
                 writer.WriteElementString("PID", pidNumber);
-                writer.WriteElementString("Equation", equation.__n04b2e8f0dd0d86f551fa96df());
+                writer.WriteElementString("Equation", equation.GetText());
                 writer.WriteElementString("Notes", notes);
                 writer.WriteElementString("Priority", GetUpdateRate().ToString());
                 writer.WriteEndElement();
@@ -298,8 +298,8 @@ namespace Core
             AxisRange range = AxisRange.FromXml(root["Range"], culture);
             double scale = double.Parse(Text(root, "Scale"), culture);
             double offset = double.Parse(Text(root, "Offset"), culture);
-            __nfd0ed955d4d10d2c1e892376 equation = __nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(Text(root, "Equation"));
-            __nc3cc23dd4a7202e19f344b6a id = __nc3cc23dd4a7202e19f344b6a.Parse(Text(root, "Id"));
+            PidEquation equation = PidEquation.Parse(Text(root, "Equation"));
+            PidIdentifier id = PidIdentifier.Parse(Text(root, "Id"));
             UpdateFrequency priority = (UpdateFrequency)Enum.Parse(typeof(UpdateFrequency), Text(root, "Priority"));
             if (predefined)
             {

@@ -46,7 +46,7 @@ namespace Core
             foreach (XmlElement element in document.SelectNodes("/ManufacturerPIDs/PID"))
             {
                 list.Add(new ManufacturerPid(element.GetAttribute("Key"), element.GetAttribute("Name"), element.GetAttribute("Units"),
-                    element.GetAttribute("Manufacturer"), __nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(element.GetAttribute("Equation"))));
+                    element.GetAttribute("Manufacturer"), PidEquation.Parse(element.GetAttribute("Equation"))));
             }
             return list.ToArray();
         }

@@ -10,7 +10,7 @@ namespace Core
     {
         private readonly string manufacturer;
 
-        public ManufacturerPid(string key, string name, string units, string manufacturer, __nfd0ed955d4d10d2c1e892376 equation)
+        public ManufacturerPid(string key, string name, string units, string manufacturer, PidEquation equation)
             : base(key, name, units, equation)
         {
             this.manufacturer = manufacturer;

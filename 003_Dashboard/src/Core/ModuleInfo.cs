@@ -40,7 +40,7 @@ namespace Core
         /// The standard's name: its state, followed by the county when one is given. Standards are
         /// stored and chosen by this name.
         /// </summary>
-        public string __n83891d7fe85c33e52c8b4e58()
+        public string GetName()
         {
             if (string.IsNullOrEmpty(County))
                 return State ?? string.Empty;
@@ -72,7 +72,7 @@ namespace Core
 
         public override string ToString()
         {
-            return __n83891d7fe85c33e52c8b4e58();
+            return GetName();
         }
 
         public void WriteXml(XmlWriter writer, CultureInfo culture)
@@ -120,7 +120,7 @@ namespace Core
         /// </summary>
         public string GetModuleName()
         {
-            return __n83891d7fe85c33e52c8b4e58();
+            return GetName();
         }
     }
 }

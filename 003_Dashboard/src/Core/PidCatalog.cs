@@ -67,7 +67,7 @@ namespace Core
         /// <summary>
         /// The fuel system status, whose answer tells open and closed loop apart.
         /// </summary>
-        public PidCodepoint __n6f2f7e2f990ff6b12ae848be
+        public PidCodepoint FuelSystemStatus
         {
             get { return fuelSystemStatus; }
         }

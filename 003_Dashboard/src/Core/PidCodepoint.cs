@@ -200,7 +200,7 @@ namespace Core
         /// <summary>
         /// The standard PIDs, under the name the fuel display reads them by.
         /// </summary>
-        public static PidCatalog __n50aecabee3306f430ed01dab()
+        public static PidCatalog GetStandardPids()
         {
             return PidCatalog.Instance;
         }
@@ -208,7 +208,7 @@ namespace Core
         /// <summary>
         /// The fuel rate PID that fuel economy is worked out from.
         /// </summary>
-        public static PidCodepoint __n438186db0672b9d4d9f0fab1()
+        public static PidCodepoint GetFuelRatePid()
         {
             return PidCatalog.Instance.Derived;
         }
@@ -222,25 +222,9 @@ namespace Core
         }
 
         /// <summary>
-        /// The PID's name.
-        /// </summary>
-        public string __n83891d7fe85c33e52c8b4e58()
-        {
-            return name;
-        }
-
-        /// <summary>
-        /// The text that describes the PID.
-        /// </summary>
-        public string __nca53b1b426b669b4171fb4bb()
-        {
-            return Description();
-        }
-
-        /// <summary>
         /// The name of the PID's unit in the units the document shows.
         /// </summary>
-        public virtual string __na873faef31815a1fd3c7d02d(StorageDocument document)
+        public virtual string GetUnitName(StorageDocument document)
         {
             return units;
         }
@@ -248,7 +232,7 @@ namespace Core
         /// <summary>
         /// The range of the PID's value; null when the PID names none.
         /// </summary>
-        public virtual UnitBounds __ncc39ed14bb60dea5b2f126c9()
+        public virtual UnitBounds GetBounds()
         {
             return DefaultRange == null ? null : new UnitBounds(DefaultRange);
         }
@@ -256,7 +240,7 @@ namespace Core
         /// <summary>
         /// How often the PID is polled.
         /// </summary>
-        public UpdateFrequency __n87e6a36a04ae664cd75cdf8f()
+        public UpdateFrequency GetUpdateFrequency()
         {
             return updateRate;
         }
@@ -264,7 +248,7 @@ namespace Core
         /// <summary>
         /// The identifier equations refer to the PID by; null for a PID they cannot refer to.
         /// </summary>
-        public virtual __nc3cc23dd4a7202e19f344b6a __n17564af7f02d007fde572f14()
+        public virtual PidIdentifier GetEquationIdentifier()
         {
             return null;
         }
@@ -280,9 +264,9 @@ namespace Core
         /// <summary>
         /// The fuel usage values: the fuel economy worked out from the engine fuel rate.
         /// </summary>
-        public static __n5aed7c4675fb4d97c356f668 GetCustomSet()
+        public static FuelEconomyCalculation GetCustomSet()
         {
-            return __n01baaa01aadb7624b7bd17b7.__n00bd9a8d17fe93e91fb4a867(PidCatalog.Instance.Derived);
+            return FuelEconomyCalculations.GetCalculation(PidCatalog.Instance.Derived);
         }
 
         /// <summary>

@@ -46,12 +46,12 @@ namespace Core
             return string.IsNullOrEmpty(description) ? base.Description() : description;
         }
 
-        public override string __na873faef31815a1fd3c7d02d(StorageDocument document)
+        public override string GetUnitName(StorageDocument document)
         {
             return unitNames.GetName(document);
         }
 
-        public override UnitBounds __ncc39ed14bb60dea5b2f126c9()
+        public override UnitBounds GetBounds()
         {
             return bounds;
         }

@@ -49,11 +49,6 @@ namespace Core
         private const string ValueAttribute = "Value";
         private const string PidElement = "Pid";
 
-        public PidCodepoint __nf0f05c408e4f2ccf8700e172()
-        {
-            return pid;
-        }
-
         /// <summary>
         /// The kind of data the response is: a numeric response (a DataItem) of a PID the core reads
         /// by a standard mode (01 or 02) is standard data; others (text answers, plug-in and

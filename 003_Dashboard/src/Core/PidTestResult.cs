@@ -19,7 +19,7 @@ namespace Core
         /// <summary>
         /// The number of ECUs that answered.
         /// </summary>
-        public int __nc940466943a84804ab05fc0e()
+        public int GetAnswerCount()
         {
             return answers.Count;
         }
@@ -27,7 +27,7 @@ namespace Core
         /// <summary>
         /// The data of the answer at the index, as hex bytes.
         /// </summary>
-        public string __n9ebb967532f7d7092a33da86(int index)
+        public string GetAnswerData(int index)
         {
             return BitConverter.ToString(answers[index]).Replace('-', ' ');
         }

@@ -44,7 +44,7 @@ namespace Core
         /// <summary>
         /// Whether the scan tool sleeps after the UART has been idle.
         /// </summary>
-        public bool __nb3dccdde5880d23912dd5f44()
+        public bool GetUartSleepEnabled()
         {
             return uartSleepEnabled;
         }
@@ -52,7 +52,7 @@ namespace Core
         /// <summary>
         /// The UART idle time, in seconds, before the scan tool sleeps.
         /// </summary>
-        public ushort __n4621202f7bf793e79e5d8461()
+        public ushort GetUartSleepTimeout()
         {
             return uartSleepTimeout;
         }
@@ -60,7 +60,7 @@ namespace Core
         /// <summary>
         /// Whether a pulse on the UART wakes the scan tool.
         /// </summary>
-        public bool __n2c59c64d02d31b09170286e4()
+        public bool GetUartWakeEnabled()
         {
             return uartWakeEnabled;
         }
@@ -68,7 +68,7 @@ namespace Core
         /// <summary>
         /// The shortest wake pulse, in microseconds.
         /// </summary>
-        public uint __nef0795e17023f958570d0734()
+        public uint GetPulseMinimum()
         {
             return pulseMin;
         }
@@ -76,7 +76,7 @@ namespace Core
         /// <summary>
         /// The longest wake pulse, in microseconds.
         /// </summary>
-        public uint __n3302182e96b3380ab2f5ac0f()
+        public uint GetPulseMaximum()
         {
             return pulseMax;
         }
@@ -84,7 +84,7 @@ namespace Core
         /// <summary>
         /// Whether the external input puts the scan tool to sleep.
         /// </summary>
-        public bool __nc4ff22dc36e2db32812137ce()
+        public bool GetExternalSleepEnabled()
         {
             return externalSleepEnabled;
         }
@@ -92,7 +92,7 @@ namespace Core
         /// <summary>
         /// The time, in milliseconds, the external input must be active before the scan tool sleeps.
         /// </summary>
-        public uint __n12dbc33e823a33441c411b03()
+        public uint GetMinimumActiveTime()
         {
             return minActiveTime;
         }
@@ -100,7 +100,7 @@ namespace Core
         /// <summary>
         /// Whether the external input wakes the scan tool.
         /// </summary>
-        public bool __n206107ec45949656d1e05499()
+        public bool GetExternalWakeEnabled()
         {
             return externalWakeEnabled;
         }
@@ -108,7 +108,7 @@ namespace Core
         /// <summary>
         /// The time, in milliseconds, the external input must be inactive before the scan tool wakes.
         /// </summary>
-        public uint __na192894aa4a2455d4762f03e()
+        public uint GetMinimumInactiveTime()
         {
             return minInactiveTime;
         }

@@ -8,7 +8,7 @@ namespace Core
     /// </summary>
     public class PredefinedPid : ManufacturedItem
     {
-        public PredefinedPid(string name, string description, string category, string manufacturer, ItemCatalog catalog, UnitNames unitNames, AxisRange range, double scale, double offset, string module, string mode, string pidNumber, __nfd0ed955d4d10d2c1e892376 equation, string notes, __nc3cc23dd4a7202e19f344b6a id, UpdateFrequency priority)
+        public PredefinedPid(string name, string description, string category, string manufacturer, ItemCatalog catalog, UnitNames unitNames, AxisRange range, double scale, double offset, string module, string mode, string pidNumber, PidEquation equation, string notes, PidIdentifier id, UpdateFrequency priority)
             : base(name, description, category, manufacturer, catalog, unitNames, range, scale, offset, module, mode, pidNumber, equation, notes, id, priority)
         {
         }

@@ -18,7 +18,7 @@ namespace Core
         /// <summary>
         /// The monitors, in order.
         /// </summary>
-        public ReadinessMonitor[] __n8d7342ef58aca7314ec2d8fa()
+        public ReadinessMonitor[] ToArray()
         {
             return monitors.ToArray();
         }

@@ -68,14 +68,5 @@ namespace Core
         {
             return !string.IsNullOrEmpty(firmwareId);
         }
-
-        /// <summary>
-        /// Whether the adapter's firmware can be checked: a scan tool's, under the name the
-        /// firmware check asks by.
-        /// </summary>
-        public bool __nee340c82780ebda47ab11faa()
-        {
-            return IsValid();
-        }
     }
 }

@@ -29,7 +29,7 @@ namespace Core
         /// <summary>
         /// The range in the units the document shows.
         /// </summary>
-        public AxisRange __n862dd992bf8a459e96a81b9e(StorageDocument document)
+        public AxisRange GetRange(StorageDocument document)
         {
             if (toEnglish == null || !UnitNames.IsEnglish(document))
             {
@@ -45,7 +45,7 @@ namespace Core
         /// </summary>
         public AxisRange Find(Dashboard.Unit unitSystem)
         {
-            return __n862dd992bf8a459e96a81b9e(unitSystem == Dashboard.Unit.Imperial
+            return GetRange(unitSystem == Dashboard.Unit.Imperial
                 ? StorageDocument.CreateEnglishDefaults()
                 : StorageDocument.CreateMetricDefaults());
         }

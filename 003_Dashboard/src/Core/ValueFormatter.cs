@@ -68,7 +68,7 @@ namespace Core
         /// <summary>
         /// An enumeration value by its name, the underscores shown as spaces.
         /// </summary>
-        public static string __n513656e82d9cb22f107ca2ba(Enum value)
+        public static string FormatEnum(Enum value)
         {
             return value.ToString().Replace('_', ' ');
         }

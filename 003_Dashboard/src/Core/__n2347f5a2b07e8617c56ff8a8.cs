@@ -9,7 +9,7 @@ namespace Core
     /// Monitor status: the malfunction indicator lamp, the number of stored trouble codes and the
     /// readiness monitors, and whether they make the vehicle ready under a standard.
     /// </summary>
-    public class __n2347f5a2b07e8617c56ff8a8
+    public class ReadinessStatus
     {
         private const string MilElementName = "Mil";
         private const string CodeCountElementName = "StoredCodes";
@@ -19,7 +19,7 @@ namespace Core
         private readonly int codeCount;
         private readonly ReadinessMonitorCollection monitors;
 
-        public __n2347f5a2b07e8617c56ff8a8(bool milOn, int codeCount, IEnumerable<ReadinessMonitor> monitors)
+        public ReadinessStatus(bool milOn, int codeCount, IEnumerable<ReadinessMonitor> monitors)
         {
             this.milOn = milOn;
             this.codeCount = codeCount;
@@ -29,7 +29,7 @@ namespace Core
         /// <summary>
         /// Whether the malfunction indicator lamp is on.
         /// </summary>
-        public bool __n9b7a7a357d42027f6c1a3559()
+        public bool IsMilOn()
         {
             return milOn;
         }
@@ -37,7 +37,7 @@ namespace Core
         /// <summary>
         /// The number of stored trouble codes.
         /// </summary>
-        public int __n52432bbbf7ea4029124859f1()
+        public int GetStoredCodeCount()
         {
             return codeCount;
         }
@@ -45,7 +45,7 @@ namespace Core
         /// <summary>
         /// The readiness monitors.
         /// </summary>
-        public ReadinessMonitorCollection __n9625ce1c0a2c4c1d9680c7a3()
+        public ReadinessMonitorCollection GetMonitors()
         {
             return monitors;
         }
@@ -56,7 +56,7 @@ namespace Core
         /// monitors and those the vehicle lacks are not counted. Without a standard no monitor
         /// may be incomplete. The reasons list each failed rule.
         /// </summary>
-        public bool __n6d9d1333a8a4fc21ee84d35f(ModuleInfo standard, out List<string> reasons)
+        public bool IsReady(ModuleInfo standard, out List<string> reasons)
         {
             reasons = new List<string>();
 
@@ -67,7 +67,7 @@ namespace Core
             int allowed = standard != null ? standard.AllowedNotComplete : 0;
             int incomplete = 0;
 
-            foreach (ReadinessMonitor monitor in monitors.__n8d7342ef58aca7314ec2d8fa())
+            foreach (ReadinessMonitor monitor in monitors.ToArray())
             {
                 if (!monitor.GetIsAvailable() || monitor.GetIsContinuous() || monitor.GetIsComplete())
                     continue;
@@ -86,11 +86,11 @@ namespace Core
         /// <summary>
         /// Writes the status as elements of the current element.
         /// </summary>
-        public void __n3db021ef6c68d5d2e5eb6d9e(XmlWriter writer, CultureInfo culture)
+        public void WriteXml(XmlWriter writer, CultureInfo culture)
         {
             writer.WriteElementString(MilElementName, milOn.ToString(culture));
             writer.WriteElementString(CodeCountElementName, codeCount.ToString(culture));
-            foreach (ReadinessMonitor monitor in monitors.__n8d7342ef58aca7314ec2d8fa())
+            foreach (ReadinessMonitor monitor in monitors.ToArray())
             {
                 writer.WriteStartElement(MonitorElementName);
                 writer.WriteAttributeString("Name", monitor.GetName());
@@ -102,9 +102,9 @@ namespace Core
         }
 
         /// <summary>
-        /// Reads a status that __n3db021ef6c68d5d2e5eb6d9e wrote into the node.
+        /// Reads a status that WriteXml wrote into the node.
         /// </summary>
-        public static __n2347f5a2b07e8617c56ff8a8 __n090b950b57d865f7b0779567(XmlNode node, CultureInfo culture)
+        public static ReadinessStatus ReadXml(XmlNode node, CultureInfo culture)
         {
             bool milOn = false;
             int codeCount = 0;
@@ -124,7 +124,7 @@ namespace Core
                         bool.Parse(child.Attributes["Continuous"].Value)));
             }
 
-            return new __n2347f5a2b07e8617c56ff8a8(milOn, codeCount, monitors);
+            return new ReadinessStatus(milOn, codeCount, monitors);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Core
     /// The emissions readiness standards the user can choose from: the built-in one, or those
     /// loaded from the standards file, with additions and removals saved back to it.
     /// </summary>
-    public static class __n39ba007e4f3123afdea23f20
+    public static class ReadinessStandards
     {
         private const string RootElementName = "Standards";
         private const string StandardElementName = "Standard";
@@ -31,7 +31,7 @@ namespace Core
         /// <summary>
         /// The standards, in order.
         /// </summary>
-        public static ModuleInfo[] __nb610d69ed8027e2e064979ac()
+        public static ModuleInfo[] GetAll()
         {
             lock (syncRoot)
                 return standards.ToArray();
@@ -43,13 +43,13 @@ namespace Core
         public static ModuleInfo[] FindByName(string name)
         {
             lock (syncRoot)
-                return standards.FindAll(delegate(ModuleInfo s) { return s.__n83891d7fe85c33e52c8b4e58() == name; }).ToArray();
+                return standards.FindAll(delegate(ModuleInfo s) { return s.GetName() == name; }).ToArray();
         }
 
         /// <summary>
         /// Goes back to the built-in standards.
         /// </summary>
-        public static void __nc12c5c26b6ad45125c926b0e()
+        public static void Reset()
         {
             lock (syncRoot)
                 standards = CreateBuiltIn();
@@ -58,11 +58,11 @@ namespace Core
         /// <summary>
         /// Adds the standard, replacing one of the same name.
         /// </summary>
-        public static void __n17fbdbab1e8f59241a329ad6(ModuleInfo standard)
+        public static void Add(ModuleInfo standard)
         {
             lock (syncRoot)
             {
-                int index = standards.FindIndex(delegate(ModuleInfo s) { return s.__n83891d7fe85c33e52c8b4e58() == standard.__n83891d7fe85c33e52c8b4e58(); });
+                int index = standards.FindIndex(delegate(ModuleInfo s) { return s.GetName() == standard.GetName(); });
                 if (index >= 0)
                     standards[index] = standard;
                 else
@@ -73,7 +73,7 @@ namespace Core
         /// <summary>
         /// Removes the standard; one that is not held is ignored.
         /// </summary>
-        public static void __ncb2ec6429029b959a458beb6(ModuleInfo standard)
+        public static void Remove(ModuleInfo standard)
         {
             lock (syncRoot)
                 standards.Remove(standard);
@@ -82,7 +82,7 @@ namespace Core
         /// <summary>
         /// Replaces the standards by those of the file.
         /// </summary>
-        public static void __n3aa5d6be1a021ac3c6cb62e9(string filePath)
+        public static void Load(string filePath)
         {
             List<ModuleInfo> loaded = new List<ModuleInfo>();
             using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
@@ -109,9 +109,9 @@ namespace Core
         /// <summary>
         /// Writes the standards to the file.
         /// </summary>
-        public static void __n3195afabd25d8683cef8ce3e(string filePath)
+        public static void Save(string filePath)
         {
-            ModuleInfo[] current = __nb610d69ed8027e2e064979ac();
+            ModuleInfo[] current = GetAll();
             using (FileStream fs = new FileStream(filePath, FileMode.Create))
             {
                 XmlTextWriter writer = new XmlTextWriter(fs, Encoding.UTF8);

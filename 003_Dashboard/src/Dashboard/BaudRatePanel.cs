@@ -321,10 +321,10 @@ namespace Dashboard {
 				if (settings != null) {
 					// Baud rate comes first so the matching button is checked before the port
 					// events run. The auto-increase value is read last, through a cast that
-					// requires settings to be a __nfe09cbf95619345cde91e0de.
+					// requires settings to be a SerialAdapterSettings.
 					BaudRate = settings.GetBaudRate();
 					PortName = settings.GetPortName();
-					autoIncreaseCheckBox.Checked = ((__nfe09cbf95619345cde91e0de) settings).GetAutoIncreaseBaudRate();
+					autoIncreaseCheckBox.Checked = ((SerialAdapterSettings) settings).GetAutoIncreaseBaudRate();
 				}
 			}
 		}
@@ -470,7 +470,7 @@ namespace Dashboard {
 		#endregion
 		private void OnAutoIncreaseCheckedChanged(object sender, EventArgs e) {
 			try {
-				((__nfe09cbf95619345cde91e0de) settings).SetAutoIncreaseBaudRate(autoIncreaseCheckBox.Checked);
+				((SerialAdapterSettings) settings).SetAutoIncreaseBaudRate(autoIncreaseCheckBox.Checked);
 			} catch (Exception ex) {
 				appContext.ErrorBanner.DisplayError(ex);
 			}

@@ -26,7 +26,7 @@ namespace Dashboard
         /// </summary>
         private int readConnectionId = -1;
         private IAppContext appContext;
-        private Core.__n53b181dd3a9626422d9f3e29 bav;
+        private Core.CalibrationInformation bav;
         private Core.EcuSelectionModel bap;
         private bool isReading;
         private ImageCycler busyIndicator;
@@ -396,7 +396,7 @@ namespace Dashboard
             // Reads at once only when the first connection check is false and either the toolbar
             // flag is clear or the second check is false. In every other case the user must
             // confirm first, and that prompt runs on the UI thread.
-            if (!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().RequiresWarning() && (!this.appContext.Toolbar.cZA.cZH || !this.appContext.Obd.__ne7e9063bebff03565aebe6f0().MayAffectVehicle()))
+            if (!this.appContext.Obd.GetConnection().RequiresWarning() && (!this.appContext.Toolbar.cZA.cZH || !this.appContext.Obd.GetConnection().MayAffectVehicle()))
             {
                 this.ReadData();
             }
@@ -408,7 +408,7 @@ namespace Dashboard
 
         private void SaveToFile(string fileName)
         {
-            Core.__n53b181dd3a9626422d9f3e29 info = this.VehicleInfo;
+            Core.CalibrationInformation info = this.VehicleInfo;
             // With no data, no file is created or truncated.
             if (info != null)
             {
@@ -427,7 +427,7 @@ namespace Dashboard
                     writer.WriteAttributeString(PayloadLoader.dhd(), provider.Name);
                     // The format version is written into every saved file.
                     writer.WriteAttributeString(PayloadLoader.dhe(), FormatVersion);
-                    info.__n3db021ef6c68d5d2e5eb6d9e(writer, provider);
+                    info.WriteXml(writer, provider);
                     writer.WriteEndElement();
                     // Closing the writer flushes the XML before the using block disposes the
                     // stream.
@@ -475,9 +475,9 @@ namespace Dashboard
             }
         }
 
-        private Core.__n53b181dd3a9626422d9f3e29 LoadFromFile(string fileName)
+        private Core.CalibrationInformation LoadFromFile(string fileName)
         {
-            Core.__n53b181dd3a9626422d9f3e29 info = null;
+            Core.CalibrationInformation info = null;
             using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 XmlDocument document = new XmlDocument();
@@ -492,7 +492,7 @@ namespace Dashboard
                     // the attribute is missing, .Value on null throws, and OpenButton_Click shows
                     // the error in the banner.
                     CultureInfo culture = CultureInfo.GetCultureInfo(node.Attributes[PayloadLoader.dhd()].Value);
-                    info = Core.__n53b181dd3a9626422d9f3e29.__n090b950b57d865f7b0779567(node, culture);
+                    info = Core.CalibrationInformation.ReadXml(node, culture);
                 }
             }
             // Null when the document has no matching root element.
@@ -528,7 +528,7 @@ namespace Dashboard
 
         private void ExportToHtml(string fileName)
         {
-            Core.__n53b181dd3a9626422d9f3e29 info = this.VehicleInfo;
+            Core.CalibrationInformation info = this.VehicleInfo;
             if (info != null)
             {
                 // FileMode.Create overwrites any existing report.
@@ -541,7 +541,7 @@ namespace Dashboard
                         // The report is stamped with the local time of export.
                         document.Add(new Html.HtmlParagraph(string.Format(PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now)));
                         document.Add(new Html.HtmlParagraph());
-                        document.AddRange(__nee9040f65c341855e070ff43.__ne77b9a9ae9e30b0dbdb6f510.__n294315fdc00345643cc05a82(info));
+                        document.AddRange(__nee9040f65c341855e070ff43.ReportHtml.CreateReport(info));
                         writer.Write(document.ToHtml());
                     }
                 }
@@ -561,13 +561,13 @@ namespace Dashboard
                     // This check runs before any data is requested. If it throws, the catch
                     // reports the error and the finally still returns the view to idle.
                     ScanTool.Connection.ConnectionManager.Instance.ValidateNotInMotion();
-                    Core.__n53b181dd3a9626422d9f3e29 data = this.bap.__n149b1d6f31f516a564ad2058().__n8d9866e5e3adebe26b3eb11c();
+                    Core.CalibrationInformation data = this.bap.GetVehicleInfo().ReadCalibrationInformation();
                     // Records the connection the data came from. IsStale compares against this
                     // value so that activating the view rereads only after the connection has
                     // changed.
-                    this.readConnectionId = this.bap.__ne7e9063bebff03565aebe6f0().GetConnectionId();
-                    this.BindCalibrations(data.__nd26671a9cd866209a63e07e6());
-                    this.BindCounters(data.__nf9f37239c9d8eab3d0c90626());
+                    this.readConnectionId = this.bap.GetConnection().GetConnectionId();
+                    this.BindCalibrations(data.GetCalibrations());
+                    this.BindCounters(data.GetCounters());
                     // Set last, after both grids are bound. A failed read keeps the previous data,
                     // and the save and export buttons follow that data.
                     this.VehicleInfo = data;
@@ -587,7 +587,7 @@ namespace Dashboard
             }
         }
 
-        private void BindCounters(Core.__n8155675d252720b1ca30eca6 counters)
+        private void BindCounters(Core.PerformanceTrackingCounters counters)
         {
             CounterBinder binder = new CounterBinder();
             binder.Owner = this;
@@ -595,7 +595,7 @@ namespace Dashboard
             Dispatch.UiDispatcher.InvokeOnUi(this, new MethodInvoker(binder.BindCounterRows));
         }
 
-        private void BindCalibrations(Core.__n0ad8e0b335efc1a90ca24b03 calibrations)
+        private void BindCalibrations(Core.CalibrationValues calibrations)
         {
             CalibrationBinder binder = new CalibrationBinder();
             binder.Owner = this;
@@ -652,7 +652,7 @@ namespace Dashboard
                 message.SetMessage(WelmeBex.Resources.General.Strings.FunctionsAffectingVehicleOperationWarning);
                 // The message is given the negation of the same check that RequestRead tests
                 // first.
-                message.SetOptionEnabled(!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().RequiresWarning());
+                message.SetOptionEnabled(!this.appContext.Obd.GetConnection().RequiresWarning());
                 using (Forms2.DialogHost host = new Forms2.DialogHost(false))
                 {
                     host.SetContent(message);
@@ -779,8 +779,8 @@ namespace Dashboard
                         this.VehicleInfo = this.LoadFromFile(dialog.FileName);
                         // The grids are rebound from the loaded data rather than left showing the
                         // last live read.
-                        this.BindCalibrations(this.VehicleInfo.__nd26671a9cd866209a63e07e6());
-                        this.BindCounters(this.VehicleInfo.__nf9f37239c9d8eab3d0c90626());
+                        this.BindCalibrations(this.VehicleInfo.GetCalibrations());
+                        this.BindCounters(this.VehicleInfo.GetCounters());
                     }
                 }
             }
@@ -810,12 +810,12 @@ namespace Dashboard
             this.appContext = context;
             this.errorBanner = context.ErrorBanner;
             this.bap = context.Obd;
-            this.bap.__ne7e9063bebff03565aebe6f0().__n59946f9e28350f7a827995b6(new EventHandler<Core.DataChangedEventArgs>(this.OnConnectionChanged));
+            this.bap.GetConnection().AddLinkChangedHandler(new EventHandler<Core.DataChangedEventArgs>(this.OnConnectionChanged));
             // The refresh button starts in the state that the connection reports at attach time.
-            this.refreshButton.Enabled = this.bap.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479();
+            this.refreshButton.Enabled = this.bap.GetConnection().IsLinkOpen();
         }
 
-        private Core.__n53b181dd3a9626422d9f3e29 VehicleInfo
+        private Core.CalibrationInformation VehicleInfo
         {
             get
             {
@@ -834,7 +834,7 @@ namespace Dashboard
         {
             get
             {
-                return !(this.readConnectionId == this.bap.__ne7e9063bebff03565aebe6f0().GetConnectionId());
+                return !(this.readConnectionId == this.bap.GetConnection().GetConnectionId());
             }
         }
 
@@ -859,7 +859,7 @@ namespace Dashboard
                     this.isActive = value;
                     // Reads automatically only on a change to active, when the connection check
                     // passes and the data came from a different connection id.
-                    if (this.bap.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479() && (this.isActive && this.IsStale))
+                    if (this.bap.GetConnection().IsLinkOpen() && (this.isActive && this.IsStale))
                     {
                         Dispatch.UiDispatcher.InvokeOnUi(new MethodInvoker(this.ReadOnActivate));
                     }
@@ -870,7 +870,7 @@ namespace Dashboard
         private sealed partial class CalibrationBinder
         {
             public CalibrationView Owner;
-            public Core.__n0ad8e0b335efc1a90ca24b03 BZA;
+            public Core.CalibrationValues BZA;
 
             internal void BindCalibrationRows()
             {
@@ -882,34 +882,34 @@ namespace Dashboard
                     this.Owner.infoBindingSource.Clear();
                     // The VIN row always comes first, then the calibration IDs, then the
                     // verification numbers, in the order the data returns them.
-                    this.Owner.infoBindingSource.Add(new InfoRow(WelmeBex.Resources.General.Strings.VehicleIdentificationNumberText, this.BZA.__n1dfac9b8ad10bdae11d863db()));
-                    foreach (Core.__n3a5a0a8d4f2711d2929c0d39 calibration in this.BZA.__n1c582c6efc339e2936664850())
+                    this.Owner.infoBindingSource.Add(new InfoRow(WelmeBex.Resources.General.Strings.VehicleIdentificationNumberText, this.BZA.GetVin()));
+                    foreach (Core.CalibrationIdentifier calibration in this.BZA.GetCalibrationIds())
                     {
                         string description;
                         // Without a label the row shows only the generic caption. With one, the
                         // label is formatted into the description.
-                        if (string.IsNullOrEmpty(calibration.__n38ef2cfb132d6c5ebd383418()))
+                        if (string.IsNullOrEmpty(calibration.GetLabel()))
                         {
                             description = WelmeBex.Resources.General.Strings.CalibrationIDText;
                         }
                         else
                         {
-                            description = string.Format(PayloadLoader.feo(), WelmeBex.Resources.General.Strings.CalibrationIDText, calibration.__n38ef2cfb132d6c5ebd383418());
+                            description = string.Format(PayloadLoader.feo(), WelmeBex.Resources.General.Strings.CalibrationIDText, calibration.GetLabel());
                         }
-                        this.Owner.infoBindingSource.Add(new InfoRow(description, calibration.__n79cf34b187cf095e3735e2f8()));
+                        this.Owner.infoBindingSource.Add(new InfoRow(description, calibration.GetValue()));
                     }
-                    foreach (Core.__n3a5a0a8d4f2711d2929c0d39 verification in this.BZA.__n50ee61373a69b818aff26e1d())
+                    foreach (Core.CalibrationIdentifier verification in this.BZA.GetVerificationNumbers())
                     {
                         string description;
-                        if (string.IsNullOrEmpty(verification.__n38ef2cfb132d6c5ebd383418()))
+                        if (string.IsNullOrEmpty(verification.GetLabel()))
                         {
                             description = WelmeBex.Resources.General.Strings.CalibrationVerificationNumberText;
                         }
                         else
                         {
-                            description = string.Format(PayloadLoader.feo(), WelmeBex.Resources.General.Strings.CalibrationVerificationNumberText, verification.__n38ef2cfb132d6c5ebd383418());
+                            description = string.Format(PayloadLoader.feo(), WelmeBex.Resources.General.Strings.CalibrationVerificationNumberText, verification.GetLabel());
                         }
-                        this.Owner.infoBindingSource.Add(new InfoRow(description, verification.__n79cf34b187cf095e3735e2f8()));
+                        this.Owner.infoBindingSource.Add(new InfoRow(description, verification.GetValue()));
                     }
                     // The splitter is re-fitted after the row count changes.
                     this.Owner.AdjustSplitter();
@@ -928,7 +928,7 @@ namespace Dashboard
         private sealed partial class CounterBinder
         {
             public CalibrationView Owner;
-            public Core.__n8155675d252720b1ca30eca6 BZA;
+            public Core.PerformanceTrackingCounters BZA;
 
             internal void BindCounterRows()
             {
@@ -939,9 +939,9 @@ namespace Dashboard
                     // A null counter set leaves the tracking grid empty instead of failing.
                     if (this.BZA != null)
                     {
-                        foreach (Core.__n77976865d207713fc591aa6a counter in this.BZA)
+                        foreach (Core.PerformanceTrackingCounter counter in this.BZA)
                         {
-                            this.Owner.trackingBindingSource.Add(new TrackingRecord { TrackingCounter = counter.__n292970fc84e859bafae11649(), Description = counter.__nca53b1b426b669b4171fb4bb(), Value = counter.__n79cf34b187cf095e3735e2f8() });
+                            this.Owner.trackingBindingSource.Add(new TrackingRecord { TrackingCounter = counter.GetName(), Description = counter.GetDescription(), Value = counter.GetValue() });
                         }
                     }
                 }

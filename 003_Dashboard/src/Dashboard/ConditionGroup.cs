@@ -62,7 +62,7 @@ namespace Dashboard
                 {
                     return criterion.Auxiliary;
                 }
-                if (sensor is __na54938d7f4161098f0c3961f)
+                if (sensor is FuelEconomyPid)
                 {
                     return criterion.FuelUsage;
                 }

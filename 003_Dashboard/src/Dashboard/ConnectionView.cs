@@ -32,7 +32,7 @@ namespace Dashboard
                             PowerCycleState.STN_WiFi,};
 
                 this.commTypeComboBox.Items.Clear();
-                this.commTypeComboBox.Items.AddRange(iq.Select(c => ValueFormatter.__n513656e82d9cb22f107ca2ba(c)).ToArray());
+                this.commTypeComboBox.Items.AddRange(iq.Select(c => ValueFormatter.FormatEnum(c)).ToArray());
             }
             finally
             {
@@ -98,7 +98,7 @@ namespace Dashboard
         /// </summary>
         private void ToggleCommPageBasedOnType(PowerCycleState commType, bool ignoreOBDDetect)
         {
-            if (commType == PowerCycleState.COM_CAN_500kb && !_appContext.Obd.__n78cda7279a826205c2c61edf())
+            if (commType == PowerCycleState.COM_CAN_500kb && !_appContext.Obd.IsFtdiDriverAvailable())
             {
                 if (ignoreOBDDetect)
                 {
@@ -139,7 +139,7 @@ namespace Dashboard
             // actually shown.
             _appContext.Toolbar.General.Level = commType;
 
-            toolStripAutoDectectButton.Enabled = commType == PowerCycleState.J2534_API && !iz.GetConnection().__n4d3728d5b56a1e41d6d05479();
+            toolStripAutoDectectButton.Enabled = commType == PowerCycleState.J2534_API && !iz.GetConnection().IsLinkOpen();
 
             // Unhook the outgoing page before it is replaced, so a hidden page can no longer drive
             // the toolbar state.
@@ -280,7 +280,7 @@ namespace Dashboard
                     iz = value;
 
                     iz.GetStatusSource().AddStatusHandler(new EventHandler<StatusChangedEventArgs>(_manager_Progress_CallBack));
-                    iz.GetConnection().__n59946f9e28350f7a827995b6(new EventHandler<DataChangedEventArgs>(_manager_GetCommsProgress));
+                    iz.GetConnection().AddLinkChangedHandler(new EventHandler<DataChangedEventArgs>(_manager_GetCommsProgress));
                 }
             }
         }
@@ -393,9 +393,9 @@ namespace Dashboard
                     if (result != System.Windows.Forms.DialogResult.Cancel && dlg.Device != null)
                     {
                         object set = dlg.Device;
-                        if (set is __nfe09cbf95619345cde91e0de)
+                        if (set is SerialAdapterSettings)
                         {
-                            __nfe09cbf95619345cde91e0de s = (__nfe09cbf95619345cde91e0de)set;
+                            SerialAdapterSettings s = (SerialAdapterSettings)set;
                             _preferences.General.Names.SetPortName(s.GetPortName());
                             _preferences.General.Names.SetBaudRate(s.GetBaudRate());
                             _preferences.General.Level = PowerCycleState.J2534_API;
@@ -403,9 +403,9 @@ namespace Dashboard
                             // time J2534_API is shown.
                             _j2534Control.Settings = _preferences.General.Names;
                         }
-                        else if (set is __n4c307d97e2a3bb9675a8d72c)
+                        else if (set is NetworkAdapterSettings)
                         {
-                            __n4c307d97e2a3bb9675a8d72c w = (__n4c307d97e2a3bb9675a8d72c)set;
+                            NetworkAdapterSettings w = (NetworkAdapterSettings)set;
                             _preferences.General.Values = w;
                             _preferences.General.Level = PowerCycleState.STN_WiFi;
                         }
@@ -479,7 +479,7 @@ namespace Dashboard
         {
             UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate()
             {
-                toolStripConnectButton.Enabled = !e.IsActive() && !iz.GetConnection().__n4d3728d5b56a1e41d6d05479();
+                toolStripConnectButton.Enabled = !e.IsActive() && !iz.GetConnection().IsLinkOpen();
             }));
         }
 

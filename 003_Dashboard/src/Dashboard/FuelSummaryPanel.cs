@@ -26,7 +26,7 @@ namespace Dashboard
         private double _instantFuelEconomy;
         private double _averageFuelEconomy;
         private Core.StorageDocument _units;
-        private __n5ea6d85d0fbe5fe428c0ac09 _fuelSystemStatus;
+        private FuelSystemStatus _fuelSystemStatus;
         private System.ComponentModel.IContainer components;
         private GaugeLabel _instantFuelEconomyDisplay;
         private GaugeLabel _totalFuelEconomyDisplay;
@@ -97,7 +97,7 @@ namespace Dashboard
 
         #region Private Properties
 
-        private __n5ea6d85d0fbe5fe428c0ac09 FuelSystemStatus
+        private FuelSystemStatus FuelSystemStatus
         {
             get
             {
@@ -124,7 +124,7 @@ namespace Dashboard
                 // The raw reading is kept before conversion, so AssignUnits can convert it again
                 // when the units change. The display only ever receives the converted value.
                 _instantFuelEconomy = value;
-                double instantFuelEconomy = global::__n421dd6c30feb9149b349ae67.RecordStore.__n21e30912c6d7eabad6613f8f(value, _units);
+                double instantFuelEconomy = global::__n421dd6c30feb9149b349ae67.RecordStore.ConvertFuelEconomy(value, _units);
                 _instantFuelEconomyDisplay.Value = instantFuelEconomy;
             }
         }
@@ -134,7 +134,7 @@ namespace Dashboard
             set
             {
                 _totalFuelEconomy = value;
-                value = global::__n421dd6c30feb9149b349ae67.RecordStore.__n21e30912c6d7eabad6613f8f(value, _units);
+                value = global::__n421dd6c30feb9149b349ae67.RecordStore.ConvertFuelEconomy(value, _units);
                 _totalFuelEconomyDisplay.Value = value;
             }
         }
@@ -147,7 +147,7 @@ namespace Dashboard
                 // Average goes through a different conversion than instant and total. This matches
                 // its title, which uses the consumption abbreviation rather than the rate
                 // abbreviation.
-                value = global::__n421dd6c30feb9149b349ae67.RecordStore.__nb7eb74d95bb2c1856c3fa5d5(value, _units);
+                value = global::__n421dd6c30feb9149b349ae67.RecordStore.ConvertFuelConsumption(value, _units);
                 _averageFuelEconomyDisplay.Value = value;
             }
         }
@@ -167,13 +167,13 @@ namespace Dashboard
             _navigationController = VehicleInformation.ErrorBanner;
             // Units are applied before any handler is attached, so the first readings that arrive
             // are already converted with the vehicle's units.
-            AssignUnits(VehicleInformation.Obd.__neb6336a44c070bf894025770().__n86bea3946b11e12937757ea7());
-            VehicleInformation.Obd.__neb6336a44c070bf894025770().__n92847070d1e952931c9ef1f3(_vehicleInformation_VehicleInformationChanged);
-            VehicleInformation.PidMonitor.__n2e0ae788585dbf0fc98e42fb(_fuelProcessor_ProcessingComplete);
-            VehicleInformation.Obd.__n9d0d2a871992e43ac9ec3e49(_VehicleInformation_ConnectionChanged);
+            AssignUnits(VehicleInformation.Obd.GetUnits().GetUnitDocument());
+            VehicleInformation.Obd.GetUnits().AddVehicleInformationChangedHandler(_vehicleInformation_VehicleInformationChanged);
+            VehicleInformation.PidMonitor.AddFuelEconomyHandler(_fuelProcessor_ProcessingComplete);
+            VehicleInformation.Obd.AddConnectionChangedHandler(_VehicleInformation_ConnectionChanged);
             // The total is read straight away, so the gauge shows the current value without
             // waiting for a processing or connection event.
-            TotalFuelEconomy = _vehicleInformation.DataStore.__n1e27ab2bab5aace1f0eea7b7();
+            TotalFuelEconomy = _vehicleInformation.DataStore.GetTotalFuelEconomy();
         }
 
         /// <summary>
@@ -186,8 +186,8 @@ namespace Dashboard
 
             // The consumption abbreviation is used for the average title, and the rate
             // abbreviation for the instant and total titles.
-            string fuelConsumptionUnitsAbbreviation = global::__n421dd6c30feb9149b349ae67.RecordStore.__n63b27ac32a67cafc3701f26e(_units);
-            string rateUnitsAbreviation = global::__n421dd6c30feb9149b349ae67.RecordStore.__n393c34e10f143ee7b83b05ee(_units);
+            string fuelConsumptionUnitsAbbreviation = global::__n421dd6c30feb9149b349ae67.RecordStore.GetFuelConsumptionUnitLabel(_units);
+            string rateUnitsAbreviation = global::__n421dd6c30feb9149b349ae67.RecordStore.GetFuelEconomyUnitLabel(_units);
 
             _averageFuelEconomyDisplay.LabelText = string.Format(
                 (string)global::App.PayloadLoader.efr(), Strings.FuelText, fuelConsumptionUnitsAbbreviation);
@@ -229,9 +229,9 @@ namespace Dashboard
         {
             // Only the three open loop states count as open. ClosedLoop, ClosedLoopFault and any
             // other value are shown as closed.
-            return _fuelSystemStatus == __n5ea6d85d0fbe5fe428c0ac09.OpenLoopPartialRichMixture ||
-                _fuelSystemStatus == __n5ea6d85d0fbe5fe428c0ac09.OpenLoopPartialLeanMixture ||
-                _fuelSystemStatus == __n5ea6d85d0fbe5fe428c0ac09.OpenLoopInsufficientEngineTemperture;
+            return _fuelSystemStatus == FuelSystemStatus.OpenLoopPartialRichMixture ||
+                _fuelSystemStatus == FuelSystemStatus.OpenLoopPartialLeanMixture ||
+                _fuelSystemStatus == FuelSystemStatus.OpenLoopInsufficientEngineTemperture;
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace Dashboard
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="vehicleInformation"></param>
-        private void _vehicleInformation_VehicleInformationChanged(object sender, Core.__na7f9045547466ec8dd4ae6db vehicleInformation)
+        private void _vehicleInformation_VehicleInformationChanged(object sender, Core.VehicleInformationChangedEventArgs vehicleInformation)
         {
             // Vehicle information changes may be raised off the UI thread. The whole unit
             // reassignment therefore runs on the UI thread, and any failure is reported in the
@@ -278,7 +278,7 @@ namespace Dashboard
             {
                 try
                 {
-                    AssignUnits(vehicleInformation.__n86bea3946b11e12937757ea7());
+                    AssignUnits(vehicleInformation.GetUnitDocument());
                 }
                 catch (Exception ex)
                 {
@@ -301,28 +301,28 @@ namespace Dashboard
             {
                 // Fuel system status results are matched first. The other results are treated as
                 // fuel economy only when they are of the fuel economy item type.
-                if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == Core.PidCodepoint.__n50aecabee3306f430ed01dab().__n6f2f7e2f990ff6b12ae848be)
+                if (e.GetValue().GetPid() == Core.PidCodepoint.GetStandardPids().FuelSystemStatus)
                 {                    
-                    FuelSystemStatus = ((Core.__nd4d042f3ce5a9b1bac7d686b)e.__n25fa408a3acb74969aa98210()).__n8a0a38ceb7308ebce57e8a6a();
+                    FuelSystemStatus = ((Core.FuelSystemStatusResponse)e.GetValue()).GetStatus();
                 }
-                else if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() is Core.__na54938d7f4161098f0c3961f)
+                else if (e.GetValue().GetPid() is Core.FuelEconomyPid)
                 {
                     // The three fuel economy identifiers are compared in turn. A result that
                     // matches none of them is ignored.
-                    Core.__n5aed7c4675fb4d97c356f668 fe1Result = Core.__n01baaa01aadb7624b7bd17b7.__n00bd9a8d17fe93e91fb4a867(Core.PidCodepoint.__n438186db0672b9d4d9f0fab1());
-                    if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == fe1Result.__n2f65e81845202ddfc60cf962())
+                    Core.FuelEconomyCalculation fe1Result = Core.FuelEconomyCalculations.GetCalculation(Core.PidCodepoint.GetFuelRatePid());
+                    if (e.GetValue().GetPid() == fe1Result.GetAverageFuelConsumption())
                     {
-                        double average = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();
+                        double average = ((Core.DataItem)e.GetValue()).GetValue();
                         AssignOnUi(() => AverageFuelEconomy = average);
                     }
-                    else if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == fe1Result.__nffb8474eaa9f59f3bd6c948b())
+                    else if (e.GetValue().GetPid() == fe1Result.GetInstantFuelEconomy())
                     {
-                        double instant = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();
+                        double instant = ((Core.DataItem)e.GetValue()).GetValue();
                         AssignOnUi(() => InstantFuelEconomy = instant);
                     }
-                    else if (e.__n25fa408a3acb74969aa98210().__nf0f05c408e4f2ccf8700e172() == fe1Result.__n2c74fc3636ddd39f820a4104())
+                    else if (e.GetValue().GetPid() == fe1Result.GetTotalFuelEconomy())
                     {
-                        double total = ((Core.DataItem)e.__n25fa408a3acb74969aa98210()).__n1a9c95f530f9361bdd5ee32e();
+                        double total = ((Core.DataItem)e.GetValue()).GetValue();
                         AssignOnUi(() => TotalFuelEconomy = total);
                     }
                 }
@@ -344,7 +344,7 @@ namespace Dashboard
             {
                 // A connection change refreshes only the total. Instant and average wait for the
                 // next processing result.
-                TotalFuelEconomy = _vehicleInformation.DataStore.__n1e27ab2bab5aace1f0eea7b7();
+                TotalFuelEconomy = _vehicleInformation.DataStore.GetTotalFuelEconomy();
             }
             catch (Exception ex)
             {
@@ -384,19 +384,19 @@ namespace Dashboard
             string statusText;
             switch (_fuelSystemStatus)
             {
-                case __n5ea6d85d0fbe5fe428c0ac09.OpenLoopInsufficientEngineTemperture:
+                case FuelSystemStatus.OpenLoopInsufficientEngineTemperture:
                     statusText = (string)global::App.PayloadLoader.efg();
                     break;
-                case __n5ea6d85d0fbe5fe428c0ac09.ClosedLoop:
+                case FuelSystemStatus.ClosedLoop:
                     statusText = (string)global::App.PayloadLoader.efc();
                     break;
-                case __n5ea6d85d0fbe5fe428c0ac09.OpenLoopPartialRichMixture:
+                case FuelSystemStatus.OpenLoopPartialRichMixture:
                     statusText = (string)global::App.PayloadLoader.efe();
                     break;
-                case __n5ea6d85d0fbe5fe428c0ac09.OpenLoopPartialLeanMixture:
+                case FuelSystemStatus.OpenLoopPartialLeanMixture:
                     statusText = (string)global::App.PayloadLoader.eff();
                     break;
-                case __n5ea6d85d0fbe5fe428c0ac09.ClosedLoopFault:
+                case FuelSystemStatus.ClosedLoopFault:
                     statusText = (string)global::App.PayloadLoader.efd();
                     break;
                 // Any status not listed leaves the detail label blank. The open or closed text

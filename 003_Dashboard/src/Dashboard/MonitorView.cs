@@ -23,7 +23,7 @@ namespace Dashboard
 		static readonly string FileFilter = string.Format((string)PayloadLoader.elx(), FileExtension);
 		IAppContext appContext;
 		EcuSelectionModel uh;
-		__n2347f5a2b07e8617c56ff8a8 uj;
+		ReadinessStatus uj;
 		bool updatingStandards;
 		static readonly string TrialExpiredMessage = (string)PayloadLoader.ely();
 		object syncRoot = new object();
@@ -97,10 +97,10 @@ namespace Dashboard
 
 			this.appContext = appContext;
 			uh = this.appContext.Obd;
-			uh.__ne7e9063bebff03565aebe6f0().__n59946f9e28350f7a827995b6(new EventHandler<DataChangedEventArgs>(OnCommunicationStatusChanged));
+			uh.GetConnection().AddLinkChangedHandler(new EventHandler<DataChangedEventArgs>(OnCommunicationStatusChanged));
 			// The refresh and clear buttons start out matching the current connection state; later
 			// changes arrive through OnCommunicationStatusChanged.
-			refreshButton.Enabled = uh.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479();
+			refreshButton.Enabled = uh.GetConnection().IsLinkOpen();
 			clearCodesButton.Enabled = refreshButton.Enabled;
 			// Standards are loaded before FillStandards so the combo box lists the file's entries
 			// and not only the defaults.
@@ -127,10 +127,10 @@ namespace Dashboard
                     // A missing standards file is not an error; whatever standards are already
                     // held stay in use.
                     if (System.IO.File.Exists(settingsFile))
-                        __n39ba007e4f3123afdea23f20.__n3aa5d6be1a021ac3c6cb62e9(settingsFile);
+                        ReadinessStandards.Load(settingsFile);
                 }
                 else
-                    __n39ba007e4f3123afdea23f20.__nc12c5c26b6ad45125c926b0e();
+                    ReadinessStandards.Reset();
             }
             catch (Exception ex)
             {
@@ -174,7 +174,7 @@ namespace Dashboard
 			// The MIL label is orange only while a status is held and its lamp flag is set;
 			// otherwise it takes the stored-codes label's colour, which follows the skin.
 			if (uj != null)
-				milLabel.BackColor = (uj.__n9b7a7a357d42027f6c1a3559() ? System.Drawing.Color.Orange : storedCodesLabel.BackColor);
+				milLabel.BackColor = (uj.IsMilOn() ? System.Drawing.Color.Orange : storedCodesLabel.BackColor);
 			else
 				milLabel.BackColor = storedCodesLabel.BackColor;
 		} // UpdateMilColor()
@@ -195,7 +195,7 @@ namespace Dashboard
 						System.Threading.Thread.Sleep(3000);
 						throw new Exception(TrialExpiredMessage);
 					}
-					uj = uh.__nbf8fd52fdbba98dd43f09870().__n529b91346a49c9373fac3acc();
+					uj = uh.DiagnosticService.ReadReadinessStatus();
 				}
 				catch
 				{
@@ -215,15 +215,15 @@ namespace Dashboard
 			UiDispatcher.InvokeOnUi(this, new MethodInvoker(ApplyMonitorStatus));
 		} // ShowMonitorStatus()
 
-		string FormatMilText(__n2347f5a2b07e8617c56ff8a8 status)
+		string FormatMilText(ReadinessStatus status)
 		{
-			return string.Format((string)PayloadLoader.ena(), (status.__n9b7a7a357d42027f6c1a3559() ? WelmeBex.Resources.General.Strings.OnText : WelmeBex.Resources.General.Strings.OffText));
-		} // FormatMilText(__n2347f5a2b07e8617c56ff8a8)
+			return string.Format((string)PayloadLoader.ena(), (status.IsMilOn() ? WelmeBex.Resources.General.Strings.OnText : WelmeBex.Resources.General.Strings.OffText));
+		} // FormatMilText(ReadinessStatus)
 
-		string FormatCodeCountText(__n2347f5a2b07e8617c56ff8a8 status)
+		string FormatCodeCountText(ReadinessStatus status)
 		{
-			return String.Format(WelmeBex.Resources.General.Strings.NumberOfTroubleCodesText, status.__n52432bbbf7ea4029124859f1());
-		} // FormatCodeCountText(__n2347f5a2b07e8617c56ff8a8)
+			return String.Format(WelmeBex.Resources.General.Strings.NumberOfTroubleCodesText, status.GetStoredCodeCount());
+		} // FormatCodeCountText(ReadinessStatus)
 
 		void ClearMonitorStatus()
 		{
@@ -234,7 +234,7 @@ namespace Dashboard
 		{
 			// Takes one copy of uj so a concurrent read or clear cannot switch the status part-way
 			// through the report.
-			__n2347f5a2b07e8617c56ff8a8 status = uj;
+			ReadinessStatus status = uj;
 			if (status == null)
 				throw new InvalidOperationException(WelmeBex.Resources.General.Strings.MonitorStatusNotAvailableErrorMessage);
             using (System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Create))
@@ -250,7 +250,7 @@ namespace Dashboard
                         report.Add(new Html.HtmlParagraph());
                         report.Add(new Html.HtmlParagraph(String.Format((string)PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, System.DateTime.Now)));
                         report.Add(new Html.HtmlParagraph());
-                        report.AddRange(__nee9040f65c341855e070ff43.__ne77b9a9ae9e30b0dbdb6f510.__n294315fdc00345643cc05a82(status, SelectedStandard));
+                        report.AddRange(__nee9040f65c341855e070ff43.ReportHtml.CreateReport(status, SelectedStandard));
 
                         // Write the report text to the output file.
                         sw.Write(report.ToHtml());
@@ -268,7 +268,7 @@ namespace Dashboard
                         sw.WriteLine(PayloadLoader.emz());
                         // One row per monitor, using the same column format string as the header
                         // row so the columns line up.
-                        foreach (ReadinessMonitor m in status.__n9625ce1c0a2c4c1d9680c7a3().__n8d7342ef58aca7314ec2d8fa())
+                        foreach (ReadinessMonitor m in status.GetMonitors().ToArray())
                         {
                             var monitor = new ItemStatus(m);
                             sw.WriteLine(String.Format((string)PayloadLoader.emy(), monitor.Name, monitor.Continuous, YesNoText(monitor.IsAvailable), YesNoText(monitor.IsComplete)));
@@ -293,7 +293,7 @@ namespace Dashboard
 
 		void SaveStatus(string filePath)
 		{
-            __n2347f5a2b07e8617c56ff8a8 status = uj;
+            ReadinessStatus status = uj;
             // Nothing is written with no status loaded; the button is disabled in that case
             // anyway.
             if (status != null)
@@ -311,15 +311,15 @@ namespace Dashboard
                     xw.WriteStartElement((string)PayloadLoader.dhc());
                     xw.WriteAttributeString((string)PayloadLoader.dhd(), culture.Name);
                     xw.WriteAttributeString((string)PayloadLoader.dhe(), FileVersion);
-                    status.__n3db021ef6c68d5d2e5eb6d9e(xw, culture);
+                    status.WriteXml(xw, culture);
                     xw.WriteEndElement();
                     xw.Close();
                 }
         } // SaveStatus(string)
 
-		__n2347f5a2b07e8617c56ff8a8 LoadStatus(string filePath)
+		ReadinessStatus LoadStatus(string filePath)
 		{
-			__n2347f5a2b07e8617c56ff8a8 result = null;
+			ReadinessStatus result = null;
 			using (System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 			{
 				var doc = new System.Xml.XmlDocument();
@@ -332,7 +332,7 @@ namespace Dashboard
 					// Throws if the root element lacks the culture attribute; the caller shows the
 					// error.
 					System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.GetCultureInfo(xn.Attributes[(string)PayloadLoader.dhd()].Value);
-					result = __n2347f5a2b07e8617c56ff8a8.__n090b950b57d865f7b0779567(xn, culture);
+					result = ReadinessStatus.ReadXml(xn, culture);
 				}
 			}
 			// Null when the expected root element is absent; ShowMonitorStatus then fails and the
@@ -340,12 +340,12 @@ namespace Dashboard
 			return result;
 		} // LoadStatus(string)
 
-		bool IsVehicleReady(__n2347f5a2b07e8617c56ff8a8 status, out List<string> reasons)
+		bool IsVehicleReady(ReadinessStatus status, out List<string> reasons)
 		{
 			// Readiness and its reasons depend on the selected standard; SelectedStandard is null
 			// when the combo box is empty.
-			return status.__n6d9d1333a8a4fc21ee84d35f(SelectedStandard, out reasons);
-		} // IsVehicleReady(__n2347f5a2b07e8617c56ff8a8, out List<string>)
+			return status.IsReady(SelectedStandard, out reasons);
+		} // IsVehicleReady(ReadinessStatus, out List<string>)
 
 		static string YesNoText(bool monitorState)
 		{
@@ -367,7 +367,7 @@ namespace Dashboard
             // Create and format the report text.
             var report = new Html.HtmlPage(null);
             report.SetContentSize(1);
-            report.AddRange(__nee9040f65c341855e070ff43.__ne77b9a9ae9e30b0dbdb6f510.__n7e4e8917586a3a50f2bd47d3(reasons));
+            report.AddRange(__nee9040f65c341855e070ff43.ReportHtml.CreateReasonList(reasons));
 
             // Write the report to a temporary file.
             string reportFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), (string)PayloadLoader.emu());
@@ -395,10 +395,10 @@ namespace Dashboard
 				updatingStandards = true;
 				string grpName = appContext.Toolbar.Profile.Name;
 				standardComboBox.Items.Clear(); 
-				foreach (ModuleInfo g in __n39ba007e4f3123afdea23f20.__nb610d69ed8027e2e064979ac()) 
+				foreach (ModuleInfo g in ReadinessStandards.GetAll()) 
 				{ 
 				   int idx = standardComboBox.Items.Add(g); 
-				   if (g.__n83891d7fe85c33e52c8b4e58().Equals(grpName)) 
+				   if (g.GetName().Equals(grpName)) 
 				      standardComboBox.SelectedIndex = idx; 
 				} 
 				// If the saved standard name is no longer in the list, the first entry is chosen;
@@ -422,7 +422,7 @@ namespace Dashboard
 				try
 				{
 					monitorsBindingSource.Clear();
-					foreach (ReadinessMonitor m in uj.__n9625ce1c0a2c4c1d9680c7a3().__n8d7342ef58aca7314ec2d8fa())
+					foreach (ReadinessMonitor m in uj.GetMonitors().ToArray())
 						monitorsBindingSource.Add(new ItemStatus(m));
 				}
 				finally
@@ -969,7 +969,7 @@ namespace Dashboard
 					isActive = value;
 					// An automatic read happens only when becoming active while connected; going
 					// inactive never reads.
-					if (uh.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479() && (isActive && CanReadAutomatically))
+					if (uh.GetConnection().IsLinkOpen() && (isActive && CanReadAutomatically))
 						UiDispatcher.InvokeOnUi(new MethodInvoker(ReadMonitorStatusSafe));
 				}
 			}
@@ -1113,7 +1113,7 @@ namespace Dashboard
 					appContext.ErrorBanner.ClearError();
 					// The chosen standard's name is stored so FillStandards can pick it again
 					// later.
-					appContext.Toolbar.Profile.Name = SelectedStandard.__n83891d7fe85c33e52c8b4e58();
+					appContext.Toolbar.Profile.Name = SelectedStandard.GetName();
 					// Re-shows the held status so the readiness verdict and reasons follow the new
 					// standard.
 					if (uj != null)
@@ -1146,9 +1146,9 @@ namespace Dashboard
                         if (ucGroupsResult == Direction.Down)
                         {
                             // User asked to delete the current group, so save and reset.
-                            __n39ba007e4f3123afdea23f20.__ncb2ec6429029b959a458beb6(currentGroup);
-                            __n39ba007e4f3123afdea23f20.__n3195afabd25d8683cef8ce3e(StandardsFile);
-                            __n39ba007e4f3123afdea23f20.__nc12c5c26b6ad45125c926b0e();
+                            ReadinessStandards.Remove(currentGroup);
+                            ReadinessStandards.Save(StandardsFile);
+                            ReadinessStandards.Reset();
                             FillStandards();
                         }
                         else
@@ -1164,10 +1164,10 @@ namespace Dashboard
                                 ucGroupDialog.SetContent(ucGroup);
                                 if (ucGroupDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                                 {
-                                    __n39ba007e4f3123afdea23f20.__n17fbdbab1e8f59241a329ad6(ucGroup.Options);
+                                    ReadinessStandards.Add(ucGroup.Options);
                                     // The standards file is saved before the list is refilled, so
                                     // the combo box reflects what is stored on disk.
-                                    __n39ba007e4f3123afdea23f20.__n3195afabd25d8683cef8ce3e(StandardsFile);
+                                    ReadinessStandards.Save(StandardsFile);
                                     FillStandards();
                                 }
                             }

@@ -75,7 +75,7 @@ namespace Dashboard {
             this.priorityComboBox.BeginUpdate();
             
             foreach (Core.UpdateFrequency priority in this.awh) {
-                this.priorityComboBox.Items.Add(Core.ValueFormatter.__n513656e82d9cb22f107ca2ba(priority));
+                this.priorityComboBox.Items.Add(Core.ValueFormatter.FormatEnum(priority));
             }
             
             this.priorityComboBox.EndUpdate();
@@ -86,29 +86,29 @@ namespace Dashboard {
             
             this.appContext = appContext;
             if ((existingPid != null)) {
-                this.awi = existingPid.__nfaed07d98482fa52db5fdef1();
-                this.originalName = ((Core.PidCodepoint)(this.awi)).__n83891d7fe85c33e52c8b4e58();
-                this.originalManufacturer = this.awi.__n2de7125d2e5be127f194b3c7();
+                this.awi = existingPid.Copy();
+                this.originalName = ((Core.PidCodepoint)(this.awi)).Name;
+                this.originalManufacturer = this.awi.GetManufacturer();
                 this.nameTextBox.ReadOnly = true;
-                this.nameTextBox.Text = ((Core.PidCodepoint)(this.awi)).__n83891d7fe85c33e52c8b4e58();
-                this.descriptionTextBox.Text = ((Core.PidCodepoint)(this.awi)).__nca53b1b426b669b4171fb4bb();
-                this.categoryTextBox.Text = ((Core.BrowseItem)(this.awi)).__n8342d2dd00dae69e0a88c4b5();
-                this.manufacturerTextBox.Text = this.awi.__n2de7125d2e5be127f194b3c7();
-                this.metricUnitTextBox.Text = ((Core.PidCodepoint)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.CreateMetricDefaults());
-                this.englishUnitTextBox.Text = ((Core.PidCodepoint)(this.awi)).__na873faef31815a1fd3c7d02d(Core.StorageDocument.CreateEnglishDefaults());
-                this.minValueTextBox.Text = ((Core.PidCodepoint)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.CreateMetricDefaults()).__n7ca19a2994e0f667ba5e504e().ToString();
-                this.maxValueTextBox.Text = ((Core.PidCodepoint)(this.awi)).__ncc39ed14bb60dea5b2f126c9().__n862dd992bf8a459e96a81b9e(Core.StorageDocument.CreateMetricDefaults()).__n22bc4de3a478ac1fc40d8817().ToString();
-                this.scaleFactorTextBox.Text = this.awi.__n57e6f3b58177d11d60fac887().ToString();
-                this.offsetTextBox.Text = this.awi.__n9902303c3854658f275e5011().ToString();
-                this.moduleTextBox.Text = this.awi.__n2c1b979b47ed73c42edcedec();
-                this.modeTextBox.Text = this.awi.__nb2fdc5b479aec0efd50bbc77();
-                this.pidNumberTextBox.Text = this.awi.__n8ed074399be646d1b7738eac();
-                this.equationTextBox.Text = this.awi.__nb1c2af9f9f35078c9e8375f3().__n04b2e8f0dd0d86f551fa96df();
-                this.notesTextBox.Text = this.awi.__n286941ae1ed69edef6db9229();
-                this.priorityComboBox.SelectedIndex = this.awh.IndexOf(((Core.PidCodepoint)(this.awi)).__n87e6a36a04ae664cd75cdf8f());
+                this.nameTextBox.Text = ((Core.PidCodepoint)(this.awi)).Name;
+                this.descriptionTextBox.Text = ((Core.PidCodepoint)(this.awi)).Description();
+                this.categoryTextBox.Text = ((Core.BrowseItem)(this.awi)).Category;
+                this.manufacturerTextBox.Text = this.awi.GetManufacturer();
+                this.metricUnitTextBox.Text = ((Core.PidCodepoint)(this.awi)).GetUnitName(Core.StorageDocument.CreateMetricDefaults());
+                this.englishUnitTextBox.Text = ((Core.PidCodepoint)(this.awi)).GetUnitName(Core.StorageDocument.CreateEnglishDefaults());
+                this.minValueTextBox.Text = ((Core.PidCodepoint)(this.awi)).GetBounds().GetRange(Core.StorageDocument.CreateMetricDefaults()).Min.ToString();
+                this.maxValueTextBox.Text = ((Core.PidCodepoint)(this.awi)).GetBounds().GetRange(Core.StorageDocument.CreateMetricDefaults()).Max.ToString();
+                this.scaleFactorTextBox.Text = this.awi.GetScale().ToString();
+                this.offsetTextBox.Text = this.awi.GetOffset().ToString();
+                this.moduleTextBox.Text = this.awi.GetModule();
+                this.modeTextBox.Text = this.awi.GetMode();
+                this.pidNumberTextBox.Text = this.awi.GetPidNumber();
+                this.equationTextBox.Text = this.awi.GetEquation().GetText();
+                this.notesTextBox.Text = this.awi.GetNotes();
+                this.priorityComboBox.SelectedIndex = this.awh.IndexOf(((Core.PidCodepoint)(this.awi)).GetUpdateFrequency());
             }
             
-            if (!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479()) {
+            if (!this.appContext.Obd.GetConnection().IsLinkOpen()) {
                 this.testButton.Enabled = false;
                 this.testResultLabel.Text = WelmeBex.Resources.General.Strings.NotConnectedText;
             }
@@ -238,9 +238,9 @@ namespace Dashboard {
 
         private bool ValidateEquation(bool calculate) {
             try {
-                Core.__nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(this.equationTextBox.Text);
+                Core.PidEquation.Parse(this.equationTextBox.Text);
                 if (calculate) {
-                    Core.ItemCatalog.__n64a6a010cc2ed34828c8a3b7((Core.ManufacturedItem)this.CurrentPid, null);
+                    Core.ItemCatalog.CalculateValue((Core.ManufacturedItem)this.CurrentPid, null);
                 }
                 this.MarkValid(this.equationTextBox);
             }
@@ -253,7 +253,7 @@ namespace Dashboard {
 
         private void ModuleTextBox_TextChanged(object sender, global::System.EventArgs e) {
             try {
-                if (!Core.ManufacturedItem.__n6150db03afcc4497a54d4746(this.moduleTextBox.Text)) { this.MarkInvalid(this.moduleTextBox); } 
+                if (!Core.ManufacturedItem.IsModule(this.moduleTextBox.Text)) { this.MarkInvalid(this.moduleTextBox); } 
                 else { this.MarkValid(this.moduleTextBox); }
             }
             catch (global::System.Exception ex) {
@@ -270,12 +270,12 @@ namespace Dashboard {
 
         private bool ValidateMode(bool calculate) {
             try {
-                if (!Core.ManufacturedItem.__ne52173ad368edee11df41c91(this.modeTextBox.Text)) {
+                if (!Core.ManufacturedItem.IsMode(this.modeTextBox.Text)) {
                     this.MarkInvalid(this.modeTextBox);
                     return false;
                 }
                 if (calculate) {
-                    Core.ItemCatalog.__n64a6a010cc2ed34828c8a3b7((Core.ManufacturedItem)this.CurrentPid, null);
+                    Core.ItemCatalog.CalculateValue((Core.ManufacturedItem)this.CurrentPid, null);
                 }
                 this.MarkValid(this.modeTextBox);
             }
@@ -300,7 +300,7 @@ namespace Dashboard {
                     return false;
                 }
                 if (calculate) {
-                    Core.ItemCatalog.__n64a6a010cc2ed34828c8a3b7((Core.ManufacturedItem)this.CurrentPid, null);
+                    Core.ItemCatalog.CalculateValue((Core.ManufacturedItem)this.CurrentPid, null);
                 }
                 this.MarkValid(this.pidNumberTextBox);
             }
@@ -341,7 +341,7 @@ namespace Dashboard {
 
         private void TestButton_Click(object sender, global::System.EventArgs e) {
             try {
-                if (!this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479()) {
+                if (!this.appContext.Obd.GetConnection().IsLinkOpen()) {
                     this.testResultLabel.Text = WelmeBex.Resources.General.Strings.NotConnectedText;
                     return;
                 }
@@ -352,10 +352,10 @@ namespace Dashboard {
                         () => {
                             try {
                                 // tests the pid through the test utility
-                                var result = this.appContext.Obd.__nac4c48212645d7b15a4939bd().__n102b784cfb8285d548e006fd((Core.PidCodepoint)dList);
+                                var result = this.appContext.Obd.GetPidService().TestPid((Core.PidCodepoint)dList);
                                 Dispatch.UiDispatcher.InvokeOnUi(this, new global::System.Windows.Forms.MethodInvoker(() => {
-                                    if ((result.__nc940466943a84804ab05fc0e() > 0)) {
-                                        this.testResultLabel.Text = String.Format(global::App.PayloadLoader.LoadTextAt12846Len16(), WelmeBex.Resources.General.Strings.SucceededText, result.__n9ebb967532f7d7092a33da86(0).ToString());
+                                    if ((result.GetAnswerCount() > 0)) {
+                                        this.testResultLabel.Text = String.Format(global::App.PayloadLoader.LoadTextAt12846Len16(), WelmeBex.Resources.General.Strings.SucceededText, result.GetAnswerData(0).ToString());
                                     }
                                     else {
                                         this.testResultLabel.Text = WelmeBex.Resources.General.Strings.FailText;
@@ -398,10 +398,10 @@ namespace Dashboard {
                                     && (results.Length != 0))) {
                             Core.PidCodepoint newPid = ((HostEvents.BoundValueSource)(results[0])).GetPid();
                             if (((newPid) is Core.PredefinedPid)) {
-                                this.equationTextBox.Text = (this.equationTextBox.Text + String.Format(global::App.PayloadLoader.ReadSegment60610Of30(), newPid.__n17564af7f02d007fde572f14().__n79cf34b187cf095e3735e2f8()));
+                                this.equationTextBox.Text = (this.equationTextBox.Text + String.Format(global::App.PayloadLoader.ReadSegment60610Of30(), newPid.GetEquationIdentifier().GetValue()));
                             }
                             else if (((newPid) is Core.ManufacturedItem)) {
-                                this.equationTextBox.Text = (this.equationTextBox.Text + String.Format(global::App.PayloadLoader.ReadSegment59950Of36(), newPid.__n17564af7f02d007fde572f14().__n79cf34b187cf095e3735e2f8()));
+                                this.equationTextBox.Text = (this.equationTextBox.Text + String.Format(global::App.PayloadLoader.ReadSegment59950Of36(), newPid.GetEquationIdentifier().GetValue()));
                             }
                         }
                     }
@@ -417,12 +417,12 @@ namespace Dashboard {
         /// </summary>
         public Core.BrowseItem CurrentPid {
             get {
-                Core.__nc3cc23dd4a7202e19f344b6a value;
+                Core.PidIdentifier value;
                 if ((this.awi != null)) {
-                    value = ((Core.PidCodepoint)(this.awi)).__n17564af7f02d007fde572f14();
+                    value = ((Core.PidCodepoint)(this.awi)).GetEquationIdentifier();
                 }
-                else { value = Core.__nc3cc23dd4a7202e19f344b6a.__ne33a6339218acdf3499c758a(); }
-                return new Core.ManufacturedItem(this.nameTextBox.Text, this.descriptionTextBox.Text, this.categoryTextBox.Text, this.manufacturerTextBox.Text, Core.ItemCatalog.Current, new Core.UnitNames(this.metricUnitTextBox.Text, this.englishUnitTextBox.Text), new Core.AxisRange(double.Parse(this.minValueTextBox.Text), double.Parse(this.maxValueTextBox.Text)), double.Parse(this.scaleFactorTextBox.Text), double.Parse(this.offsetTextBox.Text), this.moduleTextBox.Text, this.modeTextBox.Text, this.pidNumberTextBox.Text, Core.__nfd0ed955d4d10d2c1e892376.__nad4f2d7c9bfd1f27511c5d28(this.equationTextBox.Text), this.notesTextBox.Text, value, this.awh[this.priorityComboBox.SelectedIndex]);
+                else { value = Core.PidIdentifier.CreateNew(); }
+                return new Core.ManufacturedItem(this.nameTextBox.Text, this.descriptionTextBox.Text, this.categoryTextBox.Text, this.manufacturerTextBox.Text, Core.ItemCatalog.Current, new Core.UnitNames(this.metricUnitTextBox.Text, this.englishUnitTextBox.Text), new Core.AxisRange(double.Parse(this.minValueTextBox.Text), double.Parse(this.maxValueTextBox.Text)), double.Parse(this.scaleFactorTextBox.Text), double.Parse(this.offsetTextBox.Text), this.moduleTextBox.Text, this.modeTextBox.Text, this.pidNumberTextBox.Text, Core.PidEquation.Parse(this.equationTextBox.Text), this.notesTextBox.Text, value, this.awh[this.priorityComboBox.SelectedIndex]);
             }
         }
 
@@ -1208,7 +1208,7 @@ namespace Dashboard {
         }
 
         private void UpdateTestButtonState() {
-            this.testButton.Enabled = this.appContext.Obd.__ne7e9063bebff03565aebe6f0().__n4d3728d5b56a1e41d6d05479();
+            this.testButton.Enabled = this.appContext.Obd.GetConnection().IsLinkOpen();
         }
         #endregion
     }

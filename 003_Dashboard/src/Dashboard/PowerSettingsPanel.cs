@@ -78,22 +78,22 @@ namespace Dashboard
                 {
                     // Each Text assignment below raises TextChanged, and that handler already
                     // stores the parsed value in the matching field.
-                    uartSleepEnabledCheckBox.Checked = value.__nb3dccdde5880d23912dd5f44();
-                    uartSleepTimeoutTextBox.Text = value.__n4621202f7bf793e79e5d8461().ToString();
-                    uartWakeEnabledCheckBox.Checked = value.__n2c59c64d02d31b09170286e4();
-                    pulseMinTextBox.Text = value.__nef0795e17023f958570d0734().ToString();
-                    pulseMaxTextBox.Text = value.__n3302182e96b3380ab2f5ac0f().ToString();
-                    externalSleepEnabledCheckBox.Checked = value.__nc4ff22dc36e2db32812137ce();
-                    minActiveTimeTextBox.Text = value.__n12dbc33e823a33441c411b03().ToString();
-                    externalWakeEnabledCheckBox.Checked = value.__n206107ec45949656d1e05499();
-                    minInactiveTimeTextBox.Text = value.__na192894aa4a2455d4762f03e().ToString();
+                    uartSleepEnabledCheckBox.Checked = value.GetUartSleepEnabled();
+                    uartSleepTimeoutTextBox.Text = value.GetUartSleepTimeout().ToString();
+                    uartWakeEnabledCheckBox.Checked = value.GetUartWakeEnabled();
+                    pulseMinTextBox.Text = value.GetPulseMinimum().ToString();
+                    pulseMaxTextBox.Text = value.GetPulseMaximum().ToString();
+                    externalSleepEnabledCheckBox.Checked = value.GetExternalSleepEnabled();
+                    minActiveTimeTextBox.Text = value.GetMinimumActiveTime().ToString();
+                    externalWakeEnabledCheckBox.Checked = value.GetExternalWakeEnabled();
+                    minInactiveTimeTextBox.Text = value.GetMinimumInactiveTime().ToString();
                     // These fields are also set directly, so they match the new state even when a
                     // box's text did not change and no TextChanged event fired.
-                    uartSleepTimeout = value.__n4621202f7bf793e79e5d8461();
-                    pulseMin = value.__nef0795e17023f958570d0734();
-                    pulseMax = value.__n3302182e96b3380ab2f5ac0f();
-                    minActiveTime = value.__n12dbc33e823a33441c411b03();
-                    minInactiveTime = value.__na192894aa4a2455d4762f03e();
+                    uartSleepTimeout = value.GetUartSleepTimeout();
+                    pulseMin = value.GetPulseMinimum();
+                    pulseMax = value.GetPulseMaximum();
+                    minActiveTime = value.GetMinimumActiveTime();
+                    minInactiveTime = value.GetMinimumInactiveTime();
                 }
             }
         }

@@ -322,13 +322,13 @@ namespace Dashboard {
         private string label;
         private bool visible;
         private Core.PowerCycleState a;
-        private Core.__nfe09cbf95619345cde91e0de ahx;
-        private Core.__n4c307d97e2a3bb9675a8d72c ahy;
-        private Core.__n7853e8856e95cdad7cea9b99 ahz;
+        private Core.SerialAdapterSettings ahx;
+        private Core.NetworkAdapterSettings ahy;
+        private Core.GeneralSettingsTags ahz;
         private __nf0d1d32c81b080172ba56a6f.SelectedDevice aia;
         private Core.Protocol aib;
         private Core.Protocol aic;
-        private Core.__n2f0fd1e89b8de1d57292742e aig;
+        private Core.GeneralSettingsExtras aig;
         /// <summary>
         /// Defaults used when the general section is missing, and as the starting point for
         /// FromXml. The label starts empty and visible starts true.
@@ -337,11 +337,11 @@ namespace Dashboard {
         }
         private GeneralPreferences(Core.Protocol status, string label, bool visible) {
             this.a = Core.PowerCycleState.On;
-            ahx = Core.__nfe09cbf95619345cde91e0de.__nbde3000611644832522fafc8();
-            ahy = Core.__n4c307d97e2a3bb9675a8d72c.__nbde3000611644832522fafc8();
-            ahz = Core.__n7853e8856e95cdad7cea9b99.__nbde3000611644832522fafc8();
-            aia = __nf0d1d32c81b080172ba56a6f.SelectedDevice.__nbde3000611644832522fafc8();
-            aig = new Core.__n2f0fd1e89b8de1d57292742e();
+            ahx = Core.SerialAdapterSettings.GetDefault();
+            ahy = Core.NetworkAdapterSettings.GetDefault();
+            ahz = Core.GeneralSettingsTags.GetDefault();
+            aia = __nf0d1d32c81b080172ba56a6f.SelectedDevice.GetDefault();
+            aig = new Core.GeneralSettingsExtras();
             aib = status;
             this.label = label;
             this.visible = visible;
@@ -358,12 +358,12 @@ namespace Dashboard {
                 this.a = value;
             }
         }
-        public Core.__nfe09cbf95619345cde91e0de Names {
+        public Core.SerialAdapterSettings Names {
             get {
                 return ahx;
             }
         }
-        public Core.__n4c307d97e2a3bb9675a8d72c Values {
+        public Core.NetworkAdapterSettings Values {
             get {
                 return ahy;
             }
@@ -371,7 +371,7 @@ namespace Dashboard {
                 ahy = value;
             }
         }
-        public Core.__n7853e8856e95cdad7cea9b99 Tags {
+        public Core.GeneralSettingsTags Tags {
             get {
                 return ahz;
             }
@@ -427,7 +427,7 @@ namespace Dashboard {
                 visible = value;
             }
         }
-        public Core.__n2f0fd1e89b8de1d57292742e Extras {
+        public Core.GeneralSettingsExtras Extras {
             get {
                 return aig;
             }
@@ -443,15 +443,15 @@ namespace Dashboard {
             writer.WriteEndElement();
             // This collection is written straight into the section with no wrapper element.
             // FromXml therefore reads it from the whole section node, not from a child element.
-            ahx.__n3db021ef6c68d5d2e5eb6d9e(writer, culture);
+            ahx.WriteXml(writer, culture);
             writer.WriteStartElement((string)global::App.PayloadLoader.ecv());
-            ahy.__n3db021ef6c68d5d2e5eb6d9e(writer, culture);
+            ahy.WriteXml(writer, culture);
             writer.WriteEndElement();
             writer.WriteStartElement((string)global::App.PayloadLoader.ecw());
-            ahz.__n3db021ef6c68d5d2e5eb6d9e(writer, culture);
+            ahz.WriteXml(writer, culture);
             writer.WriteEndElement();
             writer.WriteStartElement((string)global::App.PayloadLoader.ecx());
-            aia.__n3db021ef6c68d5d2e5eb6d9e(writer, culture);
+            aia.WriteXml(writer, culture);
             writer.WriteEndElement();
             writer.WriteStartElement((string)global::App.PayloadLoader.ecy());
             // Status and Priority are stored as integers in the given culture. An integer with no
@@ -471,7 +471,7 @@ namespace Dashboard {
             writer.WriteString(visible.ToString(culture));
             writer.WriteEndElement();
             writer.WriteStartElement((string)global::App.PayloadLoader.edd());
-            aig.__n3db021ef6c68d5d2e5eb6d9e(writer, culture);
+            aig.WriteXml(writer, culture);
             writer.WriteEndElement();
             writer.WriteStartElement((string)global::App.PayloadLoader.LastEcuElement());
             writer.WriteString(lastEcu);
@@ -491,11 +491,11 @@ namespace Dashboard {
                         result.a = level;
                     }
                 } else if (name == (string)global::App.PayloadLoader.ecv()) {
-                    result.ahy = Core.__n4c307d97e2a3bb9675a8d72c.__n090b950b57d865f7b0779567(child, culture);
+                    result.ahy = Core.NetworkAdapterSettings.ReadXml(child, culture);
                 } else if (name == (string)global::App.PayloadLoader.ecw()) {
-                    result.ahz = Core.__n7853e8856e95cdad7cea9b99.__n090b950b57d865f7b0779567(child, culture);
+                    result.ahz = Core.GeneralSettingsTags.ReadXml(child, culture);
                 } else if (name == (string)global::App.PayloadLoader.ecx()) {
-                    result.aia = __nf0d1d32c81b080172ba56a6f.SelectedDevice.__n090b950b57d865f7b0779567(child, culture);
+                    result.aia = __nf0d1d32c81b080172ba56a6f.SelectedDevice.ReadXml(child, culture);
                 } else if (name == (string)global::App.PayloadLoader.ecy()) {
                     // int.Parse and bool.Parse throw on malformed text. The exception escapes to
                     // Load, which then leaves this section at its default.
@@ -509,14 +509,14 @@ namespace Dashboard {
                 } else if (name == (string)global::App.PayloadLoader.edc()) {
                     result.visible = bool.Parse(child.InnerText);
                 } else if (name == (string)global::App.PayloadLoader.edd()) {
-                    result.aig = Core.__n2f0fd1e89b8de1d57292742e.__n090b950b57d865f7b0779567(child, culture);
+                    result.aig = Core.GeneralSettingsExtras.ReadXml(child, culture);
                 } else if (name == (string)global::App.PayloadLoader.LastEcuElement()) {
                     result.lastEcu = child.InnerText;
                 }
             }
             // This is read from the section node itself, matching how WriteXml writes it without a
             // wrapper.
-            result.ahx = Core.__nfe09cbf95619345cde91e0de.__n090b950b57d865f7b0779567(node, culture);
+            result.ahx = Core.SerialAdapterSettings.ReadXml(node, culture);
             return result;
         }
         // The ECU picked when several answer; Visible says whether the user is asked every time.

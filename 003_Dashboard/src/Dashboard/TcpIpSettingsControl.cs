@@ -39,10 +39,10 @@ namespace Dashboard
         public void LoadSettings(IAppContext OBDState)
         {
             obdState = OBDState;
-            ipAddressControl1.IPAddress = obdState.Toolbar.General.Values.__na86e240e1071eee3eca5eb55();
+            ipAddressControl1.IPAddress = obdState.Toolbar.General.Values.GetAddress();
             // Setting the port text here raises tbPort_TextChanged, which writes the same value
             // straight back into the settings.
-            tbPort.Text = obdState.Toolbar.General.Values.__n63f35ac90b3298344b6430ac().ToString();
+            tbPort.Text = obdState.Toolbar.General.Values.GetPort().ToString();
         }
 
         public void ApplyResourceStrings()
@@ -72,7 +72,7 @@ namespace Dashboard
 
                 if (int.TryParse(tbPort.Text, out val))
                 {
-                    obdState.Toolbar.General.Values.__n1f21dd15c6ae8aa77b81cb50(val);
+                    obdState.Toolbar.General.Values.SetPort(val);
                     azs.__ndbc1b4c900ffe48d575b5da5(tbPort);
                 }
                 else
@@ -98,7 +98,7 @@ namespace Dashboard
 
                 if (val != null)
                 {
-                    obdState.Toolbar.General.Values.__nf4ee7a6ea1077854dcc1f696(val);
+                    obdState.Toolbar.General.Values.SetAddress(val);
                     azs.__ndbc1b4c900ffe48d575b5da5(ipAddressControl1);
                 }
                 else

@@ -64,9 +64,9 @@ namespace Dashboard
             _appContext = controlTab;
             // Controls start enabled or disabled to match the current port state, then follow it
             // through Serial_MessageReceived.
-            EnableControls(_appContext.Obd.GetConnection().__n4d3728d5b56a1e41d6d05479());
-            _appContext.Obd.GetConnection().__n59946f9e28350f7a827995b6(Serial_MessageReceived);
-            _appContext.PidMonitor.__nfa51e9dbce43124a94df2cf8(OnUpdateToPlayFile);
+            EnableControls(_appContext.Obd.GetConnection().IsLinkOpen());
+            _appContext.Obd.GetConnection().AddLinkChangedHandler(Serial_MessageReceived);
+            _appContext.PidMonitor.AddPauseChangedHandler(OnUpdateToPlayFile);
             InitializeModule();
             ApiClient.IsTrial.StateChanged += License_StateChanged;
 
@@ -206,9 +206,9 @@ namespace Dashboard
             {
                 string response;
                 if (!(string.IsNullOrEmpty(module)))
-                    response = _appContext.Obd.__nf42873d00ca77c33fd074094(script, module);
+                    response = _appContext.Obd.SendTerminalCommand(script, module);
                 else
-                    response = _appContext.Obd.__nf42873d00ca77c33fd074094(script, null);
+                    response = _appContext.Obd.SendTerminalCommand(script, null);
                 UiDispatcher.InvokeOnUi(
                     this,
                     () => ProcessMessageCompletelyReceived(script, response));
@@ -218,7 +218,7 @@ namespace Dashboard
                 HandleException(ex);
                 UiDispatcher.InvokeOnUi(
                     this,
-                    () => EnableControls(_appContext.Obd.GetConnection().__n4d3728d5b56a1e41d6d05479()));
+                    () => EnableControls(_appContext.Obd.GetConnection().IsLinkOpen()));
             }
         }
 
@@ -228,7 +228,7 @@ namespace Dashboard
             {
                 AppendText(script, response);
                 _toolStripButtonSave.Enabled = true;
-                EnableControls(_appContext.Obd.GetConnection().__n4d3728d5b56a1e41d6d05479());
+                EnableControls(_appContext.Obd.GetConnection().IsLinkOpen());
             }
             catch (Exception ex)
             {
@@ -324,13 +324,13 @@ namespace Dashboard
         {
             try
             {
-                if (_appContext.PidMonitor.__n752e15bec701405680e7a3d7())
+                if (_appContext.PidMonitor.IsPaused())
                 {
-                    _appContext.PidMonitor.__n766c04838e09b21c7d30d999();
+                    _appContext.PidMonitor.Resume();
                 }
                 else
                 {
-                    _appContext.PidMonitor.__n070d8dfbbf04bccaa8cadf47();
+                    _appContext.PidMonitor.Pause();
                 }
             }
             catch (Exception ex)
@@ -350,7 +350,7 @@ namespace Dashboard
         {
             try
             {
-                _toolStripButtonPause.Checked = _appContext.PidMonitor.__n752e15bec701405680e7a3d7();
+                _toolStripButtonPause.Checked = _appContext.PidMonitor.IsPaused();
             }
             catch (Exception ex)
             {
@@ -406,7 +406,7 @@ namespace Dashboard
         private void PlayFileCompleted()
         {
             _toolStripButtonSave.Enabled = true;
-            EnableControls(_appContext.Obd.GetConnection().__n4d3728d5b56a1e41d6d05479());
+            EnableControls(_appContext.Obd.GetConnection().IsLinkOpen());
         }
 
         private void PlayFile(string fileName)
@@ -449,7 +449,7 @@ namespace Dashboard
                     }
                     else
                     {
-                        var response = _appContext.Obd.__nf42873d00ca77c33fd074094(cmd, module); // Send it to the module and display the result in the terminal
+                        var response = _appContext.Obd.SendTerminalCommand(cmd, module); // Send it to the module and display the result in the terminal
                         ProcessMessageReceived(cmd, response, module);
                     }
                 }

@@ -81,9 +81,9 @@ namespace Garage
                     List<string> warnings = new List<string>();
                     foreach (ObdMonitor module in network.GetMonitors())
                     {
-                        obd.__nf42873d00ca77c33fd074094("ATCRA" + module.ResponseHeader.ToString("X3", CultureInfo.InvariantCulture),
+                        obd.SendTerminalCommand("ATCRA" + module.ResponseHeader.ToString("X3", CultureInfo.InvariantCulture),
                             "ATSH" + module.RequestHeader.ToString("X3", CultureInfo.InvariantCulture));
-                        if (IsAnswer(obd.__nf42873d00ca77c33fd074094("3E00", null)))
+                        if (IsAnswer(obd.SendTerminalCommand("3E00", null)))
                         {
                             found.Add(module);
                         }
@@ -99,7 +99,7 @@ namespace Garage
             finally
             {
                 // Requests go to every ECU again, and every answer is heard.
-                obd.__nf42873d00ca77c33fd074094("ATCRA", "ATSH7DF");
+                obd.SendTerminalCommand("ATCRA", "ATSH7DF");
             }
             Save(scanned);
             return scanned.FirstOrDefault();

@@ -43,7 +43,7 @@ namespace HostEvents
         /// <summary>
         /// The file version of the assembly's file; its assembly version when it has no file.
         /// </summary>
-        public static string __n48c72dfaf5269c1a294b55b4(Assembly assembly)
+        public static string GetFileVersion(Assembly assembly)
         {
             if (string.IsNullOrEmpty(assembly.Location))
                 return assembly.GetName().Version.ToString();

@@ -25,14 +25,6 @@ namespace HostEvents
         }
     
 
-        /// <summary>
-        /// The value the PID was read with, under the names the views read it by.
-        /// </summary>
-        public PidResponse __n25fa408a3acb74969aa98210()
-        {
-            return value;
-        }
-
         public PidResponse Item
         {
             get { return value; }

@@ -108,7 +108,7 @@ namespace HostEvents
                 // Speed and fuel rate readings give the fuel economy worked out from them.
                 // Readings, and the fuel economy, give the calculated PIDs they complete.
                 List<PidResponse> readings = new List<PidResponse> { e.Item };
-                foreach (DataItem result in __n01baaa01aadb7624b7bd17b7.__n00bd9a8d17fe93e91fb4a867(PidCodepoint.__n438186db0672b9d4d9f0fab1()).Add(e.Item))
+                foreach (DataItem result in FuelEconomyCalculations.GetCalculation(PidCodepoint.GetFuelRatePid()).Add(e.Item))
                 {
                     handler(this, new DataEventArgs(result));
                     readings.Add(result);
@@ -132,7 +132,7 @@ namespace HostEvents
         /// Sets the pause, in milliseconds, that the monitor leaves between two PID requests;
         /// a negative value counts as zero.
         /// </summary>
-        public static void __n31eb8dece48e34686e43a833(int milliseconds)
+        public static void SetDwellTime(int milliseconds)
         {
             dwellTime = Math.Max(0, milliseconds);
         }
@@ -140,7 +140,7 @@ namespace HostEvents
         /// <summary>
         /// The pause, in milliseconds, between two PID requests.
         /// </summary>
-        public static int __n3eafc9dedcfa321ec259758f()
+        public static int GetDwellTime()
         {
             return dwellTime;
         }
@@ -151,12 +151,12 @@ namespace HostEvents
         /// <summary>
         /// Whether the monitor keeps polling the PIDs it watches.
         /// </summary>
-        public bool __nad1072e54ec6b168db725a04()
+        public bool IsPollingEnabled()
         {
             return pollingEnabled;
         }
 
-        public void __nc33efb034236031362e49c12(bool enabled)
+        public void SetPollingEnabled(bool enabled)
         {
             pollingEnabled = enabled;
         }
@@ -164,12 +164,12 @@ namespace HostEvents
         /// <summary>
         /// Whether the monitor keeps the vehicle's session alive while it isn't polling.
         /// </summary>
-        public bool __n63591a38a01790a42346a871()
+        public bool IsKeepAliveEnabled()
         {
             return keepAliveEnabled;
         }
 
-        public void __ne83d04e4488e584fa7bcddaf(bool enabled)
+        public void SetKeepAliveEnabled(bool enabled)
         {
             keepAliveEnabled = enabled;
         }
@@ -248,7 +248,7 @@ namespace HostEvents
         /// The fuel display's handler: the fuel system status, the vehicle speed and the fuel rate
         /// are requested from then on, and the fuel economy worked out from them is raised too.
         /// </summary>
-        public void __n2e0ae788585dbf0fc98e42fb(EventHandler<DataEventArgs> handler) { HookModel(); DataReceived += handler; Register(FuelInputs.Instance); }
+        public void AddFuelEconomyHandler(EventHandler<DataEventArgs> handler) { HookModel(); DataReceived += handler; Register(FuelInputs.Instance); }
         public void AddResponseReceived(EventHandler<DataEventArgs> handler) { HookModel(); DataReceived += handler; }
         public void AddValueChangedHandler(EventHandler<DataEventArgs> handler) { HookModel(); DataReceived += handler; }
         public void RemoveValueChangedHandler(EventHandler<DataEventArgs> handler) { DataReceived -= handler; }
@@ -265,7 +265,7 @@ namespace HostEvents
         /// <summary>
         /// The handler hears when polling is paused or resumed.
         /// </summary>
-        public void __nfa51e9dbce43124a94df2cf8(EventHandler handler)
+        public void AddPauseChangedHandler(EventHandler handler)
         {
             PauseChanged += handler;
         }
@@ -273,7 +273,7 @@ namespace HostEvents
         /// <summary>
         /// True while polling is paused (the terminal has the adapter to itself).
         /// </summary>
-        public bool __n752e15bec701405680e7a3d7()
+        public bool IsPaused()
         {
             return this.paused;
         }
@@ -281,7 +281,7 @@ namespace HostEvents
         /// <summary>
         /// Resumes polling.
         /// </summary>
-        public void __n766c04838e09b21c7d30d999()
+        public void Resume()
         {
             SetPaused(false);
         }
@@ -289,7 +289,7 @@ namespace HostEvents
         /// <summary>
         /// Pauses polling.
         /// </summary>
-        public void __n070d8dfbbf04bccaa8cadf47()
+        public void Pause()
         {
             SetPaused(true);
         }
@@ -537,7 +537,7 @@ namespace HostEvents
             {
                 RequestFrame frame = user.SingleFrameRequest;
                 byte[] answer = this.model.RequestSelected(frame.ToHexCode(), frame.GetBytes().Length - 1);
-                return answer == null ? null : new DataItem(pid, ItemCatalog.__n64a6a010cc2ed34828c8a3b7(user, answer));
+                return answer == null ? null : new DataItem(pid, ItemCatalog.CalculateValue(user, answer));
             }
             string key = KeyOf(pid);
             int mode, number;
@@ -550,7 +550,7 @@ namespace HostEvents
             if (data == null)
                 return null;
             if (number == 0x03 && data.Length > 0)
-                return new __nd4d042f3ce5a9b1bac7d686b(PidCatalog.Instance.__n6f2f7e2f990ff6b12ae848be, data);
+                return new FuelSystemStatusResponse(PidCatalog.Instance.FuelSystemStatus, data);
             double value;
             if (pid.IsNumeric() && ObdValueDecoder.TryDecode(number, data, out value))
                 return new DataItem(pid, this.model.GetCalibration().Apply(pid, value)) { Description = ValueFormatter.Format(this.model.GetActiveProtocol()) };
@@ -630,7 +630,7 @@ namespace HostEvents
             public IEnumerable GetRequestedPids()
             {
                 PidCatalog catalog = PidCatalog.Instance;
-                return new PidCodepoint[] { catalog.__n6f2f7e2f990ff6b12ae848be, catalog.Primary, catalog.Derived };
+                return new PidCodepoint[] { catalog.FuelSystemStatus, catalog.Primary, catalog.Derived };
             }
         }
     }

@@ -12,7 +12,7 @@ namespace PidSelection
     /// <summary>
     /// Graph theme class
     /// </summary>
-    public partial class ColorScheme : Charting.__ne77b9a9ae9e30b0dbdb6f510
+    public partial class ColorScheme : Charting.ColorSchemeBase
     {
         private Color cpz;
         private Color cqa;
@@ -196,7 +196,7 @@ namespace PidSelection
 
             // The remaining settings belong to the base class. They are read from their own nested
             // element using the culture stored in the file.
-            o.__n4bf5122f344554c53bde2ebb(m[PayloadLoader.fvg()], n);
+            o.ReadSharedSettings(m[PayloadLoader.fvg()], n);
             return o;
         }
 
@@ -223,7 +223,7 @@ namespace PidSelection
             m.WriteStartElement(PayloadLoader.fvg());
             // The base class writes inside this wrapper element, which FromXml later passes back
             // to it.
-            base.__n4bf5122f344554c53bde2ebb(m, n);
+            base.WriteSharedSettings(m, n);
             m.WriteEndElement();
         }
         #endregion //ColorScheme Xml Methods
@@ -266,7 +266,7 @@ namespace PidSelection
             cqc = m.cqc;
 
             // The base-class portion is copied after the colours, so a full copy needs both steps.
-            base.__n4bf5122f344554c53bde2ebb(m);
+            base.CopyFrom(m);
         }
         #endregion Cloning
 

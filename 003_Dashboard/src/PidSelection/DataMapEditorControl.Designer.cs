@@ -224,9 +224,9 @@ namespace PidSelection {
             }
             else if ((item is HostEvents.BoundValueSource)) {
                 HostEvents.BoundValueSource source = ((HostEvents.BoundValueSource)(item));
-                Core.AxisRange range = this.appContext.Obd.__nac4c48212645d7b15a4939bd().__n862dd992bf8a459e96a81b9e(source.GetPid()).__n862dd992bf8a459e96a81b9e(this.appContext.Obd.__neb6336a44c070bf894025770().__n86bea3946b11e12937757ea7());
-                minTextBox.Text = this.RoundForDisplay(range.__n7ca19a2994e0f667ba5e504e()).ToString();
-                maxTextBox.Text = this.RoundForDisplay(range.__n22bc4de3a478ac1fc40d8817()).ToString();
+                Core.AxisRange range = this.appContext.Obd.GetPidService().GetRange(source.GetPid()).GetRange(this.appContext.Obd.GetUnits().GetUnitDocument());
+                minTextBox.Text = this.RoundForDisplay(range.Min).ToString();
+                maxTextBox.Text = this.RoundForDisplay(range.Max).ToString();
             }
             minTextBox.Refresh();
             maxTextBox.Refresh();

@@ -79,8 +79,8 @@ namespace PollingOptions
             Preferences = factory.Toolbar;
             // Setting these boxes raises their CheckedChanged handlers, which write the value back
             // to bgi and the preferences.
-            mPollModeCheckBox.Checked = bgi.__nad1072e54ec6b168db725a04();
-            mKeepAliveModeCheckBox.Checked = bgi.__n63591a38a01790a42346a871();
+            mPollModeCheckBox.Checked = bgi.IsPollingEnabled();
+            mKeepAliveModeCheckBox.Checked = bgi.IsKeepAliveEnabled();
             // Any mode other than TimeBased is shown as pids per second.
             if (mPreferences.Editor.cZD == HostEvents.UpdateMode.TimeBased)
             {
@@ -151,10 +151,10 @@ namespace PollingOptions
                             mDwellTime250MsecRadioButton.Checked = true;
                             break;
                 }
-                HostEvents.IPidMonitor.__n31eb8dece48e34686e43a833(mPreferences.Editor.cZB);
-                bgi.__nc33efb034236031362e49c12(mPreferences.Editor.cZc);
+                HostEvents.IPidMonitor.SetDwellTime(mPreferences.Editor.cZB);
+                bgi.SetPollingEnabled(mPreferences.Editor.cZc);
                 mPollModeCheckBox.Checked = mPreferences.Editor.cZc;
-                bgi.__ne83d04e4488e584fa7bcddaf(mPreferences.Editor.cZC);
+                bgi.SetKeepAliveEnabled(mPreferences.Editor.cZC);
                 mKeepAliveModeCheckBox.Checked = mPreferences.Editor.cZC;
                 mAttemptUnsupportedPidsCheckBox.Checked = mPreferences.Editor.cZd;
                 mFastPollingCheckBox.Checked = mPreferences.Editor.cZe;
@@ -209,10 +209,10 @@ namespace PollingOptions
             // button acts.
             if (mDwellTime0MsecRadioButton.Checked)
             {
-                HostEvents.IPidMonitor.__n31eb8dece48e34686e43a833(0);
+                HostEvents.IPidMonitor.SetDwellTime(0);
                 // The preference stores the value read back, not the constant, so it matches what
                 // the monitor reports.
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.__n3eafc9dedcfa321ec259758f();
+                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -221,8 +221,8 @@ namespace PollingOptions
             
             if (mDwellTime5MsecRadioButton.Checked)
             {
-                HostEvents.IPidMonitor.__n31eb8dece48e34686e43a833(5);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.__n3eafc9dedcfa321ec259758f();
+                HostEvents.IPidMonitor.SetDwellTime(5);
+                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -231,8 +231,8 @@ namespace PollingOptions
             
             if (mDwellTime10MsecRadioButton.Checked)
             {
-                HostEvents.IPidMonitor.__n31eb8dece48e34686e43a833(10);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.__n3eafc9dedcfa321ec259758f();
+                HostEvents.IPidMonitor.SetDwellTime(10);
+                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -240,8 +240,8 @@ namespace PollingOptions
         {
             if (mDwellTime25MsecRadioButton.Checked)
             {
-                HostEvents.IPidMonitor.__n31eb8dece48e34686e43a833(25);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.__n3eafc9dedcfa321ec259758f();
+                HostEvents.IPidMonitor.SetDwellTime(25);
+                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -250,8 +250,8 @@ namespace PollingOptions
             
             if (mDwellTime50MsecRadioButton.Checked)
             {
-                HostEvents.IPidMonitor.__n31eb8dece48e34686e43a833(50);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.__n3eafc9dedcfa321ec259758f();
+                HostEvents.IPidMonitor.SetDwellTime(50);
+                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -260,8 +260,8 @@ namespace PollingOptions
             
             if (mDwellTime100MsecRadioButton.Checked)
             {
-                HostEvents.IPidMonitor.__n31eb8dece48e34686e43a833(100);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.__n3eafc9dedcfa321ec259758f();
+                HostEvents.IPidMonitor.SetDwellTime(100);
+                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
         
@@ -270,8 +270,8 @@ namespace PollingOptions
             
             if (mDwellTime250MsecRadioButton.Checked)
             {
-                HostEvents.IPidMonitor.__n31eb8dece48e34686e43a833(250);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.__n3eafc9dedcfa321ec259758f();
+                HostEvents.IPidMonitor.SetDwellTime(250);
+                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -280,10 +280,10 @@ namespace PollingOptions
             
             try
             {
-                bgi.__nc33efb034236031362e49c12(mPollModeCheckBox.Checked);
+                bgi.SetPollingEnabled(mPollModeCheckBox.Checked);
                 // The preference takes the value read back from bgi. If the call throws, the
                 // preference is not updated while the box keeps the user's choice.
-                mPreferences.Editor.cZc = bgi.__nad1072e54ec6b168db725a04();
+                mPreferences.Editor.cZc = bgi.IsPollingEnabled();
             }
             catch (Exception ex)
             {
@@ -296,8 +296,8 @@ namespace PollingOptions
             
             try
             {
-                bgi.__ne83d04e4488e584fa7bcddaf(mKeepAliveModeCheckBox.Checked);
-                mPreferences.Editor.cZC = bgi.__n63591a38a01790a42346a871();
+                bgi.SetKeepAliveEnabled(mKeepAliveModeCheckBox.Checked);
+                mPreferences.Editor.cZC = bgi.IsKeepAliveEnabled();
             }
             catch (Exception ex)
             {
@@ -339,7 +339,7 @@ namespace PollingOptions
                     // dispatcher runs it; the outer catch only covers this handler's own body.
                     try
                     {
-                        bgj.__n5c72d233c59d0c9905290e1b().__n0eb7da2096c0e4b9aff57c5f(enabled);
+                        bgj.GetMonitor().SetFastPolling(enabled);
                     }
                     catch (Exception ex)
                     {
@@ -392,7 +392,7 @@ namespace PollingOptions
             {
                 // The preference is saved first and the stored value is what gets passed on.
                 mPreferences.Editor.cZd = mAttemptUnsupportedPidsCheckBox.Checked;
-                bgj.__n5c72d233c59d0c9905290e1b().__n6842dce6dd466eb6e51e9c6a(mPreferences.Editor.cZd);
+                bgj.GetMonitor().SetAttemptUnsupportedPids(mPreferences.Editor.cZd);
             }
             catch (Exception ex)
             {

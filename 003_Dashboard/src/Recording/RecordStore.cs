@@ -24,7 +24,7 @@ namespace Recording
         public RecordStore(IPidMonitor monitor, EcuSelectionModel model)
         {
             // The fuel display's handler: the speed and fuel rate are requested from then on.
-            monitor.__n2e0ae788585dbf0fc98e42fb(new EventHandler<DataEventArgs>(OnDataReceived));
+            monitor.AddFuelEconomyHandler(new EventHandler<DataEventArgs>(OnDataReceived));
             model.Status.ConnectionChanged += new EventHandler<DataChangedEventArgs>(OnConnectionChanged);
         }
 
@@ -55,7 +55,7 @@ namespace Recording
         /// <summary>
         /// The fuel economy over all trips tallied, in liters per 100 km.
         /// </summary>
-        public double __n1e27ab2bab5aace1f0eea7b7()
+        public double GetTotalFuelEconomy()
         {
             return tallyLog.GetTotalFuelEconomy();
         }

@@ -14,7 +14,7 @@ namespace __n421dd6c30feb9149b349ae67
         /// <summary>
         /// A fuel economy in liters per 100 km, in the chosen fuel economy unit; 0 stays 0.
         /// </summary>
-        public static double __n21e30912c6d7eabad6613f8f(double value, StorageDocument units)
+        public static double ConvertFuelEconomy(double value, StorageDocument units)
         {
             return Convert(MeasurementUnit.FuelEconomy, value, units);
         }
@@ -22,7 +22,7 @@ namespace __n421dd6c30feb9149b349ae67
         /// <summary>
         /// A fuel consumption in liters per hour, in the chosen fuel rate unit.
         /// </summary>
-        public static double __nb7eb74d95bb2c1856c3fa5d5(double value, StorageDocument units)
+        public static double ConvertFuelConsumption(double value, StorageDocument units)
         {
             return Convert(MeasurementUnit.FuelRate, value, units);
         }
@@ -30,7 +30,7 @@ namespace __n421dd6c30feb9149b349ae67
         /// <summary>
         /// The label of the chosen fuel consumption unit.
         /// </summary>
-        public static string __n63b27ac32a67cafc3701f26e(StorageDocument units)
+        public static string GetFuelConsumptionUnitLabel(StorageDocument units)
         {
             return units.GetUnit(FindCategory(MeasurementUnit.FuelRate)).GetDisplayName();
         }
@@ -38,7 +38,7 @@ namespace __n421dd6c30feb9149b349ae67
         /// <summary>
         /// The label of the chosen fuel economy unit.
         /// </summary>
-        public static string __n393c34e10f143ee7b83b05ee(StorageDocument units)
+        public static string GetFuelEconomyUnitLabel(StorageDocument units)
         {
             return units.GetUnit(FindCategory(MeasurementUnit.FuelEconomy)).GetDisplayName();
         }

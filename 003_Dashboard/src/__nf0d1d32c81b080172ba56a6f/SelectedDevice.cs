@@ -37,12 +37,7 @@ namespace __nf0d1d32c81b080172ba56a6f
             return new SelectedDevice(new Device(string.Empty, 0, false, string.Empty));
         }
 
-        public static SelectedDevice __nbde3000611644832522fafc8()
-        {
-            return GetDefault();
-        }
-
-        public void __n3db021ef6c68d5d2e5eb6d9e(XmlWriter writer, CultureInfo culture)
+        public void WriteXml(XmlWriter writer, CultureInfo culture)
         {
             writer.WriteElementString(NameElement, device.GetName());
             writer.WriteElementString(AddressElement, device.GetAddress().ToString(culture));
@@ -50,7 +45,7 @@ namespace __nf0d1d32c81b080172ba56a6f
             writer.WriteElementString(SerialElement, device.GetSerialNumber());
         }
 
-        public static SelectedDevice __n090b950b57d865f7b0779567(XmlNode node, CultureInfo culture)
+        public static SelectedDevice ReadXml(XmlNode node, CultureInfo culture)
         {
             XmlNode paired = node[PairedElement];
             XmlNode address = node[AddressElement];

@@ -525,7 +525,7 @@ namespace Diagnostics.Monitor
             ModuleInfo moduleInfo = null;
             // When no module info matches the profile name, null is passed and the page is built
             // without it.
-            ModuleInfo[] moduleInfos = __n39ba007e4f3123afdea23f20.FindByName(m_util.Toolbar.Profile.Name);
+            ModuleInfo[] moduleInfos = ReadinessStandards.FindByName(m_util.Toolbar.Profile.Name);
             if (moduleInfos != null && moduleInfos.Length != 0)
             {
                 moduleInfo = moduleInfos[0];

@@ -104,7 +104,7 @@ namespace ScanTool.Connection
 			{
 				Directory.Delete(pluginDirectory, true);
 			}
-			__n88a570240d07fd1ed883b7b9.__n8c5dca5dd8d8c9d10c6cd560(archivePath, InstallDirectory);
+			ArchiveExtractor.ExtractToDirectory(archivePath, InstallDirectory);
 			File.Delete(archivePath);
 		}
 
@@ -130,8 +130,8 @@ namespace ScanTool.Connection
 			{
 				context = appContext;
 				Assembly entryAssembly = Assembly.GetEntryAssembly();
-				dae = new __nc555eab45d08845ae9f10d45.__n4a64a107f0cb32536e5bce6c(appContext.Obd, appContext.ErrorBanner, appContext.ProductName, AssemblyInfoReader.__n48c72dfaf5269c1a294b55b4(entryAssembly), AssemblyInfoReader.__n3a0e77b966c3c646b85e750e(entryAssembly).ToString());
-				appContext.Obd.GetConnection().__n59946f9e28350f7a827995b6(new EventHandler<DataChangedEventArgs>(OnDataChanged));
+				dae = new __nc555eab45d08845ae9f10d45.FirmwareUpdateChecker(appContext.Obd, appContext.ErrorBanner, appContext.ProductName, AssemblyInfoReader.GetFileVersion(entryAssembly), AssemblyInfoReader.__n3a0e77b966c3c646b85e750e(entryAssembly).ToString());
+				appContext.Obd.GetConnection().AddLinkChangedHandler(new EventHandler<DataChangedEventArgs>(OnDataChanged));
 				RunUpdater();
 			}
 		}
@@ -142,7 +142,7 @@ namespace ScanTool.Connection
 			{
 				try
 				{
-					dae.__nd27be5fee3c27b9c623db435();
+					dae.CheckAtStart();
 				}
 				catch (Exception ex)
 				{
@@ -155,14 +155,14 @@ namespace ScanTool.Connection
 		{
 			try
 			{
-				if (e.IsConnected && context.Obd.__n84544549f03ea199820cff32().__nc0e34a52ea444cb7ea5e5a57().__nee340c82780ebda47ab11faa() && context.Toolbar.cZA.cZJ && context.Toolbar.cZA.cZk && context.Obd.__n5c72d233c59d0c9905290e1b().__n9c2c1716e0d41d9000b4f27d() != PowerCycleState.Closing)
+				if (e.IsConnected && context.Obd.GetAdapter().ReadHardwareInfo().IsValid() && context.Toolbar.cZA.cZJ && context.Toolbar.cZA.cZk && context.Obd.GetMonitor().GetPowerCycleState() != PowerCycleState.Closing)
 				{
 					UiDispatcher.InvokeOnUi((MethodInvoker)delegate
 					{
 						try
 						{
 							Thread.Sleep(1000);
-							dae.__n20b8224449a04e3bb2c94452(true);
+							dae.CheckFirmware(true);
 						}
 						catch (Exception ex)
 						{

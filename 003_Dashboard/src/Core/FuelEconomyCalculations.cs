@@ -7,21 +7,21 @@ namespace Core
     /// The fuel economy calculations, one for each fuel rate PID, made when first asked for, so
     /// their PIDs keep their identity.
     /// </summary>
-    public static class __n01baaa01aadb7624b7bd17b7
+    public static class FuelEconomyCalculations
     {
-        private static readonly Dictionary<string, __n5aed7c4675fb4d97c356f668> calculations = new Dictionary<string, __n5aed7c4675fb4d97c356f668>();
+        private static readonly Dictionary<string, FuelEconomyCalculation> calculations = new Dictionary<string, FuelEconomyCalculation>();
 
         /// <summary>
         /// The fuel economy worked out from the fuel rate PID.
         /// </summary>
-        public static __n5aed7c4675fb4d97c356f668 __n00bd9a8d17fe93e91fb4a867(PidCodepoint fuelRate)
+        public static FuelEconomyCalculation GetCalculation(PidCodepoint fuelRate)
         {
             lock (calculations)
             {
-                __n5aed7c4675fb4d97c356f668 calculation;
+                FuelEconomyCalculation calculation;
                 if (!calculations.TryGetValue(fuelRate.GetIdentifier(), out calculation))
                 {
-                    calculation = new __n5aed7c4675fb4d97c356f668(fuelRate);
+                    calculation = new FuelEconomyCalculation(fuelRate);
                     calculations.Add(fuelRate.GetIdentifier(), calculation);
                 }
                 return calculation;

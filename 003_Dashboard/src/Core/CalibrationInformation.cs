@@ -10,7 +10,7 @@ namespace Core
     /// calibration IDs (info type 04), the calibration verification numbers (06) and the in-use
     /// performance tracking counters (08 for spark ignition, 0B for compression ignition).
     /// </summary>
-    public class __n53b181dd3a9626422d9f3e29
+    public class CalibrationInformation
     {
         private const string VinElement = "Vin";
         private const string CalibrationIdElement = "CalibrationId";
@@ -72,21 +72,21 @@ namespace Core
             { "FUELCOND", "Fuel monitor conditions encountered counts" }
         };
 
-        private __n0ad8e0b335efc1a90ca24b03 calibrations;
-        private __n8155675d252720b1ca30eca6 counters;
+        private CalibrationValues calibrations;
+        private PerformanceTrackingCounters counters;
 
-        public __n53b181dd3a9626422d9f3e29(__n0ad8e0b335efc1a90ca24b03 calibrations, __n8155675d252720b1ca30eca6 counters)
+        public CalibrationInformation(CalibrationValues calibrations, PerformanceTrackingCounters counters)
         {
             this.calibrations = calibrations;
             this.counters = counters;
         }
 
-        public __n0ad8e0b335efc1a90ca24b03 __nd26671a9cd866209a63e07e6()
+        public CalibrationValues GetCalibrations()
         {
             return calibrations;
         }
 
-        public __n8155675d252720b1ca30eca6 __nf9f37239c9d8eab3d0c90626()
+        public PerformanceTrackingCounters GetCounters()
         {
             return counters;
         }
@@ -94,30 +94,30 @@ namespace Core
         /// <summary>
         /// Writes the information as child elements of the writer's open element.
         /// </summary>
-        public void __n3db021ef6c68d5d2e5eb6d9e(XmlWriter writer, CultureInfo culture)
+        public void WriteXml(XmlWriter writer, CultureInfo culture)
         {
-            writer.WriteElementString(VinElement, calibrations.__n1dfac9b8ad10bdae11d863db() ?? string.Empty);
-            WriteIdentifiers(writer, CalibrationIdElement, calibrations.__n1c582c6efc339e2936664850());
-            WriteIdentifiers(writer, VerificationNumberElement, calibrations.__n50ee61373a69b818aff26e1d());
-            foreach (__n77976865d207713fc591aa6a counter in counters)
+            writer.WriteElementString(VinElement, calibrations.GetVin() ?? string.Empty);
+            WriteIdentifiers(writer, CalibrationIdElement, calibrations.GetCalibrationIds());
+            WriteIdentifiers(writer, VerificationNumberElement, calibrations.GetVerificationNumbers());
+            foreach (PerformanceTrackingCounter counter in counters)
             {
                 writer.WriteStartElement(CounterElement);
-                writer.WriteAttributeString(NameAttribute, counter.__n292970fc84e859bafae11649());
-                writer.WriteAttributeString(DescriptionAttribute, counter.__nca53b1b426b669b4171fb4bb());
-                writer.WriteString(counter.__n79cf34b187cf095e3735e2f8().ToString(culture));
+                writer.WriteAttributeString(NameAttribute, counter.GetName());
+                writer.WriteAttributeString(DescriptionAttribute, counter.GetDescription());
+                writer.WriteString(counter.GetValue().ToString(culture));
                 writer.WriteEndElement();
             }
         }
 
         /// <summary>
-        /// Reads what __n3db021ef6c68d5d2e5eb6d9e wrote under the node.
+        /// Reads what WriteXml wrote under the node.
         /// </summary>
-        public static __n53b181dd3a9626422d9f3e29 __n090b950b57d865f7b0779567(XmlNode node, CultureInfo culture)
+        public static CalibrationInformation ReadXml(XmlNode node, CultureInfo culture)
         {
             string vin = null;
-            List<__n3a5a0a8d4f2711d2929c0d39> calibrationIds = new List<__n3a5a0a8d4f2711d2929c0d39>();
-            List<__n3a5a0a8d4f2711d2929c0d39> verificationNumbers = new List<__n3a5a0a8d4f2711d2929c0d39>();
-            __n8155675d252720b1ca30eca6 counters = new __n8155675d252720b1ca30eca6();
+            List<CalibrationIdentifier> calibrationIds = new List<CalibrationIdentifier>();
+            List<CalibrationIdentifier> verificationNumbers = new List<CalibrationIdentifier>();
+            PerformanceTrackingCounters counters = new PerformanceTrackingCounters();
             foreach (XmlNode child in node.ChildNodes)
             {
                 XmlElement element = child as XmlElement;
@@ -131,18 +131,18 @@ namespace Core
                 }
                 else if (element.Name == CalibrationIdElement)
                 {
-                    calibrationIds.Add(new __n3a5a0a8d4f2711d2929c0d39(element.GetAttribute(LabelAttribute), element.InnerText));
+                    calibrationIds.Add(new CalibrationIdentifier(element.GetAttribute(LabelAttribute), element.InnerText));
                 }
                 else if (element.Name == VerificationNumberElement)
                 {
-                    verificationNumbers.Add(new __n3a5a0a8d4f2711d2929c0d39(element.GetAttribute(LabelAttribute), element.InnerText));
+                    verificationNumbers.Add(new CalibrationIdentifier(element.GetAttribute(LabelAttribute), element.InnerText));
                 }
                 else if (element.Name == CounterElement)
                 {
-                    counters.Add(new __n77976865d207713fc591aa6a(element.GetAttribute(NameAttribute), element.GetAttribute(DescriptionAttribute), int.Parse(element.InnerText, culture)));
+                    counters.Add(new PerformanceTrackingCounter(element.GetAttribute(NameAttribute), element.GetAttribute(DescriptionAttribute), int.Parse(element.InnerText, culture)));
                 }
             }
-            return new __n53b181dd3a9626422d9f3e29(new __n0ad8e0b335efc1a90ca24b03(vin, calibrationIds, verificationNumbers), counters);
+            return new CalibrationInformation(new CalibrationValues(vin, calibrationIds, verificationNumbers), counters);
         }
 
         /// <summary>
@@ -150,24 +150,24 @@ namespace Core
         /// type it does not answer leaves its part empty; the counters are those of info type 08,
         /// else of 0B.
         /// </summary>
-        internal static __n53b181dd3a9626422d9f3e29 Read(EcuSelectionModel session)
+        internal static CalibrationInformation Read(EcuSelectionModel session)
         {
             VehicleInformationService reader = session.VehicleInformationService;
             string label = string.Join(string.Empty, reader.ReadEcuNames().ToArray());
 
             string vin = reader.ReadVin();
-            List<__n3a5a0a8d4f2711d2929c0d39> calibrationIds = new List<__n3a5a0a8d4f2711d2929c0d39>();
+            List<CalibrationIdentifier> calibrationIds = new List<CalibrationIdentifier>();
             foreach (string id in reader.ReadCalibrationIds())
             {
-                calibrationIds.Add(new __n3a5a0a8d4f2711d2929c0d39(label, id));
+                calibrationIds.Add(new CalibrationIdentifier(label, id));
             }
-            List<__n3a5a0a8d4f2711d2929c0d39> verificationNumbers = new List<__n3a5a0a8d4f2711d2929c0d39>();
+            List<CalibrationIdentifier> verificationNumbers = new List<CalibrationIdentifier>();
             foreach (string cvn in reader.ReadVerificationNumbers())
             {
-                verificationNumbers.Add(new __n3a5a0a8d4f2711d2929c0d39(label, cvn));
+                verificationNumbers.Add(new CalibrationIdentifier(label, cvn));
             }
 
-            __n8155675d252720b1ca30eca6 counters = new __n8155675d252720b1ca30eca6();
+            PerformanceTrackingCounters counters = new PerformanceTrackingCounters();
             string[,] names = sparkCounters;
             byte[] counts = reader.Read(0x08);
             if (counts == null)
@@ -177,19 +177,19 @@ namespace Core
             }
             for (int i = 0; counts != null && i < names.GetLength(0) && 2 * i + 2 <= counts.Length; i++)
             {
-                counters.Add(new __n77976865d207713fc591aa6a(names[i, 0], names[i, 1], (counts[2 * i] << 8) | counts[2 * i + 1]));
+                counters.Add(new PerformanceTrackingCounter(names[i, 0], names[i, 1], (counts[2 * i] << 8) | counts[2 * i + 1]));
             }
 
-            return new __n53b181dd3a9626422d9f3e29(new __n0ad8e0b335efc1a90ca24b03(vin, calibrationIds, verificationNumbers), counters);
+            return new CalibrationInformation(new CalibrationValues(vin, calibrationIds, verificationNumbers), counters);
         }
 
-        private static void WriteIdentifiers(XmlWriter writer, string elementName, IEnumerable<__n3a5a0a8d4f2711d2929c0d39> identifiers)
+        private static void WriteIdentifiers(XmlWriter writer, string elementName, IEnumerable<CalibrationIdentifier> identifiers)
         {
-            foreach (__n3a5a0a8d4f2711d2929c0d39 identifier in identifiers)
+            foreach (CalibrationIdentifier identifier in identifiers)
             {
                 writer.WriteStartElement(elementName);
-                writer.WriteAttributeString(LabelAttribute, identifier.__n38ef2cfb132d6c5ebd383418() ?? string.Empty);
-                writer.WriteString(identifier.__n79cf34b187cf095e3735e2f8() ?? string.Empty);
+                writer.WriteAttributeString(LabelAttribute, identifier.GetLabel() ?? string.Empty);
+                writer.WriteString(identifier.GetValue() ?? string.Empty);
                 writer.WriteEndElement();
             }
         }

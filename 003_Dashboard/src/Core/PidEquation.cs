@@ -10,14 +10,14 @@ namespace Core
     /// identifier in square brackets for that PID's value; numbers, + - * / and parentheses join
     /// them.
     /// </summary>
-    public class __nfd0ed955d4d10d2c1e892376
+    public class PidEquation
     {
         private readonly string text;
         private readonly Node root;
         private readonly int bytesNeeded;
         private readonly List<string> references = new List<string>();
 
-        private __nfd0ed955d4d10d2c1e892376(string text)
+        private PidEquation(string text)
         {
             this.text = text;
             int position = 0;
@@ -34,19 +34,19 @@ namespace Core
         /// <summary>
         /// The equation the text holds; throws a FormatException when the text is not one.
         /// </summary>
-        public static __nfd0ed955d4d10d2c1e892376 __nad4f2d7c9bfd1f27511c5d28(string text)
+        public static PidEquation Parse(string text)
         {
             if (string.IsNullOrWhiteSpace(text))
             {
                 throw new FormatException("The equation is empty.");
             }
-            return new __nfd0ed955d4d10d2c1e892376(text);
+            return new PidEquation(text);
         }
 
         /// <summary>
         /// The equation as the user wrote it.
         /// </summary>
-        public string __n04b2e8f0dd0d86f551fa96df()
+        public string GetText()
         {
             return text;
         }

@@ -11,53 +11,53 @@ namespace Core
     /// The network adapter's settings: the address and TCP port it listens on. The default points
     /// at this machine, where the adapter simulator listens.
     /// </summary>
-    public class __n4c307d97e2a3bb9675a8d72c : ConnectionDevice
+    public class NetworkAdapterSettings : ConnectionDevice
     {
         private const string AddressElement = "Address";
         private const string PortElement = "Port";
         private IPAddress address;
         private int port;
 
-        public __n4c307d97e2a3bb9675a8d72c(IPAddress address, int port)
+        public NetworkAdapterSettings(IPAddress address, int port)
         {
             this.address = address;
             this.port = port;
         }
 
-        public IPAddress __na86e240e1071eee3eca5eb55()
+        public IPAddress GetAddress()
         {
             return address;
         }
 
-        public int __n63f35ac90b3298344b6430ac()
+        public int GetPort()
         {
             return port;
         }
 
-        public void __nf4ee7a6ea1077854dcc1f696(IPAddress value)
+        public void SetAddress(IPAddress value)
         {
             address = value;
         }
 
-        public void __n1f21dd15c6ae8aa77b81cb50(int value)
+        public void SetPort(int value)
         {
             port = value;
         }
 
-        public static __n4c307d97e2a3bb9675a8d72c __nbde3000611644832522fafc8()
+        public static NetworkAdapterSettings GetDefault()
         {
-            return new __n4c307d97e2a3bb9675a8d72c(IPAddress.Loopback, 35000);
+            return new NetworkAdapterSettings(IPAddress.Loopback, 35000);
         }
 
-        public void __n3db021ef6c68d5d2e5eb6d9e(XmlWriter writer, CultureInfo culture)
+        public void WriteXml(XmlWriter writer, CultureInfo culture)
         {
             writer.WriteElementString(AddressElement, address.ToString());
             writer.WriteElementString(PortElement, port.ToString(culture));
         }
 
-        public static __n4c307d97e2a3bb9675a8d72c __n090b950b57d865f7b0779567(XmlNode node, CultureInfo culture)
+        public static NetworkAdapterSettings ReadXml(XmlNode node, CultureInfo culture)
         {
-            __n4c307d97e2a3bb9675a8d72c result = __nbde3000611644832522fafc8();
+            NetworkAdapterSettings result = GetDefault();
             XmlNode addressNode = node[AddressElement];
             if (addressNode != null)
             {

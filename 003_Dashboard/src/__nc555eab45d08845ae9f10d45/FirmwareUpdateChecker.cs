@@ -12,13 +12,13 @@ namespace __nc555eab45d08845ae9f10d45
     /// the latest firmware the update service names for the device, and a newer one is shown in
     /// the error banner. The request names the program, its file version and its assembly.
     /// </summary>
-    public class __n4a64a107f0cb32536e5bce6c
+    public class FirmwareUpdateChecker
     {
         private readonly EcuSelectionModel obd;
         private readonly IErrorBanner errorBanner;
         private readonly string userAgent;
 
-        public __n4a64a107f0cb32536e5bce6c(EcuSelectionModel obd, IErrorBanner errorBanner, string productName, string fileVersion, string assemblyName)
+        public FirmwareUpdateChecker(EcuSelectionModel obd, IErrorBanner errorBanner, string productName, string fileVersion, string assemblyName)
         {
             this.obd = obd;
             this.errorBanner = errorBanner;
@@ -29,11 +29,11 @@ namespace __nc555eab45d08845ae9f10d45
         /// The check at start: an adapter already connected is checked now; otherwise the first
         /// connection checks it.
         /// </summary>
-        public void __nd27be5fee3c27b9c623db435()
+        public void CheckAtStart()
         {
             if (obd.IsConnected())
             {
-                __n20b8224449a04e3bb2c94452(true);
+                CheckFirmware(true);
             }
         }
 
@@ -42,7 +42,7 @@ namespace __nc555eab45d08845ae9f10d45
         /// (a plain ELM327) is not checked. A check made on its own (automatic) passes over an
         /// update service that cannot be reached; one the user asked for reports it.
         /// </summary>
-        public void __n20b8224449a04e3bb2c94452(bool automatic)
+        public void CheckFirmware(bool automatic)
         {
             ScanSession hardware = obd.ReadHardwareInfo();
             if (!hardware.IsValid())

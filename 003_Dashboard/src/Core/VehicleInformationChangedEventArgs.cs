@@ -6,11 +6,11 @@ namespace Core
     /// Vehicle information: the unit choices the vehicle's values are shown in, as they stood
     /// when they changed.
     /// </summary>
-    public class __na7f9045547466ec8dd4ae6db
+    public class VehicleInformationChangedEventArgs
     {
         private readonly StorageDocument document;
 
-        public __na7f9045547466ec8dd4ae6db(StorageDocument document)
+        public VehicleInformationChangedEventArgs(StorageDocument document)
         {
             this.document = document;
         }
@@ -18,7 +18,7 @@ namespace Core
         /// <summary>
         /// The unit document.
         /// </summary>
-        public StorageDocument __n86bea3946b11e12937757ea7()
+        public StorageDocument GetUnitDocument()
         {
             return document;
         }

@@ -9,7 +9,7 @@ namespace Charting
     /// A colour scheme: the alert colours and the resize behaviour that every chart theme shares.
     /// Derived themes write these inside their own element and read them back from it.
     /// </summary>
-    public class __ne77b9a9ae9e30b0dbdb6f510
+    public class ColorSchemeBase
     {
         private const string HighAlertElement = "HighAlertColor";
         private const string LowAlertElement = "LowAlertColor";
@@ -41,7 +41,7 @@ namespace Charting
         /// Reads the shared settings from the element they were written to. A missing child keeps
         /// its current value.
         /// </summary>
-        public void __n4bf5122f344554c53bde2ebb(XmlNode node, CultureInfo culture)
+        public void ReadSharedSettings(XmlNode node, CultureInfo culture)
         {
             if (node == null)
             {
@@ -64,7 +64,7 @@ namespace Charting
         /// <summary>
         /// Writes the shared settings into the element the caller has opened.
         /// </summary>
-        public void __n4bf5122f344554c53bde2ebb(XmlWriter writer, CultureInfo culture)
+        public void WriteSharedSettings(XmlWriter writer, CultureInfo culture)
         {
             writer.WriteElementString(HighAlertElement, Styling.ColorText.ToText(highAlertColor));
             writer.WriteElementString(LowAlertElement, Styling.ColorText.ToText(lowAlertColor));
@@ -74,7 +74,7 @@ namespace Charting
         /// <summary>
         /// Copies the shared settings of another scheme.
         /// </summary>
-        public void __n4bf5122f344554c53bde2ebb(__ne77b9a9ae9e30b0dbdb6f510 other)
+        public void CopyFrom(ColorSchemeBase other)
         {
             highAlertColor = other.highAlertColor;
             lowAlertColor = other.lowAlertColor;

@@ -6,12 +6,12 @@ namespace Core
     /// One identifier a vehicle reports in mode 09: a calibration ID or a calibration
     /// verification number, with the name of the ECU that gave it where the ECU names itself.
     /// </summary>
-    public class __n3a5a0a8d4f2711d2929c0d39
+    public class CalibrationIdentifier
     {
         private string label;
         private string value;
 
-        public __n3a5a0a8d4f2711d2929c0d39(string label, string value)
+        public CalibrationIdentifier(string label, string value)
         {
             this.label = label;
             this.value = value;
@@ -20,12 +20,12 @@ namespace Core
         /// <summary>
         /// The ECU's name; empty when it gave none.
         /// </summary>
-        public string __n38ef2cfb132d6c5ebd383418()
+        public string GetLabel()
         {
             return label;
         }
 
-        public string __n79cf34b187cf095e3735e2f8()
+        public string GetValue()
         {
             return value;
         }

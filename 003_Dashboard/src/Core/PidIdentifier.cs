@@ -6,11 +6,11 @@ namespace Core
     /// The identifier of a user-defined PID: a unique value that equations use to refer to the
     /// PID and that stays the same when the PID is edited.
     /// </summary>
-    public class __nc3cc23dd4a7202e19f344b6a
+    public class PidIdentifier
     {
         private readonly Guid value;
 
-        public __nc3cc23dd4a7202e19f344b6a(Guid value)
+        public PidIdentifier(Guid value)
         {
             this.value = value;
         }
@@ -18,15 +18,15 @@ namespace Core
         /// <summary>
         /// A new identifier, unlike every other.
         /// </summary>
-        public static __nc3cc23dd4a7202e19f344b6a __ne33a6339218acdf3499c758a()
+        public static PidIdentifier CreateNew()
         {
-            return new __nc3cc23dd4a7202e19f344b6a(Guid.NewGuid());
+            return new PidIdentifier(Guid.NewGuid());
         }
 
         /// <summary>
         /// The identifier as text, the form equations and files hold it in.
         /// </summary>
-        public string __n79cf34b187cf095e3735e2f8()
+        public string GetValue()
         {
             return value.ToString("D");
         }
@@ -34,14 +34,14 @@ namespace Core
         /// <summary>
         /// The identifier the text holds; throws a FormatException when it holds none.
         /// </summary>
-        public static __nc3cc23dd4a7202e19f344b6a Parse(string text)
+        public static PidIdentifier Parse(string text)
         {
-            return new __nc3cc23dd4a7202e19f344b6a(Guid.Parse(text.Trim()));
+            return new PidIdentifier(Guid.Parse(text.Trim()));
         }
 
         public override bool Equals(object obj)
         {
-            __nc3cc23dd4a7202e19f344b6a other = obj as __nc3cc23dd4a7202e19f344b6a;
+            PidIdentifier other = obj as PidIdentifier;
             return other != null && other.value == value;
         }
 
@@ -52,7 +52,7 @@ namespace Core
 
         public override string ToString()
         {
-            return __n79cf34b187cf095e3735e2f8();
+            return GetValue();
         }
     }
 }

@@ -8,16 +8,16 @@ namespace Core
     /// Calibration counters: the in-use performance tracking counters in the order the vehicle
     /// reports them.
     /// </summary>
-    public class __n8155675d252720b1ca30eca6 : IEnumerable<__n77976865d207713fc591aa6a>
+    public class PerformanceTrackingCounters : IEnumerable<PerformanceTrackingCounter>
     {
-        private List<__n77976865d207713fc591aa6a> counters = new List<__n77976865d207713fc591aa6a>();
+        private List<PerformanceTrackingCounter> counters = new List<PerformanceTrackingCounter>();
 
-        internal void Add(__n77976865d207713fc591aa6a counter)
+        internal void Add(PerformanceTrackingCounter counter)
         {
             counters.Add(counter);
         }
 
-        public IEnumerator<__n77976865d207713fc591aa6a> GetEnumerator()
+        public IEnumerator<PerformanceTrackingCounter> GetEnumerator()
         {
             return counters.GetEnumerator();
         }

@@ -9,15 +9,15 @@ namespace Core
     /// new reading gives the fuel used on average (L/h), the instant economy (L/100 km) and the
     /// economy over all the distance so far (L/100 km).
     /// </summary>
-    public class __n5aed7c4675fb4d97c356f668
+    public class FuelEconomyCalculation
     {
         private const string SpeedKey = "010D";
 
         private readonly object syncRoot = new object();
         private readonly PidCodepoint source;
-        private readonly __na54938d7f4161098f0c3961f average;
-        private readonly __na54938d7f4161098f0c3961f instant;
-        private readonly __na54938d7f4161098f0c3961f total;
+        private readonly FuelEconomyPid average;
+        private readonly FuelEconomyPid instant;
+        private readonly FuelEconomyPid total;
         private DateTime speedTime;
         private double speed = double.NaN;
         private DateTime rateTime;
@@ -26,19 +26,19 @@ namespace Core
         private double distance;
         private double fuel;
 
-        internal __n5aed7c4675fb4d97c356f668(PidCodepoint source)
+        internal FuelEconomyCalculation(PidCodepoint source)
         {
             this.source = source;
             string key = source.GetIdentifier();
-            average = new __na54938d7f4161098f0c3961f(key + "-AVG", "Average fuel consumption", "L/h");
-            instant = new __na54938d7f4161098f0c3961f(key + "-FE", "Instant fuel economy", "L/100km");
-            total = new __na54938d7f4161098f0c3961f(key + "-TFE", "Total fuel economy", "L/100km");
+            average = new FuelEconomyPid(key + "-AVG", "Average fuel consumption", "L/h");
+            instant = new FuelEconomyPid(key + "-FE", "Instant fuel economy", "L/100km");
+            total = new FuelEconomyPid(key + "-TFE", "Total fuel economy", "L/100km");
         }
 
         /// <summary>
         /// The fuel used on average since the first fuel rate reading.
         /// </summary>
-        public __na54938d7f4161098f0c3961f __n2f65e81845202ddfc60cf962()
+        public FuelEconomyPid GetAverageFuelConsumption()
         {
             return average;
         }
@@ -46,7 +46,7 @@ namespace Core
         /// <summary>
         /// The fuel economy at the last readings.
         /// </summary>
-        public __na54938d7f4161098f0c3961f __nffb8474eaa9f59f3bd6c948b()
+        public FuelEconomyPid GetInstantFuelEconomy()
         {
             return instant;
         }
@@ -54,7 +54,7 @@ namespace Core
         /// <summary>
         /// The fuel economy over all the distance since the first readings.
         /// </summary>
-        public __na54938d7f4161098f0c3961f __n2c74fc3636ddd39f820a4104()
+        public FuelEconomyPid GetTotalFuelEconomy()
         {
             return total;
         }

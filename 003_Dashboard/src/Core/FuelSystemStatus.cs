@@ -5,7 +5,7 @@ namespace Core
     /// <summary>
     /// Fuel system status.
     /// </summary>
-    public enum __n5ea6d85d0fbe5fe428c0ac09
+    public enum FuelSystemStatus
     {
         OpenLoopPartialRichMixture,
         OpenLoopPartialLeanMixture,

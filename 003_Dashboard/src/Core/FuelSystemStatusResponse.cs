@@ -6,11 +6,11 @@ namespace Core
     /// The answer to the fuel system status PID (SAE J1979 mode 01 PID 03): the first data byte
     /// holds one bit for the state of fuel system 1.
     /// </summary>
-    public class __nd4d042f3ce5a9b1bac7d686b : PidResponse
+    public class FuelSystemStatusResponse : PidResponse
     {
-        private readonly __n5ea6d85d0fbe5fe428c0ac09 status;
+        private readonly FuelSystemStatus status;
 
-        public __nd4d042f3ce5a9b1bac7d686b(PidCodepoint pid, byte[] data)
+        public FuelSystemStatusResponse(PidCodepoint pid, byte[] data)
             : base(pid, BitConverter.ToString(data).Replace('-', ' '))
         {
             this.status = Decode(data[0]);
@@ -19,7 +19,7 @@ namespace Core
         /// <summary>
         /// The state of fuel system 1.
         /// </summary>
-        public __n5ea6d85d0fbe5fe428c0ac09 __n8a0a38ceb7308ebce57e8a6a()
+        public FuelSystemStatus GetStatus()
         {
             return status;
         }
@@ -29,25 +29,25 @@ namespace Core
         /// conditions (enrichment); 08: open loop for a system fault; 10: closed loop with a fault
         /// in the oxygen sensor feedback.
         /// </summary>
-        private static __n5ea6d85d0fbe5fe428c0ac09 Decode(byte value)
+        private static FuelSystemStatus Decode(byte value)
         {
             if ((value & 0x01) != 0)
             {
-                return __n5ea6d85d0fbe5fe428c0ac09.OpenLoopInsufficientEngineTemperture;
+                return FuelSystemStatus.OpenLoopInsufficientEngineTemperture;
             }
             if ((value & 0x02) != 0)
             {
-                return __n5ea6d85d0fbe5fe428c0ac09.ClosedLoop;
+                return FuelSystemStatus.ClosedLoop;
             }
             if ((value & 0x04) != 0)
             {
-                return __n5ea6d85d0fbe5fe428c0ac09.OpenLoopPartialRichMixture;
+                return FuelSystemStatus.OpenLoopPartialRichMixture;
             }
             if ((value & 0x08) != 0)
             {
-                return __n5ea6d85d0fbe5fe428c0ac09.OpenLoopPartialLeanMixture;
+                return FuelSystemStatus.OpenLoopPartialLeanMixture;
             }
-            return __n5ea6d85d0fbe5fe428c0ac09.ClosedLoopFault;
+            return FuelSystemStatus.ClosedLoopFault;
         }
     }
 }

@@ -7,13 +7,13 @@ namespace HostEvents
     /// <summary>
     /// Unpacks a downloaded archive into a folder.
     /// </summary>
-    public static class __n88a570240d07fd1ed883b7b9
+    public static class ArchiveExtractor
     {
         /// <summary>
         /// Extracts every file of the zip archive under the folder, keeping the archive's paths and
         /// replacing files that are already there.
         /// </summary>
-        public static void __n8c5dca5dd8d8c9d10c6cd560(string archivePath, string directory)
+        public static void ExtractToDirectory(string archivePath, string directory)
         {
             using (ZipArchive archive = ZipFile.OpenRead(archivePath))
             {

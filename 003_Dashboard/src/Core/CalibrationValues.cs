@@ -7,30 +7,30 @@ namespace Core
     /// Calibration values: the VIN, the calibration IDs and the calibration verification numbers
     /// a vehicle reports in mode 09.
     /// </summary>
-    public class __n0ad8e0b335efc1a90ca24b03
+    public class CalibrationValues
     {
         private string vin;
-        private List<__n3a5a0a8d4f2711d2929c0d39> calibrationIds;
-        private List<__n3a5a0a8d4f2711d2929c0d39> verificationNumbers;
+        private List<CalibrationIdentifier> calibrationIds;
+        private List<CalibrationIdentifier> verificationNumbers;
 
-        public __n0ad8e0b335efc1a90ca24b03(string vin, List<__n3a5a0a8d4f2711d2929c0d39> calibrationIds, List<__n3a5a0a8d4f2711d2929c0d39> verificationNumbers)
+        public CalibrationValues(string vin, List<CalibrationIdentifier> calibrationIds, List<CalibrationIdentifier> verificationNumbers)
         {
             this.vin = vin;
             this.calibrationIds = calibrationIds;
             this.verificationNumbers = verificationNumbers;
         }
 
-        public string __n1dfac9b8ad10bdae11d863db()
+        public string GetVin()
         {
             return vin;
         }
 
-        public IEnumerable<__n3a5a0a8d4f2711d2929c0d39> __n1c582c6efc339e2936664850()
+        public IEnumerable<CalibrationIdentifier> GetCalibrationIds()
         {
             return calibrationIds;
         }
 
-        public IEnumerable<__n3a5a0a8d4f2711d2929c0d39> __n50ee61373a69b818aff26e1d()
+        public IEnumerable<CalibrationIdentifier> GetVerificationNumbers()
         {
             return verificationNumbers;
         }

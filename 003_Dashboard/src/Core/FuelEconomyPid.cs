@@ -6,9 +6,9 @@ namespace Core
     /// A fuel economy PID: a value the program works out from the vehicle speed and the engine
     /// fuel rate it reads, not one the vehicle answers.
     /// </summary>
-    public class __na54938d7f4161098f0c3961f : PidCodepoint
+    public class FuelEconomyPid : PidCodepoint
     {
-        public __na54938d7f4161098f0c3961f(string key, string name, string units)
+        public FuelEconomyPid(string key, string name, string units)
             : base(key, name, units, true, 1)
         {
         }
