@@ -40,7 +40,7 @@ namespace ButtonEnabledEventArgs
         {
             lock (sync)
             {
-                stateFile = Path.Combine(dataDirectory, (string)App.PayloadLoader.CloudStateFileName());
+                stateFile = Path.Combine(dataDirectory, App.PayloadLoader.CloudStateFileName());
                 bool stored;
                 outOfDate = !File.Exists(stateFile) || !bool.TryParse(File.ReadAllText(stateFile).Trim(), out stored) || stored;
             }
@@ -85,7 +85,7 @@ namespace ButtonEnabledEventArgs
                     Protocol = ValueFormatter.Format(vehicle.Protocol)
                 }).ToArray();
                 HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Api.ApiClient.IsValid + App.PayloadLoader.CloudUploadPathText());
-                request.ContentType = (string)App.PayloadLoader.XmlContentTypeText();
+                request.ContentType = App.PayloadLoader.XmlContentTypeText();
                 request.Method = App.PayloadLoader.fen();
                 request.Timeout = 20000;
                 using (Stream stream = request.GetRequestStream())

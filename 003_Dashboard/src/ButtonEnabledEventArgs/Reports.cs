@@ -13,7 +13,7 @@ namespace ButtonEnabledEventArgs
         /// </summary>
         public static void SetDirectory(string dataDirectory)
         {
-            HostEvents.DirectoryHelper.EnsureDirectoryExists(Path.Combine(dataDirectory, (string)App.PayloadLoader.ReportsFolderName()));
+            HostEvents.DirectoryHelper.EnsureDirectoryExists(Path.Combine(dataDirectory, App.PayloadLoader.ReportsFolderName()));
         }
     }
 }

@@ -112,7 +112,7 @@ namespace Core
         /// </summary>
         public bool IsDynamicPid()
         {
-            return !(State == (string)global::App.PayloadLoader.dkb() && string.IsNullOrEmpty(County));
+            return !(State == global::App.PayloadLoader.dkb() && string.IsNullOrEmpty(County));
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace Core
             // The same standard the editor offers for a new entry: no required monitors and two
             // incomplete monitors allowed.
             List<ModuleInfo> builtIn = new List<ModuleInfo>();
-            builtIn.Add(new ModuleInfo((string)global::App.PayloadLoader.dkb(), String.Empty, (string)global::App.PayloadLoader.dda(), false, false, false, false, false, false, 2));
+            builtIn.Add(new ModuleInfo(global::App.PayloadLoader.dkb(), String.Empty, global::App.PayloadLoader.dda(), false, false, false, false, false, false, 2));
             return builtIn;
         }
 

@@ -42,19 +42,19 @@ namespace Dashboard {
             }
         }
         public void WriteXml(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
-            writer.WriteElementString((string)global::App.PayloadLoader.ConfirmCalibrationReadElement(), confirmCalibrationRead.ToString(culture));
-            writer.WriteElementString((string)global::App.PayloadLoader.FirmwareCheckElement(), firmwareCheckEnabled.ToString(culture));
-            writer.WriteElementString((string)global::App.PayloadLoader.FirmwareCheckOnConnectElement(), firmwareCheckOnConnect.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.ConfirmCalibrationReadElement(), confirmCalibrationRead.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.FirmwareCheckElement(), firmwareCheckEnabled.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.FirmwareCheckOnConnectElement(), firmwareCheckOnConnect.ToString(culture));
         }
         public static AdapterPromptSettings FromXml(System.Xml.XmlNode node, System.Globalization.CultureInfo culture) {
             AdapterPromptSettings result = new AdapterPromptSettings();
             foreach (System.Xml.XmlNode child in node.ChildNodes) {
                 string name = child.Name;
-                if (name == (string)global::App.PayloadLoader.ConfirmCalibrationReadElement()) {
+                if (name == global::App.PayloadLoader.ConfirmCalibrationReadElement()) {
                     result.confirmCalibrationRead = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.FirmwareCheckElement()) {
+                } else if (name == global::App.PayloadLoader.FirmwareCheckElement()) {
                     result.firmwareCheckEnabled = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.FirmwareCheckOnConnectElement()) {
+                } else if (name == global::App.PayloadLoader.FirmwareCheckOnConnectElement()) {
                     result.firmwareCheckOnConnect = bool.Parse(child.InnerText);
                 }
             }

@@ -235,7 +235,7 @@ namespace Dashboard
             _tabControl.Controls.Add(_advancedTabPage);
             _tabControl.Dock = DockStyle.Fill;
             _tabControl.Location = new Point(0, 0);
-            _tabControl.Name = (string)PayloadLoader.TabControlName();
+            _tabControl.Name = PayloadLoader.TabControlName();
             _tabControl.SelectedIndex = 0;
             _tabControl.Size = new Size(357, 292);
             _tabControl.TabIndex = 0;
@@ -244,11 +244,11 @@ namespace Dashboard
             // 
             _tabPageWiredEndpoint.Controls.Add(_interfaceInitializationTableLayoutPanel);
             _tabPageWiredEndpoint.Location = new Point(4, 22);
-            _tabPageWiredEndpoint.Name = (string)PayloadLoader.InterfaceInitializationTabPageName();
+            _tabPageWiredEndpoint.Name = PayloadLoader.InterfaceInitializationTabPageName();
             _tabPageWiredEndpoint.Padding = new Padding(3);
             _tabPageWiredEndpoint.Size = new Size(349, 266);
             _tabPageWiredEndpoint.TabIndex = 0;
-            _tabPageWiredEndpoint.Text = (string)PayloadLoader.InterfaceInitializationTabPageText();
+            _tabPageWiredEndpoint.Text = PayloadLoader.InterfaceInitializationTabPageText();
             _tabPageWiredEndpoint.UseVisualStyleBackColor = true;
             // 
             // _interfaceInitializationTableLayoutPanel
@@ -260,7 +260,7 @@ namespace Dashboard
             _interfaceInitializationTableLayoutPanel.Controls.Add(_wiredEndpointFlushStateInitializationLabel, 0, 0);
             _interfaceInitializationTableLayoutPanel.Dock = DockStyle.Fill;
             _interfaceInitializationTableLayoutPanel.Location = new Point(3, 3);
-            _interfaceInitializationTableLayoutPanel.Name = (string)PayloadLoader.InterfaceInitializationTableLayoutPanelName();
+            _interfaceInitializationTableLayoutPanel.Name = PayloadLoader.InterfaceInitializationTableLayoutPanelName();
             _interfaceInitializationTableLayoutPanel.RowCount = 2;
             _interfaceInitializationTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 24.27983F));
             _interfaceInitializationTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 75.72016F));
@@ -272,7 +272,7 @@ namespace Dashboard
             _unsupportedCommandsUserEnteredRichTextBox.Dock = DockStyle.Fill;
             _unsupportedCommandsUserEnteredRichTextBox.Location = new Point(4, 67);
             _unsupportedCommandsUserEnteredRichTextBox.Multiline = true;
-            _unsupportedCommandsUserEnteredRichTextBox.Name = (string)PayloadLoader.InitializationCommandsTextBoxName();
+            _unsupportedCommandsUserEnteredRichTextBox.Name = PayloadLoader.InitializationCommandsTextBoxName();
             _unsupportedCommandsUserEnteredRichTextBox.Size = new Size(335, 189);
             _unsupportedCommandsUserEnteredRichTextBox.TabIndex = 0;
             // 
@@ -281,21 +281,21 @@ namespace Dashboard
             _wiredEndpointFlushStateInitializationLabel.AutoSize = true;
             _wiredEndpointFlushStateInitializationLabel.Dock = DockStyle.Fill;
             _wiredEndpointFlushStateInitializationLabel.Location = new Point(4, 1);
-            _wiredEndpointFlushStateInitializationLabel.Name = (string)PayloadLoader.InterfaceInitializationLabelName();
+            _wiredEndpointFlushStateInitializationLabel.Name = PayloadLoader.InterfaceInitializationLabelName();
             _wiredEndpointFlushStateInitializationLabel.Size = new Size(335, 62);
             _wiredEndpointFlushStateInitializationLabel.TabIndex = 1;
-            _wiredEndpointFlushStateInitializationLabel.Text = (string)PayloadLoader.InterfaceInitializationLabelText();
+            _wiredEndpointFlushStateInitializationLabel.Text = PayloadLoader.InterfaceInitializationLabelText();
             _wiredEndpointFlushStateInitializationLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // _tabPageUnsupportedCommands
             // 
             _tabPageUnsupportedCommands.Controls.Add(_unsupportedCommandsTableLayoutPanel);
             _tabPageUnsupportedCommands.Location = new Point(4, 22);
-            _tabPageUnsupportedCommands.Name = (string)PayloadLoader.UnsupportedCommandsTabPageName();
+            _tabPageUnsupportedCommands.Name = PayloadLoader.UnsupportedCommandsTabPageName();
             _tabPageUnsupportedCommands.Padding = new Padding(3);
             _tabPageUnsupportedCommands.Size = new Size(349, 266);
             _tabPageUnsupportedCommands.TabIndex = 1;
-            _tabPageUnsupportedCommands.Text = (string)PayloadLoader.UnsupportedCommandsTabPageText();
+            _tabPageUnsupportedCommands.Text = PayloadLoader.UnsupportedCommandsTabPageText();
             _tabPageUnsupportedCommands.UseVisualStyleBackColor = true;
             // 
             // _unsupportedCommandsTableLayoutPanel
@@ -309,7 +309,7 @@ namespace Dashboard
             _unsupportedCommandsTableLayoutPanel.Controls.Add(_rememberUnsupportedCommandsCheckbox, 0, 1);
             _unsupportedCommandsTableLayoutPanel.Dock = DockStyle.Fill;
             _unsupportedCommandsTableLayoutPanel.Location = new Point(3, 3);
-            _unsupportedCommandsTableLayoutPanel.Name = (string)PayloadLoader.UnsupportedCommandsTableLayoutPanelName();
+            _unsupportedCommandsTableLayoutPanel.Name = PayloadLoader.UnsupportedCommandsTableLayoutPanelName();
             _unsupportedCommandsTableLayoutPanel.RowCount = 4;
             _unsupportedCommandsTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 26F));
             _unsupportedCommandsTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 26F));
@@ -323,12 +323,12 @@ namespace Dashboard
             // 
             _disableMode09Checkbox.AutoSize = true;
             _disableMode09Checkbox.Dock = DockStyle.Left;
-            _disableMode09Checkbox.Font = new Font((string)PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold);
+            _disableMode09Checkbox.Font = new Font(PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold);
             _disableMode09Checkbox.Location = new Point(4, 4);
-            _disableMode09Checkbox.Name = (string)PayloadLoader.DisableMode09CheckBoxName();
+            _disableMode09Checkbox.Name = PayloadLoader.DisableMode09CheckBoxName();
             _disableMode09Checkbox.Size = new Size(121, 20);
             _disableMode09Checkbox.TabIndex = 4;
-            _disableMode09Checkbox.Text = (string)PayloadLoader.DisableMode09CheckBoxText();
+            _disableMode09Checkbox.Text = PayloadLoader.DisableMode09CheckBoxText();
             _disableMode09Checkbox.UseVisualStyleBackColor = true;
             // 
             // _unsupportedCommandsAutomaticRichTextBox
@@ -336,7 +336,7 @@ namespace Dashboard
             _unsupportedCommandsAutomaticRichTextBox.Dock = DockStyle.Fill;
             _unsupportedCommandsAutomaticRichTextBox.Location = new Point(4, 113);
             _unsupportedCommandsAutomaticRichTextBox.Multiline = true;
-            _unsupportedCommandsAutomaticRichTextBox.Name = (string)PayloadLoader.UnsupportedCommandsTextBoxName();
+            _unsupportedCommandsAutomaticRichTextBox.Name = PayloadLoader.UnsupportedCommandsTextBoxName();
             _unsupportedCommandsAutomaticRichTextBox.Size = new Size(335, 143);
             _unsupportedCommandsAutomaticRichTextBox.TabIndex = 3;
             // 
@@ -345,32 +345,32 @@ namespace Dashboard
             _remindersLabel.AutoSize = true;
             _remindersLabel.Dock = DockStyle.Fill;
             _remindersLabel.Location = new Point(4, 55);
-            _remindersLabel.Name = (string)PayloadLoader.RememberUnsupportedCommandsLabelName();
+            _remindersLabel.Name = PayloadLoader.RememberUnsupportedCommandsLabelName();
             _remindersLabel.Size = new Size(335, 54);
             _remindersLabel.TabIndex = 2;
-            _remindersLabel.Text = (string)PayloadLoader.RememberUnsupportedCommandsLabelText();
+            _remindersLabel.Text = PayloadLoader.RememberUnsupportedCommandsLabelText();
             _remindersLabel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // _rememberUnsupportedCommandsCheckbox
             // 
             _rememberUnsupportedCommandsCheckbox.AutoSize = true;
             _rememberUnsupportedCommandsCheckbox.Dock = DockStyle.Left;
-            _rememberUnsupportedCommandsCheckbox.Font = new Font((string)PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold);
+            _rememberUnsupportedCommandsCheckbox.Font = new Font(PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold);
             _rememberUnsupportedCommandsCheckbox.Location = new Point(4, 31);
-            _rememberUnsupportedCommandsCheckbox.Name = (string)PayloadLoader.RememberUnsupportedCommandsCheckBoxName();
+            _rememberUnsupportedCommandsCheckbox.Name = PayloadLoader.RememberUnsupportedCommandsCheckBoxName();
             _rememberUnsupportedCommandsCheckbox.Size = new Size(225, 20);
             _rememberUnsupportedCommandsCheckbox.TabIndex = 0;
-            _rememberUnsupportedCommandsCheckbox.Text = (string)PayloadLoader.RememberUnsupportedCommandsCheckBoxText();
+            _rememberUnsupportedCommandsCheckbox.Text = PayloadLoader.RememberUnsupportedCommandsCheckBoxText();
             _rememberUnsupportedCommandsCheckbox.UseVisualStyleBackColor = true;
             // 
             // _advancedTabPage
             // 
             _advancedTabPage.Controls.Add(_generalGroupBox);
             _advancedTabPage.Location = new Point(4, 22);
-            _advancedTabPage.Name = (string)PayloadLoader.GeneralTabPageName();
+            _advancedTabPage.Name = PayloadLoader.GeneralTabPageName();
             _advancedTabPage.Size = new Size(349, 266);
             _advancedTabPage.TabIndex = 2;
-            _advancedTabPage.Text = (string)PayloadLoader.GeneralTabPageText();
+            _advancedTabPage.Text = PayloadLoader.GeneralTabPageText();
             _advancedTabPage.UseVisualStyleBackColor = true;
             // 
             // _generalGroupBox
@@ -378,7 +378,7 @@ namespace Dashboard
             _generalGroupBox.Controls.Add(_generalFlowLayoutPanel);
             _generalGroupBox.Dock = DockStyle.Fill;
             _generalGroupBox.Location = new Point(0, 0);
-            _generalGroupBox.Name = (string)PayloadLoader.GeneralGroupBoxName();
+            _generalGroupBox.Name = PayloadLoader.GeneralGroupBoxName();
             _generalGroupBox.Size = new Size(349, 266);
             _generalGroupBox.TabIndex = 1;
             _generalGroupBox.TabStop = false;
@@ -394,7 +394,7 @@ namespace Dashboard
             _generalFlowLayoutPanel.Dock = DockStyle.Fill;
             _generalFlowLayoutPanel.FlowDirection = FlowDirection.TopDown;
             _generalFlowLayoutPanel.Location = new Point(3, 16);
-            _generalFlowLayoutPanel.Name = (string)PayloadLoader.FlowLayoutPanelName();
+            _generalFlowLayoutPanel.Name = PayloadLoader.FlowLayoutPanelName();
             _generalFlowLayoutPanel.Padding = new Padding(6, 6, 0, 0);
             _generalFlowLayoutPanel.Size = new Size(343, 247);
             _generalFlowLayoutPanel.TabIndex = 0;
@@ -402,34 +402,34 @@ namespace Dashboard
             // _freezeHeadersCheckbox
             // 
             _freezeHeadersCheckbox.AutoSize = true;
-            _freezeHeadersCheckbox.Font = new Font((string)PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold);
+            _freezeHeadersCheckbox.Font = new Font(PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold);
             _freezeHeadersCheckbox.Location = new Point(9, 9);
-            _freezeHeadersCheckbox.Name = (string)PayloadLoader.FreezeHeadersCheckBoxName();
+            _freezeHeadersCheckbox.Name = PayloadLoader.FreezeHeadersCheckBoxName();
             _freezeHeadersCheckbox.Size = new Size(115, 17);
             _freezeHeadersCheckbox.TabIndex = 0;
-            _freezeHeadersCheckbox.Text = (string)PayloadLoader.FreezeHeadersCheckBoxText();
+            _freezeHeadersCheckbox.Text = PayloadLoader.FreezeHeadersCheckBoxText();
             _freezeHeadersCheckbox.UseVisualStyleBackColor = true;
             // 
             // _freezeHeadersHelpTextLabel
             // 
             _freezeHeadersHelpTextLabel.AutoSize = true;
             _freezeHeadersHelpTextLabel.Location = new Point(9, 29);
-            _freezeHeadersHelpTextLabel.Name = (string)PayloadLoader.FreezeHeadersLabelName();
+            _freezeHeadersHelpTextLabel.Name = PayloadLoader.FreezeHeadersLabelName();
             _freezeHeadersHelpTextLabel.Padding = new Padding(16, 0, 0, 0);
             _freezeHeadersHelpTextLabel.Size = new Size(288, 13);
             _freezeHeadersHelpTextLabel.TabIndex = 1;
-            _freezeHeadersHelpTextLabel.Text = (string)PayloadLoader.FreezeHeadersLabelText();
+            _freezeHeadersHelpTextLabel.Text = PayloadLoader.FreezeHeadersLabelText();
             // 
             // _disableJ1850SafeModeCheckbox
             // 
             _disableJ1850SafeModeCheckbox.AutoSize = true;
-            _disableJ1850SafeModeCheckbox.Font = new Font((string)PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            _disableJ1850SafeModeCheckbox.Font = new Font(PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             _disableJ1850SafeModeCheckbox.Location = new Point(9, 54);
             _disableJ1850SafeModeCheckbox.Margin = new Padding(3, 12, 3, 3);
-            _disableJ1850SafeModeCheckbox.Name = (string)PayloadLoader.DisableJ1850SafeModeCheckBoxName();
+            _disableJ1850SafeModeCheckbox.Name = PayloadLoader.DisableJ1850SafeModeCheckBoxName();
             _disableJ1850SafeModeCheckbox.Size = new Size(171, 17);
             _disableJ1850SafeModeCheckbox.TabIndex = 2;
-            _disableJ1850SafeModeCheckbox.Text = (string)PayloadLoader.DisableJ1850SafeModeCheckBoxText();
+            _disableJ1850SafeModeCheckbox.Text = PayloadLoader.DisableJ1850SafeModeCheckBoxText();
             _disableJ1850SafeModeCheckbox.UseVisualStyleBackColor = true;
             _disableJ1850SafeModeCheckbox.CheckedChanged += new EventHandler(DisableJ1850SafeModeCheckbox_CheckedChanged);
             // 
@@ -437,40 +437,40 @@ namespace Dashboard
             // 
             _disableJ1850SafeModeWarningLabel.AutoSize = true;
             _disableJ1850SafeModeWarningLabel.Location = new Point(9, 74);
-            _disableJ1850SafeModeWarningLabel.Name = (string)PayloadLoader.DisableJ1850SafeModeLabelName();
+            _disableJ1850SafeModeWarningLabel.Name = PayloadLoader.DisableJ1850SafeModeLabelName();
             _disableJ1850SafeModeWarningLabel.Padding = new Padding(16, 0, 0, 0);
             _disableJ1850SafeModeWarningLabel.Size = new Size(323, 39);
             _disableJ1850SafeModeWarningLabel.TabIndex = 3;
-            _disableJ1850SafeModeWarningLabel.Text = (string)PayloadLoader.DisableJ1850SafeModeLabelText();
+            _disableJ1850SafeModeWarningLabel.Text = PayloadLoader.DisableJ1850SafeModeLabelText();
             // 
             // _tryNonOBD2ProtocolsCheckbox
             // 
             _tryNonOBD2ProtocolsCheckbox.AutoSize = true;
-            _tryNonOBD2ProtocolsCheckbox.Font = new Font((string)PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            _tryNonOBD2ProtocolsCheckbox.Font = new Font(PayloadLoader.DefaultFontName(), 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
             _tryNonOBD2ProtocolsCheckbox.Location = new Point(9, 125);
             _tryNonOBD2ProtocolsCheckbox.Margin = new Padding(3, 12, 3, 3);
-            _tryNonOBD2ProtocolsCheckbox.Name = (string)PayloadLoader.TryNonOBD2ProtocolsCheckBoxName();
+            _tryNonOBD2ProtocolsCheckbox.Name = PayloadLoader.TryNonOBD2ProtocolsCheckBoxName();
             _tryNonOBD2ProtocolsCheckbox.Size = new Size(224, 17);
             _tryNonOBD2ProtocolsCheckbox.TabIndex = 4;
-            _tryNonOBD2ProtocolsCheckbox.Text = (string)PayloadLoader.TryNonOBD2ProtocolsCheckBoxText();
+            _tryNonOBD2ProtocolsCheckbox.Text = PayloadLoader.TryNonOBD2ProtocolsCheckBoxText();
             _tryNonOBD2ProtocolsCheckbox.UseVisualStyleBackColor = true;
             // 
             // _tryNonOBD2ProtocolsWarningLabel
             // 
             _tryNonOBD2ProtocolsWarningLabel.AutoSize = true;
             _tryNonOBD2ProtocolsWarningLabel.Location = new Point(9, 145);
-            _tryNonOBD2ProtocolsWarningLabel.Name = (string)PayloadLoader.TryNonOBD2ProtocolsLabelName();
+            _tryNonOBD2ProtocolsWarningLabel.Name = PayloadLoader.TryNonOBD2ProtocolsLabelName();
             _tryNonOBD2ProtocolsWarningLabel.Padding = new Padding(16, 0, 0, 0);
             _tryNonOBD2ProtocolsWarningLabel.Size = new Size(322, 26);
             _tryNonOBD2ProtocolsWarningLabel.TabIndex = 5;
-            _tryNonOBD2ProtocolsWarningLabel.Text = (string)PayloadLoader.TryNonOBD2ProtocolsLabelText();
+            _tryNonOBD2ProtocolsWarningLabel.Text = PayloadLoader.TryNonOBD2ProtocolsLabelText();
             // 
             // AdvancedCommunicationPanel
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(_tabControl);
-            this.Name = (string)PayloadLoader.AdvancedCommunicationPanelName();
+            this.Name = PayloadLoader.AdvancedCommunicationPanelName();
             this.Size = new Size(357, 292);
             _tabControl.ResumeLayout(false);
             _tabPageWiredEndpoint.ResumeLayout(false);

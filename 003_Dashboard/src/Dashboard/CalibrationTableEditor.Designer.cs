@@ -31,7 +31,7 @@ namespace Dashboard
         {
             get
             {
-                string path = System.IO.Path.Combine(this.context.ThemeName, (string)PayloadLoader.CalibrationFolderName());
+                string path = System.IO.Path.Combine(this.context.ThemeName, PayloadLoader.CalibrationFolderName());
 
                 {
                     System.IO.DirectoryInfo directory = new System.IO.DirectoryInfo(path);
@@ -46,10 +46,10 @@ namespace Dashboard
         {
             get
             {
-                string folder = System.IO.Path.Combine(this.context.ProductName, (string)PayloadLoader.SettingsFolderName());
+                string folder = System.IO.Path.Combine(this.context.ProductName, PayloadLoader.SettingsFolderName());
                 DirectoryHelper.EnsureDirectoryExists(folder);
 
-                return System.IO.Path.Combine(folder, (string)PayloadLoader.SettingsFileName());
+                return System.IO.Path.Combine(folder, PayloadLoader.SettingsFileName());
             }
         }
         private CalibrationTable Table
@@ -151,7 +151,7 @@ namespace Dashboard
                 this.activeFileTextBox.Text = table.GetFileName();
 
                 if (table.IsModified())
-                    this.activeFileTextBox.Text += (string)PayloadLoader.ModifiedMarker();
+                    this.activeFileTextBox.Text += PayloadLoader.ModifiedMarker();
             }
         }
 
@@ -210,14 +210,14 @@ namespace Dashboard
 
                         document.Load(stream);
 
-                        System.Xml.XmlNode settingsNode = Support.XmlNodeLocator.FindNode((string)PayloadLoader.SettingsText(), document.ChildNodes);
+                        System.Xml.XmlNode settingsNode = Support.XmlNodeLocator.FindNode(PayloadLoader.SettingsText(), document.ChildNodes);
 
                         if (settingsNode != null)
                         {
-                            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.GetCultureInfo(settingsNode.Attributes[(string)PayloadLoader.CultureAttribute()].Value);
-                            string fileName = settingsNode[(string)PayloadLoader.FileElement()].InnerText;
+                            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.GetCultureInfo(settingsNode.Attributes[PayloadLoader.CultureAttribute()].Value);
+                            string fileName = settingsNode[PayloadLoader.FileElement()].InnerText;
 
-                            this.CalibrationEnabled = bool.Parse(settingsNode[(string)PayloadLoader.EnabledElement()].InnerText);
+                            this.CalibrationEnabled = bool.Parse(settingsNode[PayloadLoader.EnabledElement()].InnerText);
 
                             if (System.IO.File.Exists(fileName))
                                 this.Table = CalibrationTable.Load(fileName);
@@ -320,9 +320,9 @@ namespace Dashboard
 
         static CalibrationTableEditor()
         {
-            CalibrationTableEditor.FileFormatVersion = (string)PayloadLoader.FileFormatVersion();
-            CalibrationTableEditor.FileExtension = (string)PayloadLoader.CalibrationFileExtension();
-            CalibrationTableEditor.FileFilter = string.Format((string)PayloadLoader.CalibrationFileFilterFormat(), CalibrationTableEditor.FileExtension);
+            CalibrationTableEditor.FileFormatVersion = PayloadLoader.FileFormatVersion();
+            CalibrationTableEditor.FileExtension = PayloadLoader.CalibrationFileExtension();
+            CalibrationTableEditor.FileFilter = string.Format(PayloadLoader.CalibrationFileFilterFormat(), CalibrationTableEditor.FileExtension);
         }
 
         private void SaveSettings()
@@ -340,19 +340,19 @@ namespace Dashboard
 
                     System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.InvariantCulture;
 
-                    writer.WriteStartElement((string)PayloadLoader.SettingsText());
-                    writer.WriteAttributeString((string)PayloadLoader.CultureAttribute(), culture.Name);
+                    writer.WriteStartElement(PayloadLoader.SettingsText());
+                    writer.WriteAttributeString(PayloadLoader.CultureAttribute(), culture.Name);
 
-                    writer.WriteAttributeString((string)PayloadLoader.VersionAttribute(), CalibrationTableEditor.FileFormatVersion);
+                    writer.WriteAttributeString(PayloadLoader.VersionAttribute(), CalibrationTableEditor.FileFormatVersion);
                     CalibrationTable table = this.context.Obd.GetCalibration().GetTable();
-                    writer.WriteStartElement((string)PayloadLoader.FileElement());
+                    writer.WriteStartElement(PayloadLoader.FileElement());
 
                     if (table != null && !string.IsNullOrEmpty(table.GetFileName()))
                         writer.WriteString(table.GetFileName());
 
                     writer.WriteEndElement();
 
-                    writer.WriteStartElement((string)PayloadLoader.EnabledElement());
+                    writer.WriteStartElement(PayloadLoader.EnabledElement());
                     writer.WriteString(this.CalibrationEnabled.ToString(culture));
                     writer.WriteEndElement();
 
@@ -370,7 +370,7 @@ namespace Dashboard
             try
             {
                 if (this.ConfirmSaveChanges())
-                    this.Table = new CalibrationTable(System.IO.Path.Combine(this.CalibrationDirectory, (string)PayloadLoader.DefaultCalibrationFileName()));
+                    this.Table = new CalibrationTable(System.IO.Path.Combine(this.CalibrationDirectory, PayloadLoader.DefaultCalibrationFileName()));
             }
 
             catch (Exception error)
@@ -433,7 +433,7 @@ namespace Dashboard
                         CalibrationTable table = this.context.Obd.GetCalibration().GetTable();
 
                         if (table == null)
-                            table = new CalibrationTable(System.IO.Path.Combine(this.CalibrationDirectory, (string)PayloadLoader.DefaultCalibrationFileName()));
+                            table = new CalibrationTable(System.IO.Path.Combine(this.CalibrationDirectory, PayloadLoader.DefaultCalibrationFileName()));
 
                         table.Add(selector.SelectedItem.GetPid(), 1D, 0D);
                         this.Table = table;
@@ -580,7 +580,7 @@ namespace Dashboard
             this.toolStripContainer.ContentPanel.Size = new System.Drawing.Size(597, 195);
             this.toolStripContainer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.toolStripContainer.Location = new System.Drawing.Point(0, 0);
-            this.toolStripContainer.Name = (string)PayloadLoader.ToolStripContainerName();
+            this.toolStripContainer.Name = PayloadLoader.ToolStripContainerName();
             this.toolStripContainer.Size = new System.Drawing.Size(597, 220);
             this.toolStripContainer.TabIndex = 0;
             this.toolStripContainer.TopToolStripPanel.Controls.Add(this.toolStrip);
@@ -592,7 +592,7 @@ namespace Dashboard
             this.mainLayout.Controls.Add(this.fileLayout, 0, 0);
             this.mainLayout.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainLayout.Location = new System.Drawing.Point(0, 0);
-            this.mainLayout.Name = (string)PayloadLoader.MainLayoutName();
+            this.mainLayout.Name = PayloadLoader.MainLayoutName();
             this.mainLayout.RowCount = 2;
             this.mainLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 30F));
             this.mainLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
@@ -605,7 +605,7 @@ namespace Dashboard
             this.dataGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             headerStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             headerStyle.BackColor = System.Drawing.SystemColors.Control;
-            headerStyle.Font = new System.Drawing.Font((string)PayloadLoader.HeaderFontName(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            headerStyle.Font = new System.Drawing.Font(PayloadLoader.HeaderFontName(), 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             headerStyle.ForeColor = System.Drawing.SystemColors.WindowText;
             headerStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             headerStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
@@ -622,7 +622,7 @@ namespace Dashboard
             this.dataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView.Location = new System.Drawing.Point(1, 32);
             this.dataGridView.Margin = new System.Windows.Forms.Padding(0);
-            this.dataGridView.Name = (string)PayloadLoader.DataGridViewName();
+            this.dataGridView.Name = PayloadLoader.DataGridViewName();
             this.dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
             this.dataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView.Size = new System.Drawing.Size(595, 162);
@@ -630,26 +630,26 @@ namespace Dashboard
             this.dataGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.DataGridView_DataError);
             this.dataGridView.SelectionChanged += new System.EventHandler(this.DataGridView_SelectionChanged);
 
-            this.descriptionColumn.DataPropertyName = (string)PayloadLoader.DescriptionText();
+            this.descriptionColumn.DataPropertyName = PayloadLoader.DescriptionText();
             descriptionStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             this.descriptionColumn.DefaultCellStyle = descriptionStyle;
-            this.descriptionColumn.HeaderText = (string)PayloadLoader.DescriptionText();
-            this.descriptionColumn.Name = (string)PayloadLoader.DescriptionColumnName();
+            this.descriptionColumn.HeaderText = PayloadLoader.DescriptionText();
+            this.descriptionColumn.Name = PayloadLoader.DescriptionColumnName();
             this.descriptionColumn.ReadOnly = true;
 
-            this.scaleFactorColumn.DataPropertyName = (string)PayloadLoader.ScaleFactorProperty();
+            this.scaleFactorColumn.DataPropertyName = PayloadLoader.ScaleFactorProperty();
             scaleFactorStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.scaleFactorColumn.DefaultCellStyle = scaleFactorStyle;
             this.scaleFactorColumn.FillWeight = 50F;
-            this.scaleFactorColumn.HeaderText = (string)PayloadLoader.ScaleFactorHeader();
-            this.scaleFactorColumn.Name = (string)PayloadLoader.ScaleFactorColumnName();
+            this.scaleFactorColumn.HeaderText = PayloadLoader.ScaleFactorHeader();
+            this.scaleFactorColumn.Name = PayloadLoader.ScaleFactorColumnName();
 
-            this.offsetColumn.DataPropertyName = (string)PayloadLoader.OffsetText();
+            this.offsetColumn.DataPropertyName = PayloadLoader.OffsetText();
             offsetStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             this.offsetColumn.DefaultCellStyle = offsetStyle;
             this.offsetColumn.FillWeight = 50F;
-            this.offsetColumn.HeaderText = (string)PayloadLoader.OffsetText();
-            this.offsetColumn.Name = (string)PayloadLoader.OffsetText();
+            this.offsetColumn.HeaderText = PayloadLoader.OffsetText();
+            this.offsetColumn.Name = PayloadLoader.OffsetText();
 
             this.bindingSource.DataSource = typeof(CalibrationRow);
 
@@ -660,7 +660,7 @@ namespace Dashboard
             this.fileLayout.Controls.Add(this.activeFileTextBox, 1, 0);
             this.fileLayout.Dock = System.Windows.Forms.DockStyle.Fill;
             this.fileLayout.Location = new System.Drawing.Point(4, 4);
-            this.fileLayout.Name = (string)PayloadLoader.FileLayoutName();
+            this.fileLayout.Name = PayloadLoader.FileLayoutName();
             this.fileLayout.RowCount = 1;
             this.fileLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.fileLayout.Size = new System.Drawing.Size(589, 24);
@@ -669,15 +669,15 @@ namespace Dashboard
             this.activeFileLabel.AutoSize = true;
             this.activeFileLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.activeFileLabel.Location = new System.Drawing.Point(3, 0);
-            this.activeFileLabel.Name = (string)PayloadLoader.ActiveFileLabelName();
+            this.activeFileLabel.Name = PayloadLoader.ActiveFileLabelName();
             this.activeFileLabel.Size = new System.Drawing.Size(56, 24);
             this.activeFileLabel.TabIndex = 0;
-            this.activeFileLabel.Text = (string)PayloadLoader.ActiveFileLabelText();
+            this.activeFileLabel.Text = PayloadLoader.ActiveFileLabelText();
             this.activeFileLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 
             this.activeFileTextBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.activeFileTextBox.Location = new System.Drawing.Point(65, 3);
-            this.activeFileTextBox.Name = (string)PayloadLoader.ActiveFileTextBoxName();
+            this.activeFileTextBox.Name = PayloadLoader.ActiveFileTextBoxName();
             this.activeFileTextBox.ReadOnly = true;
             this.activeFileTextBox.Size = new System.Drawing.Size(521, 20);
             this.activeFileTextBox.TabIndex = 1;
@@ -696,51 +696,51 @@ namespace Dashboard
 				this.settingsDropDown
 			});
             this.toolStrip.Location = new System.Drawing.Point(0, 0);
-            this.toolStrip.Name = (string)PayloadLoader.ToolStripName();
+            this.toolStrip.Name = PayloadLoader.ToolStripName();
             this.toolStrip.Size = new System.Drawing.Size(597, 25);
             this.toolStrip.Stretch = true;
             this.toolStrip.TabIndex = 0;
 
             this.newButton.Image = Images.BitmapImage098;
             this.newButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.newButton.Name = (string)PayloadLoader.NewButtonName();
+            this.newButton.Name = PayloadLoader.NewButtonName();
             this.newButton.Size = new System.Drawing.Size(51, 22);
-            this.newButton.Text = (string)PayloadLoader.NewButtonText();
+            this.newButton.Text = PayloadLoader.NewButtonText();
             this.newButton.Click += new System.EventHandler(this.NewButton_Click);
 
             this.saveButton.Image = Images.BitmapImage145;
             this.saveButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.saveButton.Name = (string)PayloadLoader.SaveButtonName();
+            this.saveButton.Name = PayloadLoader.SaveButtonName();
             this.saveButton.Size = new System.Drawing.Size(51, 22);
-            this.saveButton.Text = (string)PayloadLoader.SaveButtonText();
+            this.saveButton.Text = PayloadLoader.SaveButtonText();
             this.saveButton.Click += new System.EventHandler(this.SaveButton_Click);
 
             this.openButton.Image = Images.BitmapImage107;
             this.openButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.openButton.Name = (string)PayloadLoader.OpenButtonName();
+            this.openButton.Name = PayloadLoader.OpenButtonName();
             this.openButton.Size = new System.Drawing.Size(56, 22);
-            this.openButton.Text = (string)PayloadLoader.OpenButtonText();
+            this.openButton.Text = PayloadLoader.OpenButtonText();
             this.openButton.Click += new System.EventHandler(this.OpenButton_Click);
 
-            this.separator1.Name = (string)PayloadLoader.Separator1Name();
+            this.separator1.Name = PayloadLoader.Separator1Name();
             this.separator1.Size = new System.Drawing.Size(6, 25);
 
             this.addButton.Image = Images.BitmapImage003;
             this.addButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.addButton.Name = (string)PayloadLoader.AddButtonName();
+            this.addButton.Name = PayloadLoader.AddButtonName();
             this.addButton.Size = new System.Drawing.Size(49, 22);
-            this.addButton.Text = (string)PayloadLoader.AddButtonText();
+            this.addButton.Text = PayloadLoader.AddButtonText();
             this.addButton.Click += new System.EventHandler(this.AddButton_Click);
 
             this.deleteButton.Enabled = false;
             this.deleteButton.Image = Images.BitmapImage044;
             this.deleteButton.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.deleteButton.Name = (string)PayloadLoader.DeleteButtonName();
+            this.deleteButton.Name = PayloadLoader.DeleteButtonName();
             this.deleteButton.Size = new System.Drawing.Size(60, 22);
-            this.deleteButton.Text = (string)PayloadLoader.DeleteButtonText();
+            this.deleteButton.Text = PayloadLoader.DeleteButtonText();
             this.deleteButton.Click += new System.EventHandler(this.DeleteButton_Click);
 
-            this.separator2.Name = (string)PayloadLoader.Separator2Name();
+            this.separator2.Name = PayloadLoader.Separator2Name();
             this.separator2.Size = new System.Drawing.Size(6, 25);
 
             this.settingsDropDown.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
@@ -748,24 +748,24 @@ namespace Dashboard
 			{
 				this.enabledMenuItem
 			});
-            this.settingsDropDown.Image = ((System.Drawing.Image)(resources.GetObject((string)PayloadLoader.SettingsDropDownImageKey())));
+            this.settingsDropDown.Image = ((System.Drawing.Image)(resources.GetObject(PayloadLoader.SettingsDropDownImageKey())));
             this.settingsDropDown.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.settingsDropDown.Name = (string)PayloadLoader.SettingsDropDownName();
+            this.settingsDropDown.Name = PayloadLoader.SettingsDropDownName();
             this.settingsDropDown.Size = new System.Drawing.Size(62, 22);
-            this.settingsDropDown.Text = (string)PayloadLoader.SettingsText();
+            this.settingsDropDown.Text = PayloadLoader.SettingsText();
 
             this.enabledMenuItem.Checked = true;
             this.enabledMenuItem.CheckOnClick = true;
             this.enabledMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.enabledMenuItem.Name = (string)PayloadLoader.EnabledMenuItemName();
+            this.enabledMenuItem.Name = PayloadLoader.EnabledMenuItemName();
             this.enabledMenuItem.Size = new System.Drawing.Size(177, 22);
-            this.enabledMenuItem.Text = (string)PayloadLoader.EnabledMenuItemText();
+            this.enabledMenuItem.Text = PayloadLoader.EnabledMenuItemText();
             this.enabledMenuItem.Click += new System.EventHandler(this.EnabledMenuItem_Click);
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.toolStripContainer);
-            this.Name = (string)PayloadLoader.ControlName();
+            this.Name = PayloadLoader.ControlName();
             this.Size = new System.Drawing.Size(597, 220);
 
             this.toolStripContainer.ContentPanel.ResumeLayout(false);

@@ -53,19 +53,19 @@ namespace Dashboard {
         /// so turning that off forgets them at the next start.
         /// </summary>
         public void WriteXml(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
-            WriteCommands(writer, (string)global::App.PayloadLoader.UserUnsupportedCommandsElement(), userEnteredUnsupportedCommands);
+            WriteCommands(writer, global::App.PayloadLoader.UserUnsupportedCommandsElement(), userEnteredUnsupportedCommands);
             if (rememberAutomaticUnsupportedCommands) {
-                WriteCommands(writer, (string)global::App.PayloadLoader.AutomaticUnsupportedCommandsElement(), automaticUnsupportedCommands);
+                WriteCommands(writer, global::App.PayloadLoader.AutomaticUnsupportedCommandsElement(), automaticUnsupportedCommands);
             }
-            writer.WriteElementString((string)global::App.PayloadLoader.RememberUnsupportedCommandsElement(), rememberAutomaticUnsupportedCommands.ToString(culture));
-            writer.WriteElementString((string)global::App.PayloadLoader.FreezeHeadersElement(), freezeHeaders.ToString(culture));
-            writer.WriteElementString((string)global::App.PayloadLoader.DisableMode09Element(), disableMode09.ToString(culture));
-            writer.WriteElementString((string)global::App.PayloadLoader.TryNonObd2ProtocolsElement(), tryNonOBD2Protocols.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.RememberUnsupportedCommandsElement(), rememberAutomaticUnsupportedCommands.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.FreezeHeadersElement(), freezeHeaders.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.DisableMode09Element(), disableMode09.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.TryNonObd2ProtocolsElement(), tryNonOBD2Protocols.ToString(culture));
         }
         private static void WriteCommands(System.Xml.XmlWriter writer, string elementName, List<string> commands) {
             writer.WriteStartElement(elementName);
             foreach (string command in commands) {
-                writer.WriteElementString((string)global::App.PayloadLoader.CommandElement(), command);
+                writer.WriteElementString(global::App.PayloadLoader.CommandElement(), command);
             }
             writer.WriteEndElement();
         }
@@ -73,17 +73,17 @@ namespace Dashboard {
             CommLinkSettings result = new CommLinkSettings();
             foreach (System.Xml.XmlNode child in node.ChildNodes) {
                 string name = child.Name;
-                if (name == (string)global::App.PayloadLoader.UserUnsupportedCommandsElement()) {
+                if (name == global::App.PayloadLoader.UserUnsupportedCommandsElement()) {
                     ReadCommands(child, result.userEnteredUnsupportedCommands);
-                } else if (name == (string)global::App.PayloadLoader.AutomaticUnsupportedCommandsElement()) {
+                } else if (name == global::App.PayloadLoader.AutomaticUnsupportedCommandsElement()) {
                     ReadCommands(child, result.automaticUnsupportedCommands);
-                } else if (name == (string)global::App.PayloadLoader.RememberUnsupportedCommandsElement()) {
+                } else if (name == global::App.PayloadLoader.RememberUnsupportedCommandsElement()) {
                     result.rememberAutomaticUnsupportedCommands = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.FreezeHeadersElement()) {
+                } else if (name == global::App.PayloadLoader.FreezeHeadersElement()) {
                     result.freezeHeaders = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.DisableMode09Element()) {
+                } else if (name == global::App.PayloadLoader.DisableMode09Element()) {
                     result.disableMode09 = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.TryNonObd2ProtocolsElement()) {
+                } else if (name == global::App.PayloadLoader.TryNonObd2ProtocolsElement()) {
                     result.tryNonOBD2Protocols = bool.Parse(child.InnerText);
                 }
             }
@@ -91,7 +91,7 @@ namespace Dashboard {
         }
         private static void ReadCommands(System.Xml.XmlNode node, List<string> commands) {
             foreach (System.Xml.XmlNode child in node.ChildNodes) {
-                if (child.Name == (string)global::App.PayloadLoader.CommandElement()) {
+                if (child.Name == global::App.PayloadLoader.CommandElement()) {
                     commands.Add(child.InnerText);
                 }
             }

@@ -40,13 +40,13 @@ namespace Dashboard {
 
     public static string Filter {
       // The file filter is built by inserting DefaultExtension into a format string.
-      get { return string.Format((string)PayloadLoader.ReadText29182Len58(), DefaultExtension); }
+      get { return string.Format(PayloadLoader.ReadText29182Len58(), DefaultExtension); }
     }
 
     public static string DataDirectory {
       get {
         // DataDirectory creates the folder if it is missing, on every read.
-        string path = Path.Combine(MainForm.DocumentsDirectory, (string)PayloadLoader.ReadText59640Len20());
+        string path = Path.Combine(MainForm.DocumentsDirectory, PayloadLoader.ReadText59640Len20());
         DirectoryHelper.EnsureDirectoryExists(path);
         return path;
       }
@@ -114,7 +114,7 @@ namespace Dashboard {
           f.FileName = Path.GetFileName(mx.FilePath);
         } else {
           f.InitialDirectory = DataDirectory;
-          f.FileName = (string)PayloadLoader.ReadText28166Len18();
+          f.FileName = PayloadLoader.ReadText28166Len18();
         }
         f.DefaultExt = DefaultExtension;
         f.Filter = Filter;
@@ -123,7 +123,7 @@ namespace Dashboard {
           // Any earlier copy is deleted first, because File.Copy with overwrite throws
           // UnauthorizedAccessException when the target is hidden.
           if (File.Exists(f.FileName)) {
-            string tempFile = string.Format((string)PayloadLoader.ReadText27884Len14(), f.FileName);
+            string tempFile = string.Format(PayloadLoader.ReadText27884Len14(), f.FileName);
             if (File.Exists(tempFile)) {
               File.Delete(tempFile);
             }
@@ -224,7 +224,7 @@ namespace Dashboard {
       }
     }
 
-    public static readonly string DefaultExtension = (string)PayloadLoader.ReadText28166Len8();
+    public static readonly string DefaultExtension = PayloadLoader.ReadText28166Len8();
     static IDataView[] availableControls = new IDataView[] {
       new AnalogGauge(true),
       new DigitalDisplayWidget(),
@@ -241,7 +241,7 @@ namespace Dashboard {
 
     public static FileNameInfo[] LoadDashboards() {
       List<FileNameInfo> dashboards = new List<FileNameInfo>();
-      string[] files = Directory.GetFiles(DataDirectory, string.Format((string)PayloadLoader.ReadText2954Len10(), DefaultExtension));
+      string[] files = Directory.GetFiles(DataDirectory, string.Format(PayloadLoader.ReadText2954Len10(), DefaultExtension));
       if (files != null && files.Length > 0) {
         foreach (string file in files) {
           dashboards.Add(new FileNameInfo(file));
@@ -313,7 +313,7 @@ namespace Dashboard {
         }
         using (OpenFileDialog f = new OpenFileDialog()) {
           f.InitialDirectory = DataDirectory;
-          f.FileName = (string)PayloadLoader.ReadText28166Len18();
+          f.FileName = PayloadLoader.ReadText28166Len18();
           f.DefaultExt = DefaultExtension;
           f.Filter = Filter;
           if (f.ShowDialog() == DialogResult.OK) {

@@ -45,7 +45,7 @@ namespace Dashboard
 
         static DashboardLayout()
         {
-            formatText = (string)PayloadLoader.ReadFormatValue();
+            formatText = PayloadLoader.ReadFormatValue();
         }
 
         /// <summary>
@@ -536,21 +536,21 @@ namespace Dashboard
                 // the culture they were written in.
                 CultureInfo myCulture = CultureInfo.InvariantCulture;
 
-                xtw.WriteStartElement((string)PayloadLoader.ReadText1482Len18());  // write the root element
+                xtw.WriteStartElement(PayloadLoader.ReadText1482Len18());  // write the root element
 
-                xtw.WriteAttributeString((string)PayloadLoader.ReadCultureAttribute(), myCulture.Name);
-                xtw.WriteAttributeString((string)PayloadLoader.ReadFormatAttribute(), formatText);
-                xtw.WriteAttributeString((string)PayloadLoader.ReadText57236Len10(), CanvasWidth.ToString());
-                xtw.WriteAttributeString((string)PayloadLoader.ReadText57040Len12(), CanvasHeight.ToString());
-                xtw.WriteAttributeString((string)PayloadLoader.ReadText56880Len18(), MaintainAspectRatio.ToString());
+                xtw.WriteAttributeString(PayloadLoader.ReadCultureAttribute(), myCulture.Name);
+                xtw.WriteAttributeString(PayloadLoader.ReadFormatAttribute(), formatText);
+                xtw.WriteAttributeString(PayloadLoader.ReadText57236Len10(), CanvasWidth.ToString());
+                xtw.WriteAttributeString(PayloadLoader.ReadText57040Len12(), CanvasHeight.ToString());
+                xtw.WriteAttributeString(PayloadLoader.ReadText56880Len18(), MaintainAspectRatio.ToString());
 
-                xtw.WriteAttributeString((string)PayloadLoader.ReadText56438Len38(), IsScaling.ToString());
+                xtw.WriteAttributeString(PayloadLoader.ReadText56438Len38(), IsScaling.ToString());
 
                 // Transparent is the unset state and is not written; loading then leaves the
                 // constructor default of Transparent.
                 if (BackgroundColor != Color.Transparent)
                 {
-                    xtw.WriteAttributeString((string)PayloadLoader.ReadText77064Len30(), Styling.ColorText.ToText(BackgroundColor));
+                    xtw.WriteAttributeString(PayloadLoader.ReadText77064Len30(), Styling.ColorText.ToText(BackgroundColor));
                 }
 
                 WriteContent(xtw, myCulture);
@@ -576,17 +576,17 @@ namespace Dashboard
         /// <param name="myCulture">Culture to use</param>
         private void WriteContent(XmlWriter xtw, CultureInfo myCulture)
         {
-            xtw.WriteStartElement((string)PayloadLoader.ReadText1584Len20());
+            xtw.WriteStartElement(PayloadLoader.ReadText1584Len20());
 
             background.WriteXml(xtw, myCulture);
 
             xtw.WriteEndElement();
 
-            xtw.WriteStartElement((string)PayloadLoader.ReadText50692Len20());
+            xtw.WriteStartElement(PayloadLoader.ReadText50692Len20());
 
             foreach (WidgetLayout ls in widgets)
             {
-                xtw.WriteStartElement((string)PayloadLoader.ReadText54216Len32());
+                xtw.WriteStartElement(PayloadLoader.ReadText54216Len32());
 
                 ls.WriteXml(xtw, myCulture);
 
@@ -613,48 +613,48 @@ namespace Dashboard
                 xmlDocument.XmlResolver = null;
                 xmlDocument.Load(fileStream);
 
-                XmlNode rootNode = Support.XmlNodeLocator.FindNode((string)PayloadLoader.ReadText1482Len18(), xmlDocument.ChildNodes);
+                XmlNode rootNode = Support.XmlNodeLocator.FindNode(PayloadLoader.ReadText1482Len18(), xmlDocument.ChildNodes);
 
                 if (rootNode != null)
                 {
                     // The culture attribute is required: a missing one throws on the null
                     // attribute, and an unknown name throws from GetCultureInfo.
-                    CultureInfo savedCulture = CultureInfo.GetCultureInfo(rootNode.Attributes[(string)PayloadLoader.ReadCultureAttribute()].Value);
+                    CultureInfo savedCulture = CultureInfo.GetCultureInfo(rootNode.Attributes[PayloadLoader.ReadCultureAttribute()].Value);
 
                     // Width and height are required and parsed with the current culture, not
                     // savedCulture; a missing attribute throws.
-                    dashboard.CanvasWidth = int.Parse(rootNode.Attributes[(string)PayloadLoader.ReadText57236Len10()].Value);
-                    dashboard.CanvasHeight = int.Parse(rootNode.Attributes[(string)PayloadLoader.ReadText57040Len12()].Value);
+                    dashboard.CanvasWidth = int.Parse(rootNode.Attributes[PayloadLoader.ReadText57236Len10()].Value);
+                    dashboard.CanvasHeight = int.Parse(rootNode.Attributes[PayloadLoader.ReadText57040Len12()].Value);
 
                     // The aspect-ratio and scaling attributes are optional so older files without
                     // them still load, keeping the defaults of false.
-                    XmlAttribute preserveAspectRatioNode = rootNode.Attributes[(string)PayloadLoader.ReadText56880Len18()];
+                    XmlAttribute preserveAspectRatioNode = rootNode.Attributes[PayloadLoader.ReadText56880Len18()];
 
                     if (preserveAspectRatioNode != null)
                     {
                         dashboard.MaintainAspectRatio = bool.Parse(preserveAspectRatioNode.Value);
                     }
 
-                    if (rootNode.Attributes[(string)PayloadLoader.ReadText56438Len38()] != null)
+                    if (rootNode.Attributes[PayloadLoader.ReadText56438Len38()] != null)
                     {
                         // Set before the widgets are read, so each loaded widget below picks up
                         // this value for MaintainAspectRatio.
-                        dashboard.IsScaling = bool.Parse(rootNode.Attributes[(string)PayloadLoader.ReadText56438Len38()].Value);
+                        dashboard.IsScaling = bool.Parse(rootNode.Attributes[PayloadLoader.ReadText56438Len38()].Value);
                     }
 
-                    if (rootNode.Attributes[(string)PayloadLoader.ReadText77064Len30()] != null)
+                    if (rootNode.Attributes[PayloadLoader.ReadText77064Len30()] != null)
                     {
-                        dashboard.BackgroundColor = Styling.ColorText.FromText(rootNode.Attributes[(string)PayloadLoader.ReadText77064Len30()].Value);
+                        dashboard.BackgroundColor = Styling.ColorText.FromText(rootNode.Attributes[PayloadLoader.ReadText77064Len30()].Value);
                     }
 
-                    XmlNode backgroundNode = Support.XmlNodeLocator.FindNode((string)PayloadLoader.ReadText1584Len20(), rootNode.ChildNodes);
+                    XmlNode backgroundNode = Support.XmlNodeLocator.FindNode(PayloadLoader.ReadText1584Len20(), rootNode.ChildNodes);
 
                     if (backgroundNode != null)
                     {
                         dashboard.LoadBackground(backgroundNode);
                     }
 
-                    XmlNode controlsNode = Support.XmlNodeLocator.FindNode((string)PayloadLoader.ReadText50692Len20(), rootNode.ChildNodes);
+                    XmlNode controlsNode = Support.XmlNodeLocator.FindNode(PayloadLoader.ReadText50692Len20(), rootNode.ChildNodes);
 
                     if (controlsNode != null)
                     {
@@ -662,7 +662,7 @@ namespace Dashboard
                         // order, which is the same order WriteContent used.
                         foreach (XmlNode node in controlsNode.ChildNodes)
                         {
-                            if (node.Name == (string)PayloadLoader.ReadText54216Len32())
+                            if (node.Name == PayloadLoader.ReadText54216Len32())
                             {
                                 WidgetLayout control = WidgetLayout.LoadXml(node, savedCulture);   // control is owner of the EditableControl returned by 'load'                             
 
@@ -717,7 +717,7 @@ namespace Dashboard
         {
             // The background is loaded only when its expected child element exists, so an empty
             // background element keeps the default background.
-            if (node[(string)PayloadLoader.ReadText1606Len10()] != null)
+            if (node[PayloadLoader.ReadText1606Len10()] != null)
             {
                 background.LoadXml(node);
             }

@@ -81,7 +81,7 @@ namespace Dashboard
         /// </summary>
         internal static string DatabasePath {
             get {
-                var fileName = Path.Combine(DashboardEditor.DataDirectory, (string)PayloadLoader.ReadText60244Len24());
+                var fileName = Path.Combine(DashboardEditor.DataDirectory, PayloadLoader.ReadText60244Len24());
                 if (!File.Exists(fileName))
                 {
                     using (var stream = new StreamWriter(fileName))
@@ -277,7 +277,7 @@ namespace Dashboard
 
         public void Reset()
         {
-            _app.Status.SetMessage((string)PayloadLoader.ReadText59640Len20());
+            _app.Status.SetMessage(PayloadLoader.ReadText59640Len20());
         }
 
         private void HandleDashboardClick(object sender, EventArgs e)
@@ -465,7 +465,7 @@ namespace Dashboard
             dashboardController.BackgroundTint = Color.Transparent;
             dashboardController.Dock = DockStyle.Fill;
             dashboardController.Location = new Point(3, 441);
-            dashboardController.Name = (string)PayloadLoader.ReadText59376Len28();
+            dashboardController.Name = PayloadLoader.ReadText59376Len28();
             dashboardController.RightButtonEnabled = true;
             dashboardController.LeftButtonEnabled = true;
             dashboardController.Size = new Size(786, 42);
@@ -473,7 +473,7 @@ namespace Dashboard
             panel.Dock = DockStyle.Fill;
             panel.Location = new Point(0, 0);
             panel.Margin = new Padding(0);
-            panel.Name = (string)PayloadLoader.ReadText58948Len28();
+            panel.Name = PayloadLoader.ReadText58948Len28();
             panel.Size = new Size(792, 438);
             panel.TabIndex = 1;
             tableLayoutPanel1.ColumnCount = 1;
@@ -482,7 +482,7 @@ namespace Dashboard
             tableLayoutPanel1.Controls.Add(panel, 0, 0);
             tableLayoutPanel1.Dock = DockStyle.Fill;
             tableLayoutPanel1.Location = new Point(0, 0);
-            tableLayoutPanel1.Name = (string)PayloadLoader.ReadLayoutPanelName();
+            tableLayoutPanel1.Name = PayloadLoader.ReadLayoutPanelName();
             tableLayoutPanel1.RowCount = 2;
             tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tableLayoutPanel1.RowStyles.Add(new RowStyle());
@@ -493,7 +493,7 @@ namespace Dashboard
             BorderStyle = BorderStyle.FixedSingle;
             Controls.Add(tableLayoutPanel1);
             Margin = new Padding(4);
-            Name = (string)PayloadLoader.ReadText58398Len30();
+            Name = PayloadLoader.ReadText58398Len30();
             Size = new Size(792, 478);
             tableLayoutPanel1.ResumeLayout(false);
             ResumeLayout(false);

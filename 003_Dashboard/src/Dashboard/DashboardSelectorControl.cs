@@ -141,7 +141,7 @@ namespace Dashboard
             _dashboardsDataGridView.BackgroundColor = Color.WhiteSmoke;
             headerStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             headerStyle.BackColor = SystemColors.Control;
-            headerStyle.Font = new Font((string)PayloadLoader.ReadGridFontName(), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            headerStyle.Font = new Font(PayloadLoader.ReadGridFontName(), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             headerStyle.ForeColor = SystemColors.WindowText;
             headerStyle.SelectionBackColor = SystemColors.Highlight;
             headerStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -154,7 +154,7 @@ namespace Dashboard
             _dashboardsDataGridView.Location = new Point(0, 0);
             _dashboardsDataGridView.Margin = new Padding(4, 4, 4, 4);
             _dashboardsDataGridView.MultiSelect = false;
-            _dashboardsDataGridView.Name = (string)PayloadLoader.ReadGridName();
+            _dashboardsDataGridView.Name = PayloadLoader.ReadGridName();
             _dashboardsDataGridView.ReadOnly = true;
             _dashboardsDataGridView.RowHeadersVisible = false;
             _dashboardsDataGridView.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
@@ -165,16 +165,16 @@ namespace Dashboard
             _dashboardsDataGridView.Size = new Size(435, 299);
             _dashboardsDataGridView.TabIndex = 3;
             _dashboardsDataGridView.CellDoubleClick += _dashboardsDataGridView_CellDoubleClick;
-            _nameColumn.DataPropertyName = (string)PayloadLoader.ReadText9592Len40();
-            _nameColumn.HeaderText = (string)PayloadLoader.ReadNameColumnHeader();
-            _nameColumn.Name = (string)PayloadLoader.ReadText72012Len90();
+            _nameColumn.DataPropertyName = PayloadLoader.ReadText9592Len40();
+            _nameColumn.HeaderText = PayloadLoader.ReadNameColumnHeader();
+            _nameColumn.Name = PayloadLoader.ReadText72012Len90();
             _nameColumn.ReadOnly = true;
             _dashboardsBindingSource.DataSource = typeof(FileNameInfo);
             AutoScaleDimensions = new SizeF(8f, 16f);
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(_dashboardsDataGridView);
             Margin = new Padding(4, 4, 4, 4);
-            Name = (string)PayloadLoader.ReadText70014Len46();
+            Name = PayloadLoader.ReadText70014Len46();
             Size = new Size(435, 299);
             ((ISupportInitialize)_dashboardsDataGridView).EndInit();
             ((ISupportInitialize)_dashboardsBindingSource).EndInit();

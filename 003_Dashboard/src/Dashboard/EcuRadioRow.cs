@@ -65,9 +65,9 @@ namespace Dashboard
             string ecuText = ecu.ToString();
             // A name equal to the identifier text, with or without the suffix, carries no extra
             // meaning, so it is wrapped in the format instead of shown bare.
-            if (ecuName.Equals(ecuText) || ecuName.Replace((string)PayloadLoader.EcuNameSuffix(), string.Empty).Equals(ecuText))
+            if (ecuName.Equals(ecuText) || ecuName.Replace(PayloadLoader.EcuNameSuffix(), string.Empty).Equals(ecuText))
             {
-                ecuRadioButton.Text = string.Format((string)PayloadLoader.EcuNameFormat(), ecuName);
+                ecuRadioButton.Text = string.Format(PayloadLoader.EcuNameFormat(), ecuName);
             }
             else
             {
@@ -121,7 +121,7 @@ namespace Dashboard
             tableLayoutPanel.Dock = DockStyle.Fill;
             tableLayoutPanel.Location = new Point(0, 0);
             tableLayoutPanel.Margin = new Padding(4);
-            tableLayoutPanel.Name = (string)PayloadLoader.LayoutPanelName();
+            tableLayoutPanel.Name = PayloadLoader.LayoutPanelName();
             tableLayoutPanel.RowCount = 1;
             tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tableLayoutPanel.Size = new Size(388, 32);
@@ -130,29 +130,29 @@ namespace Dashboard
             ecuRadioButton.Dock = DockStyle.Fill;
             ecuRadioButton.Location = new Point(4, 4);
             ecuRadioButton.Margin = new Padding(4);
-            ecuRadioButton.Name = (string)PayloadLoader.EcuRadioButtonName();
+            ecuRadioButton.Name = PayloadLoader.EcuRadioButtonName();
             ecuRadioButton.Size = new Size(205, 24);
             ecuRadioButton.TabIndex = 0;
             ecuRadioButton.TabStop = true;
-            ecuRadioButton.Text = (string)PayloadLoader.EcuRadioButtonText();
+            ecuRadioButton.Text = PayloadLoader.EcuRadioButtonText();
             ecuRadioButton.UseVisualStyleBackColor = true;
             ecuRadioButton.CheckedChanged += new EventHandler(ecuRadioButton_CheckedChanged);
             supportedPidsLabel.AutoSize = true;
             supportedPidsLabel.Dock = DockStyle.Fill;
             supportedPidsLabel.Location = new Point(217, 0);
             supportedPidsLabel.Margin = new Padding(4, 0, 4, 0);
-            supportedPidsLabel.Name = (string)PayloadLoader.SupportedPidsLabelName();
+            supportedPidsLabel.Name = PayloadLoader.SupportedPidsLabelName();
             supportedPidsLabel.Size = new Size(167, 32);
             supportedPidsLabel.TabIndex = 1;
-            supportedPidsLabel.Text = (string)PayloadLoader.SupportedPidsLabelText();
+            supportedPidsLabel.Text = PayloadLoader.SupportedPidsLabelText();
             supportedPidsLabel.TextAlign = ContentAlignment.MiddleLeft;
             AutoScaleDimensions = new SizeF(8f, 16f);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.Transparent;
             Controls.Add(tableLayoutPanel);
-            Font = new Font((string)PayloadLoader.DefaultFontName(), 9.75f);
+            Font = new Font(PayloadLoader.DefaultFontName(), 9.75f);
             Margin = new Padding(4);
-            Name = (string)PayloadLoader.EcuRadioRowName();
+            Name = PayloadLoader.EcuRadioRowName();
             Size = new Size(388, 32);
             tableLayoutPanel.ResumeLayout(false);
             tableLayoutPanel.PerformLayout();

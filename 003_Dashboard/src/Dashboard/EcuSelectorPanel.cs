@@ -137,7 +137,7 @@ namespace Dashboard
             new Thread(new ThreadStart(PollConnection))
             {
                 IsBackground = true,
-                Name = (string)PayloadLoader.PollingThreadName()
+                Name = PayloadLoader.PollingThreadName()
             }.Start();
         }
 
@@ -160,31 +160,31 @@ namespace Dashboard
             directionsTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             directionsTextBox.BackColor = Color.WhiteSmoke;
             directionsTextBox.BorderStyle = BorderStyle.None;
-            directionsTextBox.Font = new Font((string)PayloadLoader.DefaultFontName(), 11.25f);
+            directionsTextBox.Font = new Font(PayloadLoader.DefaultFontName(), 11.25f);
             directionsTextBox.Location = new Point(0, 0);
             directionsTextBox.Margin = new Padding(4, 4, 4, 4);
-            directionsTextBox.Name = (string)PayloadLoader.DirectionsTextBoxName();
+            directionsTextBox.Name = PayloadLoader.DirectionsTextBoxName();
             directionsTextBox.ReadOnly = true;
             directionsTextBox.Size = new Size(629, 59);
             directionsTextBox.TabIndex = 1;
-            directionsTextBox.Text = (string)PayloadLoader.DirectionsText();
+            directionsTextBox.Text = PayloadLoader.DirectionsText();
             continueButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             continueButton.DialogResult = DialogResult.OK;
             continueButton.Location = new Point(488, 254);
             continueButton.Margin = new Padding(4, 4, 4, 4);
-            continueButton.Name = (string)PayloadLoader.ContinueButtonName();
+            continueButton.Name = PayloadLoader.ContinueButtonName();
             continueButton.Size = new Size(137, 41);
             continueButton.TabIndex = 2;
-            continueButton.Text = (string)PayloadLoader.ContinueButtonText();
+            continueButton.Text = PayloadLoader.ContinueButtonText();
             continueButton.UseVisualStyleBackColor = true;
             alwaysConnectCheckBox.AutoSize = true;
-            alwaysConnectCheckBox.Font = new Font((string)PayloadLoader.DefaultFontName(), 11.25f);
+            alwaysConnectCheckBox.Font = new Font(PayloadLoader.DefaultFontName(), 11.25f);
             alwaysConnectCheckBox.Location = new Point(16, 254);
             alwaysConnectCheckBox.Margin = new Padding(4, 4, 4, 4);
-            alwaysConnectCheckBox.Name = (string)PayloadLoader.AlwaysConnectCheckBoxName();
+            alwaysConnectCheckBox.Name = PayloadLoader.AlwaysConnectCheckBoxName();
             alwaysConnectCheckBox.Size = new Size(210, 22);
             alwaysConnectCheckBox.TabIndex = 3;
-            alwaysConnectCheckBox.Text = (string)PayloadLoader.AlwaysConnectCheckBoxText();
+            alwaysConnectCheckBox.Text = PayloadLoader.AlwaysConnectCheckBoxText();
             alwaysConnectCheckBox.UseVisualStyleBackColor = true;
             alwaysConnectCheckBox.CheckedChanged += new EventHandler(alwaysConnectCheckBox_CheckedChanged);
             ecuFlowPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -192,7 +192,7 @@ namespace Dashboard
             ecuFlowPanel.BackColor = Color.White;
             ecuFlowPanel.Location = new Point(11, 63);
             ecuFlowPanel.Margin = new Padding(4, 4, 4, 4);
-            ecuFlowPanel.Name = (string)PayloadLoader.EcuFlowPanelName();
+            ecuFlowPanel.Name = PayloadLoader.EcuFlowPanelName();
             ecuFlowPanel.Size = new Size(608, 183);
             ecuFlowPanel.TabIndex = 4;
             AutoScaleDimensions = new SizeF(8f, 16f);
@@ -203,7 +203,7 @@ namespace Dashboard
             Controls.Add(continueButton);
             Controls.Add(directionsTextBox);
             Margin = new Padding(4, 4, 4, 4);
-            Name = (string)PayloadLoader.EcuSelectorPanelName();
+            Name = PayloadLoader.EcuSelectorPanelName();
             Size = new Size(629, 298);
             ResumeLayout(false);
             PerformLayout();

@@ -22,7 +22,7 @@ namespace Dashboard
         xmlWriter1.WriteStartDocument();
         // The root element name must match the one looked up when reading below, or the indexer
         // returns null.
-        xmlWriter1.WriteStartElement((string) global::App.PayloadLoader.RootElementName());
+        xmlWriter1.WriteStartElement(global::App.PayloadLoader.RootElementName());
         source.WriteXml(xmlWriter1, cultureInfo);
         xmlWriter1.WriteEndElement();
         xmlWriter1.Flush();
@@ -30,7 +30,7 @@ namespace Dashboard
         memoryStream.Seek(0L, SeekOrigin.Begin);
         var xmlDocument = new XmlDocument();
         xmlDocument.Load((Stream) memoryStream);
-        target.ReadXml(xmlDocument[(string) global::App.PayloadLoader.RootElementName()], cultureInfo);
+        target.ReadXml(xmlDocument[global::App.PayloadLoader.RootElementName()], cultureInfo);
       }
     }
 

@@ -26,14 +26,14 @@ namespace Dashboard
 		/// Written as an attribute on the root element by SaveFrame; LoadFrame does not read it
 		/// back.
 		/// </summary>
-		private static readonly string FileFormatVersion = (string)global::App.PayloadLoader.dfy();
+		private static readonly string FileFormatVersion = global::App.PayloadLoader.dfy();
 
 		/// <summary>
 		/// Used as DefaultExt in both the save and the open dialog, so saved files show up in the
 		/// open dialog's filter.
 		/// </summary>
-		private static readonly string FileExtension = (string)global::App.PayloadLoader.elm();
-		private static readonly string FileFilter = string.Format( (string)global::App.PayloadLoader.eln(), FileExtension );
+		private static readonly string FileExtension = global::App.PayloadLoader.elm();
+		private static readonly string FileFilter = string.Format( global::App.PayloadLoader.eln(), FileExtension );
 
 		private IErrorBanner errorBanner = null;
 		private IAppContext context = null;
@@ -271,12 +271,12 @@ namespace Dashboard
 			{
 				// The extension is compared lower-cased. The early return inside the using blocks
 				// still disposes both streams.
-				if ( Path.GetExtension( sFileName ).ToLower().Equals( (string)global::App.PayloadLoader.dxe() ) )
+				if ( Path.GetExtension( sFileName ).ToLower().Equals( global::App.PayloadLoader.dxe() ) )
 				{
 					Html.HtmlPage htmlDocument = new Html.HtmlPage( WelmeBex.Resources.General.Strings.Mode02FreezeFrameText );
 					htmlDocument.Add( new Html.HtmlParagraph() );
 
-					htmlDocument.Add( new Html.HtmlParagraph( string.Format( (string)global::App.PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now ) ) );
+					htmlDocument.Add( new Html.HtmlParagraph( string.Format( global::App.PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now ) ) );
 					htmlDocument.Add( new Html.HtmlParagraph() );
 					htmlDocument.AddRange(
 						Html.ReportBuilder.CreateNodes( tmpControl ) );
@@ -287,20 +287,20 @@ namespace Dashboard
 				} // if ( Path.GetExtension( sFileName ) ...
 
 				// Header
-				sr.WriteLine( (string)global::App.PayloadLoader.dxf() );
-				sr.WriteLine( string.Format( (string)global::App.PayloadLoader.dxg(), WelmeBex.Resources.General.Strings.Mode02FreezeFrameText ) );
-				sr.WriteLine( (string)global::App.PayloadLoader.dxf() );
+				sr.WriteLine( global::App.PayloadLoader.dxf() );
+				sr.WriteLine( string.Format( global::App.PayloadLoader.dxg(), WelmeBex.Resources.General.Strings.Mode02FreezeFrameText ) );
+				sr.WriteLine( global::App.PayloadLoader.dxf() );
 
 				// Date
-				sr.WriteLine( string.Format( (string)global::App.PayloadLoader.dxh(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now ) );
+				sr.WriteLine( string.Format( global::App.PayloadLoader.dxh(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now ) );
 				sr.WriteLine();
 
 				// Data
-				sr.WriteLine( string.Format( (string)global::App.PayloadLoader.elt(), 
+				sr.WriteLine( string.Format( global::App.PayloadLoader.elt(), 
 											WelmeBex.Resources.General.Strings.DescriptionText,
 											WelmeBex.Resources.General.Strings.ValueText,
 											WelmeBex.Resources.General.Strings.UnitsText ) );
-				sr.WriteLine( (string)global::App.PayloadLoader.elu() );
+				sr.WriteLine( global::App.PayloadLoader.elu() );
 
 				// Rows are built in the same order as the grid: the trouble-code row first when
 				// CodeData exists, then each snapshot's parameters in order.
@@ -314,7 +314,7 @@ namespace Dashboard
 					lstMachItems.Add( new FrameRow( tmpPID ) );
 
 				foreach ( FrameRow tmpOBDwizPID in lstMachItems )
-					sr.WriteLine( (string)global::App.PayloadLoader.elv(),
+					sr.WriteLine( global::App.PayloadLoader.elv(),
 								   tmpOBDwizPID.Name,
 								   tmpOBDwizPID.Description,
 								   tmpOBDwizPID.Value,
@@ -348,9 +348,9 @@ namespace Dashboard
 					// Its name is stored so LoadFrame parses with the same culture.
 					System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.InvariantCulture;
 
-					xmlDoc.WriteStartElement( (string)global::App.PayloadLoader.dhc() );
-					xmlDoc.WriteAttributeString( (string)global::App.PayloadLoader.dhd(), ci.Name );
-					xmlDoc.WriteAttributeString( (string)global::App.PayloadLoader.dhe(), FileFormatVersion );
+					xmlDoc.WriteStartElement( global::App.PayloadLoader.dhc() );
+					xmlDoc.WriteAttributeString( global::App.PayloadLoader.dhd(), ci.Name );
+					xmlDoc.WriteAttributeString( global::App.PayloadLoader.dhe(), FileFormatVersion );
 					control.WriteXml( xmlDoc, ci );
 					xmlDoc.WriteEndElement();
 
@@ -372,11 +372,11 @@ namespace Dashboard
 
 				// If the root element is absent, itemNode is null and LoadFrame returns null. A
 				// missing culture attribute throws NullReferenceException.
-				XmlNode itemNode = Support.XmlNodeLocator.FindNode( (string)global::App.PayloadLoader.dhc(), xmlDoc.ChildNodes );
+				XmlNode itemNode = Support.XmlNodeLocator.FindNode( global::App.PayloadLoader.dhc(), xmlDoc.ChildNodes );
 
 				if ( itemNode != null )
 				{
-					System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.GetCultureInfo( itemNode.Attributes[ (string)global::App.PayloadLoader.dhd() ].Value );
+					System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.GetCultureInfo( itemNode.Attributes[ global::App.PayloadLoader.dhd() ].Value );
 					tmpFFControl = Core.FreezeFrame.ReadXml( itemNode, ci );
 				} // if ( itemNode ...
 			} // using (FileStream fs )
@@ -489,8 +489,8 @@ namespace Dashboard
 				*************************************/
 				using ( SaveFileDialog saveFileDialog1 = new SaveFileDialog() )
 				{
-					saveFileDialog1.FileName  = (string)global::App.PayloadLoader.els();
-					saveFileDialog1.Filter = (string)global::App.PayloadLoader.dih();
+					saveFileDialog1.FileName  = global::App.PayloadLoader.els();
+					saveFileDialog1.Filter = global::App.PayloadLoader.dih();
 
 					// An empty file name is ignored. ExportFrame picks HTML or text from the
 					// extension.
@@ -517,7 +517,7 @@ namespace Dashboard
 				using ( SaveFileDialog saveFileDialog1 = new SaveFileDialog() )
 				{
 					saveFileDialog1.InitialDirectory = DefaultFolder;
-					saveFileDialog1.FileName = (string)global::App.PayloadLoader.els();
+					saveFileDialog1.FileName = global::App.PayloadLoader.els();
 					saveFileDialog1.DefaultExt = FileExtension;
 					saveFileDialog1.Filter = FileFilter;
 
@@ -543,7 +543,7 @@ namespace Dashboard
 				using ( OpenFileDialog openFileDialog1 = new OpenFileDialog() )
 				{
 					openFileDialog1.InitialDirectory = DefaultFolder;
-					openFileDialog1.FileName = (string)global::App.PayloadLoader.els();
+					openFileDialog1.FileName = global::App.PayloadLoader.els();
 					openFileDialog1.DefaultExt = FileExtension;
 					openFileDialog1.Filter = FileFilter;
 

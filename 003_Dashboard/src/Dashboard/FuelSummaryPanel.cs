@@ -190,13 +190,13 @@ namespace Dashboard
             string rateUnitsAbreviation = global::__n421dd6c30feb9149b349ae67.RecordStore.GetFuelEconomyUnitLabel(_units);
 
             _averageFuelEconomyDisplay.LabelText = string.Format(
-                (string)global::App.PayloadLoader.efr(), Strings.FuelText, fuelConsumptionUnitsAbbreviation);
+                global::App.PayloadLoader.efr(), Strings.FuelText, fuelConsumptionUnitsAbbreviation);
 
             _instantFuelEconomyDisplay.LabelText = string.Format(
-                    (string)global::App.PayloadLoader.dtn(), Strings.InstantText, rateUnitsAbreviation);
+                    global::App.PayloadLoader.dtn(), Strings.InstantText, rateUnitsAbreviation);
 
             _totalFuelEconomyDisplay.LabelText = string.Format(
-                (string)global::App.PayloadLoader.dtn(), Strings.TotalText, rateUnitsAbreviation);
+                global::App.PayloadLoader.dtn(), Strings.TotalText, rateUnitsAbreviation);
 
             // Reassigning the stored raw readings re-runs each setter, so the values already shown
             // are converted again into the new units, alongside the new titles.
@@ -385,19 +385,19 @@ namespace Dashboard
             switch (_fuelSystemStatus)
             {
                 case FuelSystemStatus.OpenLoopInsufficientEngineTemperture:
-                    statusText = (string)global::App.PayloadLoader.efg();
+                    statusText = global::App.PayloadLoader.efg();
                     break;
                 case FuelSystemStatus.ClosedLoop:
-                    statusText = (string)global::App.PayloadLoader.efc();
+                    statusText = global::App.PayloadLoader.efc();
                     break;
                 case FuelSystemStatus.OpenLoopPartialRichMixture:
-                    statusText = (string)global::App.PayloadLoader.efe();
+                    statusText = global::App.PayloadLoader.efe();
                     break;
                 case FuelSystemStatus.OpenLoopPartialLeanMixture:
-                    statusText = (string)global::App.PayloadLoader.eff();
+                    statusText = global::App.PayloadLoader.eff();
                     break;
                 case FuelSystemStatus.ClosedLoopFault:
-                    statusText = (string)global::App.PayloadLoader.efd();
+                    statusText = global::App.PayloadLoader.efd();
                     break;
                 // Any status not listed leaves the detail label blank. The open or closed text
                 // above is still shown.

@@ -146,12 +146,12 @@ namespace Dashboard { partial class ModuleConfigurationView {
             // 
             this.buttonAddAll.Dock = System.Windows.Forms.DockStyle.Fill;
             this.buttonAddAll.Image = global::App.Localization.Images.BitmapImage003;
-            this.buttonAddAll.Text = (string)global::App.PayloadLoader.AddAllButtonText();
+            this.buttonAddAll.Text = global::App.PayloadLoader.AddAllButtonText();
             this.buttonAddAll.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonAddAll.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.buttonAddAll.Location = new System.Drawing.Point(796, 2);
             this.buttonAddAll.Margin = new System.Windows.Forms.Padding(2);
-            this.buttonAddAll.Name = (string)global::App.PayloadLoader.AddAllButtonName();
+            this.buttonAddAll.Name = global::App.PayloadLoader.AddAllButtonName();
             this.buttonAddAll.Size = new System.Drawing.Size(160, 61);
             this.buttonAddAll.TabIndex = 0;
             this.buttonAddAll.UseVisualStyleBackColor = true;
@@ -174,7 +174,7 @@ namespace Dashboard { partial class ModuleConfigurationView {
             // 
             this.buttonRemoveAll.Dock = System.Windows.Forms.DockStyle.Fill;
             this.buttonRemoveAll.Image = global::App.Localization.Images.BitmapImage044;
-            this.buttonRemoveAll.Text = (string)global::App.PayloadLoader.RemoveAllButtonText();
+            this.buttonRemoveAll.Text = global::App.PayloadLoader.RemoveAllButtonText();
             this.buttonRemoveAll.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.buttonRemoveAll.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.buttonRemoveAll.Location = new System.Drawing.Point(916, 2);

@@ -85,7 +85,7 @@ namespace Dashboard
         /// element name, so both must stay in step.
         /// </summary>
         public virtual void WriteXml(XmlWriter writer, CultureInfo culture) {
-            writer.WriteStartElement((string)PayloadLoader.ReadText1606Len10());
+            writer.WriteStartElement(PayloadLoader.ReadText1606Len10());
             _imagePropertyHandler.WriteXml(writer, culture);
             writer.WriteEndElement();
         }
@@ -96,7 +96,7 @@ namespace Dashboard
             // elements, the last one loaded wins.
             foreach (XmlNode node in rootNode)
             {
-                if (node.Name == (string)PayloadLoader.ReadText1606Len10())
+                if (node.Name == PayloadLoader.ReadText1606Len10())
                 {
                     _imagePropertyHandler.LoadXml(node);
                 }
@@ -167,7 +167,7 @@ namespace Dashboard
             SuspendLayout();
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
-            Name = (string)PayloadLoader.ReadText69044Len22();
+            Name = PayloadLoader.ReadText69044Len22();
             Size = new Size(260, 195);
             ResumeLayout(false);
         }

@@ -103,7 +103,7 @@ namespace Dashboard
             {
                 using (var fileDialog = new OpenFileDialog())
                 {
-                    fileDialog.Filter = (string)PayloadLoader.ReadText68418Len100();
+                    fileDialog.Filter = PayloadLoader.ReadText68418Len100();
                     if (fileDialog.ShowDialog(this) == DialogResult.OK)
                     {
                         ImagePath = fileDialog.FileName;
@@ -195,46 +195,46 @@ namespace Dashboard
             _imageLayoutLabel.AutoSize = true;
             _imageLayoutLabel.Location = new Point(20, 28);
             _imageLayoutLabel.Margin = new Padding(4, 0, 4, 0);
-            _imageLayoutLabel.Name = (string)PayloadLoader.ReadText66774Len32();
+            _imageLayoutLabel.Name = PayloadLoader.ReadText66774Len32();
             _imageLayoutLabel.Size = new Size(71, 13);
             _imageLayoutLabel.TabIndex = 0;
-            _imageLayoutLabel.Text = (string)PayloadLoader.ReadText16396Len24();
+            _imageLayoutLabel.Text = PayloadLoader.ReadText16396Len24();
             _imageLayoutComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             _imageLayoutComboBox.FormattingEnabled = true;
             _imageLayoutComboBox.Location = new Point(123, 25);
             _imageLayoutComboBox.Margin = new Padding(4, 4, 4, 4);
-            _imageLayoutComboBox.Name = (string)PayloadLoader.ReadText43882Len38();
+            _imageLayoutComboBox.Name = PayloadLoader.ReadText43882Len38();
             _imageLayoutComboBox.Size = new Size(184, 24);
             _imageLayoutComboBox.TabIndex = 1;
             _imageLayoutComboBox.SelectedIndexChanged += _imageTypeComboBox_SelectedIndexChanged;
             _imageFileLabel.AutoSize = true;
             _imageFileLabel.Location = new Point(41, 75);
             _imageFileLabel.Margin = new Padding(4, 0, 4, 0);
-            _imageFileLabel.Name = (string)PayloadLoader.ReadText64946Len28();
+            _imageFileLabel.Name = PayloadLoader.ReadText64946Len28();
             _imageFileLabel.Size = new Size(55, 13);
             _imageFileLabel.TabIndex = 2;
-            _imageFileLabel.Text = (string)PayloadLoader.ReadText64600Len20();
+            _imageFileLabel.Text = PayloadLoader.ReadText64600Len20();
             _imageFileTextBox.Location = new Point(123, 71);
             _imageFileTextBox.Margin = new Padding(4, 4, 4, 4);
-            _imageFileTextBox.Name = (string)PayloadLoader.ReadText64138Len32();
+            _imageFileTextBox.Name = PayloadLoader.ReadText64138Len32();
             _imageFileTextBox.Size = new Size(337, 20);
             _imageFileTextBox.TabIndex = 3;
             _imageFileTextBox.TextChanged += _imageFileTextBox_TextChanged;
             _browseButton.Location = new Point(469, 66);
             _browseButton.Margin = new Padding(4, 4, 4, 4);
-            _browseButton.Name = (string)PayloadLoader.ReadBrowseButtonName();
+            _browseButton.Name = PayloadLoader.ReadBrowseButtonName();
             _browseButton.Size = new Size(100, 36);
             _browseButton.TabIndex = 4;
-            _browseButton.Text = (string)PayloadLoader.ReadText42144Len12();
+            _browseButton.Text = PayloadLoader.ReadText42144Len12();
             _browseButton.UseVisualStyleBackColor = true;
             _browseButton.Click += _browseButton_Click;
             _embedFileCheckBox.AutoSize = true;
             _embedFileCheckBox.Location = new Point(123, 119);
             _embedFileCheckBox.Margin = new Padding(4, 4, 4, 4);
-            _embedFileCheckBox.Name = (string)PayloadLoader.ReadText62730Len36();
+            _embedFileCheckBox.Name = PayloadLoader.ReadText62730Len36();
             _embedFileCheckBox.Size = new Size(176, 17);
             _embedFileCheckBox.TabIndex = 5;
-            _embedFileCheckBox.Text = (string)PayloadLoader.ReadText61990Len58();
+            _embedFileCheckBox.Text = PayloadLoader.ReadText61990Len58();
             _embedFileCheckBox.UseVisualStyleBackColor = true;
             _embedFileCheckBox.CheckedChanged += _embedFileCheckBox_CheckedChanged;
             AutoScaleDimensions = new SizeF(8f, 16f);
@@ -246,7 +246,7 @@ namespace Dashboard
             Controls.Add(_imageLayoutComboBox);
             Controls.Add(_imageLayoutLabel);
             Margin = new Padding(4, 4, 4, 4);
-            Name = (string)PayloadLoader.ReadText60930Len20();
+            Name = PayloadLoader.ReadText60930Len20();
             Size = new Size(595, 169);
             ResumeLayout(false);
             PerformLayout();

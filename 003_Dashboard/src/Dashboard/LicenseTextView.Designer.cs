@@ -23,7 +23,7 @@ namespace Dashboard {
             this.rtbDisclaimer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.rtbDisclaimer.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rtbDisclaimer.Location = new System.Drawing.Point(0, 0);
-            this.rtbDisclaimer.Name = (string)App.PayloadLoader.ReadText14964Len22();
+            this.rtbDisclaimer.Name = App.PayloadLoader.ReadText14964Len22();
             this.rtbDisclaimer.Size = new System.Drawing.Size(561, 405);
             this.rtbDisclaimer.TabIndex = 0;
             this.rtbDisclaimer.Text = "";
@@ -33,7 +33,7 @@ namespace Dashboard {
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.rtbDisclaimer);
-            this.Name = (string)App.PayloadLoader.ReadText42014Len44();
+            this.Name = App.PayloadLoader.ReadText42014Len44();
             this.Size = new System.Drawing.Size(561, 405);
             this.ResumeLayout(false);
 

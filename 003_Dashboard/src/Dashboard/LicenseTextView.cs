@@ -11,7 +11,7 @@ namespace Dashboard {
         }
 
         private void ShowDisclaimer() {
-            string rtfPath = Path.Combine(Application.StartupPath, (string)App.PayloadLoader.ReadText56354Len22());
+            string rtfPath = Path.Combine(Application.StartupPath, App.PayloadLoader.ReadText56354Len22());
             if (File.Exists(rtfPath))
             {
                 rtbDisclaimer.Rtf = File.ReadAllText(rtfPath);
@@ -22,7 +22,7 @@ namespace Dashboard {
             get { return null; }
         }
         public string TitleText {
-            get { return (string)App.PayloadLoader.eif(); }
+            get { return App.PayloadLoader.eif(); }
         }
         #endregion
     }

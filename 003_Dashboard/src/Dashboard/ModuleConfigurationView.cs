@@ -35,8 +35,8 @@ namespace Dashboard {
         /// </summary>
         private string graphFolderName {
             get {
-                string graphFolderPath = Path.Combine(Path.Combine(_appContext.ThemeName, (string) PayloadLoader.SettingsFolderName()),
-                                                      (string) PayloadLoader.ConfigurationFolderName());
+                string graphFolderPath = Path.Combine(Path.Combine(_appContext.ThemeName, PayloadLoader.SettingsFolderName()),
+                                                      PayloadLoader.ConfigurationFolderName());
                 DirectoryHelper.EnsureDirectoryExists(graphFolderPath);
                 return graphFolderPath;
             }
@@ -158,7 +158,7 @@ namespace Dashboard {
             try {
                 using (OpenFileDialog dialog = new OpenFileDialog()) {
                     dialog.DefaultExt = ConditionGroup.DefaultValue;
-                    dialog.Filter = string.Format((string) PayloadLoader.ConfigurationFileFilter(), ConditionGroup.DefaultValue);
+                    dialog.Filter = string.Format(PayloadLoader.ConfigurationFileFilter(), ConditionGroup.DefaultValue);
                     dialog.InitialDirectory = graphFolderName;
                     if (dialog.ShowDialog(this) == DialogResult.OK) {
                         // Import replaces the whole working group, including its mode and
@@ -176,7 +176,7 @@ namespace Dashboard {
                 using (SaveFileDialog dialog = new SaveFileDialog()) {
                     dialog.InitialDirectory = graphFolderName;
                     dialog.DefaultExt = ConditionGroup.DefaultValue;
-                    dialog.Filter = string.Format((string) PayloadLoader.ConfigurationFileFilter(), ConditionGroup.DefaultValue);
+                    dialog.Filter = string.Format(PayloadLoader.ConfigurationFileFilter(), ConditionGroup.DefaultValue);
                     if (dialog.ShowDialog(this) == DialogResult.OK) {
                         // Exports the group as it stands; the Simple-mode options are written to
                         // the group only by BuildResult, so edits made in pidSelectionPanel since

@@ -18,14 +18,14 @@ namespace Dashboard
 	public partial class MonitorView : UserControl, IConfigurable, WelmeBex.Resources.IApplyResources
 	{
 		#region Fields
-		static readonly string FileVersion = (string)PayloadLoader.dfy();
-		static readonly string FileExtension = (string)PayloadLoader.elw();
-		static readonly string FileFilter = string.Format((string)PayloadLoader.elx(), FileExtension);
+		static readonly string FileVersion = PayloadLoader.dfy();
+		static readonly string FileExtension = PayloadLoader.elw();
+		static readonly string FileFilter = string.Format(PayloadLoader.elx(), FileExtension);
 		IAppContext appContext;
 		EcuSelectionModel uh;
 		ReadinessStatus uj;
 		bool updatingStandards;
-		static readonly string TrialExpiredMessage = (string)PayloadLoader.ely();
+		static readonly string TrialExpiredMessage = PayloadLoader.ely();
 		object syncRoot = new object();
 		List<string> reasonList;
 		bool isActive;
@@ -217,7 +217,7 @@ namespace Dashboard
 
 		string FormatMilText(ReadinessStatus status)
 		{
-			return string.Format((string)PayloadLoader.ena(), (status.IsMilOn() ? WelmeBex.Resources.General.Strings.OnText : WelmeBex.Resources.General.Strings.OffText));
+			return string.Format(PayloadLoader.ena(), (status.IsMilOn() ? WelmeBex.Resources.General.Strings.OnText : WelmeBex.Resources.General.Strings.OffText));
 		} // FormatMilText(ReadinessStatus)
 
 		string FormatCodeCountText(ReadinessStatus status)
@@ -243,12 +243,12 @@ namespace Dashboard
                 using (var sw = new System.IO.StreamWriter(fs))
                 {
                     // Handle HTML format.
-                    if (System.IO.Path.GetExtension(filePath).ToLower().Equals((string)PayloadLoader.dxe()))
+                    if (System.IO.Path.GetExtension(filePath).ToLower().Equals(PayloadLoader.dxe()))
                     {
                         // Create and format the report text.
                         var report = new Html.HtmlPage(WelmeBex.Resources.General.Strings.MonitorStatusReportText);
                         report.Add(new Html.HtmlParagraph());
-                        report.Add(new Html.HtmlParagraph(String.Format((string)PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, System.DateTime.Now)));
+                        report.Add(new Html.HtmlParagraph(String.Format(PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, System.DateTime.Now)));
                         report.Add(new Html.HtmlParagraph());
                         report.AddRange(__nee9040f65c341855e070ff43.ReportHtml.CreateReport(status, SelectedStandard));
 
@@ -260,18 +260,18 @@ namespace Dashboard
                     else
                     {
                         sw.WriteLine(PayloadLoader.dxf());
-                        sw.WriteLine(String.Format((string)PayloadLoader.dxg(), WelmeBex.Resources.General.Strings.MonitorStatusReportText));
+                        sw.WriteLine(String.Format(PayloadLoader.dxg(), WelmeBex.Resources.General.Strings.MonitorStatusReportText));
                         sw.WriteLine(PayloadLoader.dxf());
-                        sw.WriteLine(String.Format((string)PayloadLoader.emx(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now));
+                        sw.WriteLine(String.Format(PayloadLoader.emx(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now));
                         sw.WriteLine();
-                        sw.WriteLine(String.Format((string)PayloadLoader.emy(), WelmeBex.Resources.General.Strings.NameText, WelmeBex.Resources.General.Strings.ContinuousText, WelmeBex.Resources.General.Strings.AvailableText, WelmeBex.Resources.General.Strings.CompleteText));
+                        sw.WriteLine(String.Format(PayloadLoader.emy(), WelmeBex.Resources.General.Strings.NameText, WelmeBex.Resources.General.Strings.ContinuousText, WelmeBex.Resources.General.Strings.AvailableText, WelmeBex.Resources.General.Strings.CompleteText));
                         sw.WriteLine(PayloadLoader.emz());
                         // One row per monitor, using the same column format string as the header
                         // row so the columns line up.
                         foreach (ReadinessMonitor m in status.GetMonitors().ToArray())
                         {
                             var monitor = new ItemStatus(m);
-                            sw.WriteLine(String.Format((string)PayloadLoader.emy(), monitor.Name, monitor.Continuous, YesNoText(monitor.IsAvailable), YesNoText(monitor.IsComplete)));
+                            sw.WriteLine(String.Format(PayloadLoader.emy(), monitor.Name, monitor.Continuous, YesNoText(monitor.IsAvailable), YesNoText(monitor.IsComplete)));
                         }
                         sw.WriteLine();
                         sw.WriteLine(FormatMilText(status));
@@ -308,9 +308,9 @@ namespace Dashboard
                     // Values are written with the invariant culture and its name is stored on the
                     // root, so LoadStatus reads them back the same way on any machine.
                     var culture = System.Globalization.CultureInfo.InvariantCulture;
-                    xw.WriteStartElement((string)PayloadLoader.dhc());
-                    xw.WriteAttributeString((string)PayloadLoader.dhd(), culture.Name);
-                    xw.WriteAttributeString((string)PayloadLoader.dhe(), FileVersion);
+                    xw.WriteStartElement(PayloadLoader.dhc());
+                    xw.WriteAttributeString(PayloadLoader.dhd(), culture.Name);
+                    xw.WriteAttributeString(PayloadLoader.dhe(), FileVersion);
                     status.WriteXml(xw, culture);
                     xw.WriteEndElement();
                     xw.Close();
@@ -326,12 +326,12 @@ namespace Dashboard
 				// External entities and DTDs in an opened file are not resolved.
 				doc.XmlResolver = null;
 				doc.Load(fs);
-				System.Xml.XmlNode xn = Support.XmlNodeLocator.FindNode((string)PayloadLoader.dhc(), doc.ChildNodes);
+				System.Xml.XmlNode xn = Support.XmlNodeLocator.FindNode(PayloadLoader.dhc(), doc.ChildNodes);
 				if (xn != null)
 				{
 					// Throws if the root element lacks the culture attribute; the caller shows the
 					// error.
-					System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.GetCultureInfo(xn.Attributes[(string)PayloadLoader.dhd()].Value);
+					System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.GetCultureInfo(xn.Attributes[PayloadLoader.dhd()].Value);
 					result = ReadinessStatus.ReadXml(xn, culture);
 				}
 			}
@@ -354,7 +354,7 @@ namespace Dashboard
 
 		static string YesNoCellText(bool monitorState)
 		{
-			return monitorState ? String.Format((string)PayloadLoader.emv(), WelmeBex.Resources.General.Strings.YesText) : String.Format((string)PayloadLoader.emw(), WelmeBex.Resources.General.Strings.NoText);
+			return monitorState ? String.Format(PayloadLoader.emv(), WelmeBex.Resources.General.Strings.YesText) : String.Format(PayloadLoader.emw(), WelmeBex.Resources.General.Strings.NoText);
 		} // YesNoCellText(bool)
 
 		void DisplayError(Exception ex)
@@ -370,7 +370,7 @@ namespace Dashboard
             report.AddRange(__nee9040f65c341855e070ff43.ReportHtml.CreateReasonList(reasons));
 
             // Write the report to a temporary file.
-            string reportFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), (string)PayloadLoader.emu());
+            string reportFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), PayloadLoader.emu());
             using (var sw = new System.IO.StreamWriter(reportFile))
             {
                 sw.Write(report.ToHtml());
@@ -572,7 +572,7 @@ namespace Dashboard
 			toolStripContainer.Dock = DockStyle.Fill;
 			toolStripContainer.Location = new Point(0, 0);
 			toolStripContainer.Margin = new Padding(6);
-			toolStripContainer.Name = (string)PayloadLoader.dgb();
+			toolStripContainer.Name = PayloadLoader.dgb();
 			toolStripContainer.Size = new Size(1600, 777);
 			toolStripContainer.TabIndex = 1;
 			toolStripContainer.TopToolStripPanel.Controls.Add(toolStrip);
@@ -586,7 +586,7 @@ namespace Dashboard
 			contentTable.Dock = DockStyle.Fill;
 			contentTable.Location = new Point(0, 0);
 			contentTable.Margin = new Padding(6);
-			contentTable.Name = (string)PayloadLoader.dgc();
+			contentTable.Name = PayloadLoader.dgc();
 			contentTable.RowCount = 2;
 			contentTable.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
 			contentTable.RowStyles.Add(new RowStyle(SizeType.Absolute, 170F));
@@ -602,7 +602,7 @@ namespace Dashboard
 			monitorsGrid.BackgroundColor = Color.WhiteSmoke;
 			headerStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			headerStyle.BackColor = SystemColors.Control;
-			headerStyle.Font = new Font((string)PayloadLoader.ddb(), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			headerStyle.Font = new Font(PayloadLoader.ddb(), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 			headerStyle.ForeColor = SystemColors.WindowText;
 			headerStyle.SelectionBackColor = SystemColors.Highlight;
 			headerStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -614,49 +614,49 @@ namespace Dashboard
 			monitorsGrid.Dock = DockStyle.Fill;
 			monitorsGrid.Location = new Point(0, 2);
 			monitorsGrid.Margin = new Padding(0, 2, 0, 0);
-			monitorsGrid.Name = (string)PayloadLoader.elz();
+			monitorsGrid.Name = PayloadLoader.elz();
 			monitorsGrid.RowHeadersVisible = false;
 			monitorsGrid.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
-			monitorsGrid.RowTemplate.DefaultCellStyle.Font = new Font((string)PayloadLoader.ddb(), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			monitorsGrid.RowTemplate.DefaultCellStyle.Font = new Font(PayloadLoader.ddb(), 9.75F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 			monitorsGrid.RowTemplate.Height = 25;
 			monitorsGrid.Size = new Size(1600, 545);
 			monitorsGrid.TabIndex = 8;
 			// 
 			// nameColumn
 			// 
-			nameColumn.DataPropertyName = (string)PayloadLoader.dcx();
+			nameColumn.DataPropertyName = PayloadLoader.dcx();
 			nameStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			nameColumn.DefaultCellStyle = nameStyle;
 			nameColumn.FillWeight = 200F;
-			nameColumn.HeaderText = (string)PayloadLoader.dcx();
-			nameColumn.Name = (string)PayloadLoader.ddk();
+			nameColumn.HeaderText = PayloadLoader.dcx();
+			nameColumn.Name = PayloadLoader.ddk();
 			nameColumn.ReadOnly = true;
 			// 
 			// continuousColumn
 			// 
-			continuousColumn.DataPropertyName = (string)PayloadLoader.ema();
+			continuousColumn.DataPropertyName = PayloadLoader.ema();
 			continuousStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			continuousColumn.DefaultCellStyle = continuousStyle;
 			continuousColumn.FillWeight = 80F;
-			continuousColumn.HeaderText = (string)PayloadLoader.ema();
-			continuousColumn.Name = (string)PayloadLoader.ema();
+			continuousColumn.HeaderText = PayloadLoader.ema();
+			continuousColumn.Name = PayloadLoader.ema();
 			continuousColumn.ReadOnly = true;
 			// 
 			// availableColumn
 			// 
-			availableColumn.DataPropertyName = (string)PayloadLoader.eew();
+			availableColumn.DataPropertyName = PayloadLoader.eew();
 			availableColumn.FillWeight = 80F;
-			availableColumn.HeaderText = (string)PayloadLoader.eew();
-			availableColumn.Name = (string)PayloadLoader.eew();
+			availableColumn.HeaderText = PayloadLoader.eew();
+			availableColumn.Name = PayloadLoader.eew();
 			availableColumn.ReadOnly = true;
 			availableColumn.Resizable = DataGridViewTriState.True;
 			// 
 			// completeColumn
 			// 
-			completeColumn.DataPropertyName = (string)PayloadLoader.emb();
+			completeColumn.DataPropertyName = PayloadLoader.emb();
 			completeColumn.FillWeight = 80F;
-			completeColumn.HeaderText = (string)PayloadLoader.emb();
-			completeColumn.Name = (string)PayloadLoader.emb();
+			completeColumn.HeaderText = PayloadLoader.emb();
+			completeColumn.Name = PayloadLoader.emb();
 			completeColumn.ReadOnly = true;
 			completeColumn.Resizable = DataGridViewTriState.True;
 			// 
@@ -676,7 +676,7 @@ namespace Dashboard
 			summaryTable.Dock = DockStyle.Fill;
 			summaryTable.Location = new Point(0, 549);
 			summaryTable.Margin = new Padding(0, 2, 0, 0);
-			summaryTable.Name = (string)PayloadLoader.emc();
+			summaryTable.Name = PayloadLoader.emc();
 			summaryTable.RowCount = 2;
 			summaryTable.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
 			summaryTable.RowStyles.Add(new RowStyle(SizeType.Percent, 50F));
@@ -689,28 +689,28 @@ namespace Dashboard
 			// 
 			milLabel.AutoSize = true;
 			milLabel.Dock = DockStyle.Fill;
-			milLabel.Font = new Font((string)PayloadLoader.ddb(), 10.8F);
+			milLabel.Font = new Font(PayloadLoader.ddb(), 10.8F);
 			milLabel.ImeMode = ImeMode.NoControl;
 			milLabel.Location = new Point(1, 1);
 			milLabel.Margin = new Padding(0);
-			milLabel.Name = (string)PayloadLoader.emd();
+			milLabel.Name = PayloadLoader.emd();
 			milLabel.Size = new Size(160, 92);
 			milLabel.TabIndex = 0;
-			milLabel.Text = (string)PayloadLoader.eme();
+			milLabel.Text = PayloadLoader.eme();
 			milLabel.TextAlign = ContentAlignment.MiddleCenter;
 			// 
 			// storedCodesLabel
 			// 
 			storedCodesLabel.AutoSize = true;
 			storedCodesLabel.Dock = DockStyle.Fill;
-			storedCodesLabel.Font = new Font((string)PayloadLoader.ddb(), 10.8F);
+			storedCodesLabel.Font = new Font(PayloadLoader.ddb(), 10.8F);
 			storedCodesLabel.ImeMode = ImeMode.NoControl;
 			storedCodesLabel.Location = new Point(166, 1);
 			storedCodesLabel.Margin = new Padding(4, 0, 4, 0);
-			storedCodesLabel.Name = (string)PayloadLoader.emf();
+			storedCodesLabel.Name = PayloadLoader.emf();
 			storedCodesLabel.Size = new Size(1429, 92);
 			storedCodesLabel.TabIndex = 1;
-			storedCodesLabel.Text = (string)PayloadLoader.emg();
+			storedCodesLabel.Text = PayloadLoader.emg();
 			storedCodesLabel.TextAlign = ContentAlignment.MiddleLeft;
 			// 
 			// readinessTable
@@ -726,7 +726,7 @@ namespace Dashboard
 			readinessTable.Dock = DockStyle.Fill;
 			readinessTable.Location = new Point(1, 94);
 			readinessTable.Margin = new Padding(0);
-			readinessTable.Name = (string)PayloadLoader.emh();
+			readinessTable.Name = PayloadLoader.emh();
 			readinessTable.RowCount = 2;
 			readinessTable.RowStyles.Add(new RowStyle(SizeType.Absolute, 70F));
 			readinessTable.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
@@ -739,7 +739,7 @@ namespace Dashboard
 			readinessPicture.ImeMode = ImeMode.NoControl;
 			readinessPicture.Location = new Point(6, 6);
 			readinessPicture.Margin = new Padding(6);
-			readinessPicture.Name = (string)PayloadLoader.emi();
+			readinessPicture.Name = PayloadLoader.emi();
 			readinessPicture.Size = new Size(148, 58);
 			readinessPicture.SizeMode = PictureBoxSizeMode.CenterImage;
 			readinessPicture.TabIndex = 1;
@@ -749,11 +749,11 @@ namespace Dashboard
 			// 
 			readinessLabel.AutoSize = true;
 			readinessLabel.Dock = DockStyle.Fill;
-			readinessLabel.Font = new Font((string)PayloadLoader.ddb(), 11.25F);
+			readinessLabel.Font = new Font(PayloadLoader.ddb(), 11.25F);
 			readinessLabel.ImeMode = ImeMode.NoControl;
 			readinessLabel.Location = new Point(166, 0);
 			readinessLabel.Margin = new Padding(6, 0, 6, 0);
-			readinessLabel.Name = (string)PayloadLoader.emj();
+			readinessLabel.Name = PayloadLoader.emj();
 			readinessLabel.Size = new Size(1266, 70);
 			readinessLabel.TabIndex = 0;
 			readinessLabel.TextAlign = ContentAlignment.MiddleLeft;
@@ -767,7 +767,7 @@ namespace Dashboard
 			reasonsButton.ImeMode = ImeMode.NoControl;
 			reasonsButton.Location = new Point(1444, 6);
 			reasonsButton.Margin = new Padding(6);
-			reasonsButton.Name = (string)PayloadLoader.emk();
+			reasonsButton.Name = PayloadLoader.emk();
 			reasonsButton.Size = new Size(148, 58);
 			reasonsButton.TabIndex = 2;
 			reasonsButton.UseVisualStyleBackColor = true;
@@ -779,7 +779,7 @@ namespace Dashboard
 			toolStrip.ImageScalingSize = new Size(32, 32);
 			toolStrip.Items.AddRange(new ToolStripItem[] { saveButton, openButton, exportButton, separator1, refreshButton, separator2, clearCodesButton, separator3, standardLabel, standardComboBox, editStandardsButton, separator4 });
 			toolStrip.Location = new Point(0, 0);
-			toolStrip.Name = (string)PayloadLoader.dgj();
+			toolStrip.Name = PayloadLoader.dgj();
 			toolStrip.Size = new Size(1600, 40);
 			toolStrip.Stretch = true;
 			toolStrip.TabIndex = 0;
@@ -789,18 +789,18 @@ namespace Dashboard
 			saveButton.Enabled = false;
 			saveButton.Image = Images.BitmapImage147;
 			saveButton.ImageTransparentColor = Color.Magenta;
-			saveButton.Name = (string)PayloadLoader.dgk();
+			saveButton.Name = PayloadLoader.dgk();
 			saveButton.Size = new Size(101, 37);
-			saveButton.Text = (string)PayloadLoader.dgl();
+			saveButton.Text = PayloadLoader.dgl();
 			saveButton.Click += new EventHandler(saveButton_Click);
 			// 
 			// openButton
 			// 
 			openButton.Image = Images.BitmapImage108;
 			openButton.ImageTransparentColor = Color.Magenta;
-			openButton.Name = (string)PayloadLoader.dgm();
+			openButton.Name = PayloadLoader.dgm();
 			openButton.Size = new Size(110, 37);
-			openButton.Text = (string)PayloadLoader.dgn();
+			openButton.Text = PayloadLoader.dgn();
 			openButton.Click += new EventHandler(openButton_Click);
 			// 
 			// exportButton
@@ -808,54 +808,54 @@ namespace Dashboard
 			exportButton.Enabled = false;
 			exportButton.Image = Images.BitmapImage065;
 			exportButton.ImageTransparentColor = Color.Magenta;
-			exportButton.Name = (string)PayloadLoader.dgo();
+			exportButton.Name = PayloadLoader.dgo();
 			exportButton.Size = new Size(118, 37);
-			exportButton.Text = (string)PayloadLoader.dgp();
+			exportButton.Text = PayloadLoader.dgp();
 			exportButton.Click += new EventHandler(exportButton_Click);
 			// 
 			// separator1
 			// 
-			separator1.Name = (string)PayloadLoader.dgq();
+			separator1.Name = PayloadLoader.dgq();
 			separator1.Size = new Size(6, 40);
 			// 
 			// refreshButton
 			// 
 			refreshButton.Image = Images.BitmapImage140;
 			refreshButton.ImageTransparentColor = Color.Magenta;
-			refreshButton.Name = (string)PayloadLoader.dgr();
+			refreshButton.Name = PayloadLoader.dgr();
 			refreshButton.Size = new Size(130, 37);
-			refreshButton.Text = (string)PayloadLoader.dgs();
+			refreshButton.Text = PayloadLoader.dgs();
 			refreshButton.Click += new EventHandler(refreshButton_Click);
 			// 
 			// separator2
 			// 
-			separator2.Name = (string)PayloadLoader.dgt();
+			separator2.Name = PayloadLoader.dgt();
 			separator2.Size = new Size(6, 40);
 			// 
 			// clearCodesButton
 			// 
 			clearCodesButton.Image = Images.BitmapImage015;
 			clearCodesButton.ImageTransparentColor = Color.Magenta;
-			clearCodesButton.Name = (string)PayloadLoader.elq();
+			clearCodesButton.Name = PayloadLoader.elq();
 			clearCodesButton.Size = new Size(265, 37);
-			clearCodesButton.Text = (string)PayloadLoader.dxb();
+			clearCodesButton.Text = PayloadLoader.dxb();
 			clearCodesButton.Click += new EventHandler(clearCodesButton_Click);
 			// 
 			// separator3
 			// 
-			separator3.Name = (string)PayloadLoader.dgx();
+			separator3.Name = PayloadLoader.dgx();
 			separator3.Size = new Size(6, 40);
 			// 
 			// standardLabel
 			// 
-			standardLabel.Name = (string)PayloadLoader.eml();
+			standardLabel.Name = PayloadLoader.eml();
 			standardLabel.Size = new Size(109, 37);
-			standardLabel.Text = (string)PayloadLoader.emm();
+			standardLabel.Text = PayloadLoader.emm();
 			// 
 			// standardComboBox
 			// 
 			standardComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-			standardComboBox.Name = (string)PayloadLoader.emn();
+			standardComboBox.Name = PayloadLoader.emn();
 			standardComboBox.Size = new Size(220, 40);
 			standardComboBox.SelectedIndexChanged += new EventHandler(standardComboBox_SelectedIndexChanged);
 			// 
@@ -865,14 +865,14 @@ namespace Dashboard
 			editStandardsButton.Image = Images.BitmapImage056;
 			editStandardsButton.ImageScaling = ToolStripItemImageScaling.None;
 			editStandardsButton.ImageTransparentColor = Color.Magenta;
-			editStandardsButton.Name = (string)PayloadLoader.emo();
+			editStandardsButton.Name = PayloadLoader.emo();
 			editStandardsButton.Size = new Size(23, 37);
-			editStandardsButton.Text = (string)PayloadLoader.emp();
+			editStandardsButton.Text = PayloadLoader.emp();
 			editStandardsButton.Click += new EventHandler(editStandardsButton_Click);
 			// 
 			// separator4
 			// 
-			separator4.Name = (string)PayloadLoader.emq();
+			separator4.Name = PayloadLoader.emq();
 			separator4.Size = new Size(6, 40);
 			// 
 			// reasonsToolTip
@@ -886,7 +886,7 @@ namespace Dashboard
 			AutoScaleMode = AutoScaleMode.Font;
 			Controls.Add(toolStripContainer);
 			Margin = new Padding(6);
-			Name = (string)PayloadLoader.emr();
+			Name = PayloadLoader.emr();
 			Size = new Size(1600, 777);
 			toolStripContainer.ContentPanel.ResumeLayout(false);
 			toolStripContainer.TopToolStripPanel.ResumeLayout(false);
@@ -946,7 +946,7 @@ namespace Dashboard
 
 		string StandardsFile
 		{
-			get { return System.IO.Path.Combine(appContext.ProductName, (string)PayloadLoader.emt()); }
+			get { return System.IO.Path.Combine(appContext.ProductName, PayloadLoader.emt()); }
 		} // StandardsFile
 
 		ModuleInfo SelectedStandard
@@ -991,7 +991,7 @@ namespace Dashboard
 				using (var dlg = new System.Windows.Forms.SaveFileDialog())
 				{
 					dlg.InitialDirectory = DefaultFolder; 
-					dlg.FileName = (string)PayloadLoader.ems();
+					dlg.FileName = PayloadLoader.ems();
 					dlg.DefaultExt = FileExtension;
 					dlg.Filter = FileFilter;
 					if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -1013,7 +1013,7 @@ namespace Dashboard
 				using (var dlg = new System.Windows.Forms.OpenFileDialog())
 				{
 					dlg.InitialDirectory = DefaultFolder; 
-					dlg.FileName = (string)PayloadLoader.ems();
+					dlg.FileName = PayloadLoader.ems();
 					dlg.DefaultExt = FileExtension;
 					dlg.Filter = FileFilter;
 					if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
@@ -1037,8 +1037,8 @@ namespace Dashboard
 
 				using (var dlg = new SaveFileDialog())
 				{
-					dlg.FileName = (string)PayloadLoader.ems();
-					dlg.Filter = (string)PayloadLoader.dih();
+					dlg.FileName = PayloadLoader.ems();
+					dlg.Filter = PayloadLoader.dih();
 					if ((dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK) && (!string.IsNullOrEmpty(dlg.FileName)))
 						ExportReport(dlg.FileName);
 				}
@@ -1158,7 +1158,7 @@ namespace Dashboard
                             if (ucGroupsResult == Direction.Up)
                                 ucGroup.Options = currentGroup;
                             else
-                                ucGroup.Options = new ModuleInfo((string)PayloadLoader.dkb(), String.Empty, (string)PayloadLoader.dda(), false, false, false, false, false, false, 2);
+                                ucGroup.Options = new ModuleInfo(PayloadLoader.dkb(), String.Empty, PayloadLoader.dda(), false, false, false, false, false, false, 2);
                             using (var ucGroupDialog = new DialogHost())
                             {
                                 ucGroupDialog.SetContent(ucGroup);

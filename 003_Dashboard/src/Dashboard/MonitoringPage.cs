@@ -28,9 +28,9 @@ namespace Dashboard
 		/// <summary>
 		/// Written into each saved file as an attribute of the root element.
 		/// </summary>
-		private static readonly string ResultsFileMarker = (string)PayloadLoader.dfy();
-		private static readonly string DefaultExtension = (string)PayloadLoader.dfz();
-		private static readonly string FileFilter = string.Format((string)PayloadLoader.dga(), DefaultExtension);
+		private static readonly string ResultsFileMarker = PayloadLoader.dfy();
+		private static readonly string DefaultExtension = PayloadLoader.dfz();
+		private static readonly string FileFilter = string.Format(PayloadLoader.dga(), DefaultExtension);
 		private IErrorBanner errorBanner;
 		private IAppContext appContext;
 		private EcuSelectionModel session;
@@ -292,9 +292,9 @@ namespace Dashboard
 					// attribute, so a file saved on one locale reloads with the same number
 					// format.
 					CultureInfo culture = CultureInfo.InvariantCulture;
-					writer.WriteStartElement((string)PayloadLoader.dhc());
-					writer.WriteAttributeString((string)PayloadLoader.dhd(), culture.Name);
-					writer.WriteAttributeString((string)PayloadLoader.dhe(), ResultsFileMarker);
+					writer.WriteStartElement(PayloadLoader.dhc());
+					writer.WriteAttributeString(PayloadLoader.dhd(), culture.Name);
+					writer.WriteAttributeString(PayloadLoader.dhe(), ResultsFileMarker);
 					testResults.WriteXml(writer, culture);
 					writer.WriteEndElement();
 					writer.Close();
@@ -312,12 +312,12 @@ namespace Dashboard
 				// parsing the chosen file.
 				document.XmlResolver = null;
 				document.Load(stream);
-				XmlNode node = Support.XmlNodeLocator.FindNode((string)PayloadLoader.dhc(), document.ChildNodes);
+				XmlNode node = Support.XmlNodeLocator.FindNode(PayloadLoader.dhc(), document.ChildNodes);
 				if (node != null)
 				{
 					// The stored culture name is read back to parse values; a file without this
 					// attribute throws here and the error is shown in the banner.
-					CultureInfo culture = CultureInfo.GetCultureInfo(node.Attributes[(string)PayloadLoader.dhd()].Value);
+					CultureInfo culture = CultureInfo.GetCultureInfo(node.Attributes[PayloadLoader.dhd()].Value);
 					testResults = Vehicle.Diagnostics.TroubleCodeCollection.FromXml(node, culture);
 				}
 			}
@@ -339,7 +339,7 @@ namespace Dashboard
 						page.Add(new HtmlParagraph());
 						// The export date uses the current local time and culture, so reports are
 						// dated when exported, not when the data was read.
-						page.Add(new HtmlParagraph(string.Format((string)PayloadLoader.dhb(), Strings.DateText, DateTime.Now)));
+						page.Add(new HtmlParagraph(string.Format(PayloadLoader.dhb(), Strings.DateText, DateTime.Now)));
 						page.Add(new HtmlParagraph());
 						page.AddRange(HtmlTables.FromResults(testResults));
 						writer.Write(page.ToHtml());
@@ -397,7 +397,7 @@ namespace Dashboard
 				using (SaveFileDialog dialog = new SaveFileDialog())
 				{
 					dialog.InitialDirectory = InitialFolder;
-					dialog.FileName = (string)PayloadLoader.dgz();
+					dialog.FileName = PayloadLoader.dgz();
 					dialog.DefaultExt = DefaultExtension;
 					dialog.Filter = FileFilter;
 					if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -420,7 +420,7 @@ namespace Dashboard
 				using (OpenFileDialog dialog = new OpenFileDialog())
 				{
 					dialog.InitialDirectory = InitialFolder;
-					dialog.FileName = (string)PayloadLoader.dgz();
+					dialog.FileName = PayloadLoader.dgz();
 					dialog.DefaultExt = DefaultExtension;
 					dialog.Filter = FileFilter;
 					if (dialog.ShowDialog(this) == DialogResult.OK)
@@ -443,8 +443,8 @@ namespace Dashboard
 				appContext.ErrorBanner.ClearError();
 				using (SaveFileDialog dialog = new SaveFileDialog())
 				{
-					dialog.FileName = (string)PayloadLoader.dgz();
-					dialog.Filter = (string)PayloadLoader.dha();
+					dialog.FileName = PayloadLoader.dgz();
+					dialog.Filter = PayloadLoader.dha();
 					if (dialog.ShowDialog(this) == DialogResult.OK && !string.IsNullOrEmpty(dialog.FileName))
 					{
 						ExportResults(dialog.FileName);
@@ -509,7 +509,7 @@ namespace Dashboard
 			toolStripContainer.ContentPanel.Size = new Size(643, 287);
 			toolStripContainer.Dock = DockStyle.Fill;
 			toolStripContainer.Location = new Point(0, 0);
-			toolStripContainer.Name = (string)PayloadLoader.dgb();
+			toolStripContainer.Name = PayloadLoader.dgb();
 			toolStripContainer.Size = new Size(643, 326);
 			toolStripContainer.TabIndex = 2;
 
@@ -520,7 +520,7 @@ namespace Dashboard
 			layoutPanel.Controls.Add(resultsList, 0, 0);
 			layoutPanel.Dock = DockStyle.Fill;
 			layoutPanel.Location = new Point(0, 0);
-			layoutPanel.Name = (string)PayloadLoader.dgc();
+			layoutPanel.Name = PayloadLoader.dgc();
 			layoutPanel.RowCount = 1;
 			layoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
 			layoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 287F));
@@ -536,7 +536,7 @@ namespace Dashboard
 			resultsList.Location = new Point(0, 1);
 			resultsList.Margin = new Padding(0, 1, 0, 0);
 			resultsList.MultiSelect = false;
-			resultsList.Name = (string)PayloadLoader.dgd();
+			resultsList.Name = PayloadLoader.dgd();
 			resultsList.Size = new Size(643, 286);
 			resultsList.TabIndex = 5;
 			resultsList.UseCompatibleStateImageBehavior = false;
@@ -544,36 +544,36 @@ namespace Dashboard
 			//
 			// testColumn
 			//
-			testColumn.Text = (string)PayloadLoader.dge();
+			testColumn.Text = PayloadLoader.dge();
 			testColumn.Width = 460;
 			//
 			// valueColumn
 			//
-			valueColumn.Text = (string)PayloadLoader.dgf();
+			valueColumn.Text = PayloadLoader.dgf();
 			valueColumn.TextAlign = HorizontalAlignment.Center;
 			valueColumn.Width = 65;
 			//
 			// minColumn
 			//
-			minColumn.Text = (string)PayloadLoader.dgg();
+			minColumn.Text = PayloadLoader.dgg();
 			minColumn.TextAlign = HorizontalAlignment.Center;
 			minColumn.Width = 65;
 			//
 			// maxColumn
 			//
-			maxColumn.Text = (string)PayloadLoader.dgh();
+			maxColumn.Text = PayloadLoader.dgh();
 			maxColumn.TextAlign = HorizontalAlignment.Center;
 			maxColumn.Width = 65;
 			//
 			// unitsColumn
 			//
-			unitsColumn.Text = (string)PayloadLoader.dfe();
+			unitsColumn.Text = PayloadLoader.dfe();
 			unitsColumn.TextAlign = HorizontalAlignment.Center;
 			unitsColumn.Width = 90;
 			//
 			// resultColumn
 			//
-			resultColumn.Text = (string)PayloadLoader.dgi();
+			resultColumn.Text = PayloadLoader.dgi();
 			resultColumn.TextAlign = HorizontalAlignment.Center;
 			resultColumn.Width = 85;
 			//
@@ -583,7 +583,7 @@ namespace Dashboard
 			toolStrip.ImageScalingSize = new Size(32, 32);
 			toolStrip.Items.AddRange(new ToolStripItem[] { saveButton, openButton, exportButton, separator1, refreshButton, separator2, titleLabel, separator3, statusLabel });
 			toolStrip.Location = new Point(0, 0);
-			toolStrip.Name = (string)PayloadLoader.dgj();
+			toolStrip.Name = PayloadLoader.dgj();
 			toolStrip.Size = new Size(643, 39);
 			toolStrip.Stretch = true;
 			toolStrip.TabIndex = 0;
@@ -593,18 +593,18 @@ namespace Dashboard
 			saveButton.Enabled = false;
 			saveButton.Image = Images.BitmapImage147;
 			saveButton.ImageTransparentColor = Color.Magenta;
-			saveButton.Name = (string)PayloadLoader.dgk();
+			saveButton.Name = PayloadLoader.dgk();
 			saveButton.Size = new Size(67, 36);
-			saveButton.Text = (string)PayloadLoader.dgl();
+			saveButton.Text = PayloadLoader.dgl();
 			saveButton.Click += OnSaveClick;
 			//
 			// openButton
 			//
 			openButton.Image = Images.BitmapImage108;
 			openButton.ImageTransparentColor = Color.Magenta;
-			openButton.Name = (string)PayloadLoader.dgm();
+			openButton.Name = PayloadLoader.dgm();
 			openButton.Size = new Size(72, 36);
-			openButton.Text = (string)PayloadLoader.dgn();
+			openButton.Text = PayloadLoader.dgn();
 			openButton.Click += OnOpenClick;
 			//
 			// exportButton
@@ -612,46 +612,46 @@ namespace Dashboard
 			exportButton.Enabled = false;
 			exportButton.Image = Images.BitmapImage065;
 			exportButton.ImageTransparentColor = Color.Magenta;
-			exportButton.Name = (string)PayloadLoader.dgo();
+			exportButton.Name = PayloadLoader.dgo();
 			exportButton.Size = new Size(76, 36);
-			exportButton.Text = (string)PayloadLoader.dgp();
+			exportButton.Text = PayloadLoader.dgp();
 			exportButton.Click += OnExportClick;
 			//
 			// separator1
 			//
-			separator1.Name = (string)PayloadLoader.dgq();
+			separator1.Name = PayloadLoader.dgq();
 			separator1.Size = new Size(6, 39);
 			//
 			// refreshButton
 			//
 			refreshButton.Image = Images.BitmapImage140;
 			refreshButton.ImageTransparentColor = Color.Magenta;
-			refreshButton.Name = (string)PayloadLoader.dgr();
+			refreshButton.Name = PayloadLoader.dgr();
 			refreshButton.Size = new Size(82, 36);
-			refreshButton.Text = (string)PayloadLoader.dgs();
+			refreshButton.Text = PayloadLoader.dgs();
 			refreshButton.Click += OnRefreshClick;
 			//
 			// separator2
 			//
-			separator2.Name = (string)PayloadLoader.dgt();
+			separator2.Name = PayloadLoader.dgt();
 			separator2.Size = new Size(6, 39);
 			//
 			// titleLabel
 			//
-			titleLabel.Font = new Font((string)PayloadLoader.dgu(), 9F, FontStyle.Bold);
-			titleLabel.Name = (string)PayloadLoader.dgv();
+			titleLabel.Font = new Font(PayloadLoader.dgu(), 9F, FontStyle.Bold);
+			titleLabel.Name = PayloadLoader.dgv();
 			titleLabel.Size = new Size(203, 36);
-			titleLabel.Text = (string)PayloadLoader.dgw();
+			titleLabel.Text = PayloadLoader.dgw();
 			//
 			// separator3
 			//
-			separator3.Name = (string)PayloadLoader.dgx();
+			separator3.Name = PayloadLoader.dgx();
 			separator3.Size = new Size(6, 39);
 			//
 			// statusLabel
 			//
-			statusLabel.Font = new Font((string)PayloadLoader.dgu(), 9F, FontStyle.Bold);
-			statusLabel.Name = (string)PayloadLoader.dgy();
+			statusLabel.Font = new Font(PayloadLoader.dgu(), 9F, FontStyle.Bold);
+			statusLabel.Name = PayloadLoader.dgy();
 			statusLabel.Size = new Size(0, 36);
 			//
 			// MonitoringPage
@@ -660,7 +660,7 @@ namespace Dashboard
 			AutoScaleMode = AutoScaleMode.Font;
 			Controls.Add(toolStripContainer);
 			Margin = new Padding(2);
-			Name = (string)PayloadLoader.dgz();
+			Name = PayloadLoader.dgz();
 			Size = new Size(643, 326);
 			toolStripContainer.ContentPanel.ResumeLayout(false);
 			toolStripContainer.TopToolStripPanel.ResumeLayout(false);

@@ -59,11 +59,11 @@ namespace Dashboard {
             }
         }
         public void WriteXml(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
-            writer.WriteElementString((string)global::App.PayloadLoader.ShareDataElement(), shareData.ToString(culture));
-            writer.WriteElementString((string)global::App.PayloadLoader.UploadEnabledElement(), uploadEnabled.ToString(culture));
-            writer.WriteElementString((string)global::App.PayloadLoader.ShowOperationWarningElement(), showOperationWarning.ToString(culture));
-            writer.WriteElementString((string)global::App.PayloadLoader.Vehicle4ByteIdentifiersElement(), vehicle4ByteIdentifiersInUse.ToString(culture));
-            writer.WriteElementString((string)global::App.PayloadLoader.WarnBeforeReadingCodesElement(), warnBeforeReadingCodes.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.ShareDataElement(), shareData.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.UploadEnabledElement(), uploadEnabled.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.ShowOperationWarningElement(), showOperationWarning.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.Vehicle4ByteIdentifiersElement(), vehicle4ByteIdentifiersInUse.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.WarnBeforeReadingCodesElement(), warnBeforeReadingCodes.ToString(culture));
         }
         /// <summary>
         /// Children are matched by name; a value missing from the file keeps its default, and a
@@ -73,15 +73,15 @@ namespace Dashboard {
             OptionSettings result = new OptionSettings();
             foreach (System.Xml.XmlNode child in node.ChildNodes) {
                 string name = child.Name;
-                if (name == (string)global::App.PayloadLoader.ShareDataElement()) {
+                if (name == global::App.PayloadLoader.ShareDataElement()) {
                     result.shareData = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.UploadEnabledElement()) {
+                } else if (name == global::App.PayloadLoader.UploadEnabledElement()) {
                     result.uploadEnabled = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ShowOperationWarningElement()) {
+                } else if (name == global::App.PayloadLoader.ShowOperationWarningElement()) {
                     result.showOperationWarning = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.Vehicle4ByteIdentifiersElement()) {
+                } else if (name == global::App.PayloadLoader.Vehicle4ByteIdentifiersElement()) {
                     result.vehicle4ByteIdentifiersInUse = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.WarnBeforeReadingCodesElement()) {
+                } else if (name == global::App.PayloadLoader.WarnBeforeReadingCodesElement()) {
                     result.warnBeforeReadingCodes = bool.Parse(child.InnerText);
                 }
             }

@@ -32,7 +32,7 @@ namespace Dashboard
 		private	const string			XML_DOCUMENT_ELEMENT_NAME = "OxygenSensors";
 		private	const string			EXTENSION_EXPORT = ".xml";
 		private	const string			FILTER_EXPORT = "XML (*" + EXTENSION_EXPORT + ")|" + "*" + EXTENSION_EXPORT;
-		private	static readonly string	EXPORT_ATTRIBUTE_VALUE = (string)PayloadLoader.dfy();
+		private	static readonly string	EXPORT_ATTRIBUTE_VALUE = PayloadLoader.dfy();
 
 		private IErrorBanner			ErrorBanner;
 		private IAppContext				SettingsManager;
@@ -377,7 +377,7 @@ namespace Dashboard
 
 					xtw.WriteStartElement(XML_DOCUMENT_ELEMENT_NAME);
 					xtw.WriteAttributeString("locale", ci.Name);
-					xtw.WriteAttributeString((string)PayloadLoader.dhe(), EXPORT_ATTRIBUTE_VALUE);
+					xtw.WriteAttributeString(PayloadLoader.dhe(), EXPORT_ATTRIBUTE_VALUE);
 
 					data.WriteTo(xtw, ci);
 
@@ -764,7 +764,7 @@ namespace Dashboard
 			this.toolStripContainer.ContentPanel.Size = new Size(767, 357);
 			this.toolStripContainer.Dock = DockStyle.Fill;
 			this.toolStripContainer.Location = new Point(0, 0);
-			this.toolStripContainer.Name = (string)PayloadLoader.dgb();
+			this.toolStripContainer.Name = PayloadLoader.dgb();
 			this.toolStripContainer.Size = new Size(767, 396);
 			this.toolStripContainer.TabIndex = 2;
 			this.toolStripContainer.TopToolStripPanel.Controls.Add(this.toolStrip);
@@ -779,7 +779,7 @@ namespace Dashboard
 			this.tlpMain.Controls.Add(this.pnlSensors, 0, 1);
 			this.tlpMain.Dock = DockStyle.Fill;
 			this.tlpMain.Location = new Point(0, 0);
-			this.tlpMain.Name = (string)PayloadLoader.dgc();
+			this.tlpMain.Name = PayloadLoader.dgc();
 			this.tlpMain.RowCount = 2;
 			this.tlpMain.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
 			this.tlpMain.RowStyles.Add(new RowStyle(SizeType.Absolute, 206F));
@@ -800,7 +800,7 @@ namespace Dashboard
 			this.lvwOxygenSensors.Location = new Point(1, 2);
 			this.lvwOxygenSensors.Margin = new Padding(0, 1, 0, 0);
 			this.lvwOxygenSensors.MultiSelect = false;
-			this.lvwOxygenSensors.Name = (string)PayloadLoader.dgd();
+			this.lvwOxygenSensors.Name = PayloadLoader.dgd();
 			this.lvwOxygenSensors.Size = new Size(765, 147);
 			this.lvwOxygenSensors.TabIndex = 6;
 			this.lvwOxygenSensors.UseCompatibleStateImageBehavior = false;
@@ -808,36 +808,36 @@ namespace Dashboard
 			// 
 			// Parameter
 			// 
-			this.Parameter.Text = (string)PayloadLoader.dge();
+			this.Parameter.Text = PayloadLoader.dge();
 			this.Parameter.Width = 460;
 			// 
 			// Value
 			// 
-			this.Value.Text = (string)PayloadLoader.dgf();
+			this.Value.Text = PayloadLoader.dgf();
 			this.Value.TextAlign = HorizontalAlignment.Center;
 			this.Value.Width = 65;
 			// 
 			// MinValue
 			// 
-			this.MinValue.Text = (string)PayloadLoader.dgg();
+			this.MinValue.Text = PayloadLoader.dgg();
 			this.MinValue.TextAlign = HorizontalAlignment.Center;
 			this.MinValue.Width = 65;
 			// 
 			// MaxValue
 			// 
-			this.MaxValue.Text = (string)PayloadLoader.dgh();
+			this.MaxValue.Text = PayloadLoader.dgh();
 			this.MaxValue.TextAlign = HorizontalAlignment.Center;
 			this.MaxValue.Width = 65;
 			// 
 			// Units
 			// 
-			this.Units.Text = (string)PayloadLoader.dfe();
+			this.Units.Text = PayloadLoader.dfe();
 			this.Units.TextAlign = HorizontalAlignment.Center;
 			this.Units.Width = 90;
 			// 
 			// Result
 			// 
-			this.Result.Text = (string)PayloadLoader.dgi();
+			this.Result.Text = PayloadLoader.dgi();
 			this.Result.TextAlign = HorizontalAlignment.Center;
 			this.Result.Width = 85;
 			// 
@@ -848,7 +848,7 @@ namespace Dashboard
 			this.pnlSensors.Dock = DockStyle.Fill;
 			this.pnlSensors.Location = new Point(2, 151);
 			this.pnlSensors.Margin = new Padding(1);
-			this.pnlSensors.Name = (string)PayloadLoader.eer();
+			this.pnlSensors.Name = PayloadLoader.eer();
 			this.pnlSensors.Size = new Size(763, 204);
 			this.pnlSensors.TabIndex = 2;
 			// 
@@ -862,7 +862,7 @@ namespace Dashboard
 			this.tlpSensors.Dock = DockStyle.Fill;
 			this.tlpSensors.Location = new Point(0, 0);
 			this.tlpSensors.Margin = new Padding(0);
-			this.tlpSensors.Name = (string)PayloadLoader.ees();
+			this.tlpSensors.Name = PayloadLoader.ees();
 			this.tlpSensors.RowCount = 1;
 			this.tlpSensors.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
 			this.tlpSensors.Size = new Size(763, 204);
@@ -876,7 +876,7 @@ namespace Dashboard
 			this.dgvSensors.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			headerCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			headerCellStyle.BackColor = SystemColors.Control;
-			headerCellStyle.Font = new Font((string)PayloadLoader.ddb(), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+			headerCellStyle.Font = new Font(PayloadLoader.ddb(), 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
 			headerCellStyle.ForeColor = SystemColors.WindowText;
 			headerCellStyle.SelectionBackColor = SystemColors.Highlight;
 			headerCellStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -891,7 +891,7 @@ namespace Dashboard
 			this.dgvSensors.Location = new Point(0, 1);
 			this.dgvSensors.Margin = new Padding(0, 1, 1, 1);
 			this.dgvSensors.MinimumSize = new Size(195, 0);
-			this.dgvSensors.Name = (string)PayloadLoader.eet();
+			this.dgvSensors.Name = PayloadLoader.eet();
 			this.dgvSensors.RowHeadersVisible = false;
 			this.dgvSensors.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
 			this.dgvSensors.Size = new Size(299, 202);
@@ -899,19 +899,19 @@ namespace Dashboard
 			// 
 			// SensorColumn
 			// 
-			this.SensorColumn.DataPropertyName = (string)PayloadLoader.eeu();
+			this.SensorColumn.DataPropertyName = PayloadLoader.eeu();
 			sensorCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			this.SensorColumn.DefaultCellStyle = sensorCellStyle;
-			this.SensorColumn.HeaderText = (string)PayloadLoader.eeu();
-			this.SensorColumn.Name = (string)PayloadLoader.eev();
+			this.SensorColumn.HeaderText = PayloadLoader.eeu();
+			this.SensorColumn.Name = PayloadLoader.eev();
 			this.SensorColumn.ReadOnly = true;
 			// 
 			// Available
 			// 
-			this.Available.DataPropertyName = (string)PayloadLoader.eew();
+			this.Available.DataPropertyName = PayloadLoader.eew();
 			this.Available.FillWeight = 50F;
-			this.Available.HeaderText = (string)PayloadLoader.eew();
-			this.Available.Name = (string)PayloadLoader.eex();
+			this.Available.HeaderText = PayloadLoader.eew();
+			this.Available.Name = PayloadLoader.eex();
 			this.Available.ReadOnly = true;
 			// 
 			// lstResults
@@ -928,7 +928,7 @@ namespace Dashboard
 			this.picSensors.Location = new Point(301, 1);
 			this.picSensors.Margin = new Padding(1, 1, 0, 1);
 			this.picSensors.MinimumSize = new Size(530, 100);
-			this.picSensors.Name = (string)PayloadLoader.dvc();
+			this.picSensors.Name = PayloadLoader.dvc();
 			this.picSensors.Size = new Size(530, 202);
 			this.picSensors.TabIndex = 7;
 			this.picSensors.TabStop = false;
@@ -948,7 +948,7 @@ namespace Dashboard
 				this.toolStripSeparator3,
 				this.lblStatus});
 			this.toolStrip.Location = new Point(0, 0);
-			this.toolStrip.Name = (string)PayloadLoader.dgj();
+			this.toolStrip.Name = PayloadLoader.dgj();
 			this.toolStrip.Size = new Size(767, 39);
 			this.toolStrip.Stretch = true;
 			this.toolStrip.TabIndex = 0;
@@ -958,18 +958,18 @@ namespace Dashboard
 			this.btnSaveAs.Enabled = false;
 			this.btnSaveAs.Image = Images.BitmapImage147;
 			this.btnSaveAs.ImageTransparentColor = Color.Magenta;
-			this.btnSaveAs.Name = (string)PayloadLoader.dgk();
+			this.btnSaveAs.Name = PayloadLoader.dgk();
 			this.btnSaveAs.Size = new Size(67, 36);
-			this.btnSaveAs.Text = (string)PayloadLoader.dgl();
+			this.btnSaveAs.Text = PayloadLoader.dgl();
 			this.btnSaveAs.Click += new EventHandler(this.btnSave_Click);
 			// 
 			// btnOpen
 			// 
 			this.btnOpen.Image = Images.BitmapImage108;
 			this.btnOpen.ImageTransparentColor = Color.Magenta;
-			this.btnOpen.Name = (string)PayloadLoader.dgm();
+			this.btnOpen.Name = PayloadLoader.dgm();
 			this.btnOpen.Size = new Size(72, 36);
-			this.btnOpen.Text = (string)PayloadLoader.dgn();
+			this.btnOpen.Text = PayloadLoader.dgn();
 			this.btnOpen.Click += new EventHandler(this.btnOpen_Click);
 			// 
 			// btnExport
@@ -977,46 +977,46 @@ namespace Dashboard
 			this.btnExport.Enabled = false;
 			this.btnExport.Image = Images.BitmapImage065;
 			this.btnExport.ImageTransparentColor = Color.Magenta;
-			this.btnExport.Name = (string)PayloadLoader.dgo();
+			this.btnExport.Name = PayloadLoader.dgo();
 			this.btnExport.Size = new Size(76, 36);
-			this.btnExport.Text = (string)PayloadLoader.dgp();
+			this.btnExport.Text = PayloadLoader.dgp();
 			this.btnExport.Click += new EventHandler(this.btnExport_Click);
 			// 
 			// toolStripSeparator1
 			// 
-			this.toolStripSeparator1.Name = (string)PayloadLoader.dgq();
+			this.toolStripSeparator1.Name = PayloadLoader.dgq();
 			this.toolStripSeparator1.Size = new Size(6, 39);
 			// 
 			// btnRefresh
 			// 
 			this.btnRefresh.Image = Images.BitmapImage140;
 			this.btnRefresh.ImageTransparentColor = Color.Magenta;
-			this.btnRefresh.Name = (string)PayloadLoader.dgr();
+			this.btnRefresh.Name = PayloadLoader.dgr();
 			this.btnRefresh.Size = new Size(82, 36);
-			this.btnRefresh.Text = (string)PayloadLoader.dgs();
+			this.btnRefresh.Text = PayloadLoader.dgs();
 			this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);
 			// 
 			// toolStripSeparator2
 			// 
-			this.toolStripSeparator2.Name = (string)PayloadLoader.dgt();
+			this.toolStripSeparator2.Name = PayloadLoader.dgt();
 			this.toolStripSeparator2.Size = new Size(6, 39);
 			// 
 			// lblTitle
 			// 
-			this.lblTitle.Font = new Font((string)PayloadLoader.dgu(), 9F, FontStyle.Bold);
-			this.lblTitle.Name = (string)PayloadLoader.dgv();
+			this.lblTitle.Font = new Font(PayloadLoader.dgu(), 9F, FontStyle.Bold);
+			this.lblTitle.Name = PayloadLoader.dgv();
 			this.lblTitle.Size = new Size(210, 36);
-			this.lblTitle.Text = (string)PayloadLoader.eey();
+			this.lblTitle.Text = PayloadLoader.eey();
 			// 
 			// toolStripSeparator3
 			// 
-			this.toolStripSeparator3.Name = (string)PayloadLoader.die();
+			this.toolStripSeparator3.Name = PayloadLoader.die();
 			this.toolStripSeparator3.Size = new Size(6, 39);
 			// 
 			// lblStatus
 			// 
-			this.lblStatus.Font = new Font((string)PayloadLoader.dgu(), 9F, FontStyle.Bold);
-			this.lblStatus.Name = (string)PayloadLoader.dgy();
+			this.lblStatus.Font = new Font(PayloadLoader.dgu(), 9F, FontStyle.Bold);
+			this.lblStatus.Name = PayloadLoader.dgy();
 			this.lblStatus.Size = new Size(0, 36);
 			// 
 			// OxygenSensorPanel
@@ -1026,7 +1026,7 @@ namespace Dashboard
 			this.AutoScroll = true;
 			this.Controls.Add(this.toolStripContainer);
 			this.Margin = new Padding(2);
-			this.Name = (string)PayloadLoader.eez();
+			this.Name = PayloadLoader.eez();
 			this.Size = new Size(767, 396);
 			this.toolStripContainer.ContentPanel.ResumeLayout(false);
 			this.toolStripContainer.TopToolStripPanel.ResumeLayout(false);

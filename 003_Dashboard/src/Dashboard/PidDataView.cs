@@ -53,8 +53,8 @@ namespace Dashboard
         private SaveFileDialog saveDialog;
         private OpenFileDialog openDialog;
         private static readonly Version FormatVersion = new Version(2, 0);
-        private static readonly string defaultExtension = (string)PayloadLoader.eee();
-        private static readonly string fileFilter = string.Format((string)PayloadLoader.eef(), defaultExtension);
+        private static readonly string defaultExtension = PayloadLoader.eee();
+        private static readonly string fileFilter = string.Format(PayloadLoader.eef(), defaultExtension);
 
         public PidDataView()
         {
@@ -81,7 +81,7 @@ namespace Dashboard
             this.context.PidMonitor.AddResponseReceived(new EventHandler<DataEventArgs>(this.OnResponseReceived));
             this.context.Preferences.AddChanged(new EventHandler(this.OnPreferencesChanged));
             this.saveDialog.InitialDirectory = this.DataFolder;
-            this.saveDialog.FileName = (string)PayloadLoader.duk();
+            this.saveDialog.FileName = PayloadLoader.duk();
             this.saveDialog.DefaultExt = defaultExtension;
             this.saveDialog.Filter = fileFilter;
             this.openDialog.InitialDirectory = this.DataFolder;
@@ -162,12 +162,12 @@ namespace Dashboard
                 // Numbers are always written in the invariant culture, and its name is stored so
                 // LoadFromFile parses with the matching culture.
                 CultureInfo info = CultureInfo.InvariantCulture;
-                writer.WriteStartElement((string)PayloadLoader.dhc());
-                writer.WriteAttributeString((string)PayloadLoader.dhd(), info.Name);
-                writer.WriteAttributeString((string)PayloadLoader.dhe(), FormatVersion.ToString());
+                writer.WriteStartElement(PayloadLoader.dhc());
+                writer.WriteAttributeString(PayloadLoader.dhd(), info.Name);
+                writer.WriteAttributeString(PayloadLoader.dhe(), FormatVersion.ToString());
                 foreach (SampleStatistic statistic in this.responseBindings)
                 {
-                    writer.WriteStartElement((string)PayloadLoader.eeo());
+                    writer.WriteStartElement(PayloadLoader.eeo());
                     statistic.WriteXml(writer, info);
                     writer.WriteEndElement();
                 }
@@ -185,7 +185,7 @@ namespace Dashboard
                 // entities that a file refers to.
                 document.XmlResolver = null;
                 document.Load(stream);
-                XmlNode node = Support.XmlNodeLocator.FindNode((string)PayloadLoader.dhc(), document.ChildNodes);
+                XmlNode node = Support.XmlNodeLocator.FindNode(PayloadLoader.dhc(), document.ChildNodes);
                 if (node != null)
                 {
                     this.responseBindings.SuspendBinding();
@@ -195,18 +195,18 @@ namespace Dashboard
                         // Values are parsed with the culture recorded in the file's root element.
                         // SaveToFile always writes the invariant culture, but files are read with
                         // whatever culture they name.
-                        CultureInfo info = CultureInfo.GetCultureInfo(node.Attributes[(string)PayloadLoader.dhd()].Value);
-                        XmlAttribute attribute = node.Attributes[(string)PayloadLoader.dhe()];
+                        CultureInfo info = CultureInfo.GetCultureInfo(node.Attributes[PayloadLoader.dhd()].Value);
+                        XmlAttribute attribute = node.Attributes[PayloadLoader.dhe()];
                         // A missing version attribute, or any version other than FormatVersion, is
                         // rejected. The list has already been cleared at this point, so a rejected
                         // file leaves the grid empty. Version.Parse throws on malformed text, and
                         // that exception reaches OnOpenClick's handler.
                         if ((attribute == null) || (Version.Parse(attribute.Value) != FormatVersion))
                         {
-                            MessageBox.Show(this, (string)PayloadLoader.eem(), (string)PayloadLoader.een(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            MessageBox.Show(this, PayloadLoader.eem(), PayloadLoader.een(), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             return;
                         }
-                        foreach (XmlNode current in node.SelectNodes((string)PayloadLoader.eeo()))
+                        foreach (XmlNode current in node.SelectNodes(PayloadLoader.eeo()))
                         {
                             // Entries that ReadStatistic cannot turn into a statistic return null
                             // and are skipped, so one bad entry doesn't abort the load.
@@ -419,13 +419,13 @@ namespace Dashboard
         }
 
         private string SettingsPath =>
-            Path.Combine(this.context.ProductName, string.Format((string)PayloadLoader.eel(), ConditionGroup.DefaultValue));
+            Path.Combine(this.context.ProductName, string.Format(PayloadLoader.eel(), ConditionGroup.DefaultValue));
 
         private string DataFolder
         {
             get
             {
-                string path = Path.Combine(this.context.ThemeName, (string)PayloadLoader.duk());
+                string path = Path.Combine(this.context.ThemeName, PayloadLoader.duk());
                 DirectoryHelper.EnsureDirectoryExists(path);
                 return path;
             }
@@ -530,7 +530,7 @@ namespace Dashboard
             this.toolStripContainer.Dock = DockStyle.Fill;
             this.toolStripContainer.Location = new Point(0, 0);
             this.toolStripContainer.Margin = new Padding(6);
-            this.toolStripContainer.Name = (string)PayloadLoader.dgb();
+            this.toolStripContainer.Name = PayloadLoader.dgb();
             this.toolStripContainer.Size = new Size(0x4a4, 0x271);
             this.toolStripContainer.TabIndex = 1;
             this.toolStripContainer.TopToolStripPanel.Controls.Add(this.toolStrip);
@@ -539,30 +539,30 @@ namespace Dashboard
             ToolStripItem[] toolStripItems = new ToolStripItem[] { this.saveButton, this.openButton, this.separatorButton, this.configureButton };
             this.toolStrip.Items.AddRange(toolStripItems);
             this.toolStrip.Location = new Point(0, 0);
-            this.toolStrip.Name = (string)PayloadLoader.dgj();
+            this.toolStrip.Name = PayloadLoader.dgj();
             this.toolStrip.Size = new Size(0x4a4, 0x27);
             this.toolStrip.Stretch = true;
             this.toolStrip.TabIndex = 0;
             this.saveButton.Enabled = false;
             this.saveButton.Image = Images.BitmapImage147;
             this.saveButton.ImageTransparentColor = Color.Magenta;
-            this.saveButton.Name = (string)PayloadLoader.eeg();
+            this.saveButton.Name = PayloadLoader.eeg();
             this.saveButton.Size = new Size(0x65, 0x24);
-            this.saveButton.Text = (string)PayloadLoader.dgl();
+            this.saveButton.Text = PayloadLoader.dgl();
             this.saveButton.Click += new EventHandler(this.OnSaveClick);
             this.openButton.Image = Images.BitmapImage108;
             this.openButton.ImageTransparentColor = Color.Magenta;
-            this.openButton.Name = (string)PayloadLoader.dgm();
+            this.openButton.Name = PayloadLoader.dgm();
             this.openButton.Size = new Size(110, 0x24);
-            this.openButton.Text = (string)PayloadLoader.dgn();
+            this.openButton.Text = PayloadLoader.dgn();
             this.openButton.Click += new EventHandler(this.OnOpenClick);
-            this.separatorButton.Name = (string)PayloadLoader.dgq();
+            this.separatorButton.Name = PayloadLoader.dgq();
             this.separatorButton.Size = new Size(6, 0x27);
             this.configureButton.Image = Images.BitmapImage034;
             this.configureButton.ImageTransparentColor = Color.Magenta;
-            this.configureButton.Name = (string)PayloadLoader.eeh();
+            this.configureButton.Name = PayloadLoader.eeh();
             this.configureButton.Size = new Size(0x9d, 0x24);
-            this.configureButton.Text = (string)PayloadLoader.eei();
+            this.configureButton.Text = PayloadLoader.eei();
             this.configureButton.Click += new EventHandler(this.OnConfigureClick);
             this.responseGrid.AllowUserToAddRows = false;
             this.responseGrid.AllowUserToDeleteRows = false;
@@ -571,7 +571,7 @@ namespace Dashboard
             this.responseGrid.BackgroundColor = Color.WhiteSmoke;
             style.Alignment = DataGridViewContentAlignment.MiddleCenter;
             style.BackColor = SystemColors.Control;
-            style.Font = new Font((string)PayloadLoader.ddb(), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            style.Font = new Font(PayloadLoader.ddb(), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
             style.ForeColor = SystemColors.WindowText;
             style.SelectionBackColor = SystemColors.Highlight;
             style.SelectionForeColor = SystemColors.HighlightText;
@@ -585,7 +585,7 @@ namespace Dashboard
             this.responseGrid.Location = new Point(0, 0);
             this.responseGrid.Margin = new Padding(6);
             this.responseGrid.MultiSelect = false;
-            this.responseGrid.Name = (string)PayloadLoader.dhv();
+            this.responseGrid.Name = PayloadLoader.dhv();
             this.responseGrid.ReadOnly = true;
             this.responseGrid.RowHeadersVisible = false;
             this.responseGrid.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
@@ -594,61 +594,61 @@ namespace Dashboard
             this.responseGrid.TabIndex = 0;
             this.responseGrid.ColumnHeaderMouseClick += new DataGridViewCellMouseEventHandler(this.OnColumnHeaderClick);
             this.responseBindings.DataSource = typeof(SampleStatistic);
-            this.pidColumn.DataPropertyName = (string)PayloadLoader.dcx();
+            this.pidColumn.DataPropertyName = PayloadLoader.dcx();
             style2.Alignment = DataGridViewContentAlignment.MiddleCenter;
             this.pidColumn.DefaultCellStyle = style2;
             this.pidColumn.FillWeight = 30f;
-            this.pidColumn.HeaderText = (string)PayloadLoader.dld();
-            this.pidColumn.Name = (string)PayloadLoader.ddk();
+            this.pidColumn.HeaderText = PayloadLoader.dld();
+            this.pidColumn.Name = PayloadLoader.ddk();
             this.pidColumn.ReadOnly = true;
-            this.nameColumn.DataPropertyName = (string)PayloadLoader.duf();
+            this.nameColumn.DataPropertyName = PayloadLoader.duf();
             this.nameColumn.FillWeight = 30f;
-            this.nameColumn.HeaderText = (string)PayloadLoader.duf();
-            this.nameColumn.Name = (string)PayloadLoader.dug();
+            this.nameColumn.HeaderText = PayloadLoader.duf();
+            this.nameColumn.Name = PayloadLoader.dug();
             this.nameColumn.ReadOnly = true;
-            this.descriptionColumn.DataPropertyName = (string)PayloadLoader.dge();
-            this.descriptionColumn.HeaderText = (string)PayloadLoader.dge();
-            this.descriptionColumn.Name = (string)PayloadLoader.dhq();
+            this.descriptionColumn.DataPropertyName = PayloadLoader.dge();
+            this.descriptionColumn.HeaderText = PayloadLoader.dge();
+            this.descriptionColumn.Name = PayloadLoader.dhq();
             this.descriptionColumn.ReadOnly = true;
-            this.valueColumn.DataPropertyName = (string)PayloadLoader.dgf();
+            this.valueColumn.DataPropertyName = PayloadLoader.dgf();
             style3.Alignment = DataGridViewContentAlignment.MiddleRight;
             this.valueColumn.DefaultCellStyle = style3;
             this.valueColumn.FillWeight = 30f;
-            this.valueColumn.HeaderText = (string)PayloadLoader.dgf();
-            this.valueColumn.Name = (string)PayloadLoader.dhr();
+            this.valueColumn.HeaderText = PayloadLoader.dgf();
+            this.valueColumn.Name = PayloadLoader.dhr();
             this.valueColumn.ReadOnly = true;
-            this.unitsColumn.DataPropertyName = (string)PayloadLoader.dfe();
+            this.unitsColumn.DataPropertyName = PayloadLoader.dfe();
             this.unitsColumn.FillWeight = 30f;
-            this.unitsColumn.HeaderText = (string)PayloadLoader.dfe();
-            this.unitsColumn.Name = (string)PayloadLoader.eej();
+            this.unitsColumn.HeaderText = PayloadLoader.dfe();
+            this.unitsColumn.Name = PayloadLoader.eej();
             this.unitsColumn.ReadOnly = true;
-            this.minColumn.DataPropertyName = (string)PayloadLoader.dgg();
+            this.minColumn.DataPropertyName = PayloadLoader.dgg();
             style4.Alignment = DataGridViewContentAlignment.MiddleRight;
             this.minColumn.DefaultCellStyle = style4;
             this.minColumn.FillWeight = 30f;
-            this.minColumn.HeaderText = (string)PayloadLoader.dgg();
-            this.minColumn.Name = (string)PayloadLoader.dgg();
+            this.minColumn.HeaderText = PayloadLoader.dgg();
+            this.minColumn.Name = PayloadLoader.dgg();
             this.minColumn.ReadOnly = true;
-            this.meanColumn.DataPropertyName = (string)PayloadLoader.dyw();
+            this.meanColumn.DataPropertyName = PayloadLoader.dyw();
             style5.Alignment = DataGridViewContentAlignment.MiddleRight;
             this.meanColumn.DefaultCellStyle = style5;
             this.meanColumn.FillWeight = 30f;
-            this.meanColumn.HeaderText = (string)PayloadLoader.dyw();
-            this.meanColumn.Name = (string)PayloadLoader.dyw();
+            this.meanColumn.HeaderText = PayloadLoader.dyw();
+            this.meanColumn.Name = PayloadLoader.dyw();
             this.meanColumn.ReadOnly = true;
-            this.maxColumn.DataPropertyName = (string)PayloadLoader.dgh();
+            this.maxColumn.DataPropertyName = PayloadLoader.dgh();
             style6.Alignment = DataGridViewContentAlignment.MiddleRight;
             this.maxColumn.DefaultCellStyle = style6;
             this.maxColumn.FillWeight = 30f;
-            this.maxColumn.HeaderText = (string)PayloadLoader.dgh();
-            this.maxColumn.Name = (string)PayloadLoader.dgh();
+            this.maxColumn.HeaderText = PayloadLoader.dgh();
+            this.maxColumn.Name = PayloadLoader.dgh();
             this.maxColumn.ReadOnly = true;
             this.AutoScaleDimensions = new SizeF(12f, 25f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.toolStripContainer);
             this.DoubleBuffered = true;
             this.Margin = new Padding(6);
-            this.Name = (string)PayloadLoader.eek();
+            this.Name = PayloadLoader.eek();
             base.Size = new Size(0x4a4, 0x271);
             this.toolStripContainer.ContentPanel.ResumeLayout(false);
             this.toolStripContainer.TopToolStripPanel.ResumeLayout(false);

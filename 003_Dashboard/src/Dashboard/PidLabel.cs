@@ -135,7 +135,7 @@ namespace Dashboard
 
         public override string Caption
         {
-            get { return string.Format((string)global::App.PayloadLoader.ReadTypeNameFormat(), Heading, pidCode.ToString()); }
+            get { return string.Format(global::App.PayloadLoader.ReadTypeNameFormat(), Heading, pidCode.ToString()); }
         }
 
         public override DataMapping ValueSource
@@ -207,15 +207,15 @@ namespace Dashboard
             // as a separate child element.
             base.WriteXml(writer, culture_info);
 
-            writer.WriteStartElement((string)global::App.PayloadLoader.ReadPidElementName());
+            writer.WriteStartElement(global::App.PayloadLoader.ReadPidElementName());
             DataMapping.WriteXml(pidCode, writer, culture_info);
             writer.WriteEndElement();
 
-            writer.WriteStartElement((string)global::App.PayloadLoader.ReadText29618Len32());
+            writer.WriteStartElement(global::App.PayloadLoader.ReadText29618Len32());
             writer.WriteString(removeTrailingZeros.ToString(culture_info));
             writer.WriteEndElement();
 
-            writer.WriteStartElement((string)global::App.PayloadLoader.ReadText43748Len46());
+            writer.WriteStartElement(global::App.PayloadLoader.ReadText43748Len46());
             writer.WriteString(roundedDecimalPlaces.ToString(culture_info));
             writer.WriteEndElement();
         }
@@ -225,16 +225,16 @@ namespace Dashboard
             base.ReadXml(node, culture_info);
             foreach (XmlNode n in node)
             {
-                if (n.Name == (string)global::App.PayloadLoader.ReadText29618Len32())
+                if (n.Name == global::App.PayloadLoader.ReadText29618Len32())
                 {
                     removeTrailingZeros = bool.Parse(n.InnerText);
                 }
-                else if (n.Name == (string)global::App.PayloadLoader.ReadText43748Len46())
+                else if (n.Name == global::App.PayloadLoader.ReadText43748Len46())
                 {
                     roundedDecimalPlaces = int.Parse(n.InnerText, culture_info);
                 }
             }
-            ValueSource = DataMapping.ReadXml(node[(string)global::App.PayloadLoader.ReadPidElementName()], culture_info)
+            ValueSource = DataMapping.ReadXml(node[global::App.PayloadLoader.ReadPidElementName()], culture_info)
                 ?? new BoundValueSource(PidCodepoint.GetCatalog().Default);
         }
 

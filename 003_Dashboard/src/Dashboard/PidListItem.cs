@@ -19,7 +19,7 @@ namespace Dashboard
 
         static PidListItem()
         {
-            itemName = (string)PayloadLoader.ListItemName();
+            itemName = PayloadLoader.ListItemName();
         }
 
         public static MappingDescriptor Descriptor
@@ -35,7 +35,7 @@ namespace Dashboard
 
         public override void WriteContent(System.Xml.XmlWriter writer, System.Globalization.CultureInfo uiCulture)
         {
-            writer.WriteStartElement((string)PayloadLoader.PidKey());
+            writer.WriteStartElement(PayloadLoader.PidKey());
             GetPid().WriteXml(writer, uiCulture);
             writer.WriteEndElement();
         }
@@ -44,9 +44,9 @@ namespace Dashboard
         {
             // Entries carrying a catalog key are resolved by key alone; only entries without one
             // fall back to rebuilding the PID from its nested element and resolving that.
-            BrowseItem cleanSource = node[(string)PayloadLoader.CatalogKey()] != null
-        ? ItemCatalog.FindByKey(node[(string)PayloadLoader.CatalogKey()].InnerText)
-        : ItemCatalog.Resolve((BrowseItem)PidCodepoint.FromXml(node[(string)PayloadLoader.PidKey()], uiCulture));
+            BrowseItem cleanSource = node[PayloadLoader.CatalogKey()] != null
+        ? ItemCatalog.FindByKey(node[PayloadLoader.CatalogKey()].InnerText)
+        : ItemCatalog.Resolve((BrowseItem)PidCodepoint.FromXml(node[PayloadLoader.PidKey()], uiCulture));
 
             // A PID that no longer resolves yields null instead of an item, so callers must skip
             // null entries when loading a list.

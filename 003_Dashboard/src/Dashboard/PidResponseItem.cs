@@ -86,7 +86,7 @@ namespace Dashboard
             // use their PID number.
             if (pid is PidDescriptor2)
             {
-                return String.Format((string)PayloadLoader.LabelFormat(), Strings.PluginText, ValueFormatter.GetSourceKey(pid));
+                return String.Format(PayloadLoader.LabelFormat(), Strings.PluginText, ValueFormatter.GetSourceKey(pid));
             }
             return pid.GetPidNumber();
         }
@@ -100,12 +100,12 @@ namespace Dashboard
                 // the plugin PID first.
                 var specItem = new PidSpecItem(PluginRegistry.FindBinding((PidDescriptor2)pidResponse.GetPid()));
 
-                writer.WriteStartElement((string)PayloadLoader.PidInfoKey());
+                writer.WriteStartElement(PayloadLoader.PidInfoKey());
                 DataMapping.WriteXml(specItem, writer, uiCulture);
                 writer.WriteEndElement();
             }
 
-            writer.WriteStartElement((string)PayloadLoader.PidResponseKey());
+            writer.WriteStartElement(PayloadLoader.PidResponseKey());
             this.pidResponse.WriteXml(writer, uiCulture);
             writer.WriteEndElement();
         }
@@ -114,7 +114,7 @@ namespace Dashboard
         {
             // A plugin info element marks a plugin PID; if it cannot be read back into a plugin
             // PID with a valid sample, the whole item is dropped.
-            System.Xml.XmlElement pidInformationNode = node[(string)PayloadLoader.PidInfoKey()];
+            System.Xml.XmlElement pidInformationNode = node[PayloadLoader.PidInfoKey()];
 
             // The node is a plugin PID
             if (pidInformationNode != null)
@@ -122,7 +122,7 @@ namespace Dashboard
                 PidSpecItem specItem = DataMapping.ReadXml(pidInformationNode, uiCulture) as PidSpecItem;
                 if (specItem != null && specItem.GetPid() is PidDescriptor2)
                 {
-                    PidSample sample = PidSample.FromXml(node[(string)PayloadLoader.PidResponseKey()], uiCulture, (PidDescriptor2)specItem.GetPid());
+                    PidSample sample = PidSample.FromXml(node[PayloadLoader.PidResponseKey()], uiCulture, (PidDescriptor2)specItem.GetPid());
                     if (sample != null)
                     {
                         ((DataItem)sample).SetUnitSystem(ecuSelection.GetDisplaySettings().GetUnitSystem());
@@ -134,7 +134,7 @@ namespace Dashboard
             }
             else
             {
-                System.Xml.XmlElement pidResponseNode = node[(string)PayloadLoader.PidResponseKey()];
+                System.Xml.XmlElement pidResponseNode = node[PayloadLoader.PidResponseKey()];
                 if (pidResponseNode != null)
                 {
                     PidResponse pidResponse = PidResponse.FromXml(pidResponseNode, uiCulture);

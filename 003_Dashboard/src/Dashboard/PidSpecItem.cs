@@ -60,7 +60,7 @@ namespace Dashboard
 
         static PidSpecItem()
         {
-            itemName = (string)PayloadLoader.PidInfoKey();
+            itemName = PayloadLoader.PidInfoKey();
         }
 
         public static MappingDescriptor Descriptor

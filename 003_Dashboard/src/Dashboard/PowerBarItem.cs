@@ -53,7 +53,7 @@ namespace Dashboard
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = (string)global::App.PayloadLoader.ReadText50026Len28();
+            this.Name = global::App.PayloadLoader.ReadText50026Len28();
             this.Size = new System.Drawing.Size(86, 202);
             this.ResumeLayout(false);
         }
@@ -165,7 +165,7 @@ namespace Dashboard
 
         public string Caption
         {
-            get { return string.Format((string)global::App.PayloadLoader.ReadTypeNameFormat(), Heading, pidCode.ToString()); }
+            get { return string.Format(global::App.PayloadLoader.ReadTypeNameFormat(), Heading, pidCode.ToString()); }
         }
 
         #endregion
@@ -193,19 +193,19 @@ namespace Dashboard
 
         public void WriteXml(XmlWriter writer, CultureInfo culture_info)
         {
-            writer.WriteStartElement((string)global::App.PayloadLoader.ReadPidElementName());
+            writer.WriteStartElement(global::App.PayloadLoader.ReadPidElementName());
             DataMapping.WriteXml(pidCode, writer, culture_info);
             writer.WriteEndElement();
 
-            writer.WriteStartElement((string)global::App.PayloadLoader.ReadMinimumElementName());
+            writer.WriteStartElement(global::App.PayloadLoader.ReadMinimumElementName());
             writer.WriteString(MinValue.ToString(culture_info));
             writer.WriteEndElement();
 
-            writer.WriteStartElement((string)global::App.PayloadLoader.ReadMaximumElementName());
+            writer.WriteStartElement(global::App.PayloadLoader.ReadMaximumElementName());
             writer.WriteString(MaxValue.ToString(culture_info));
             writer.WriteEndElement();
 
-            writer.WriteStartElement((string)global::App.PayloadLoader.ReadText44512Len22());
+            writer.WriteStartElement(global::App.PayloadLoader.ReadText44512Len22());
             writer.WriteString(LabelText);
             writer.WriteEndElement();
         }
@@ -221,15 +221,15 @@ namespace Dashboard
                 string name = n.Name;
                 // Min and max are assigned directly, bypassing the min-less-than-max check in
                 // PowerBarProperties, so a file can load an inverted range.
-                if (name == (string)global::App.PayloadLoader.ReadMinimumElementName())
+                if (name == global::App.PayloadLoader.ReadMinimumElementName())
                 {
                     MinValue = double.Parse(n.InnerText, culture_info);
                 }
-                else if (name == (string)global::App.PayloadLoader.ReadMaximumElementName())
+                else if (name == global::App.PayloadLoader.ReadMaximumElementName())
                 {
                     MaxValue = double.Parse(n.InnerText, culture_info);
                 }
-                else if (name == (string)global::App.PayloadLoader.ReadText44512Len22())
+                else if (name == global::App.PayloadLoader.ReadText44512Len22())
                 {
                     LabelText = n.InnerText;
                 }
@@ -237,14 +237,14 @@ namespace Dashboard
 
             // A parameter definition element is preferred over the plain mapping element when both
             // are present.
-            if (node[(string)global::App.PayloadLoader.ReadPidDefinitionElementName()] != null)
+            if (node[global::App.PayloadLoader.ReadPidDefinitionElementName()] != null)
             {
                 Value = new BoundValueSource(PidCodepoint.FromXml(
-                    node[(string)global::App.PayloadLoader.ReadPidDefinitionElementName()], culture_info));
+                    node[global::App.PayloadLoader.ReadPidDefinitionElementName()], culture_info));
             }
             else
             {
-                Value = DataMapping.ReadXml(node[(string)global::App.PayloadLoader.ReadPidElementName()], culture_info);
+                Value = DataMapping.ReadXml(node[global::App.PayloadLoader.ReadPidElementName()], culture_info);
             }
 
             // If neither element yields a mapping, the default parameter is bound so pidCode is

@@ -275,7 +275,7 @@ namespace Dashboard
             _mainTableLayoutPanel.Dock = DockStyle.Fill;
             _mainTableLayoutPanel.Location = new Point(0, 0);
             _mainTableLayoutPanel.Margin = new Padding(4, 4, 4, 4);
-            _mainTableLayoutPanel.Name = (string)PayloadLoader.MainTableLayoutPanelName();
+            _mainTableLayoutPanel.Name = PayloadLoader.MainTableLayoutPanelName();
             _mainTableLayoutPanel.RowCount = 3;
             _mainTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 74F));
             _mainTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
@@ -289,12 +289,12 @@ namespace Dashboard
             _vfbatteryWarningGroupbox.Dock = DockStyle.Fill;
             _vfbatteryWarningGroupbox.Location = new Point(4, 4);
             _vfbatteryWarningGroupbox.Margin = new Padding(4, 4, 4, 4);
-            _vfbatteryWarningGroupbox.Name = (string)PayloadLoader.PowerSaveModeGroupBoxName();
+            _vfbatteryWarningGroupbox.Name = PayloadLoader.PowerSaveModeGroupBoxName();
             _vfbatteryWarningGroupbox.Padding = new Padding(4, 4, 4, 4);
             _vfbatteryWarningGroupbox.Size = new Size(737, 66);
             _vfbatteryWarningGroupbox.TabIndex = 0;
             _vfbatteryWarningGroupbox.TabStop = false;
-            _vfbatteryWarningGroupbox.Text = (string)PayloadLoader.PowerSaveModeGroupBoxText();
+            _vfbatteryWarningGroupbox.Text = PayloadLoader.PowerSaveModeGroupBoxText();
             // 
             // _radioButtonTableLayoutPanel
             // 
@@ -306,7 +306,7 @@ namespace Dashboard
             _radioButtonTableLayoutPanel.Dock = DockStyle.Fill;
             _radioButtonTableLayoutPanel.Location = new Point(4, 17);
             _radioButtonTableLayoutPanel.Margin = new Padding(4, 4, 4, 4);
-            _radioButtonTableLayoutPanel.Name = (string)PayloadLoader.RadioButtonTableLayoutPanelName();
+            _radioButtonTableLayoutPanel.Name = PayloadLoader.RadioButtonTableLayoutPanelName();
             _radioButtonTableLayoutPanel.Padding = new Padding(13, 0, 0, 0);
             _radioButtonTableLayoutPanel.RowCount = 1;
             _radioButtonTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
@@ -320,12 +320,12 @@ namespace Dashboard
             _vfbatteryWarningRadioButton.Dock = DockStyle.Fill;
             _vfbatteryWarningRadioButton.Location = new Point(17, 4);
             _vfbatteryWarningRadioButton.Margin = new Padding(4, 4, 4, 4);
-            _vfbatteryWarningRadioButton.Name = (string)PayloadLoader.WarningRadioButtonName();
+            _vfbatteryWarningRadioButton.Name = PayloadLoader.WarningRadioButtonName();
             _vfbatteryWarningRadioButton.Padding = new Padding(0, 0, 13, 0);
             _vfbatteryWarningRadioButton.Size = new Size(81, 37);
             _vfbatteryWarningRadioButton.TabIndex = 0;
             _vfbatteryWarningRadioButton.TabStop = true;
-            _vfbatteryWarningRadioButton.Text = (string)PayloadLoader.WarningRadioButtonText();
+            _vfbatteryWarningRadioButton.Text = PayloadLoader.WarningRadioButtonText();
             _vfbatteryWarningRadioButton.UseVisualStyleBackColor = true;
             _vfbatteryWarningRadioButton.CheckedChanged += new EventHandler(WarningRadioButton_CheckedChanged);
             // 
@@ -335,11 +335,11 @@ namespace Dashboard
             _vfbatteryRabbitRadioButton.Dock = DockStyle.Fill;
             _vfbatteryRabbitRadioButton.Location = new Point(106, 4);
             _vfbatteryRabbitRadioButton.Margin = new Padding(4, 4, 4, 4);
-            _vfbatteryRabbitRadioButton.Name = (string)PayloadLoader.RabbitRadioButtonName();
+            _vfbatteryRabbitRadioButton.Name = PayloadLoader.RabbitRadioButtonName();
             _vfbatteryRabbitRadioButton.Size = new Size(619, 37);
             _vfbatteryRabbitRadioButton.TabIndex = 1;
             _vfbatteryRabbitRadioButton.TabStop = true;
-            _vfbatteryRabbitRadioButton.Text = (string)PayloadLoader.RabbitRadioButtonText();
+            _vfbatteryRabbitRadioButton.Text = PayloadLoader.RabbitRadioButtonText();
             _vfbatteryRabbitRadioButton.UseVisualStyleBackColor = true;
             _vfbatteryRabbitRadioButton.CheckedChanged += new EventHandler(RabbitRadioButton_CheckedChanged);
             // 
@@ -348,7 +348,7 @@ namespace Dashboard
             _containerPanel.Dock = DockStyle.Fill;
             _containerPanel.Location = new Point(4, 78);
             _containerPanel.Margin = new Padding(4, 4, 4, 4);
-            _containerPanel.Name = (string)PayloadLoader.ContainerPanelName();
+            _containerPanel.Name = PayloadLoader.ContainerPanelName();
             _containerPanel.Size = new Size(737, 192);
             _containerPanel.TabIndex = 1;
             // 
@@ -356,14 +356,14 @@ namespace Dashboard
             // 
             _vfbatteryWarningLabel.AutoSize = true;
             _vfbatteryWarningLabel.Dock = DockStyle.Fill;
-            _vfbatteryWarningLabel.Font = new Font((string)PayloadLoader.DefaultFontName(), 9F, FontStyle.Bold);
+            _vfbatteryWarningLabel.Font = new Font(PayloadLoader.DefaultFontName(), 9F, FontStyle.Bold);
             _vfbatteryWarningLabel.ForeColor = Color.Red;
             _vfbatteryWarningLabel.Location = new Point(4, 274);
             _vfbatteryWarningLabel.Margin = new Padding(4, 0, 4, 0);
-            _vfbatteryWarningLabel.Name = (string)PayloadLoader.WarningLabelName();
+            _vfbatteryWarningLabel.Name = PayloadLoader.WarningLabelName();
             _vfbatteryWarningLabel.Size = new Size(737, 37);
             _vfbatteryWarningLabel.TabIndex = 2;
-            _vfbatteryWarningLabel.Text = (string)PayloadLoader.WarningLabelText();
+            _vfbatteryWarningLabel.Text = PayloadLoader.WarningLabelText();
             _vfbatteryWarningLabel.TextAlign = ContentAlignment.MiddleCenter;
             // 
             // PowerSaveSettingsPanel
@@ -372,7 +372,7 @@ namespace Dashboard
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(_mainTableLayoutPanel);
             this.Margin = new Padding(4, 4, 4, 4);
-            this.Name = (string)PayloadLoader.PowerSaveSettingsPanelName();
+            this.Name = PayloadLoader.PowerSaveSettingsPanelName();
             this.Size = new Size(745, 311);
             _mainTableLayoutPanel.ResumeLayout(false);
             _mainTableLayoutPanel.PerformLayout();

@@ -282,7 +282,7 @@ namespace Dashboard
             mainLayout.Dock = DockStyle.Fill;
             mainLayout.Location = new Point(0, 0);
             mainLayout.Margin = new Padding(4, 4, 4, 4);
-            mainLayout.Name = (string)App.PayloadLoader.dcp();
+            mainLayout.Name = App.PayloadLoader.dcp();
             mainLayout.RowCount = 1;
             mainLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             mainLayout.Size = new Size(777, 217);
@@ -292,12 +292,12 @@ namespace Dashboard
             externalWakeGroup.Dock = DockStyle.Fill;
             externalWakeGroup.Location = new Point(585, 0);
             externalWakeGroup.Margin = new Padding(3, 0, 0, 0);
-            externalWakeGroup.Name = (string)App.PayloadLoader.dpx();
+            externalWakeGroup.Name = App.PayloadLoader.dpx();
             externalWakeGroup.Padding = new Padding(8, 7, 8, 7);
             externalWakeGroup.Size = new Size(192, 217);
             externalWakeGroup.TabIndex = 3;
             externalWakeGroup.TabStop = false;
-            externalWakeGroup.Text = (string)App.PayloadLoader.dpy();
+            externalWakeGroup.Text = App.PayloadLoader.dpy();
 
             externalWakeLayout.ColumnCount = 1;
             externalWakeLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
@@ -307,7 +307,7 @@ namespace Dashboard
             externalWakeLayout.Dock = DockStyle.Fill;
             externalWakeLayout.Location = new Point(8, 20);
             externalWakeLayout.Margin = new Padding(4, 4, 4, 4);
-            externalWakeLayout.Name = (string)App.PayloadLoader.dpz();
+            externalWakeLayout.Name = App.PayloadLoader.dpz();
             externalWakeLayout.RowCount = 4;
             externalWakeLayout.RowStyles.Add(new RowStyle());
             externalWakeLayout.RowStyles.Add(new RowStyle());
@@ -320,26 +320,26 @@ namespace Dashboard
             externalWakeEnabledCheckBox.ImeMode = ImeMode.NoControl;
             externalWakeEnabledCheckBox.Location = new Point(4, 4);
             externalWakeEnabledCheckBox.Margin = new Padding(4, 4, 4, 4);
-            externalWakeEnabledCheckBox.Name = (string)App.PayloadLoader.dqa();
+            externalWakeEnabledCheckBox.Name = App.PayloadLoader.dqa();
             externalWakeEnabledCheckBox.Size = new Size(65, 17);
             externalWakeEnabledCheckBox.TabIndex = 0;
-            externalWakeEnabledCheckBox.Text = (string)App.PayloadLoader.djp();
+            externalWakeEnabledCheckBox.Text = App.PayloadLoader.djp();
             externalWakeEnabledCheckBox.UseVisualStyleBackColor = true;
 
             minInactiveTimeLabel.AutoSize = true;
             minInactiveTimeLabel.ImeMode = ImeMode.NoControl;
             minInactiveTimeLabel.Location = new Point(4, 25);
             minInactiveTimeLabel.Margin = new Padding(4, 0, 4, 0);
-            minInactiveTimeLabel.Name = (string)App.PayloadLoader.dqb();
+            minInactiveTimeLabel.Name = App.PayloadLoader.dqb();
             minInactiveTimeLabel.Padding = new Padding(0, 12, 0, 0);
             minInactiveTimeLabel.Size = new Size(113, 25);
             minInactiveTimeLabel.TabIndex = 1;
-            minInactiveTimeLabel.Text = (string)App.PayloadLoader.dqc();
+            minInactiveTimeLabel.Text = App.PayloadLoader.dqc();
 
             minInactiveTimeTextBox.Dock = DockStyle.Fill;
             minInactiveTimeTextBox.Location = new Point(4, 54);
             minInactiveTimeTextBox.Margin = new Padding(4, 4, 4, 4);
-            minInactiveTimeTextBox.Name = (string)App.PayloadLoader.dqd();
+            minInactiveTimeTextBox.Name = App.PayloadLoader.dqd();
             minInactiveTimeTextBox.Size = new Size(168, 20);
             minInactiveTimeTextBox.TabIndex = 2;
             minInactiveTimeTextBox.TextChanged += new EventHandler(MinInactiveTimeTextBox_TextChanged);
@@ -348,12 +348,12 @@ namespace Dashboard
             uartWakeGroup.Dock = DockStyle.Fill;
             uartWakeGroup.Location = new Point(197, 0);
             uartWakeGroup.Margin = new Padding(3, 0, 3, 0);
-            uartWakeGroup.Name = (string)App.PayloadLoader.dqe();
+            uartWakeGroup.Name = App.PayloadLoader.dqe();
             uartWakeGroup.Padding = new Padding(8, 7, 8, 7);
             uartWakeGroup.Size = new Size(188, 217);
             uartWakeGroup.TabIndex = 0;
             uartWakeGroup.TabStop = false;
-            uartWakeGroup.Text = (string)App.PayloadLoader.dqf();
+            uartWakeGroup.Text = App.PayloadLoader.dqf();
 
             uartWakeLayout.ColumnCount = 1;
             uartWakeLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
@@ -365,7 +365,7 @@ namespace Dashboard
             uartWakeLayout.Dock = DockStyle.Fill;
             uartWakeLayout.Location = new Point(8, 20);
             uartWakeLayout.Margin = new Padding(4, 4, 4, 4);
-            uartWakeLayout.Name = (string)App.PayloadLoader.djw();
+            uartWakeLayout.Name = App.PayloadLoader.djw();
             uartWakeLayout.RowCount = 6;
             uartWakeLayout.RowStyles.Add(new RowStyle());
             uartWakeLayout.RowStyles.Add(new RowStyle());
@@ -381,26 +381,26 @@ namespace Dashboard
             uartWakeEnabledCheckBox.Dock = DockStyle.Fill;
             uartWakeEnabledCheckBox.Location = new Point(4, 4);
             uartWakeEnabledCheckBox.Margin = new Padding(4, 4, 4, 4);
-            uartWakeEnabledCheckBox.Name = (string)App.PayloadLoader.dqg();
+            uartWakeEnabledCheckBox.Name = App.PayloadLoader.dqg();
             uartWakeEnabledCheckBox.Size = new Size(164, 17);
             uartWakeEnabledCheckBox.TabIndex = 0;
-            uartWakeEnabledCheckBox.Text = (string)App.PayloadLoader.djp();
+            uartWakeEnabledCheckBox.Text = App.PayloadLoader.djp();
             uartWakeEnabledCheckBox.UseVisualStyleBackColor = true;
 
             pulseMinLabel.AutoSize = true;
             pulseMinLabel.Dock = DockStyle.Fill;
             pulseMinLabel.Location = new Point(4, 25);
             pulseMinLabel.Margin = new Padding(4, 0, 4, 0);
-            pulseMinLabel.Name = (string)App.PayloadLoader.dqh();
+            pulseMinLabel.Name = App.PayloadLoader.dqh();
             pulseMinLabel.Padding = new Padding(0, 12, 0, 0);
             pulseMinLabel.Size = new Size(164, 25);
             pulseMinLabel.TabIndex = 1;
-            pulseMinLabel.Text = (string)App.PayloadLoader.dqi();
+            pulseMinLabel.Text = App.PayloadLoader.dqi();
 
             pulseMinTextBox.Dock = DockStyle.Fill;
             pulseMinTextBox.Location = new Point(4, 54);
             pulseMinTextBox.Margin = new Padding(4, 4, 4, 4);
-            pulseMinTextBox.Name = (string)App.PayloadLoader.dqj();
+            pulseMinTextBox.Name = App.PayloadLoader.dqj();
             pulseMinTextBox.Size = new Size(164, 20);
             pulseMinTextBox.TabIndex = 2;
             pulseMinTextBox.TextChanged += new EventHandler(PulseMinTextBox_TextChanged);
@@ -409,16 +409,16 @@ namespace Dashboard
             pulseMaxLabel.Dock = DockStyle.Fill;
             pulseMaxLabel.Location = new Point(4, 78);
             pulseMaxLabel.Margin = new Padding(4, 0, 4, 0);
-            pulseMaxLabel.Name = (string)App.PayloadLoader.dqk();
+            pulseMaxLabel.Name = App.PayloadLoader.dqk();
             pulseMaxLabel.Padding = new Padding(0, 12, 0, 0);
             pulseMaxLabel.Size = new Size(164, 25);
             pulseMaxLabel.TabIndex = 3;
-            pulseMaxLabel.Text = (string)App.PayloadLoader.dql();
+            pulseMaxLabel.Text = App.PayloadLoader.dql();
 
             pulseMaxTextBox.Dock = DockStyle.Fill;
             pulseMaxTextBox.Location = new Point(4, 107);
             pulseMaxTextBox.Margin = new Padding(4, 4, 4, 4);
-            pulseMaxTextBox.Name = (string)App.PayloadLoader.dqm();
+            pulseMaxTextBox.Name = App.PayloadLoader.dqm();
             pulseMaxTextBox.Size = new Size(164, 20);
             pulseMaxTextBox.TabIndex = 4;
             pulseMaxTextBox.TextChanged += new EventHandler(PulseMaxTextBox_TextChanged);
@@ -427,12 +427,12 @@ namespace Dashboard
             uartSleepGroup.Dock = DockStyle.Fill;
             uartSleepGroup.Location = new Point(0, 0);
             uartSleepGroup.Margin = new Padding(0, 0, 3, 0);
-            uartSleepGroup.Name = (string)App.PayloadLoader.dqn();
+            uartSleepGroup.Name = App.PayloadLoader.dqn();
             uartSleepGroup.Padding = new Padding(8, 7, 8, 7);
             uartSleepGroup.Size = new Size(191, 217);
             uartSleepGroup.TabIndex = 1;
             uartSleepGroup.TabStop = false;
-            uartSleepGroup.Text = (string)App.PayloadLoader.dqo();
+            uartSleepGroup.Text = App.PayloadLoader.dqo();
 
             uartSleepLayout.ColumnCount = 1;
             uartSleepLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
@@ -442,7 +442,7 @@ namespace Dashboard
             uartSleepLayout.Dock = DockStyle.Fill;
             uartSleepLayout.Location = new Point(8, 20);
             uartSleepLayout.Margin = new Padding(4, 4, 4, 4);
-            uartSleepLayout.Name = (string)App.PayloadLoader.dqp();
+            uartSleepLayout.Name = App.PayloadLoader.dqp();
             uartSleepLayout.RowCount = 4;
             uartSleepLayout.RowStyles.Add(new RowStyle());
             uartSleepLayout.RowStyles.Add(new RowStyle());
@@ -454,26 +454,26 @@ namespace Dashboard
             uartSleepEnabledCheckBox.AutoSize = true;
             uartSleepEnabledCheckBox.Location = new Point(4, 4);
             uartSleepEnabledCheckBox.Margin = new Padding(4, 4, 4, 4);
-            uartSleepEnabledCheckBox.Name = (string)App.PayloadLoader.dqq();
+            uartSleepEnabledCheckBox.Name = App.PayloadLoader.dqq();
             uartSleepEnabledCheckBox.Size = new Size(65, 17);
             uartSleepEnabledCheckBox.TabIndex = 0;
-            uartSleepEnabledCheckBox.Text = (string)App.PayloadLoader.djp();
+            uartSleepEnabledCheckBox.Text = App.PayloadLoader.djp();
             uartSleepEnabledCheckBox.UseVisualStyleBackColor = true;
 
             uartSleepTimeoutLabel.AutoSize = true;
             uartSleepTimeoutLabel.Dock = DockStyle.Fill;
             uartSleepTimeoutLabel.Location = new Point(4, 25);
             uartSleepTimeoutLabel.Margin = new Padding(4, 0, 4, 0);
-            uartSleepTimeoutLabel.Name = (string)App.PayloadLoader.dqr();
+            uartSleepTimeoutLabel.Name = App.PayloadLoader.dqr();
             uartSleepTimeoutLabel.Padding = new Padding(0, 12, 0, 0);
             uartSleepTimeoutLabel.Size = new Size(167, 25);
             uartSleepTimeoutLabel.TabIndex = 1;
-            uartSleepTimeoutLabel.Text = (string)App.PayloadLoader.dqs();
+            uartSleepTimeoutLabel.Text = App.PayloadLoader.dqs();
 
             uartSleepTimeoutTextBox.Dock = DockStyle.Fill;
             uartSleepTimeoutTextBox.Location = new Point(4, 54);
             uartSleepTimeoutTextBox.Margin = new Padding(4, 4, 4, 4);
-            uartSleepTimeoutTextBox.Name = (string)App.PayloadLoader.dqt();
+            uartSleepTimeoutTextBox.Name = App.PayloadLoader.dqt();
             uartSleepTimeoutTextBox.Size = new Size(167, 20);
             uartSleepTimeoutTextBox.TabIndex = 2;
             uartSleepTimeoutTextBox.TextChanged += new EventHandler(UartSleepTimeoutTextBox_TextChanged);
@@ -482,12 +482,12 @@ namespace Dashboard
             externalSleepGroup.Dock = DockStyle.Fill;
             externalSleepGroup.Location = new Point(391, 0);
             externalSleepGroup.Margin = new Padding(3, 0, 3, 0);
-            externalSleepGroup.Name = (string)App.PayloadLoader.dqu();
+            externalSleepGroup.Name = App.PayloadLoader.dqu();
             externalSleepGroup.Padding = new Padding(8, 7, 8, 7);
             externalSleepGroup.Size = new Size(188, 217);
             externalSleepGroup.TabIndex = 2;
             externalSleepGroup.TabStop = false;
-            externalSleepGroup.Text = (string)App.PayloadLoader.dqv();
+            externalSleepGroup.Text = App.PayloadLoader.dqv();
 
             externalSleepLayout.ColumnCount = 1;
             externalSleepLayout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
@@ -497,7 +497,7 @@ namespace Dashboard
             externalSleepLayout.Dock = DockStyle.Fill;
             externalSleepLayout.Location = new Point(8, 20);
             externalSleepLayout.Margin = new Padding(4, 4, 4, 4);
-            externalSleepLayout.Name = (string)App.PayloadLoader.dqw();
+            externalSleepLayout.Name = App.PayloadLoader.dqw();
             externalSleepLayout.RowCount = 4;
             externalSleepLayout.RowStyles.Add(new RowStyle());
             externalSleepLayout.RowStyles.Add(new RowStyle());
@@ -509,25 +509,25 @@ namespace Dashboard
             externalSleepEnabledCheckBox.AutoSize = true;
             externalSleepEnabledCheckBox.Location = new Point(4, 4);
             externalSleepEnabledCheckBox.Margin = new Padding(4, 4, 4, 4);
-            externalSleepEnabledCheckBox.Name = (string)App.PayloadLoader.dqx();
+            externalSleepEnabledCheckBox.Name = App.PayloadLoader.dqx();
             externalSleepEnabledCheckBox.Size = new Size(65, 17);
             externalSleepEnabledCheckBox.TabIndex = 0;
-            externalSleepEnabledCheckBox.Text = (string)App.PayloadLoader.djp();
+            externalSleepEnabledCheckBox.Text = App.PayloadLoader.djp();
             externalSleepEnabledCheckBox.UseVisualStyleBackColor = true;
 
             minActiveTimeLabel.AutoSize = true;
             minActiveTimeLabel.Location = new Point(4, 25);
             minActiveTimeLabel.Margin = new Padding(4, 0, 4, 0);
-            minActiveTimeLabel.Name = (string)App.PayloadLoader.dqy();
+            minActiveTimeLabel.Name = App.PayloadLoader.dqy();
             minActiveTimeLabel.Padding = new Padding(0, 12, 0, 0);
             minActiveTimeLabel.Size = new Size(105, 25);
             minActiveTimeLabel.TabIndex = 1;
-            minActiveTimeLabel.Text = (string)App.PayloadLoader.dqz();
+            minActiveTimeLabel.Text = App.PayloadLoader.dqz();
 
             minActiveTimeTextBox.Dock = DockStyle.Fill;
             minActiveTimeTextBox.Location = new Point(4, 54);
             minActiveTimeTextBox.Margin = new Padding(4, 4, 4, 4);
-            minActiveTimeTextBox.Name = (string)App.PayloadLoader.dra();
+            minActiveTimeTextBox.Name = App.PayloadLoader.dra();
             minActiveTimeTextBox.Size = new Size(164, 20);
             minActiveTimeTextBox.TabIndex = 2;
             minActiveTimeTextBox.TextChanged += new EventHandler(MinActiveTimeTextBox_TextChanged);
@@ -536,7 +536,7 @@ namespace Dashboard
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(mainLayout);
             Margin = new Padding(4, 4, 4, 4);
-            Name = (string)App.PayloadLoader.drb();
+            Name = App.PayloadLoader.drb();
             Size = new Size(777, 217);
             mainLayout.ResumeLayout(false);
             externalWakeGroup.ResumeLayout(false);

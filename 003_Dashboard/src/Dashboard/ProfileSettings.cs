@@ -19,12 +19,12 @@ namespace Dashboard {
             }
         }
         public void WriteXml(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
-            writer.WriteElementString((string)global::App.PayloadLoader.ProfileNameElement(), name ?? string.Empty);
+            writer.WriteElementString(global::App.PayloadLoader.ProfileNameElement(), name ?? string.Empty);
         }
         public static ProfileSettings FromXml(System.Xml.XmlNode node, System.Globalization.CultureInfo culture) {
             ProfileSettings result = new ProfileSettings();
             foreach (System.Xml.XmlNode child in node.ChildNodes) {
-                if (child.Name == (string)global::App.PayloadLoader.ProfileNameElement()) {
+                if (child.Name == global::App.PayloadLoader.ProfileNameElement()) {
                     result.name = child.InnerText;
                 }
             }

@@ -62,11 +62,11 @@ namespace Dashboard {
                 System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.InvariantCulture;
                 // The root element name and culture attribute must match what Load looks up, or a
                 // saved file will load as all defaults.
-                writer.WriteStartElement((string)global::App.PayloadLoader.ede());
+                writer.WriteStartElement(global::App.PayloadLoader.ede());
                 // The invariant culture is both recorded here and used for writing, so Load reads
                 // numbers back with the same culture.
-                writer.WriteAttributeString((string)global::App.PayloadLoader.dhd(), culture.Name);
-                writer.WriteAttributeString((string)global::App.PayloadLoader.dhe(), fileVersion);
+                writer.WriteAttributeString(global::App.PayloadLoader.dhd(), culture.Name);
+                writer.WriteAttributeString(global::App.PayloadLoader.dhe(), fileVersion);
                 WriteSections(writer, culture);
                 writer.WriteEndElement();
                 writer.Close();
@@ -119,13 +119,13 @@ namespace Dashboard {
                         // referenced by the file.
                         document.XmlResolver = null;
                         document.Load(stream);
-                        System.Xml.XmlNode root = Support.XmlNodeLocator.FindNode((string)global::App.PayloadLoader.ede(), document.ChildNodes);
+                        System.Xml.XmlNode root = Support.XmlNodeLocator.FindNode(global::App.PayloadLoader.ede(), document.ChildNodes);
                         if (root != null) {
                             // Numbers in the file are parsed with the culture named on the root
                             // element, not the current one. Save always writes the invariant
                             // culture's name here, so files written by Save parse the same on any
                             // machine.
-                            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.GetCultureInfo(root.Attributes[(string)global::App.PayloadLoader.dhd()].Value);
+                            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.GetCultureInfo(root.Attributes[global::App.PayloadLoader.dhd()].Value);
                             // Sections are looked up by element name, so their order in the file
                             // does not matter, and a missing section falls back to its default.
                             System.Xml.XmlElement generalElement = root[PreferenceStore.ElementNames.GeneralName];
@@ -187,7 +187,7 @@ namespace Dashboard {
         /// The version string is written into every saved file but is not checked by Load.
         /// </summary>
         static PreferenceStore() {
-            fileVersion = (string)global::App.PayloadLoader.dfy();
+            fileVersion = global::App.PayloadLoader.dfy();
         }
         /// <summary>
         /// These element names are shared by WriteSections and Load, and both depend on them
@@ -200,11 +200,11 @@ namespace Dashboard {
             internal static readonly string NotificationsName;
             internal static readonly string AdvancedName;
             static ElementNames() {
-                GeneralName = (string)global::App.PayloadLoader.few();
-                EditorName = (string)global::App.PayloadLoader.dfc();
-                SearchName = (string)global::App.PayloadLoader.fex();
-                NotificationsName = (string)global::App.PayloadLoader.fey();
-                AdvancedName = (string)global::App.PayloadLoader.dul();
+                GeneralName = global::App.PayloadLoader.few();
+                EditorName = global::App.PayloadLoader.dfc();
+                SearchName = global::App.PayloadLoader.fex();
+                NotificationsName = global::App.PayloadLoader.fey();
+                AdvancedName = global::App.PayloadLoader.dul();
             }
         }
         // The sections of the options, the adapter settings kept for every vehicle, the
@@ -247,22 +247,22 @@ namespace Dashboard {
             }
         }
         private void WriteMoreSections(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
-            writer.WriteStartElement((string)global::App.PayloadLoader.OptionsSectionElement());
+            writer.WriteStartElement(global::App.PayloadLoader.OptionsSectionElement());
             options.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.SettingsFileSectionElement());
+            writer.WriteStartElement(global::App.PayloadLoader.SettingsFileSectionElement());
             settingsFile.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.RegistrationSectionElement());
+            writer.WriteStartElement(global::App.PayloadLoader.RegistrationSectionElement());
             registration.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ProfileSectionElement());
+            writer.WriteStartElement(global::App.PayloadLoader.ProfileSectionElement());
             profile.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.CurrentVehicleSectionElement());
+            writer.WriteStartElement(global::App.PayloadLoader.CurrentVehicleSectionElement());
             currentVehicle.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.AdapterSectionElement());
+            writer.WriteStartElement(global::App.PayloadLoader.AdapterSectionElement());
             adapterPrompts.WriteXml(writer, culture);
             writer.WriteEndElement();
         }
@@ -271,27 +271,27 @@ namespace Dashboard {
         /// stays null here and gets its default in FillMoreSections.
         /// </summary>
         private void ReadMoreSections(System.Xml.XmlNode root, System.Globalization.CultureInfo culture) {
-            System.Xml.XmlElement element = root[(string)global::App.PayloadLoader.OptionsSectionElement()];
+            System.Xml.XmlElement element = root[global::App.PayloadLoader.OptionsSectionElement()];
             if (element != null) {
                 options = OptionSettings.FromXml(element, culture);
             }
-            element = root[(string)global::App.PayloadLoader.SettingsFileSectionElement()];
+            element = root[global::App.PayloadLoader.SettingsFileSectionElement()];
             if (element != null) {
                 settingsFile = SettingsFileOptions.FromXml(element, culture);
             }
-            element = root[(string)global::App.PayloadLoader.RegistrationSectionElement()];
+            element = root[global::App.PayloadLoader.RegistrationSectionElement()];
             if (element != null) {
                 registration = RegistrationSettings.FromXml(element, culture);
             }
-            element = root[(string)global::App.PayloadLoader.ProfileSectionElement()];
+            element = root[global::App.PayloadLoader.ProfileSectionElement()];
             if (element != null) {
                 profile = ProfileSettings.FromXml(element, culture);
             }
-            element = root[(string)global::App.PayloadLoader.CurrentVehicleSectionElement()];
+            element = root[global::App.PayloadLoader.CurrentVehicleSectionElement()];
             if (element != null) {
                 currentVehicle = VehicleSettings.FromXml(element, culture);
             }
-            element = root[(string)global::App.PayloadLoader.AdapterSectionElement()];
+            element = root[global::App.PayloadLoader.AdapterSectionElement()];
             if (element != null) {
                 adapterPrompts = AdapterPromptSettings.FromXml(element, culture);
             }
@@ -436,7 +436,7 @@ namespace Dashboard {
             }
         }
         public void WriteXml(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecu());
+            writer.WriteStartElement(global::App.PayloadLoader.ecu());
             // Level is stored by enum name and read back with TryParse. An unrecognized name keeps
             // the default On rather than failing.
             writer.WriteString(this.a.ToString());
@@ -444,36 +444,36 @@ namespace Dashboard {
             // This collection is written straight into the section with no wrapper element.
             // FromXml therefore reads it from the whole section node, not from a child element.
             ahx.WriteXml(writer, culture);
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecv());
+            writer.WriteStartElement(global::App.PayloadLoader.ecv());
             ahy.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecw());
+            writer.WriteStartElement(global::App.PayloadLoader.ecw());
             ahz.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecx());
+            writer.WriteStartElement(global::App.PayloadLoader.ecx());
             aia.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecy());
+            writer.WriteStartElement(global::App.PayloadLoader.ecy());
             // Status and Priority are stored as integers in the given culture. An integer with no
             // matching enum member still casts without error.
             writer.WriteString(((int)aib).ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecz());
+            writer.WriteStartElement(global::App.PayloadLoader.ecz());
             writer.WriteString(((int)Priority).ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.eda());
+            writer.WriteStartElement(global::App.PayloadLoader.eda());
             writer.WriteString(Enabled.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.edb());
+            writer.WriteStartElement(global::App.PayloadLoader.edb());
             writer.WriteString(label);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.edc());
+            writer.WriteStartElement(global::App.PayloadLoader.edc());
             writer.WriteString(visible.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.edd());
+            writer.WriteStartElement(global::App.PayloadLoader.edd());
             aig.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.LastEcuElement());
+            writer.WriteStartElement(global::App.PayloadLoader.LastEcuElement());
             writer.WriteString(lastEcu);
             writer.WriteEndElement();
         }
@@ -485,32 +485,32 @@ namespace Dashboard {
             GeneralPreferences result = new GeneralPreferences();
             foreach (System.Xml.XmlNode child in node.ChildNodes) {
                 string name = child.Name;
-                if (name == (string)global::App.PayloadLoader.ecu()) {
+                if (name == global::App.PayloadLoader.ecu()) {
                     Core.PowerCycleState level;
                     if (System.Enum.TryParse<Core.PowerCycleState>(child.InnerText, out level)) {
                         result.a = level;
                     }
-                } else if (name == (string)global::App.PayloadLoader.ecv()) {
+                } else if (name == global::App.PayloadLoader.ecv()) {
                     result.ahy = Core.NetworkAdapterSettings.ReadXml(child, culture);
-                } else if (name == (string)global::App.PayloadLoader.ecw()) {
+                } else if (name == global::App.PayloadLoader.ecw()) {
                     result.ahz = Core.GeneralSettingsTags.ReadXml(child, culture);
-                } else if (name == (string)global::App.PayloadLoader.ecx()) {
+                } else if (name == global::App.PayloadLoader.ecx()) {
                     result.aia = __nf0d1d32c81b080172ba56a6f.SelectedDevice.ReadXml(child, culture);
-                } else if (name == (string)global::App.PayloadLoader.ecy()) {
+                } else if (name == global::App.PayloadLoader.ecy()) {
                     // int.Parse and bool.Parse throw on malformed text. The exception escapes to
                     // Load, which then leaves this section at its default.
                     result.aib = (Core.Protocol)int.Parse(child.InnerText, culture);
-                } else if (name == (string)global::App.PayloadLoader.ecz()) {
+                } else if (name == global::App.PayloadLoader.ecz()) {
                     result.Priority = (Core.Protocol)int.Parse(child.InnerText, culture);
-                } else if (name == (string)global::App.PayloadLoader.eda()) {
+                } else if (name == global::App.PayloadLoader.eda()) {
                     result.Enabled = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.edb()) {
+                } else if (name == global::App.PayloadLoader.edb()) {
                     result.label = child.InnerText;
-                } else if (name == (string)global::App.PayloadLoader.edc()) {
+                } else if (name == global::App.PayloadLoader.edc()) {
                     result.visible = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.edd()) {
+                } else if (name == global::App.PayloadLoader.edd()) {
                     result.aig = Core.GeneralSettingsExtras.ReadXml(child, culture);
-                } else if (name == (string)global::App.PayloadLoader.LastEcuElement()) {
+                } else if (name == global::App.PayloadLoader.LastEcuElement()) {
                     result.lastEcu = child.InnerText;
                 }
             }
@@ -786,118 +786,118 @@ namespace Dashboard {
             }
         }
         public void WriteXml(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
-            writer.WriteStartElement((string)global::App.PayloadLoader.ebw());
+            writer.WriteStartElement(global::App.PayloadLoader.ebw());
             writer.WriteString(this.enabled.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ebx());
+            writer.WriteStartElement(global::App.PayloadLoader.ebx());
             writer.WriteString(interval.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.eby());
+            writer.WriteStartElement(global::App.PayloadLoader.eby());
             writer.WriteString(showHeader.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.eca());
+            writer.WriteStartElement(global::App.PayloadLoader.eca());
             writer.WriteString(autoSave.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ebz());
+            writer.WriteStartElement(global::App.PayloadLoader.ebz());
             writer.WriteString(compact.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecb());
+            writer.WriteStartElement(global::App.PayloadLoader.ecb());
             writer.WriteString(hidden.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecc());
+            writer.WriteStartElement(global::App.PayloadLoader.ecc());
             // The unit and the mode are stored by enum name. FromXml parses them with TryParse, so
             // an unknown name keeps the default.
             writer.WriteString(unit.ToString());
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecd());
+            writer.WriteStartElement(global::App.PayloadLoader.ecd());
             layout.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ece());
+            writer.WriteStartElement(global::App.PayloadLoader.ece());
             writer.WriteString(MaxItems.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecf());
+            writer.WriteStartElement(global::App.PayloadLoader.ecf());
             writer.WriteString(ain.ToString());
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecg());
+            writer.WriteStartElement(global::App.PayloadLoader.ecg());
             filters.WriteXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ech());
+            writer.WriteStartElement(global::App.PayloadLoader.ech());
             writer.WriteString(Sorted.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.eci());
+            writer.WriteStartElement(global::App.PayloadLoader.eci());
             // The culture is stored by its name and recreated with new CultureInfo on load. An
             // unknown name makes that constructor throw.
             writer.WriteString(Culture.ToString());
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecj());
+            writer.WriteStartElement(global::App.PayloadLoader.ecj());
             writer.WriteString(Wrap.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.eck());
+            writer.WriteStartElement(global::App.PayloadLoader.eck());
             writer.WriteString(Highlight.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecl());
+            writer.WriteStartElement(global::App.PayloadLoader.ecl());
             writer.WriteString(Animate.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecm());
+            writer.WriteStartElement(global::App.PayloadLoader.ecm());
             writer.WriteString(Sounds.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecn());
+            writer.WriteStartElement(global::App.PayloadLoader.ecn());
             writer.WriteString(Debug.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.eco());
+            writer.WriteStartElement(global::App.PayloadLoader.eco());
             writer.WriteString(Verbose.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecp());
+            writer.WriteStartElement(global::App.PayloadLoader.ecp());
             writer.WriteString(ShowVisible.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecq());
+            writer.WriteStartElement(global::App.PayloadLoader.ecq());
             writer.WriteString(Pinned.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecr());
+            writer.WriteStartElement(global::App.PayloadLoader.ecr());
             writer.WriteString(Locked.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ecs());
+            writer.WriteStartElement(global::App.PayloadLoader.ecs());
             // LastChecked goes through the shared UTC formatter and is read back with the matching
             // ParseUtc.
             writer.WriteString(global::Licensing.DateTimeConverter.FormatUtc(LastChecked));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ect());
+            writer.WriteStartElement(global::App.PayloadLoader.ect());
             writer.WriteString(Synced.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.CheckForUpdatesElement());
+            writer.WriteStartElement(global::App.PayloadLoader.CheckForUpdatesElement());
             writer.WriteString(checkForUpdates.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.ConfirmExitElement());
+            writer.WriteStartElement(global::App.PayloadLoader.ConfirmExitElement());
             writer.WriteString(confirmExit.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.SendAnonymousUsageElement());
+            writer.WriteStartElement(global::App.PayloadLoader.SendAnonymousUsageElement());
             writer.WriteString(sendAnonymousUsageDetails.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.KnowSendPermissionElement());
+            writer.WriteStartElement(global::App.PayloadLoader.KnowSendPermissionElement());
             writer.WriteString(knowSendPermission.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.DisclaimerAcceptedElement());
+            writer.WriteStartElement(global::App.PayloadLoader.DisclaimerAcceptedElement());
             writer.WriteString(disclaimerAccepted.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.AutoConnectElement());
+            writer.WriteStartElement(global::App.PayloadLoader.AutoConnectElement());
             writer.WriteString(autoConnect.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.DwellTimeElement());
+            writer.WriteStartElement(global::App.PayloadLoader.DwellTimeElement());
             writer.WriteString(dwellTime.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.PollingEnabledElement());
+            writer.WriteStartElement(global::App.PayloadLoader.PollingEnabledElement());
             writer.WriteString(pollingEnabled.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.KeepAliveEnabledElement());
+            writer.WriteStartElement(global::App.PayloadLoader.KeepAliveEnabledElement());
             writer.WriteString(keepAliveEnabled.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.AttemptUnsupportedPidsElement());
+            writer.WriteStartElement(global::App.PayloadLoader.AttemptUnsupportedPidsElement());
             writer.WriteString(attemptUnsupportedPids.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.FastPollingElement());
+            writer.WriteStartElement(global::App.PayloadLoader.FastPollingElement());
             writer.WriteString(fastPolling.ToString(culture));
             writer.WriteEndElement();
-            writer.WriteStartElement((string)global::App.PayloadLoader.UpdateModeElement());
+            writer.WriteStartElement(global::App.PayloadLoader.UpdateModeElement());
             writer.WriteString(updateMode.ToString());
             writer.WriteEndElement();
         }
@@ -910,88 +910,88 @@ namespace Dashboard {
             EditorPreferences result = new EditorPreferences();
             foreach (System.Xml.XmlNode child in node.ChildNodes) {
                 string name = child.Name;
-                if (name == (string)global::App.PayloadLoader.ebw()) {
+                if (name == global::App.PayloadLoader.ebw()) {
                     result.enabled = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ebx()) {
+                } else if (name == global::App.PayloadLoader.ebx()) {
                     // The field is assigned directly, bypassing the Interval setter's non-negative
                     // check.
                     result.interval = int.Parse(child.InnerText, culture);
-                } else if (name == (string)global::App.PayloadLoader.eby()) {
+                } else if (name == global::App.PayloadLoader.eby()) {
                     result.showHeader = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ebz()) {
+                } else if (name == global::App.PayloadLoader.ebz()) {
                     result.compact = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.eca()) {
+                } else if (name == global::App.PayloadLoader.eca()) {
                     result.autoSave = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecb()) {
+                } else if (name == global::App.PayloadLoader.ecb()) {
                     result.hidden = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecc()) {
+                } else if (name == global::App.PayloadLoader.ecc()) {
                     ThemeMode unit;
                     if (System.Enum.TryParse<ThemeMode>(child.InnerText, out unit)) {
                         result.unit = unit;
                     }
-                } else if (name == (string)global::App.PayloadLoader.ecd()) {
+                } else if (name == global::App.PayloadLoader.ecd()) {
                     result.layout.ReadXml(child, culture);
-                } else if (name == (string)global::App.PayloadLoader.ece()) {
+                } else if (name == global::App.PayloadLoader.ece()) {
                     // MaxItems has no range check, so any int in the file is accepted.
                     result.MaxItems = int.Parse(child.InnerText, culture);
-                } else if (name == (string)global::App.PayloadLoader.ecf()) {
+                } else if (name == global::App.PayloadLoader.ecf()) {
                     HostEvents.__n4c989e7b0bdd8d9c81d6e18d mode;
                     if (System.Enum.TryParse<HostEvents.__n4c989e7b0bdd8d9c81d6e18d>(child.InnerText, out mode)) {
                         result.ain = mode;
                     }
-                } else if (name == (string)global::App.PayloadLoader.ecg()) {
+                } else if (name == global::App.PayloadLoader.ecg()) {
                     result.filters.ReadXml(child, culture);
-                } else if (name == (string)global::App.PayloadLoader.ech()) {
+                } else if (name == global::App.PayloadLoader.ech()) {
                     result.Sorted = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.eci()) {
+                } else if (name == global::App.PayloadLoader.eci()) {
                     // This culture is independent of the culture parameter, which only governs how
                     // numbers are parsed.
                     result.Culture = new System.Globalization.CultureInfo(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecj()) {
+                } else if (name == global::App.PayloadLoader.ecj()) {
                     result.Wrap = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.eck()) {
+                } else if (name == global::App.PayloadLoader.eck()) {
                     result.Highlight = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecl()) {
+                } else if (name == global::App.PayloadLoader.ecl()) {
                     result.Animate = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecm()) {
+                } else if (name == global::App.PayloadLoader.ecm()) {
                     result.Sounds = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecn()) {
+                } else if (name == global::App.PayloadLoader.ecn()) {
                     result.Debug = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.eco()) {
+                } else if (name == global::App.PayloadLoader.eco()) {
                     result.Verbose = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecp()) {
+                } else if (name == global::App.PayloadLoader.ecp()) {
                     result.ShowVisible = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecq()) {
+                } else if (name == global::App.PayloadLoader.ecq()) {
                     result.Pinned = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecr()) {
+                } else if (name == global::App.PayloadLoader.ecr()) {
                     result.Locked = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ecs()) {
+                } else if (name == global::App.PayloadLoader.ecs()) {
                     result.LastChecked = global::Licensing.DateTimeConverter.ParseUtc(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ect()) {
+                } else if (name == global::App.PayloadLoader.ect()) {
                     result.Synced = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.CheckForUpdatesElement()) {
+                } else if (name == global::App.PayloadLoader.CheckForUpdatesElement()) {
                     result.checkForUpdates = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.ConfirmExitElement()) {
+                } else if (name == global::App.PayloadLoader.ConfirmExitElement()) {
                     result.confirmExit = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.SendAnonymousUsageElement()) {
+                } else if (name == global::App.PayloadLoader.SendAnonymousUsageElement()) {
                     result.sendAnonymousUsageDetails = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.KnowSendPermissionElement()) {
+                } else if (name == global::App.PayloadLoader.KnowSendPermissionElement()) {
                     result.knowSendPermission = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.DisclaimerAcceptedElement()) {
+                } else if (name == global::App.PayloadLoader.DisclaimerAcceptedElement()) {
                     result.disclaimerAccepted = int.Parse(child.InnerText, culture);
-                } else if (name == (string)global::App.PayloadLoader.AutoConnectElement()) {
+                } else if (name == global::App.PayloadLoader.AutoConnectElement()) {
                     result.autoConnect = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.DwellTimeElement()) {
+                } else if (name == global::App.PayloadLoader.DwellTimeElement()) {
                     result.dwellTime = int.Parse(child.InnerText, culture);
-                } else if (name == (string)global::App.PayloadLoader.PollingEnabledElement()) {
+                } else if (name == global::App.PayloadLoader.PollingEnabledElement()) {
                     result.pollingEnabled = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.KeepAliveEnabledElement()) {
+                } else if (name == global::App.PayloadLoader.KeepAliveEnabledElement()) {
                     result.keepAliveEnabled = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.AttemptUnsupportedPidsElement()) {
+                } else if (name == global::App.PayloadLoader.AttemptUnsupportedPidsElement()) {
                     result.attemptUnsupportedPids = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.FastPollingElement()) {
+                } else if (name == global::App.PayloadLoader.FastPollingElement()) {
                     result.fastPolling = bool.Parse(child.InnerText);
-                } else if (name == (string)global::App.PayloadLoader.UpdateModeElement()) {
+                } else if (name == global::App.PayloadLoader.UpdateModeElement()) {
                     HostEvents.UpdateMode updateMode;
                     if (System.Enum.TryParse<HostEvents.UpdateMode>(child.InnerText, out updateMode)) {
                         result.updateMode = updateMode;

@@ -19,12 +19,12 @@ namespace Dashboard {
             }
         }
         public void WriteXml(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
-            writer.WriteElementString((string)global::App.PayloadLoader.DisableJ1850SafeModeElement(), disableJ1850SafeMode.ToString(culture));
+            writer.WriteElementString(global::App.PayloadLoader.DisableJ1850SafeModeElement(), disableJ1850SafeMode.ToString(culture));
         }
         public static SettingsFileOptions FromXml(System.Xml.XmlNode node, System.Globalization.CultureInfo culture) {
             SettingsFileOptions result = new SettingsFileOptions();
             foreach (System.Xml.XmlNode child in node.ChildNodes) {
-                if (child.Name == (string)global::App.PayloadLoader.DisableJ1850SafeModeElement()) {
+                if (child.Name == global::App.PayloadLoader.DisableJ1850SafeModeElement()) {
                     result.disableJ1850SafeMode = bool.Parse(child.InnerText);
                 }
             }

@@ -14,7 +14,7 @@ namespace Dashboard
     {
       if (acquire)
       {
-        SingleInstanceGuard.instanceMutex = new Mutex(true, (string) global::App.PayloadLoader.MutexName());
+        SingleInstanceGuard.instanceMutex = new Mutex(true, global::App.PayloadLoader.MutexName());
       }
       else
       {

@@ -21,9 +21,9 @@ namespace Dashboard {
                     radioButtonRemove.Visible = false;
                 } else {
                     // The format combines the current option text with the module name.
-                    radioButtonRemove.Text = string.Format((string)PayloadLoader.OptionTextFormat(), radioButtonRemove.Text, value.GetModuleName());
+                    radioButtonRemove.Text = string.Format(PayloadLoader.OptionTextFormat(), radioButtonRemove.Text, value.GetModuleName());
                 }
-                radioButtonEdit.Text = string.Format((string) PayloadLoader.OptionTextFormat(), radioButtonEdit.Text, value.GetModuleName());
+                radioButtonEdit.Text = string.Format(PayloadLoader.OptionTextFormat(), radioButtonEdit.Text, value.GetModuleName());
             }
         }
         /// <summary>

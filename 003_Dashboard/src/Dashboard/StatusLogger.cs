@@ -16,7 +16,7 @@ namespace Dashboard
     /// </summary>
     internal void LogWarning(string message)
     {
-      this.sink.Post((string) global::App.PayloadLoader.WarningPrefix() + message);
+      this.sink.Post(global::App.PayloadLoader.WarningPrefix() + message);
     }
 
     /// <summary>
@@ -24,7 +24,7 @@ namespace Dashboard
     /// </summary>
     internal void LogDetail(string message)
     {
-      this.sink.Post((string) global::App.PayloadLoader.DetailPrefix() + message);
+      this.sink.Post(global::App.PayloadLoader.DetailPrefix() + message);
     }
   
 

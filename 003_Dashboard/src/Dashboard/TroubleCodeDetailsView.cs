@@ -75,15 +75,15 @@ namespace Dashboard
                 // text when none is set, instead of its code.
                 var text = (dtc.Status == CodeStatus.None) ? (DefaultMessage ?? wms.NoTroubleCodesAvailableMessage) : dtc.Code;
 
-                var paragraph = new HtmlParagraph(string.Format((string)global::App.PayloadLoader.dds(), text));
+                var paragraph = new HtmlParagraph(string.Format(global::App.PayloadLoader.dds(), text));
 
                 if (dtc.Status == CodeStatus.None)
                 {
-                    paragraph.Class = (string)global::App.PayloadLoader.ddt();
+                    paragraph.Class = global::App.PayloadLoader.ddt();
                 }
                 else
                 {
-                    paragraph.Class = (string)global::App.PayloadLoader.ddu();
+                    paragraph.Class = global::App.PayloadLoader.ddu();
                 }
 
                 htmlDocument.Add(paragraph);
@@ -96,15 +96,15 @@ namespace Dashboard
 
                     table.AddRow(wms.TypeText, ValueFormatter.Format(dtc.CodeType));
                     table.AddRow(wms.StatusText, ValueFormatter.Format(dtc.Status));
-                    table.AddRow((string)global::App.PayloadLoader.ddv(), dtc.Tag);
-                    table.AddRow(string.Format((string)global::App.PayloadLoader.ddw(), wms.DescriptionText), string.Format((string)global::App.PayloadLoader.ddx(), dtc.Description));
+                    table.AddRow(global::App.PayloadLoader.ddv(), dtc.Tag);
+                    table.AddRow(string.Format(global::App.PayloadLoader.ddw(), wms.DescriptionText), string.Format(global::App.PayloadLoader.ddx(), dtc.Description));
 
                     // The service steps row is added only when there is text, so an empty or null
                     // value leaves no blank row.
                     if (!string.IsNullOrEmpty(dtc.ServiceProcedures))
                     {
-                        string text2 = dtc.ServiceProcedures.Replace((string)global::App.PayloadLoader.ddy(), (string)global::App.PayloadLoader.ddz());
-                        table.AddRow((string)global::App.PayloadLoader.dea(), text2);
+                        string text2 = dtc.ServiceProcedures.Replace(global::App.PayloadLoader.ddy(), global::App.PayloadLoader.ddz());
+                        table.AddRow(global::App.PayloadLoader.dea(), text2);
                     }
 
                     htmlDocument.Add(table);
@@ -112,10 +112,10 @@ namespace Dashboard
                     htmlDocument.Add(new HtmlParagraph());
                     htmlDocument.Add(new HtmlParagraph());
 
-                    var paragraph2 = new HtmlParagraph(string.Format((string)global::App.PayloadLoader.deb(), wms.OnlineResourcesText));
+                    var paragraph2 = new HtmlParagraph(string.Format(global::App.PayloadLoader.deb(), wms.OnlineResourcesText));
                     htmlDocument.Add(paragraph2);
 
-                    var paragraph3 = new HtmlParagraph(string.Format((string)global::App.PayloadLoader.dec(), dtc.Code));
+                    var paragraph3 = new HtmlParagraph(string.Format(global::App.PayloadLoader.dec(), dtc.Code));
                     htmlDocument.Add(paragraph3);
                 }
             }
@@ -143,7 +143,7 @@ namespace Dashboard
                 // The path is built once per process and cached in a static field.
                 if (string.IsNullOrEmpty(htmlFile))
                 {
-                    htmlFile = Path.Combine(Path.GetTempPath(), (string)global::App.PayloadLoader.ddr());
+                    htmlFile = Path.Combine(Path.GetTempPath(), global::App.PayloadLoader.ddr());
                 }
 
                 return htmlFile;
@@ -154,7 +154,7 @@ namespace Dashboard
         /// Reads document.Code, so it throws when no code is shown, e.g. after Reset.
         /// </summary>
         public string TitleText =>
-            string.Format((string)global::App.PayloadLoader.ddq(), wms.TroubleCodeInformationText, document.Code);
+            string.Format(global::App.PayloadLoader.ddq(), wms.TroubleCodeInformationText, document.Code);
 
         public Icon Icon => global::App.Localization.Images.IconImage171;
 
@@ -178,13 +178,13 @@ namespace Dashboard
             webBrowser1.Dock = DockStyle.Fill;
             webBrowser1.Location = new Point(0, 0);
             webBrowser1.MinimumSize = new Size(20, 20);
-            webBrowser1.Name = (string)global::App.PayloadLoader.ddo();
+            webBrowser1.Name = global::App.PayloadLoader.ddo();
             webBrowser1.Size = new Size(522, 251);
             webBrowser1.TabIndex = 0;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(webBrowser1);
-            Name = (string)global::App.PayloadLoader.ddp();
+            Name = global::App.PayloadLoader.ddp();
             base.Size = new Size(522, 251);
             ResumeLayout(false);
         }

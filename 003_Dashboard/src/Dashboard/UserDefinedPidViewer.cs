@@ -294,7 +294,7 @@ namespace Dashboard {
 			_toolStripContainer.Dock = DockStyle.Fill;
 			_toolStripContainer.Location = new Point(0, 0);
 			_toolStripContainer.Margin = new Padding(4, 4, 4, 4);
-			_toolStripContainer.Name = (string)PayloadLoader.DecodeText093();
+			_toolStripContainer.Name = PayloadLoader.DecodeText093();
 			_toolStripContainer.Size = new Size(727, 350);
 			_toolStripContainer.TabIndex = 0;
 			_toolStripContainer.TopToolStripPanel.Controls.Add(_toolStrip);
@@ -302,7 +302,7 @@ namespace Dashboard {
 			_pidListBox.Dock = DockStyle.Fill;
 			_pidListBox.Location = new Point(0, 0);
 			_pidListBox.Margin = new Padding(5, 5, 5, 5);
-			_pidListBox.Name = (string)PayloadLoader.TextSegment093();
+			_pidListBox.Name = PayloadLoader.TextSegment093();
 			_pidListBox.Size = new Size(727, 325);
 			_pidListBox.TabIndex = 0;
 
@@ -317,60 +317,60 @@ namespace Dashboard {
 				_pidImportButton,
 				_pidExportButton});
 			_toolStrip.Location = new Point(0, 0);
-			_toolStrip.Name = (string)PayloadLoader.DecodeText101();
+			_toolStrip.Name = PayloadLoader.DecodeText101();
 			_toolStrip.Size = new Size(727, 25);
 			_toolStrip.Stretch = true;
 			_toolStrip.TabIndex = 0;
 
 			_pidAddButton.Image = Images.BitmapImage003;
 			_pidAddButton.ImageTransparentColor = Color.Magenta;
-			_pidAddButton.Name = (string)PayloadLoader.DecodeText199();
+			_pidAddButton.Name = PayloadLoader.DecodeText199();
 			_pidAddButton.Size = new Size(49, 22);
-			_pidAddButton.Text = (string)PayloadLoader.DecodeText200();
+			_pidAddButton.Text = PayloadLoader.DecodeText200();
 			_pidAddButton.Click += OnAddButtonClick;
 
 			_pidDeleteButton.Enabled = false;
 			_pidDeleteButton.Image = Images.BitmapImage044;
 			_pidDeleteButton.ImageTransparentColor = Color.Magenta;
-			_pidDeleteButton.Name = (string)PayloadLoader.DecodeText201();
+			_pidDeleteButton.Name = PayloadLoader.DecodeText201();
 			_pidDeleteButton.Size = new Size(60, 22);
-			_pidDeleteButton.Text = (string)PayloadLoader.DecodeText202();
+			_pidDeleteButton.Text = PayloadLoader.DecodeText202();
 			_pidDeleteButton.Click += OnDeleteButtonClick;
 
-			_toolStripSeparator1.Name = (string)PayloadLoader.DecodeText108();
+			_toolStripSeparator1.Name = PayloadLoader.DecodeText108();
 			_toolStripSeparator1.Size = new Size(6, 25);
 
 			_pidEditButton.Enabled = false;
 			_pidEditButton.Image = Images.BitmapImage056;
 			_pidEditButton.ImageTransparentColor = Color.Magenta;
-			_pidEditButton.Name = (string)PayloadLoader.DecodeTextAt8594Len38();
+			_pidEditButton.Name = PayloadLoader.DecodeTextAt8594Len38();
 			_pidEditButton.Size = new Size(47, 22);
-			_pidEditButton.Text = (string)PayloadLoader.Read1536Len8();
+			_pidEditButton.Text = PayloadLoader.Read1536Len8();
 			_pidEditButton.Click += OnEditButtonClick;
 
-			_toolStripSeparator2.Name = (string)PayloadLoader.DecodeText111();
+			_toolStripSeparator2.Name = PayloadLoader.DecodeText111();
 			_toolStripSeparator2.Size = new Size(6, 25);
 
 			_pidImportButton.Image = Images.BitmapImage078;
 			_pidImportButton.ImageTransparentColor = Color.Magenta;
-			_pidImportButton.Name = (string)PayloadLoader.DecodeTextAt69088Len42();
+			_pidImportButton.Name = PayloadLoader.DecodeTextAt69088Len42();
 			_pidImportButton.Size = new Size(63, 22);
-			_pidImportButton.Text = (string)PayloadLoader.ReadSegment514Of12();
+			_pidImportButton.Text = PayloadLoader.ReadSegment514Of12();
 			_pidImportButton.Click += OnImportButtonClick;
 
 			_pidExportButton.Enabled = false;
 			_pidExportButton.Image = Images.BitmapImage064;
 			_pidExportButton.ImageTransparentColor = Color.Magenta;
-			_pidExportButton.Name = (string)PayloadLoader.Read8322Len42();
+			_pidExportButton.Name = PayloadLoader.Read8322Len42();
 			_pidExportButton.Size = new Size(60, 22);
-			_pidExportButton.Text = (string)PayloadLoader.DecodeText107();
+			_pidExportButton.Text = PayloadLoader.DecodeText107();
 			_pidExportButton.Click += OnExportButtonClick;
 
 			AutoScaleDimensions = new SizeF(8f, 16f);
 			AutoScaleMode = AutoScaleMode.Font;
 			Controls.Add(_toolStripContainer);
 			Margin = new Padding(4, 4, 4, 4);
-			Name = (string)PayloadLoader.DecodeTextAt43614Len40();
+			Name = PayloadLoader.DecodeTextAt43614Len40();
 			Size = new Size(727, 350);
 
 			_toolStripContainer.ContentPanel.ResumeLayout(false);

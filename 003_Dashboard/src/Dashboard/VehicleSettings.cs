@@ -13,13 +13,13 @@ namespace Dashboard {
             }
         }
         public void WriteXml(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
-            writer.WriteStartElement((string)global::App.PayloadLoader.CommLinkElement());
+            writer.WriteStartElement(global::App.PayloadLoader.CommLinkElement());
             commLink.WriteXml(writer, culture);
             writer.WriteEndElement();
         }
         public static VehicleSettings FromXml(System.Xml.XmlNode node, System.Globalization.CultureInfo culture) {
             VehicleSettings result = new VehicleSettings();
-            System.Xml.XmlElement commLinkElement = node[(string)global::App.PayloadLoader.CommLinkElement()];
+            System.Xml.XmlElement commLinkElement = node[global::App.PayloadLoader.CommLinkElement()];
             if (commLinkElement != null) {
                 result.commLink = CommLinkSettings.FromXml(commLinkElement, culture);
             }

@@ -48,7 +48,7 @@ namespace HostEvents
         /// </summary>
         public override void WriteContent(XmlWriter writer, CultureInfo uiCulture)
         {
-            writer.WriteStartElement((string)PayloadLoader.PidKey());
+            writer.WriteStartElement(PayloadLoader.PidKey());
             pid.WriteXml(writer, uiCulture);
             writer.WriteEndElement();
         }
@@ -78,7 +78,7 @@ namespace HostEvents
 
         private static DataMapping ReadItem(XmlNode node, CultureInfo uiCulture)
         {
-            return new BoundValueSource((PidCodepoint)PidCodepoint.FromXml(node[(string)PayloadLoader.PidKey()], uiCulture));
+            return new BoundValueSource((PidCodepoint)PidCodepoint.FromXml(node[PayloadLoader.PidKey()], uiCulture));
         }
 
         public override string GetName()

@@ -41,7 +41,7 @@ namespace HostEvents
         /// </summary>
         public DataMapping FromXml(XmlNode node, CultureInfo culture)
         {
-            XmlElement element = node != null ? node[(string)PayloadLoader.ReadText41436Len30()] : null;
+            XmlElement element = node != null ? node[PayloadLoader.ReadText41436Len30()] : null;
             StatisticType value;
             if (element == null || !Enum.TryParse(element.InnerText.Trim(), out value) || !Enum.IsDefined(typeof(StatisticType), value))
             {
@@ -53,7 +53,7 @@ namespace HostEvents
 
         public override string ElementName
         {
-            get { return (string)PayloadLoader.ReadText41436Len30(); }
+            get { return PayloadLoader.ReadText41436Len30(); }
         }
 
         public override void WriteContent(XmlWriter writer, CultureInfo uiCulture)

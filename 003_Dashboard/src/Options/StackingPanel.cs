@@ -107,7 +107,7 @@ namespace Options
             tableLayoutPanel.Dock = DockStyle.Fill;
             tableLayoutPanel.Location = new Point(0, 0);
             tableLayoutPanel.Margin = new Padding(10, 0, 0, 10);
-            tableLayoutPanel.Name = (string)PayloadLoader.dgc();
+            tableLayoutPanel.Name = PayloadLoader.dgc();
             tableLayoutPanel.RowCount = 1;
             tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tableLayoutPanel.Size = new Size(150, 36);
@@ -115,7 +115,7 @@ namespace Options
             AutoScaleDimensions = new SizeF(12f, 25f);
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(tableLayoutPanel);
-            Name = (string)PayloadLoader.gjg();
+            Name = PayloadLoader.gjg();
             Size = new Size(150, 36);
             ResumeLayout(false);
         }
@@ -257,7 +257,7 @@ namespace Options
             AutoScaleDimensions = new SizeF(12f, 25f);
             AutoScaleMode = AutoScaleMode.Font;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Name = (string)PayloadLoader.gjf();
+            Name = PayloadLoader.gjf();
             Size = new Size(0, 0);
             ResumeLayout(false);
         }

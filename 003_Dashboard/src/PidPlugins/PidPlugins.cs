@@ -44,7 +44,7 @@ namespace PidPlugins
         /// </summary>
         public static List<PluginInfo> FindPlugins(string coreDir)
         {
-            string[] patterns = new string[] { (string)PayloadLoader.gjc(), (string)PayloadLoader.gjd() };
+            string[] patterns = new string[] { PayloadLoader.gjc(), PayloadLoader.gjd() };
             List<PluginInfo> plugins = new List<PluginInfo>();
             if (!Directory.Exists(coreDir))
             {
@@ -68,7 +68,7 @@ namespace PidPlugins
                     {
                         // The interface is looked up by name, so a type is found even when its
                         // interface comes from another load of the plugin library.
-                        if (type.IsPublic && !type.IsAbstract && type.GetInterface((string)PayloadLoader.gje(), false) != null)
+                        if (type.IsPublic && !type.IsAbstract && type.GetInterface(PayloadLoader.gje(), false) != null)
                         {
                             PluginInfo info = Create(assembly, type);
                             plugins.Add(info);
@@ -82,23 +82,23 @@ namespace PidPlugins
                         // The per-type loader exceptions hold the real cause, such as a missing
                         // dependency, so each one is logged along with its inner exception.
                         ReflectionTypeLoadException loadException = (ReflectionTypeLoadException)ex;
-                        loadErrors.Add(string.Format((string)PayloadLoader.fcg(), file, ex.Message));
-                        loadErrors.Add((string)PayloadLoader.fch());
+                        loadErrors.Add(string.Format(PayloadLoader.fcg(), file, ex.Message));
+                        loadErrors.Add(PayloadLoader.fch());
                         foreach (Exception loaderException in loadException.LoaderExceptions)
                         {
-                            loadErrors.Add(string.Format((string)PayloadLoader.fci(), loaderException.Message));
+                            loadErrors.Add(string.Format(PayloadLoader.fci(), loaderException.Message));
                             if (loaderException.InnerException != null)
                             {
-                                loadErrors.Add(string.Format((string)PayloadLoader.fcj(), loaderException.InnerException.Message));
+                                loadErrors.Add(string.Format(PayloadLoader.fcj(), loaderException.InnerException.Message));
                             }
                         }
                     }
                     else
                     {
-                        loadErrors.Add(string.Format((string)PayloadLoader.fcg(), file, ex.Message));
+                        loadErrors.Add(string.Format(PayloadLoader.fcg(), file, ex.Message));
                         if (ex.InnerException != null)
                         {
-                            loadErrors.Add(string.Format((string)PayloadLoader.fcj(), ex.InnerException.Message));
+                            loadErrors.Add(string.Format(PayloadLoader.fcj(), ex.InnerException.Message));
                         }
                     }
                 }
@@ -208,10 +208,10 @@ namespace PidPlugins
 
         public static void WriteBinding(PidBinding binding, XmlWriter writer, CultureInfo culture)
         {
-            writer.WriteStartElement((string)PayloadLoader.gja());
+            writer.WriteStartElement(PayloadLoader.gja());
             binding.PidInformation.ToXml(writer, culture);
             writer.WriteEndElement();
-            writer.WriteStartElement((string)PayloadLoader.gjb());
+            writer.WriteStartElement(PayloadLoader.gjb());
             writer.WriteString(binding.Plugin.AssemblyPath);
             writer.WriteEndElement();
         }
@@ -223,8 +223,8 @@ namespace PidPlugins
         /// </summary>
         public static PidBinding ReadBinding(XmlNode node, CultureInfo culture)
         {
-            PIDInformation info = PIDInformation.FromXml(node[(string)PayloadLoader.gja()], culture);
-            string assemblyPath = node[(string)PayloadLoader.gjb()].InnerText;
+            PIDInformation info = PIDInformation.FromXml(node[PayloadLoader.gja()], culture);
+            string assemblyPath = node[PayloadLoader.gjb()].InnerText;
             PidBinding result = null;
             foreach (PidBinding binding in bindings)
             {
@@ -523,26 +523,26 @@ namespace PidPlugins
             pictureBox.Dock = DockStyle.Fill;
             pictureBox.Location = new Point(3, 2);
             pictureBox.Margin = new Padding(3, 2, 3, 2);
-            pictureBox.Name = (string)PayloadLoader.dvc();
+            pictureBox.Name = PayloadLoader.dvc();
             pictureBox.Size = new Size(61, 50);
             pictureBox.TabIndex = 0;
             pictureBox.TabStop = false;
             nameLabel.AutoSize = true;
             nameLabel.Dock = DockStyle.Fill;
-            nameLabel.Font = new Font((string)PayloadLoader.ddb(), 10.2f);
+            nameLabel.Font = new Font(PayloadLoader.ddb(), 10.2f);
             nameLabel.Location = new Point(70, 0);
-            nameLabel.Name = (string)PayloadLoader.gip();
+            nameLabel.Name = PayloadLoader.gip();
             nameLabel.Size = new Size(46, 54);
             nameLabel.TabIndex = 1;
-            nameLabel.Text = (string)PayloadLoader.dli();
+            nameLabel.Text = PayloadLoader.dli();
             nameLabel.TextAlign = ContentAlignment.MiddleLeft;
             optionsButton.Dock = DockStyle.Right;
             optionsButton.Location = new Point(223, 10);
             optionsButton.Margin = new Padding(3, 10, 13, 10);
-            optionsButton.Name = (string)PayloadLoader.giq();
+            optionsButton.Name = PayloadLoader.giq();
             optionsButton.Size = new Size(88, 34);
             optionsButton.TabIndex = 2;
-            optionsButton.Text = (string)PayloadLoader.gir();
+            optionsButton.Text = PayloadLoader.gir();
             optionsButton.UseVisualStyleBackColor = true;
             optionsButton.Click += new EventHandler(OptionsButton_Click);
             tableLayoutPanel.ColumnCount = 4;
@@ -557,7 +557,7 @@ namespace PidPlugins
             tableLayoutPanel.Dock = DockStyle.Fill;
             tableLayoutPanel.Location = new Point(0, 0);
             tableLayoutPanel.Margin = new Padding(4, 4, 4, 4);
-            tableLayoutPanel.Name = (string)PayloadLoader.dcp();
+            tableLayoutPanel.Name = PayloadLoader.dcp();
             tableLayoutPanel.RowCount = 1;
             tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
             tableLayoutPanel.Size = new Size(397, 54);
@@ -567,17 +567,17 @@ namespace PidPlugins
             enabledCheckBox.ImeMode = ImeMode.NoControl;
             enabledCheckBox.Location = new Point(328, 4);
             enabledCheckBox.Margin = new Padding(4, 4, 4, 4);
-            enabledCheckBox.Name = (string)PayloadLoader.gis();
+            enabledCheckBox.Name = PayloadLoader.gis();
             enabledCheckBox.Size = new Size(65, 46);
             enabledCheckBox.TabIndex = 4;
-            enabledCheckBox.Text = (string)PayloadLoader.djp();
+            enabledCheckBox.Text = PayloadLoader.djp();
             enabledCheckBox.UseVisualStyleBackColor = true;
             AutoScaleDimensions = new SizeF(8f, 16f);
             AutoScaleMode = AutoScaleMode.Font;
             BackColor = Color.White;
             Controls.Add(tableLayoutPanel);
             Margin = new Padding(3, 2, 3, 2);
-            Name = (string)PayloadLoader.giz();
+            Name = PayloadLoader.giz();
             Size = new Size(397, 54);
             ((ISupportInitialize)pictureBox).EndInit();
             tableLayoutPanel.ResumeLayout(false);

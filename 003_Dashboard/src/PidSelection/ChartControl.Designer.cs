@@ -53,7 +53,7 @@ namespace PidSelection
         {
             get
             {
-                return System.IO.Path.Combine(globals.ProductName, string.Format((string)global::App.PayloadLoader.GetSeriesFileFormat(), Forms2.GraphSeriesList.GetDefaultName()));
+                return System.IO.Path.Combine(globals.ProductName, string.Format(global::App.PayloadLoader.GetSeriesFileFormat(), Forms2.GraphSeriesList.GetDefaultName()));
             }
         }
 
@@ -61,7 +61,7 @@ namespace PidSelection
         {
             get
             {
-                return System.IO.Path.Combine(globals.ProductName, string.Format((string)global::App.PayloadLoader.GetOptionsFileFormat(), Charting.ChartAxes.SettingsRootName));
+                return System.IO.Path.Combine(globals.ProductName, string.Format(global::App.PayloadLoader.GetOptionsFileFormat(), Charting.ChartAxes.SettingsRootName));
             }
         }
 
@@ -69,7 +69,7 @@ namespace PidSelection
         {
             get
             {
-                string folder = System.IO.Path.Combine(globals.ThemeName, (string)global::App.PayloadLoader.GetGraphFolderName());
+                string folder = System.IO.Path.Combine(globals.ThemeName, global::App.PayloadLoader.GetGraphFolderName());
                 HostEvents.DirectoryHelper.EnsureDirectoryExists(folder);
                 return folder;
             }
@@ -487,8 +487,8 @@ namespace PidSelection
                         }
                         lGraphCollectionSave.InitialDirectory = plotFileDirectory;
                         lGraphCollectionSave.DefaultExt = FileExtension;
-                        lGraphCollectionSave.Filter = string.Format((string)global::App.PayloadLoader.GetGraphFileFilter(), FileExtension);
-                        lGraphCollectionSave.FileName = (string)global::App.PayloadLoader.GetDefaultGraphFileName();
+                        lGraphCollectionSave.Filter = string.Format(global::App.PayloadLoader.GetGraphFileFilter(), FileExtension);
+                        lGraphCollectionSave.FileName = global::App.PayloadLoader.GetDefaultGraphFileName();
                         if (lGraphCollectionSave.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                         {
                             localGraphCollection.Save(lGraphCollectionSave.FileName);
@@ -510,7 +510,7 @@ namespace PidSelection
                 using (System.Windows.Forms.OpenFileDialog lGraphCollectionOpen = new System.Windows.Forms.OpenFileDialog())
                 {
                     lGraphCollectionOpen.DefaultExt = FileExtension;
-                    lGraphCollectionOpen.Filter = string.Format((string)global::App.PayloadLoader.GetGraphFileFilter(), FileExtension);
+                    lGraphCollectionOpen.Filter = string.Format(global::App.PayloadLoader.GetGraphFileFilter(), FileExtension);
                     if (string.IsNullOrEmpty(plotFileDirectory))
                     {
                         plotFileDirectory = GraphFolder;
@@ -678,12 +678,12 @@ namespace PidSelection
                     using (Forms2.DialogHost lStandardForm = new Forms2.DialogHost())
                     {
                         ResultControls.ResultPropertiesControl lGraphResultPropertiesUserControl = new ResultControls.ResultPropertiesControl();
-                        lGraphResultPropertiesUserControl.SetDefaultDescription((string)global::App.PayloadLoader.GetDefaultResultDescription());
+                        lGraphResultPropertiesUserControl.SetDefaultDescription(global::App.PayloadLoader.GetDefaultResultDescription());
                         lStandardForm.SetContent(lGraphResultPropertiesUserControl);
                         if (lStandardForm.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                         {
                             string localDescriptionText = lGraphResultPropertiesUserControl.GetDescription();
-                            if (StoreGraphCollection(localGraphCollection, string.Format((string)global::App.PayloadLoader.ReadText40362Len14(), localDescriptionText, FileExtension)))
+                            if (StoreGraphCollection(localGraphCollection, string.Format(global::App.PayloadLoader.ReadText40362Len14(), localDescriptionText, FileExtension)))
                             {
                                 System.Windows.Forms.MessageBox.Show(this, WelmeBex.Resources.General.Strings.StoreDataSuccessText, WelmeBex.Resources.General.Strings.StoreDataCaption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                             }
@@ -1000,7 +1000,7 @@ namespace PidSelection
 
         static ChartControl()
         {
-            FileExtension = (string)global::App.PayloadLoader.GetGraphFileExtension();
+            FileExtension = global::App.PayloadLoader.GetGraphFileExtension();
         }
 
         private void OnLicenseStateChanged(object sender, System.EventArgs e)

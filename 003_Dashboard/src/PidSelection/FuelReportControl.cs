@@ -135,7 +135,7 @@ namespace PidSelection
 		{
 			get
 			{
-				return Path.Combine(this.m_appContext.ProductName, string.Format((string)PayloadLoader.SettingsFileFormat(), ColorScheme.FileKey));
+				return Path.Combine(this.m_appContext.ProductName, string.Format(PayloadLoader.SettingsFileFormat(), ColorScheme.FileKey));
 			}
 		}
 		/// <summary>
@@ -258,7 +258,7 @@ namespace PidSelection
 						{
 							Group = groupText,
 							StartTime = entry.GetStartDate().ToString(),
-							EndTime = (entry.IsOngoing() ? (string)PayloadLoader.OngoingText() : entry.GetEndDate().ToString()),
+							EndTime = (entry.IsOngoing() ? PayloadLoader.OngoingText() : entry.GetEndDate().ToString()),
 							FuelEconomy = this.GetFormattedFuel(aggregationData.GetTallyLog(), entry, ButtonEnabledEventArgs.TallyMetric.FuelEconomy),
 							Fuel = this.GetFormattedFuel(aggregationData.GetTallyLog(), entry, ButtonEnabledEventArgs.TallyMetric.Fuel),
 							FuelRate = this.GetFormattedFuel(aggregationData.GetTallyLog(), entry, ButtonEnabledEventArgs.TallyMetric.FuelRate),
@@ -280,7 +280,7 @@ namespace PidSelection
 		{
 			string dateRangeToString = ButtonEnabledEventArgs.AggregationHelper.FormatPeriod(series.GetGrouping(), series.MinDate, series.MaxDate);
 			string text = Core.ValueFormatter.GetDisplayName(target);
-			series.Title = string.Format((string)PayloadLoader.ReportTitleFormat(), text, dateRangeToString);
+			series.Title = string.Format(PayloadLoader.ReportTitleFormat(), text, dateRangeToString);
 		}
 		/// <summary>
 		/// When there is no current log, nothing changes and the previous chart and rows stay on
@@ -313,7 +313,7 @@ namespace PidSelection
 		{
 			double num = Math.Round(ButtonEnabledEventArgs.AggregationHelper.GetTallyValue(tallyLog, entry, metric, this.Options), 2);
 			HostEvents.UnitDescriptor unit = ButtonEnabledEventArgs.AggregationHelper.GetUnitInfo(metric, this.Options);
-			return string.Format((string)PayloadLoader.ValueWithUnitFormat(), num, unit.GetUnitLabel());
+			return string.Format(PayloadLoader.ValueWithUnitFormat(), num, unit.GetUnitLabel());
 		}
 		/// <summary>
 		/// A null entry, such as a group without a total, counts as 0.0 on the chart.
@@ -749,7 +749,7 @@ namespace PidSelection
 			this.m_chartLayoutPanel.Dock = DockStyle.Fill;
 			this.m_chartLayoutPanel.Location = new Point(0, 0);
 			this.m_chartLayoutPanel.Margin = new Padding(6);
-			this.m_chartLayoutPanel.Name = (string)PayloadLoader.ChartLayoutPanelName();
+			this.m_chartLayoutPanel.Name = PayloadLoader.ChartLayoutPanelName();
 			this.m_chartLayoutPanel.RowCount = 1;
 			this.m_chartLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
 			this.m_chartLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 648f));
@@ -759,7 +759,7 @@ namespace PidSelection
 			this.m_aggregationLineChart.Dock = DockStyle.Fill;
 			this.m_aggregationLineChart.Location = new Point(12, 12);
 			this.m_aggregationLineChart.Margin = new Padding(12);
-			this.m_aggregationLineChart.Name = (string)PayloadLoader.AggregationChartName();
+			this.m_aggregationLineChart.Name = PayloadLoader.AggregationChartName();
 			this.m_aggregationLineChart.Size = new Size(1152, 624);
 			this.m_aggregationLineChart.TabIndex = 0;
 			this.m_targetLayoutPanel.ColumnCount = 1;
@@ -768,7 +768,7 @@ namespace PidSelection
 			this.m_targetLayoutPanel.Dock = DockStyle.Fill;
 			this.m_targetLayoutPanel.Location = new Point(1176, 0);
 			this.m_targetLayoutPanel.Margin = new Padding(0);
-			this.m_targetLayoutPanel.Name = (string)PayloadLoader.TargetLayoutPanelName();
+			this.m_targetLayoutPanel.Name = PayloadLoader.TargetLayoutPanelName();
 			this.m_targetLayoutPanel.RowCount = 2;
 			this.m_targetLayoutPanel.RowStyles.Add(new RowStyle());
 			this.m_targetLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
@@ -786,7 +786,7 @@ namespace PidSelection
 			this.m_dataGroupRadioPanel.Dock = DockStyle.Fill;
 			this.m_dataGroupRadioPanel.Location = new Point(6, 6);
 			this.m_dataGroupRadioPanel.Margin = new Padding(6);
-			this.m_dataGroupRadioPanel.Name = (string)PayloadLoader.TargetRadioPanelName();
+			this.m_dataGroupRadioPanel.Name = PayloadLoader.TargetRadioPanelName();
 			this.m_dataGroupRadioPanel.RowCount = 6;
 			this.m_dataGroupRadioPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 83f));
 			this.m_dataGroupRadioPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 83f));
@@ -802,10 +802,10 @@ namespace PidSelection
 			this.m_maxSpeedRadioButton.FlatAppearance.BorderSize = 0;
 			this.m_maxSpeedRadioButton.Location = new Point(7, 427);
 			this.m_maxSpeedRadioButton.Margin = new Padding(6);
-			this.m_maxSpeedRadioButton.Name = (string)PayloadLoader.MaxSpeedRadioButtonName();
+			this.m_maxSpeedRadioButton.Name = PayloadLoader.MaxSpeedRadioButtonName();
 			this.m_maxSpeedRadioButton.Size = new Size(94, 78);
 			this.m_maxSpeedRadioButton.TabIndex = 6;
-			this.m_maxSpeedRadioButton.Text = (string)PayloadLoader.MaxSpeedText();
+			this.m_maxSpeedRadioButton.Text = PayloadLoader.MaxSpeedText();
 			this.m_maxSpeedRadioButton.TextAlign = ContentAlignment.MiddleCenter;
 			this.m_maxSpeedRadioButton.UseVisualStyleBackColor = true;
 			this.m_maxSpeedRadioButton.CheckedChanged += new EventHandler(this.MaxSpeedRadioButtonCheckedChanged);
@@ -815,10 +815,10 @@ namespace PidSelection
 			this.m_speedRadioButton.FlatAppearance.BorderSize = 0;
 			this.m_speedRadioButton.Location = new Point(7, 343);
 			this.m_speedRadioButton.Margin = new Padding(6);
-			this.m_speedRadioButton.Name = (string)PayloadLoader.SpeedRadioButtonName();
+			this.m_speedRadioButton.Name = PayloadLoader.SpeedRadioButtonName();
 			this.m_speedRadioButton.Size = new Size(94, 71);
 			this.m_speedRadioButton.TabIndex = 5;
-			this.m_speedRadioButton.Text = (string)PayloadLoader.AverageSpeedText();
+			this.m_speedRadioButton.Text = PayloadLoader.AverageSpeedText();
 			this.m_speedRadioButton.TextAlign = ContentAlignment.MiddleCenter;
 			this.m_speedRadioButton.UseVisualStyleBackColor = true;
 			this.m_speedRadioButton.CheckedChanged += new EventHandler(this.SpeedRadioButtonCheckedChanged);
@@ -828,10 +828,10 @@ namespace PidSelection
 			this.m_distanceRadioButton.FlatAppearance.BorderSize = 0;
 			this.m_distanceRadioButton.Location = new Point(7, 259);
 			this.m_distanceRadioButton.Margin = new Padding(6);
-			this.m_distanceRadioButton.Name = (string)PayloadLoader.DistanceRadioButtonName();
+			this.m_distanceRadioButton.Name = PayloadLoader.DistanceRadioButtonName();
 			this.m_distanceRadioButton.Size = new Size(94, 71);
 			this.m_distanceRadioButton.TabIndex = 4;
-			this.m_distanceRadioButton.Text = (string)PayloadLoader.DistanceButtonText();
+			this.m_distanceRadioButton.Text = PayloadLoader.DistanceButtonText();
 			this.m_distanceRadioButton.TextAlign = ContentAlignment.MiddleCenter;
 			this.m_distanceRadioButton.UseVisualStyleBackColor = true;
 			this.m_distanceRadioButton.CheckedChanged += new EventHandler(this.DistanceRadioButtonCheckedChanged);
@@ -841,10 +841,10 @@ namespace PidSelection
 			this.m_fuelRateRadioButton.FlatAppearance.BorderSize = 0;
 			this.m_fuelRateRadioButton.Location = new Point(7, 175);
 			this.m_fuelRateRadioButton.Margin = new Padding(6);
-			this.m_fuelRateRadioButton.Name = (string)PayloadLoader.FuelRateRadioButtonName();
+			this.m_fuelRateRadioButton.Name = PayloadLoader.FuelRateRadioButtonName();
 			this.m_fuelRateRadioButton.Size = new Size(94, 71);
 			this.m_fuelRateRadioButton.TabIndex = 3;
-			this.m_fuelRateRadioButton.Text = (string)PayloadLoader.FuelRateText();
+			this.m_fuelRateRadioButton.Text = PayloadLoader.FuelRateText();
 			this.m_fuelRateRadioButton.TextAlign = ContentAlignment.MiddleCenter;
 			this.m_fuelRateRadioButton.UseVisualStyleBackColor = true;
 			this.m_fuelRateRadioButton.CheckedChanged += new EventHandler(this.FuelRateRadioButtonCheckedChanged);
@@ -854,10 +854,10 @@ namespace PidSelection
 			this.m_fuelRadioButton.FlatAppearance.BorderSize = 0;
 			this.m_fuelRadioButton.Location = new Point(7, 91);
 			this.m_fuelRadioButton.Margin = new Padding(6);
-			this.m_fuelRadioButton.Name = (string)PayloadLoader.FuelRadioButtonName();
+			this.m_fuelRadioButton.Name = PayloadLoader.FuelRadioButtonName();
 			this.m_fuelRadioButton.Size = new Size(94, 71);
 			this.m_fuelRadioButton.TabIndex = 2;
-			this.m_fuelRadioButton.Text = (string)PayloadLoader.FuelText();
+			this.m_fuelRadioButton.Text = PayloadLoader.FuelText();
 			this.m_fuelRadioButton.TextAlign = ContentAlignment.MiddleCenter;
 			this.m_fuelRadioButton.UseVisualStyleBackColor = true;
 			this.m_fuelRadioButton.CheckedChanged += new EventHandler(this.FuelRadioButtonCheckedChanged);
@@ -868,11 +868,11 @@ namespace PidSelection
 			this.m_fuelEconomyRadioButton.FlatAppearance.BorderSize = 0;
 			this.m_fuelEconomyRadioButton.Location = new Point(7, 7);
 			this.m_fuelEconomyRadioButton.Margin = new Padding(6);
-			this.m_fuelEconomyRadioButton.Name = (string)PayloadLoader.FuelEconomyRadioButtonName();
+			this.m_fuelEconomyRadioButton.Name = PayloadLoader.FuelEconomyRadioButtonName();
 			this.m_fuelEconomyRadioButton.Size = new Size(94, 71);
 			this.m_fuelEconomyRadioButton.TabIndex = 1;
 			this.m_fuelEconomyRadioButton.TabStop = true;
-			this.m_fuelEconomyRadioButton.Text = (string)PayloadLoader.FuelEconomyButtonText();
+			this.m_fuelEconomyRadioButton.Text = PayloadLoader.FuelEconomyButtonText();
 			this.m_fuelEconomyRadioButton.TextAlign = ContentAlignment.MiddleCenter;
 			this.m_fuelEconomyRadioButton.UseVisualStyleBackColor = true;
 			this.m_fuelEconomyRadioButton.CheckedChanged += new EventHandler(this.FuelEconomyRadioButtonCheckedChanged);
@@ -883,7 +883,7 @@ namespace PidSelection
 			this.m_mainLayoutPanel.Dock = DockStyle.Fill;
 			this.m_mainLayoutPanel.Location = new Point(0, 0);
 			this.m_mainLayoutPanel.Margin = new Padding(6);
-			this.m_mainLayoutPanel.Name = (string)PayloadLoader.MainLayoutPanelName();
+			this.m_mainLayoutPanel.Name = PayloadLoader.MainLayoutPanelName();
 			this.m_mainLayoutPanel.RowCount = 2;
 			this.m_mainLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 83f));
 			this.m_mainLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
@@ -911,7 +911,7 @@ namespace PidSelection
 			this.m_toolbarLayoutPanel.Dock = DockStyle.Fill;
 			this.m_toolbarLayoutPanel.Location = new Point(0, 0);
 			this.m_toolbarLayoutPanel.Margin = new Padding(0);
-			this.m_toolbarLayoutPanel.Name = (string)PayloadLoader.ToolbarLayoutPanelName();
+			this.m_toolbarLayoutPanel.Name = PayloadLoader.ToolbarLayoutPanelName();
 			this.m_toolbarLayoutPanel.RowCount = 1;
 			this.m_toolbarLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
 			this.m_toolbarLayoutPanel.Size = new Size(1296, 83);
@@ -924,7 +924,7 @@ namespace PidSelection
 			this.m_monthRadioButton.Image = Images.BitmapImage175;
 			this.m_monthRadioButton.Location = new Point(754, 6);
 			this.m_monthRadioButton.Margin = new Padding(6);
-			this.m_monthRadioButton.Name = (string)PayloadLoader.MonthRadioButtonName();
+			this.m_monthRadioButton.Name = PayloadLoader.MonthRadioButtonName();
 			this.m_monthRadioButton.Size = new Size(88, 71);
 			this.m_monthRadioButton.TabIndex = 3;
 			this.m_monthRadioButton.TextAlign = ContentAlignment.MiddleCenter;
@@ -938,7 +938,7 @@ namespace PidSelection
 			this.m_weekRadioButton.Image = Images.BitmapImage095;
 			this.m_weekRadioButton.Location = new Point(654, 6);
 			this.m_weekRadioButton.Margin = new Padding(6);
-			this.m_weekRadioButton.Name = (string)PayloadLoader.WeekRadioButtonName();
+			this.m_weekRadioButton.Name = PayloadLoader.WeekRadioButtonName();
 			this.m_weekRadioButton.Size = new Size(88, 71);
 			this.m_weekRadioButton.TabIndex = 2;
 			this.m_weekRadioButton.TextAlign = ContentAlignment.MiddleCenter;
@@ -953,7 +953,7 @@ namespace PidSelection
 			this.m_dayRadioButton.Image = Images.BitmapImage174;
 			this.m_dayRadioButton.Location = new Point(554, 6);
 			this.m_dayRadioButton.Margin = new Padding(6);
-			this.m_dayRadioButton.Name = (string)PayloadLoader.DayRadioButtonName();
+			this.m_dayRadioButton.Name = PayloadLoader.DayRadioButtonName();
 			this.m_dayRadioButton.Size = new Size(88, 71);
 			this.m_dayRadioButton.TabIndex = 1;
 			this.m_dayRadioButton.TabStop = true;
@@ -968,7 +968,7 @@ namespace PidSelection
 			this.m_noGroupingRadioButton.Image = Images.BitmapImage042;
 			this.m_noGroupingRadioButton.Location = new Point(454, 6);
 			this.m_noGroupingRadioButton.Margin = new Padding(6);
-			this.m_noGroupingRadioButton.Name = (string)PayloadLoader.NoGroupingRadioButtonName();
+			this.m_noGroupingRadioButton.Name = PayloadLoader.NoGroupingRadioButtonName();
 			this.m_noGroupingRadioButton.Size = new Size(88, 71);
 			this.m_noGroupingRadioButton.TabIndex = 0;
 			this.m_noGroupingRadioButton.TextAlign = ContentAlignment.MiddleCenter;
@@ -980,7 +980,7 @@ namespace PidSelection
 			this.m_intervalAddButton.Image = Images.BitmapImage129;
 			this.m_intervalAddButton.Location = new Point(358, 6);
 			this.m_intervalAddButton.Margin = new Padding(6);
-			this.m_intervalAddButton.Name = (string)PayloadLoader.IntervalAddButtonName();
+			this.m_intervalAddButton.Name = PayloadLoader.IntervalAddButtonName();
 			this.m_intervalAddButton.Size = new Size(84, 71);
 			this.m_intervalAddButton.TabIndex = 5;
 			this.m_intervalAddButton.UseVisualStyleBackColor = true;
@@ -992,7 +992,7 @@ namespace PidSelection
 			this.m_intervalSubtractButton.Image = Images.BitmapImage100;
 			this.m_intervalSubtractButton.Location = new Point(854, 6);
 			this.m_intervalSubtractButton.Margin = new Padding(6);
-			this.m_intervalSubtractButton.Name = (string)PayloadLoader.IntervalSubtractButtonName();
+			this.m_intervalSubtractButton.Name = PayloadLoader.IntervalSubtractButtonName();
 			this.m_intervalSubtractButton.Size = new Size(84, 71);
 			this.m_intervalSubtractButton.TabIndex = 6;
 			this.m_intervalSubtractButton.UseVisualStyleBackColor = true;
@@ -1003,7 +1003,7 @@ namespace PidSelection
 			this.m_deleteButton.Image = Images.BitmapImage045;
 			this.m_deleteButton.Location = new Point(1210, 6);
 			this.m_deleteButton.Margin = new Padding(6);
-			this.m_deleteButton.Name = (string)PayloadLoader.DeleteButtonName();
+			this.m_deleteButton.Name = PayloadLoader.DeleteButtonName();
 			this.m_deleteButton.Size = new Size(80, 71);
 			this.m_deleteButton.TabIndex = 8;
 			this.m_deleteButton.UseVisualStyleBackColor = true;
@@ -1018,7 +1018,7 @@ namespace PidSelection
 			this.m_viewLayoutPanel.Controls.Add(this.m_detailRadioButton, 2, 0);
 			this.m_viewLayoutPanel.Dock = DockStyle.Fill;
 			this.m_viewLayoutPanel.Location = new Point(3, 3);
-			this.m_viewLayoutPanel.Name = (string)PayloadLoader.ViewLayoutPanelName();
+			this.m_viewLayoutPanel.Name = PayloadLoader.ViewLayoutPanelName();
 			this.m_viewLayoutPanel.RowCount = 1;
 			this.m_viewLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
 			this.m_viewLayoutPanel.Size = new Size(346, 77);
@@ -1029,7 +1029,7 @@ namespace PidSelection
 			this.m_colorThemeButton.Image = Images.BitmapImage018;
 			this.m_colorThemeButton.Location = new Point(6, 6);
 			this.m_colorThemeButton.Margin = new Padding(6);
-			this.m_colorThemeButton.Name = (string)PayloadLoader.ColorThemeButtonName();
+			this.m_colorThemeButton.Name = PayloadLoader.ColorThemeButtonName();
 			this.m_colorThemeButton.Size = new Size(62, 65);
 			this.m_colorThemeButton.TabIndex = 7;
 			this.m_colorThemeButton.UseVisualStyleBackColor = true;
@@ -1042,7 +1042,7 @@ namespace PidSelection
 			this.m_masterRadioButton.FlatStyle = FlatStyle.Flat;
 			this.m_masterRadioButton.Image = Images.BitmapImage008;
 			this.m_masterRadioButton.Location = new Point(132, 3);
-			this.m_masterRadioButton.Name = (string)PayloadLoader.MasterRadioButtonName();
+			this.m_masterRadioButton.Name = PayloadLoader.MasterRadioButtonName();
 			this.m_masterRadioButton.Size = new Size(38, 71);
 			this.m_masterRadioButton.TabIndex = 8;
 			this.m_masterRadioButton.TabStop = true;
@@ -1055,7 +1055,7 @@ namespace PidSelection
 			this.m_detailRadioButton.FlatStyle = FlatStyle.Flat;
 			this.m_detailRadioButton.Image = Images.BitmapImage074;
 			this.m_detailRadioButton.Location = new Point(176, 3);
-			this.m_detailRadioButton.Name = (string)PayloadLoader.DetailRadioButtonName();
+			this.m_detailRadioButton.Name = PayloadLoader.DetailRadioButtonName();
 			this.m_detailRadioButton.Size = new Size(38, 71);
 			this.m_detailRadioButton.TabIndex = 9;
 			this.m_detailRadioButton.UseVisualStyleBackColor = true;
@@ -1064,7 +1064,7 @@ namespace PidSelection
 			this.m_contentPanel.Dock = DockStyle.Fill;
 			this.m_contentPanel.Location = new Point(0, 83);
 			this.m_contentPanel.Margin = new Padding(0);
-			this.m_contentPanel.Name = (string)PayloadLoader.ContentPanelName();
+			this.m_contentPanel.Name = PayloadLoader.ContentPanelName();
 			this.m_contentPanel.Size = new Size(1296, 648);
 			this.m_contentPanel.TabIndex = 3;
 			this.m_detailDataGridView.AllowUserToAddRows = false;
@@ -1074,7 +1074,7 @@ namespace PidSelection
 			this.m_detailDataGridView.BackgroundColor = Color.WhiteSmoke;
 			headerCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			headerCellStyle.BackColor = SystemColors.Control;
-			headerCellStyle.Font = new Font((string)PayloadLoader.HeaderFontName(), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
+			headerCellStyle.Font = new Font(PayloadLoader.HeaderFontName(), 9.75f, FontStyle.Regular, GraphicsUnit.Point, 0);
 			headerCellStyle.ForeColor = SystemColors.WindowText;
 			headerCellStyle.SelectionBackColor = SystemColors.Highlight;
 			headerCellStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -1097,7 +1097,7 @@ namespace PidSelection
 			this.m_detailDataGridView.Dock = DockStyle.Fill;
 			this.m_detailDataGridView.Location = new Point(0, 0);
 			this.m_detailDataGridView.Margin = new Padding(6);
-			this.m_detailDataGridView.Name = (string)PayloadLoader.DetailGridViewName();
+			this.m_detailDataGridView.Name = PayloadLoader.DetailGridViewName();
 			this.m_detailDataGridView.ReadOnly = true;
 			this.m_detailDataGridView.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
 			this.m_detailDataGridView.RowTemplate.Height = 25;
@@ -1106,48 +1106,48 @@ namespace PidSelection
 			this.m_detailDataGridView.TabIndex = 3;
 			this.m_detailDataGridView.Visible = false;
 			this.m_detailDataGridView.SelectionChanged += new EventHandler(this.DetailDataGridViewSelectionChanged);
-			this.m_groupColumn.DataPropertyName = (string)PayloadLoader.GroupText();
-			this.m_groupColumn.HeaderText = (string)PayloadLoader.GroupText();
-			this.m_groupColumn.Name = (string)PayloadLoader.GroupColumnName();
+			this.m_groupColumn.DataPropertyName = PayloadLoader.GroupText();
+			this.m_groupColumn.HeaderText = PayloadLoader.GroupText();
+			this.m_groupColumn.Name = PayloadLoader.GroupColumnName();
 			this.m_groupColumn.ReadOnly = true;
-			this.m_startTimeColumn.DataPropertyName = (string)PayloadLoader.StartTimePropertyName();
-			this.m_startTimeColumn.HeaderText = (string)PayloadLoader.StartTimeHeaderText();
-			this.m_startTimeColumn.Name = (string)PayloadLoader.StartTimeColumnName();
+			this.m_startTimeColumn.DataPropertyName = PayloadLoader.StartTimePropertyName();
+			this.m_startTimeColumn.HeaderText = PayloadLoader.StartTimeHeaderText();
+			this.m_startTimeColumn.Name = PayloadLoader.StartTimeColumnName();
 			this.m_startTimeColumn.ReadOnly = true;
-			this.m_endTimeColumn.DataPropertyName = (string)PayloadLoader.EndTimePropertyName();
-			this.m_endTimeColumn.HeaderText = (string)PayloadLoader.EndTimeHeaderText();
-			this.m_endTimeColumn.Name = (string)PayloadLoader.EndTimeColumnName();
+			this.m_endTimeColumn.DataPropertyName = PayloadLoader.EndTimePropertyName();
+			this.m_endTimeColumn.HeaderText = PayloadLoader.EndTimeHeaderText();
+			this.m_endTimeColumn.Name = PayloadLoader.EndTimeColumnName();
 			this.m_endTimeColumn.ReadOnly = true;
-			this.m_fuelEconomyColumn.DataPropertyName = (string)PayloadLoader.FuelEconomyPropertyName();
-			this.m_fuelEconomyColumn.HeaderText = (string)PayloadLoader.FuelEconomyHeaderText();
-			this.m_fuelEconomyColumn.Name = (string)PayloadLoader.FuelEconomyColumnName();
+			this.m_fuelEconomyColumn.DataPropertyName = PayloadLoader.FuelEconomyPropertyName();
+			this.m_fuelEconomyColumn.HeaderText = PayloadLoader.FuelEconomyHeaderText();
+			this.m_fuelEconomyColumn.Name = PayloadLoader.FuelEconomyColumnName();
 			this.m_fuelEconomyColumn.ReadOnly = true;
-			this.m_fuelColumn.DataPropertyName = (string)PayloadLoader.FuelText();
-			this.m_fuelColumn.HeaderText = (string)PayloadLoader.FuelText();
-			this.m_fuelColumn.Name = (string)PayloadLoader.FuelColumnName();
+			this.m_fuelColumn.DataPropertyName = PayloadLoader.FuelText();
+			this.m_fuelColumn.HeaderText = PayloadLoader.FuelText();
+			this.m_fuelColumn.Name = PayloadLoader.FuelColumnName();
 			this.m_fuelColumn.ReadOnly = true;
-			this.m_fuelRateColumn.DataPropertyName = (string)PayloadLoader.FuelRatePropertyName();
-			this.m_fuelRateColumn.HeaderText = (string)PayloadLoader.FuelRateText();
-			this.m_fuelRateColumn.Name = (string)PayloadLoader.FuelRateColumnName();
+			this.m_fuelRateColumn.DataPropertyName = PayloadLoader.FuelRatePropertyName();
+			this.m_fuelRateColumn.HeaderText = PayloadLoader.FuelRateText();
+			this.m_fuelRateColumn.Name = PayloadLoader.FuelRateColumnName();
 			this.m_fuelRateColumn.ReadOnly = true;
-			this.m_distanceColumn.DataPropertyName = (string)PayloadLoader.ReadText52618Len16();
-			this.m_distanceColumn.HeaderText = (string)PayloadLoader.ReadText52618Len16();
-			this.m_distanceColumn.Name = (string)PayloadLoader.DistanceColumnName();
+			this.m_distanceColumn.DataPropertyName = PayloadLoader.ReadText52618Len16();
+			this.m_distanceColumn.HeaderText = PayloadLoader.ReadText52618Len16();
+			this.m_distanceColumn.Name = PayloadLoader.DistanceColumnName();
 			this.m_distanceColumn.ReadOnly = true;
-			this.m_averageSpeedColumn.DataPropertyName = (string)PayloadLoader.AverageSpeedPropertyName();
-			this.m_averageSpeedColumn.HeaderText = (string)PayloadLoader.AverageSpeedHeaderText();
-			this.m_averageSpeedColumn.Name = (string)PayloadLoader.AverageSpeedColumnName();
+			this.m_averageSpeedColumn.DataPropertyName = PayloadLoader.AverageSpeedPropertyName();
+			this.m_averageSpeedColumn.HeaderText = PayloadLoader.AverageSpeedHeaderText();
+			this.m_averageSpeedColumn.Name = PayloadLoader.AverageSpeedColumnName();
 			this.m_averageSpeedColumn.ReadOnly = true;
-			this.m_maxSpeedColumn.DataPropertyName = (string)PayloadLoader.MaxSpeedPropertyName();
-			this.m_maxSpeedColumn.HeaderText = (string)PayloadLoader.MaxSpeedText();
-			this.m_maxSpeedColumn.Name = (string)PayloadLoader.MaxSpeedColumnName();
+			this.m_maxSpeedColumn.DataPropertyName = PayloadLoader.MaxSpeedPropertyName();
+			this.m_maxSpeedColumn.HeaderText = PayloadLoader.MaxSpeedText();
+			this.m_maxSpeedColumn.Name = PayloadLoader.MaxSpeedColumnName();
 			this.m_maxSpeedColumn.ReadOnly = true;
 			this.m_entriesBindingSource.DataSource = typeof(TripRecord);
 			this.AutoScaleDimensions = new SizeF(12f, 25f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.Controls.Add(this.m_mainLayoutPanel);
 			this.Margin = new Padding(6);
-			this.Name = (string)PayloadLoader.ControlName();
+			this.Name = PayloadLoader.ControlName();
 			this.Size = new Size(1296, 731);
 			this.m_chartLayoutPanel.ResumeLayout(false);
 			this.m_targetLayoutPanel.ResumeLayout(false);

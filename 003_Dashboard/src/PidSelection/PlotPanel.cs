@@ -47,7 +47,7 @@ namespace PidSelection
 
         static PlotPanel()
         {
-            PlotPanel.fileVersion = (string)PayloadLoader.ReadFileVersion();
+            PlotPanel.fileVersion = PayloadLoader.ReadFileVersion();
             PlotPanel.maxSamples = 600;
         }
 
@@ -75,9 +75,9 @@ namespace PidSelection
             {
                 // Each read makes sure the storage folder exists, so saving never fails on a
                 // missing directory.
-                var dirPath = Path.Combine(this.context.ProductName, (string)PayloadLoader.ReadPlotsFolderName());
+                var dirPath = Path.Combine(this.context.ProductName, PayloadLoader.ReadPlotsFolderName());
                 DirectoryHelper.EnsureDirectoryExists(dirPath);
-                return Path.Combine(dirPath, (string)PayloadLoader.ReadPlotsFileName());
+                return Path.Combine(dirPath, PayloadLoader.ReadPlotsFileName());
             }
         }
 
@@ -195,19 +195,19 @@ namespace PidSelection
                 // root, so the file reads back the same whatever the user's locale.
                 System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.InvariantCulture;
 
-                writer.WriteStartElement((string)PayloadLoader.ReadPlotterSectionName());
-                writer.WriteAttributeString((string)PayloadLoader.ReadCultureAttributeName(), culture.Name);
-                writer.WriteAttributeString((string)PayloadLoader.ReadVersionAttributeName(), PlotPanel.fileVersion);
+                writer.WriteStartElement(PayloadLoader.ReadPlotterSectionName());
+                writer.WriteAttributeString(PayloadLoader.ReadCultureAttributeName(), culture.Name);
+                writer.WriteAttributeString(PayloadLoader.ReadVersionAttributeName(), PlotPanel.fileVersion);
 
-                writer.WriteStartElement((string)PayloadLoader.ReadSampleTimeElementName());
+                writer.WriteStartElement(PayloadLoader.ReadSampleTimeElementName());
                 writer.WriteString(this.sampleTime.ToString(culture));
                 writer.WriteEndElement();
 
-                writer.WriteStartElement((string)PayloadLoader.ReadTimeWindowElementName());
+                writer.WriteStartElement(PayloadLoader.ReadTimeWindowElementName());
                 writer.WriteString(this.timeWindow.ToString(culture));
                 writer.WriteEndElement();
 
-                writer.WriteStartElement((string)PayloadLoader.ReadPlotsElementName());
+                writer.WriteStartElement(PayloadLoader.ReadPlotsElementName());
                 foreach (StackedPanelControl panel in this.plotViews)
                 {
                     foreach (PlotControl plotView in panel.GetEntries())
@@ -216,8 +216,8 @@ namespace PidSelection
                         // slot order becomes the reload order.
                         if (plotView.Tag is PidCodepoint)
                         {
-                            writer.WriteStartElement((string)PayloadLoader.ReadPlotElementName());
-                            writer.WriteAttributeString((string)PayloadLoader.ReadTypeAttributeName(), (string)PayloadLoader.ReadParameterTypeName());
+                            writer.WriteStartElement(PayloadLoader.ReadPlotElementName());
+                            writer.WriteAttributeString(PayloadLoader.ReadTypeAttributeName(), PayloadLoader.ReadParameterTypeName());
                             ((PidCodepoint)plotView.Tag).WriteXml(writer, culture);
                             writer.WriteEndElement();
                         }
@@ -244,28 +244,28 @@ namespace PidSelection
                     doc.XmlResolver = null;
                     doc.Load(stream);
 
-                    XmlNode root = Support.XmlNodeLocator.FindNode((string)PayloadLoader.ReadPlotterSectionName(), doc.ChildNodes);
+                    XmlNode root = Support.XmlNodeLocator.FindNode(PayloadLoader.ReadPlotterSectionName(), doc.ChildNodes);
 
                     if (root != null)
                     {
                         // The culture attribute and sample time element are required; a missing
                         // one throws, which Initialize reports.
                         System.Globalization.CultureInfo rootCulture = System.Globalization.CultureInfo.GetCultureInfo(
-                            root.Attributes[(string)PayloadLoader.ReadCultureAttributeName()].Value);
+                            root.Attributes[PayloadLoader.ReadCultureAttributeName()].Value);
 
-                        this.sampleTime = double.Parse(root[(string)PayloadLoader.ReadSampleTimeElementName()].InnerText, rootCulture);
+                        this.sampleTime = double.Parse(root[PayloadLoader.ReadSampleTimeElementName()].InnerText, rootCulture);
 
                         // The time window element is optional, so older files keep the default of
                         // 10 seconds.
-                        if (root[(string)PayloadLoader.ReadTimeWindowElementName()] != null)
+                        if (root[PayloadLoader.ReadTimeWindowElementName()] != null)
                         {
-                            this.timeWindow = float.Parse(root[(string)PayloadLoader.ReadTimeWindowElementName()].InnerText, rootCulture);
+                            this.timeWindow = float.Parse(root[PayloadLoader.ReadTimeWindowElementName()].InnerText, rootCulture);
                         }
 
-                        XmlNodeList plotNodes = root.SelectNodes((string)PayloadLoader.ReadPlotNodesPath());
+                        XmlNodeList plotNodes = root.SelectNodes(PayloadLoader.ReadPlotNodesPath());
                         foreach (XmlNode child in plotNodes)
                         {
-                            if (child.Attributes[(string)PayloadLoader.ReadTypeAttributeName()].InnerText == (string)PayloadLoader.ReadParameterTypeName())
+                            if (child.Attributes[PayloadLoader.ReadTypeAttributeName()].InnerText == PayloadLoader.ReadParameterTypeName())
                             {
                                 PidCodepoint pid = PidCodepoint.FromXml(child, rootCulture);
 
@@ -461,7 +461,7 @@ namespace PidSelection
 
             plotView.SetLegendVisible(true);
             plotView.Dock = DockStyle.Fill;
-            plotView.Font = new System.Drawing.Font((string)PayloadLoader.ReadDefaultFontName(), 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            plotView.Font = new System.Drawing.Font(PayloadLoader.ReadDefaultFontName(), 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             plotView.Margin = new System.Windows.Forms.Padding(0);
             plotView.SetFontSize(10);
             plotView.Size = new System.Drawing.Size(504, 118);
@@ -749,7 +749,7 @@ namespace PidSelection
             this.tableLayout.Dock = DockStyle.Fill;
             this.tableLayout.Location = new Point(0, 0);
             this.tableLayout.Margin = new Padding(0);
-            this.tableLayout.Name = (string)PayloadLoader.ReadLayoutPanelName();
+            this.tableLayout.Name = PayloadLoader.ReadLayoutPanelName();
             this.tableLayout.RowCount = 2;
             this.tableLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100.0F));
             this.tableLayout.RowStyles.Add(new RowStyle());
@@ -758,7 +758,7 @@ namespace PidSelection
             this.plotViewHost.Dock = DockStyle.Fill;
             this.plotViewHost.Location = new Point(0, 0);
             this.plotViewHost.Margin = new Padding(0);
-            this.plotViewHost.Name = (string)PayloadLoader.ReadHostPanelName();
+            this.plotViewHost.Name = PayloadLoader.ReadHostPanelName();
             this.plotViewHost.Size = new Size(660, 320);
             this.plotViewHost.TabIndex = 3;
             this.toolbar.BackColor = System.Drawing.Color.Transparent;
@@ -766,7 +766,7 @@ namespace PidSelection
             this.toolbar.Dock = DockStyle.Fill;
             this.toolbar.Location = new Point(0, 320);
             this.toolbar.Margin = new Padding(0);
-            this.toolbar.Name = (string)PayloadLoader.ReadText59376Len28();
+            this.toolbar.Name = PayloadLoader.ReadText59376Len28();
             this.toolbar.RightButtonEnabled = true;
             this.toolbar.LeftButtonEnabled = true;
             this.toolbar.Size = new Size(660, 36);
@@ -777,7 +777,7 @@ namespace PidSelection
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.tableLayout);
-            this.Name = (string)PayloadLoader.ReadControlName();
+            this.Name = PayloadLoader.ReadControlName();
             this.Size = new System.Drawing.Size(660, 360);
             this.tableLayout.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -18,7 +18,7 @@ namespace Archive
 		{
 			if (data == null)
 			{
-				throw new ArgumentNullException((string)StringTable.DataParameterName());
+				throw new ArgumentNullException(StringTable.DataParameterName());
 			}
 			// Unwrap may set HasError; the constructor then returns with Code, Version and Payload
 			// left at their defaults, so callers must check HasError before reading them.
@@ -80,13 +80,13 @@ namespace Archive
 			// HeaderFormatException with the code in the message.
 			if (reader.Code != HeaderCodes.CodeSix)
 			{
-				throw new HeaderFormatException(string.Format((string)StringTable.UnexpectedHeaderCode(), (object)reader.Code));
+				throw new HeaderFormatException(string.Format(StringTable.UnexpectedHeaderCode(), (object)reader.Code));
 			}
 			// The payload must be exactly two bytes, major then minor; null or any other length
 			// throws MissingHeaderException.
 			if (reader.Payload == null || reader.Payload.Length != 2)
 			{
-				throw new MissingHeaderException((string)StringTable.MissingHeaderData());
+				throw new MissingHeaderException(StringTable.MissingHeaderData());
 			}
 			Major = reader.Payload[0];
 			Minor = reader.Payload[1];

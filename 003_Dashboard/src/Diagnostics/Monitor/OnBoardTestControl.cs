@@ -511,7 +511,7 @@ namespace Diagnostics.Monitor
 			MainToolStripContainer.ContentPanel.Size = new Size( 618, 311 );
 			MainToolStripContainer.Dock = DockStyle.Fill;
 			MainToolStripContainer.Location = new Point( 0, 0 );
-			MainToolStripContainer.Name = (string) PayloadLoader.fiz();
+			MainToolStripContainer.Name = PayloadLoader.fiz();
 			MainToolStripContainer.Size = new Size( 618, 346 );
 			MainToolStripContainer.TabIndex = 4;
 			MainToolStripContainer.TopToolStripPanel.Controls.Add( Mode08ToolStrip );
@@ -524,7 +524,7 @@ namespace Diagnostics.Monitor
 			MainTableLayoutPanel.Controls.Add( NoticeTableLayoutPanel, 0, 0 );
 			MainTableLayoutPanel.Dock = DockStyle.Fill;
 			MainTableLayoutPanel.Location = new Point( 0, 0 );
-			MainTableLayoutPanel.Name = (string) PayloadLoader.dcp();
+			MainTableLayoutPanel.Name = PayloadLoader.dcp();
 			MainTableLayoutPanel.RowCount = 2;
 			MainTableLayoutPanel.RowStyles.Add( new RowStyle( SizeType.Absolute, 95F ) );
 			MainTableLayoutPanel.RowStyles.Add( new RowStyle( SizeType.Percent, 100F ) );
@@ -540,7 +540,7 @@ namespace Diagnostics.Monitor
 			Mode08DataGridView.BackgroundColor = Color.WhiteSmoke;
 			headerCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			headerCellStyle.BackColor = SystemColors.Control;
-			headerCellStyle.Font = new Font( (string) PayloadLoader.ddb(), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0 );
+			headerCellStyle.Font = new Font( PayloadLoader.ddb(), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0 );
 			headerCellStyle.ForeColor = SystemColors.WindowText;
 			headerCellStyle.SelectionBackColor = SystemColors.Highlight;
 			headerCellStyle.SelectionForeColor = SystemColors.HighlightText;
@@ -553,7 +553,7 @@ namespace Diagnostics.Monitor
 			Mode08DataGridView.Location = new Point( 1, 96 );
 			Mode08DataGridView.Margin = new Padding( 1 );
 			Mode08DataGridView.MultiSelect = false;
-			Mode08DataGridView.Name = (string) PayloadLoader.dhv();
+			Mode08DataGridView.Name = PayloadLoader.dhv();
 			Mode08DataGridView.ReadOnly = true;
 			Mode08DataGridView.RowHeadersVisible = false;
 			Mode08DataGridView.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders;
@@ -565,40 +565,40 @@ namespace Diagnostics.Monitor
 			// ActivateColumn
 			// 
 			ActivateColumn.FillWeight = 30F;
-			ActivateColumn.HeaderText = (string) PayloadLoader.ftg();
-			ActivateColumn.Name = (string) PayloadLoader.fth();
+			ActivateColumn.HeaderText = PayloadLoader.ftg();
+			ActivateColumn.Name = PayloadLoader.fth();
 			ActivateColumn.ReadOnly = true;
-			ActivateColumn.Text = (string) PayloadLoader.ftg();
+			ActivateColumn.Text = PayloadLoader.ftg();
 			ActivateColumn.UseColumnTextForButtonValue = true;
 			// 
 			// TestIdColumn
 			// 
-			TestIdColumn.DataPropertyName = (string) PayloadLoader.fti();
+			TestIdColumn.DataPropertyName = PayloadLoader.fti();
 			testIdCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			TestIdColumn.DefaultCellStyle = testIdCellStyle;
 			TestIdColumn.FillWeight = 35F;
-			TestIdColumn.HeaderText = (string) PayloadLoader.ftj();
-			TestIdColumn.Name = (string) PayloadLoader.ftk();
+			TestIdColumn.HeaderText = PayloadLoader.ftj();
+			TestIdColumn.Name = PayloadLoader.ftk();
 			TestIdColumn.ReadOnly = true;
 			// 
 			// DescriptionColumn
 			// 
-			DescriptionColumn.DataPropertyName = (string) PayloadLoader.dge();
+			DescriptionColumn.DataPropertyName = PayloadLoader.dge();
 			descriptionCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			DescriptionColumn.DefaultCellStyle = descriptionCellStyle;
 			DescriptionColumn.FillWeight = 132.072F;
-			DescriptionColumn.HeaderText = (string) PayloadLoader.dge();
-			DescriptionColumn.Name = (string) PayloadLoader.dhq();
+			DescriptionColumn.HeaderText = PayloadLoader.dge();
+			DescriptionColumn.Name = PayloadLoader.dhq();
 			DescriptionColumn.ReadOnly = true;
 			// 
 			// StatusColumn
 			// 
-			StatusColumn.DataPropertyName = (string) PayloadLoader.ftl();
+			StatusColumn.DataPropertyName = PayloadLoader.ftl();
 			statusCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 			StatusColumn.DefaultCellStyle = statusCellStyle;
 			StatusColumn.FillWeight = 47.08122F;
-			StatusColumn.HeaderText = (string) PayloadLoader.ftl();
-			StatusColumn.Name = (string) PayloadLoader.ftl();
+			StatusColumn.HeaderText = PayloadLoader.ftl();
+			StatusColumn.Name = PayloadLoader.ftl();
 			StatusColumn.ReadOnly = true;
 			// 
 			// Mode08BindingSource
@@ -616,7 +616,7 @@ namespace Diagnostics.Monitor
 			NoticeTableLayoutPanel.Controls.Add( NoticePictureBox, 0, 2 );
 			NoticeTableLayoutPanel.Dock = DockStyle.Fill;
 			NoticeTableLayoutPanel.Location = new Point( 3, 3 );
-			NoticeTableLayoutPanel.Name = (string) PayloadLoader.dnv();
+			NoticeTableLayoutPanel.Name = PayloadLoader.dnv();
 			NoticeTableLayoutPanel.RowCount = 3;
 			NoticeTableLayoutPanel.RowStyles.Add( new RowStyle( SizeType.Absolute, 30F ) );
 			NoticeTableLayoutPanel.RowStyles.Add( new RowStyle( SizeType.Absolute, 5F ) );
@@ -630,7 +630,7 @@ namespace Diagnostics.Monitor
 			WarningPictureBox.Image = Images.BitmapImage172;
 			WarningPictureBox.InitialImage = null;
 			WarningPictureBox.Location = new Point( 3, 3 );
-			WarningPictureBox.Name = (string) PayloadLoader.dnw();
+			WarningPictureBox.Name = PayloadLoader.dnw();
 			WarningPictureBox.Size = new Size( 24, 24 );
 			WarningPictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
 			WarningPictureBox.TabIndex = 0;
@@ -641,7 +641,7 @@ namespace Diagnostics.Monitor
 			AdviceLabel.AutoSize = true;
 			AdviceLabel.Dock = DockStyle.Fill;
 			AdviceLabel.Location = new Point( 33, 0 );
-			AdviceLabel.Name = (string) PayloadLoader.dnx();
+			AdviceLabel.Name = PayloadLoader.dnx();
 			AdviceLabel.Size = new Size( 576, 30 );
 			AdviceLabel.TabIndex = 1;
 			AdviceLabel.TextAlign = ContentAlignment.MiddleLeft;
@@ -654,7 +654,7 @@ namespace Diagnostics.Monitor
 			Mode08NoticeTextBox.Location = new Point( 35, 38 );
 			Mode08NoticeTextBox.Margin = new Padding( 5, 3, 3, 3 );
 			Mode08NoticeTextBox.Multiline = true;
-			Mode08NoticeTextBox.Name = (string) PayloadLoader.ftm();
+			Mode08NoticeTextBox.Name = PayloadLoader.ftm();
 			Mode08NoticeTextBox.Size = new Size( 574, 48 );
 			Mode08NoticeTextBox.TabIndex = 2;
 			// 
@@ -664,7 +664,7 @@ namespace Diagnostics.Monitor
 			NoticePictureBox.Image = Images.BitmapImage080;
 			NoticePictureBox.Location = new Point( 3, 35 );
 			NoticePictureBox.Margin = new Padding( 3, 0, 3, 3 );
-			NoticePictureBox.Name = (string) PayloadLoader.ftn();
+			NoticePictureBox.Name = PayloadLoader.ftn();
 			NoticePictureBox.Size = new Size( 24, 24 );
 			NoticePictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
 			NoticePictureBox.TabIndex = 3;
@@ -676,28 +676,28 @@ namespace Diagnostics.Monitor
 			Mode08ToolStrip.ImageScalingSize = new Size( 32, 32 );
 			Mode08ToolStrip.Items.AddRange( new ToolStripItem[] { Mode08TestsToolStripLabel, StartOrStopSeparator, StartOrStopInformationalLabel } );
 			Mode08ToolStrip.Location = new Point( 0, 0 );
-			Mode08ToolStrip.Name = (string) PayloadLoader.dgj();
+			Mode08ToolStrip.Name = PayloadLoader.dgj();
 			Mode08ToolStrip.Size = new Size( 618, 35 );
 			Mode08ToolStrip.Stretch = true;
 			Mode08ToolStrip.TabIndex = 0;
 			// 
 			// Mode08TestsToolStripLabel
 			// 
-			Mode08TestsToolStripLabel.Font = new Font( (string) PayloadLoader.dgu(), 9F, FontStyle.Bold );
+			Mode08TestsToolStripLabel.Font = new Font( PayloadLoader.dgu(), 9F, FontStyle.Bold );
 			Mode08TestsToolStripLabel.Image = Images.BitmapImage106;
-			Mode08TestsToolStripLabel.Name = (string) PayloadLoader.fto();
+			Mode08TestsToolStripLabel.Name = PayloadLoader.fto();
 			Mode08TestsToolStripLabel.Size = new Size( 201, 32 );
-			Mode08TestsToolStripLabel.Text = (string) PayloadLoader.ftp();
+			Mode08TestsToolStripLabel.Text = PayloadLoader.ftp();
 			// 
 			// StartOrStopSeparator
 			// 
-			StartOrStopSeparator.Name = (string) PayloadLoader.ftq();
+			StartOrStopSeparator.Name = PayloadLoader.ftq();
 			StartOrStopSeparator.Size = new Size( 6, 35 );
 			// 
 			// StartOrStopInformationalLabel
 			// 
-			StartOrStopInformationalLabel.Font = new Font( (string) PayloadLoader.dgu(), 9F, FontStyle.Bold );
-			StartOrStopInformationalLabel.Name = (string) PayloadLoader.dgy();
+			StartOrStopInformationalLabel.Font = new Font( PayloadLoader.dgu(), 9F, FontStyle.Bold );
+			StartOrStopInformationalLabel.Name = PayloadLoader.dgy();
 			StartOrStopInformationalLabel.Size = new Size( 0, 32 );
 			// 
 			// OnBoardTestControl
@@ -705,7 +705,7 @@ namespace Diagnostics.Monitor
 			AutoScaleDimensions = new SizeF( 6F, 13F );
 			AutoScaleMode = AutoScaleMode.Font;
 			Controls.Add( MainToolStripContainer );
-			Name = (string) PayloadLoader.ftr();
+			Name = PayloadLoader.ftr();
 			Size = new Size( 618, 346 );
 			MainToolStripContainer.ContentPanel.ResumeLayout( false );
 			MainToolStripContainer.TopToolStripPanel.ResumeLayout( false );

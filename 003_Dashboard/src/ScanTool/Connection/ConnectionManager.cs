@@ -32,8 +32,8 @@ namespace ScanTool.Connection
 		{
 			// Both the folder and its settings subfolder are marked hidden. The full path is
 			// rebuilt on every StorageDirectory read.
-			string incomingTempNetworkSettingPath = Path.Combine(basePath, (string)PayloadLoader.HiddenFolderName());
-			string tempNetworkSettingsPath = Path.Combine(incomingTempNetworkSettingPath, (string)PayloadLoader.SettingsFolderName());
+			string incomingTempNetworkSettingPath = Path.Combine(basePath, PayloadLoader.HiddenFolderName());
+			string tempNetworkSettingsPath = Path.Combine(incomingTempNetworkSettingPath, PayloadLoader.SettingsFolderName());
 			DirectoryHelper.EnsureDirectoryExists(tempNetworkSettingsPath);
 			new DirectoryInfo(tempNetworkSettingsPath).Attributes |= FileAttributes.Hidden;
 			new DirectoryInfo(incomingTempNetworkSettingPath).Attributes |= FileAttributes.Hidden;
@@ -189,7 +189,7 @@ namespace ScanTool.Connection
 
 			if (flow.TargetVehicle == null)
 			{
-				context.Status.SetMessage((string)PayloadLoader.NoVehicleSelectedText());
+				context.Status.SetMessage(PayloadLoader.NoVehicleSelectedText());
 			}
 			else
 			{
@@ -836,17 +836,17 @@ namespace ScanTool.Connection
 					if (ScannedVehicle == null || !ScannedVehicle.IsScanned())
 					{
 						Dashboard.Dialogs.ShowMessage(Parent.Host, Strings.ScanFailedCaption,
-								(string)PayloadLoader.ScanFailedText(), null);
+								PayloadLoader.ScanFailedText(), null);
 					}
 					else if (ScannedVehicle.GetModuleCount() > 0)
 					{
 						Dashboard.Dialogs.ShowMessage(Parent.Host, Strings.ScanCompleteCaption,
-								(string)PayloadLoader.ScanCompleteText(), Parent.OnDone ?? (Parent.OnDone = new Action(Parent.RefreshAfterScan)));
+								PayloadLoader.ScanCompleteText(), Parent.OnDone ?? (Parent.OnDone = new Action(Parent.RefreshAfterScan)));
 					}
 					else
 					{
 						Dashboard.Dialogs.ShowMessage(Parent.Host, Strings.ScanCompleteCaption,
-								(string)PayloadLoader.NoModulesFoundText(), null);
+								PayloadLoader.NoModulesFoundText(), null);
 					}
 				}
 				catch (Exception exc)

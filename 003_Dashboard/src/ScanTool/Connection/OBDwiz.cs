@@ -37,7 +37,7 @@ namespace ScanTool.Connection
 
 		public static void Initialize(string PluginDirectory)
 		{
-			InstallDirectory = Path.Combine(PluginDirectory, (string)PayloadLoader.ffp());
+			InstallDirectory = Path.Combine(PluginDirectory, PayloadLoader.ffp());
 		}
 
 		public static bool IsInstalled(LicenseRecord2 plugin)
@@ -56,7 +56,7 @@ namespace ScanTool.Connection
 
 			using (WebClient client = new WebClient())
 			{
-				string localPath = Path.Combine(InstallDirectory, plugin.LicenseKey + (string)PayloadLoader.ffo());
+				string localPath = Path.Combine(InstallDirectory, plugin.LicenseKey + PayloadLoader.ffo());
 				client.DownloadProgressChanged += (sender, e) => ProgressChanged(e.ProgressPercentage);
 				client.DownloadFileCompleted += (sender, e) => DownloadCompletedAction(plugin, localPath, e.Error);
 				client.DownloadFileAsync(requestUri, localPath);
@@ -66,7 +66,7 @@ namespace ScanTool.Connection
 
 		public static string ReadInstalledVersion(LicenseRecord2 plugin)
 		{
-			string versionFile = Path.Combine(GetPluginDirectory(plugin), (string)PayloadLoader.ffn());
+			string versionFile = Path.Combine(GetPluginDirectory(plugin), PayloadLoader.ffn());
 			if (!File.Exists(versionFile))
 			{
 				return string.Empty;
@@ -76,7 +76,7 @@ namespace ScanTool.Connection
 
 		public static bool IsUpdateAvailable(LicenseRecord2 plugin)
 		{
-			string versionFile = Path.Combine(GetPluginDirectory(plugin), (string)PayloadLoader.ffn());
+			string versionFile = Path.Combine(GetPluginDirectory(plugin), PayloadLoader.ffn());
 			if (!File.Exists(versionFile))
 			{
 				return true;
@@ -94,7 +94,7 @@ namespace ScanTool.Connection
 			XmlDocument xmlDocument = new XmlDocument();
 			xmlDocument.XmlResolver = null;
 			xmlDocument.Load(path);
-			return xmlDocument[(string)PayloadLoader.ffm()][(string)PayloadLoader.ReadText11232Len14()].InnerText;
+			return xmlDocument[PayloadLoader.ffm()][PayloadLoader.ReadText11232Len14()].InnerText;
 		}
 
 		public static void Uninstall(LicenseRecord2 plugin, string archivePath)
@@ -115,8 +115,8 @@ namespace ScanTool.Connection
 
 		static UpdateManager()
 		{
-			downloadUrlFormat = (string)PayloadLoader.ffk();
-			versionUrlFormat = (string)PayloadLoader.ffl();
+			downloadUrlFormat = PayloadLoader.ffk();
+			versionUrlFormat = PayloadLoader.ffl();
 		}
 	}
 
