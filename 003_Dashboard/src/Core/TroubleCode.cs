@@ -6,7 +6,7 @@ namespace Core
     /// <summary>
     /// A trouble code.
     /// </summary>
-    public class TroubleCode : __nee9040f65c341855e070ff43.DiagnosticTroubleCodePart
+    public class TroubleCode : DiagnosticReports.DiagnosticTroubleCodePart
     {
         /// <summary>
         /// The placeholder listed when a read found no codes; its status is None.

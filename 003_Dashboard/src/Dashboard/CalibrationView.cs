@@ -541,7 +541,7 @@ namespace Dashboard
                         // The report is stamped with the local time of export.
                         document.Add(new Html.HtmlParagraph(string.Format(PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now)));
                         document.Add(new Html.HtmlParagraph());
-                        document.AddRange(__nee9040f65c341855e070ff43.ReportHtml.CreateReport(info));
+                        document.AddRange(DiagnosticReports.ReportHtml.CreateReport(info));
                         writer.Write(document.ToHtml());
                     }
                 }

@@ -124,7 +124,7 @@ namespace Dashboard
                 // The raw reading is kept before conversion, so AssignUnits can convert it again
                 // when the units change. The display only ever receives the converted value.
                 _instantFuelEconomy = value;
-                double instantFuelEconomy = global::__n421dd6c30feb9149b349ae67.RecordStore.ConvertFuelEconomy(value, _units);
+                double instantFuelEconomy = global::FuelUnits.RecordStore.ConvertFuelEconomy(value, _units);
                 _instantFuelEconomyDisplay.Value = instantFuelEconomy;
             }
         }
@@ -134,7 +134,7 @@ namespace Dashboard
             set
             {
                 _totalFuelEconomy = value;
-                value = global::__n421dd6c30feb9149b349ae67.RecordStore.ConvertFuelEconomy(value, _units);
+                value = global::FuelUnits.RecordStore.ConvertFuelEconomy(value, _units);
                 _totalFuelEconomyDisplay.Value = value;
             }
         }
@@ -147,7 +147,7 @@ namespace Dashboard
                 // Average goes through a different conversion than instant and total. This matches
                 // its title, which uses the consumption abbreviation rather than the rate
                 // abbreviation.
-                value = global::__n421dd6c30feb9149b349ae67.RecordStore.ConvertFuelConsumption(value, _units);
+                value = global::FuelUnits.RecordStore.ConvertFuelConsumption(value, _units);
                 _averageFuelEconomyDisplay.Value = value;
             }
         }
@@ -186,8 +186,8 @@ namespace Dashboard
 
             // The consumption abbreviation is used for the average title, and the rate
             // abbreviation for the instant and total titles.
-            string fuelConsumptionUnitsAbbreviation = global::__n421dd6c30feb9149b349ae67.RecordStore.GetFuelConsumptionUnitLabel(_units);
-            string rateUnitsAbreviation = global::__n421dd6c30feb9149b349ae67.RecordStore.GetFuelEconomyUnitLabel(_units);
+            string fuelConsumptionUnitsAbbreviation = global::FuelUnits.RecordStore.GetFuelConsumptionUnitLabel(_units);
+            string rateUnitsAbreviation = global::FuelUnits.RecordStore.GetFuelEconomyUnitLabel(_units);
 
             _averageFuelEconomyDisplay.LabelText = string.Format(
                 global::App.PayloadLoader.efr(), Strings.FuelText, fuelConsumptionUnitsAbbreviation);

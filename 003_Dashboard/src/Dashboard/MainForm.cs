@@ -3124,8 +3124,8 @@ namespace Dashboard
                 // The button count is taken before plugins load, so any pages they add can be
                 // detected afterwards.
                 int buttonCount = buttonStrip.ButtonCount;
-                legacyPlugins = new ResultCollection(global::B.L.Discover(Application.StartupPath, pluginSearchPattern));
-                foreach (global::B.L assembly in legacyPlugins.Items)
+                legacyPlugins = new ResultCollection(global::PluginHosting.DiscoveredPlugin.Discover(Application.StartupPath, pluginSearchPattern));
+                foreach (global::PluginHosting.DiscoveredPlugin assembly in legacyPlugins.Items)
                 {
                     assembly.Plugin.Initialize((WelmeBex.Plugin.IPluginHost)this);
                 }

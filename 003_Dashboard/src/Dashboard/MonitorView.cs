@@ -250,7 +250,7 @@ namespace Dashboard
                         report.Add(new Html.HtmlParagraph());
                         report.Add(new Html.HtmlParagraph(String.Format(PayloadLoader.dhb(), WelmeBex.Resources.General.Strings.DateText, System.DateTime.Now)));
                         report.Add(new Html.HtmlParagraph());
-                        report.AddRange(__nee9040f65c341855e070ff43.ReportHtml.CreateReport(status, SelectedStandard));
+                        report.AddRange(DiagnosticReports.ReportHtml.CreateReport(status, SelectedStandard));
 
                         // Write the report text to the output file.
                         sw.Write(report.ToHtml());
@@ -367,7 +367,7 @@ namespace Dashboard
             // Create and format the report text.
             var report = new Html.HtmlPage(null);
             report.SetContentSize(1);
-            report.AddRange(__nee9040f65c341855e070ff43.ReportHtml.CreateReasonList(reasons));
+            report.AddRange(DiagnosticReports.ReportHtml.CreateReasonList(reasons));
 
             // Write the report to a temporary file.
             string reportFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), PayloadLoader.emu());

@@ -56,7 +56,7 @@ namespace Dashboard
 					if (!selected && devices.Count == 1)
 					{
 						selected = true;
-						this.app.Toolbar.General.Options = new __nf0d1d32c81b080172ba56a6f.SelectedDevice(dev);
+						this.app.Toolbar.General.Options = new DeviceSelection.SelectedDevice(dev);
 					}
 					device.Selected = selected;
 					bindingSource.Add(device);
@@ -84,7 +84,7 @@ namespace Dashboard
 					bindingSource.SuspendBinding();
 					try
 					{
-						this.app.Toolbar.General.Options = new __nf0d1d32c81b080172ba56a6f.SelectedDevice(((DeviceRow)bindingSource[e.RowIndex]).Device);
+						this.app.Toolbar.General.Options = new DeviceSelection.SelectedDevice(((DeviceRow)bindingSource[e.RowIndex]).Device);
 						// Because we are binding to a list of rows, we have to choose which is in focus ourselves.
 						for (int i = 0; i < dataGridView.Rows.Count; ++i)
 						{

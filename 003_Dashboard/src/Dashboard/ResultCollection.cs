@@ -7,14 +7,14 @@ namespace Dashboard
     /// </summary>
     internal class ResultCollection
     {
-        private List<global::B.L> items;
+        private List<global::PluginHosting.DiscoveredPlugin> items;
 
-        public ResultCollection(List<global::B.L> items)
+        public ResultCollection(List<global::PluginHosting.DiscoveredPlugin> items)
         {
             this.items = items;
         }
 
-        public List<global::B.L> Items
+        public List<global::PluginHosting.DiscoveredPlugin> Items
         {
             get { return this.items; }
         }

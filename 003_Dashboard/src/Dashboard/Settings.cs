@@ -325,7 +325,7 @@ namespace Dashboard {
         private Core.SerialAdapterSettings ahx;
         private Core.NetworkAdapterSettings ahy;
         private Core.GeneralSettingsTags ahz;
-        private __nf0d1d32c81b080172ba56a6f.SelectedDevice aia;
+        private DeviceSelection.SelectedDevice aia;
         private Core.Protocol aib;
         private Core.Protocol aic;
         private Core.GeneralSettingsExtras aig;
@@ -340,7 +340,7 @@ namespace Dashboard {
             ahx = Core.SerialAdapterSettings.GetDefault();
             ahy = Core.NetworkAdapterSettings.GetDefault();
             ahz = Core.GeneralSettingsTags.GetDefault();
-            aia = __nf0d1d32c81b080172ba56a6f.SelectedDevice.GetDefault();
+            aia = DeviceSelection.SelectedDevice.GetDefault();
             aig = new Core.GeneralSettingsExtras();
             aib = status;
             this.label = label;
@@ -379,7 +379,7 @@ namespace Dashboard {
                 ahz = value;
             }
         }
-        public __nf0d1d32c81b080172ba56a6f.SelectedDevice Options {
+        public DeviceSelection.SelectedDevice Options {
             get {
                 return aia;
             }
@@ -495,7 +495,7 @@ namespace Dashboard {
                 } else if (name == global::App.PayloadLoader.ecw()) {
                     result.ahz = Core.GeneralSettingsTags.ReadXml(child, culture);
                 } else if (name == global::App.PayloadLoader.ecx()) {
-                    result.aia = __nf0d1d32c81b080172ba56a6f.SelectedDevice.ReadXml(child, culture);
+                    result.aia = DeviceSelection.SelectedDevice.ReadXml(child, culture);
                 } else if (name == global::App.PayloadLoader.ecy()) {
                     // int.Parse and bool.Parse throw on malformed text. The exception escapes to
                     // Load, which then leaves this section at its default.

@@ -6,7 +6,7 @@ namespace Dashboard
     using System.Windows.Forms;
     using Core;
     using Html;
-    using __nee9040f65c341855e070ff43;
+    using DiagnosticReports;
     using wms = WelmeBex.Resources.General.Strings;
 
     public class TroubleCodeDetailsView : UserControl, WelmeBex.IHasDisplayOptions

@@ -39,7 +39,7 @@ namespace PidPlugins
 			catalog = pluginCatalog;
 
 			// First the built-in plugins.
-			foreach (global::B.L descriptor in catalog.Items)
+			foreach (global::PluginHosting.DiscoveredPlugin descriptor in catalog.Items)
 			{
 				PluginEntryControl entry = new PluginEntryControl(appContext, descriptor.Plugin);
 				pluginEntries.Add(entry);

@@ -12,7 +12,7 @@ using WelmeBex.Resources.General ;
 namespace App.Devices
 {
     using Strings = WelmeBex.Resources.General.Strings ;
-    using SelectedDevice = __nf0d1d32c81b080172ba56a6f.SelectedDevice ;
+    using SelectedDevice = DeviceSelection.SelectedDevice ;
 
     /// <summary>
     /// Lists paired adapters in a grid and keeps the row the user ticks as the application's

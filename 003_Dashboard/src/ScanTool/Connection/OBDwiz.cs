@@ -130,7 +130,7 @@ namespace ScanTool.Connection
 			{
 				context = appContext;
 				Assembly entryAssembly = Assembly.GetEntryAssembly();
-				dae = new __nc555eab45d08845ae9f10d45.FirmwareUpdateChecker(appContext.Obd, appContext.ErrorBanner, appContext.ProductName, AssemblyInfoReader.GetFileVersion(entryAssembly), AssemblyInfoReader.__n3a0e77b966c3c646b85e750e(entryAssembly).ToString());
+				dae = new FirmwareUpdates.FirmwareUpdateChecker(appContext.Obd, appContext.ErrorBanner, appContext.ProductName, AssemblyInfoReader.GetFileVersion(entryAssembly), AssemblyInfoReader.__n3a0e77b966c3c646b85e750e(entryAssembly).ToString());
 				appContext.Obd.GetConnection().AddLinkChangedHandler(new EventHandler<DataChangedEventArgs>(OnDataChanged));
 				RunUpdater();
 			}

@@ -2,7 +2,7 @@ using System;
 using Core;
 using Vehicle.Diagnostics;
 
-namespace __nee9040f65c341855e070ff43
+namespace DiagnosticReports
 {
     /// <summary>
     /// A part of a trouble code: what the details view shows of it.

@@ -5,7 +5,7 @@ using System.Xml;
 using Core;
 using Dashboard;
 
-namespace __nf0d1d32c81b080172ba56a6f
+namespace DeviceSelection
 {
     /// <summary>
     /// The selected device: the listed adapter the settings keep, opened through the FTDI driver

@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 
-namespace B
+namespace PluginHosting
 {
     /// <summary>
     /// A plugin found in an assembly of the program's folder, with the instance made of it.
     /// </summary>
-    public class L
+    public class DiscoveredPlugin
     {
         private WelmeBex.Plugin.IPlugin plugin;
 
-        public L(WelmeBex.Plugin.IPlugin plugin)
+        public DiscoveredPlugin(WelmeBex.Plugin.IPlugin plugin)
         {
             this.plugin = plugin;
         }
@@ -27,9 +27,9 @@ namespace B
         /// each public, non-abstract type that implements IPlugin. A missing folder gives an empty
         /// list; an assembly that fails to load is skipped.
         /// </summary>
-        public static List<L> Discover(string directory, string searchPattern)
+        public static List<DiscoveredPlugin> Discover(string directory, string searchPattern)
         {
-            List<L> found = new List<L>();
+            List<DiscoveredPlugin> found = new List<DiscoveredPlugin>();
             if (!Directory.Exists(directory))
             {
                 return found;
@@ -53,7 +53,7 @@ namespace B
                 {
                     if (type.IsPublic && !type.IsAbstract && typeof(WelmeBex.Plugin.IPlugin).IsAssignableFrom(type))
                     {
-                        found.Add(new L((WelmeBex.Plugin.IPlugin)Activator.CreateInstance(type)));
+                        found.Add(new DiscoveredPlugin((WelmeBex.Plugin.IPlugin)Activator.CreateInstance(type)));
                     }
                 }
             }

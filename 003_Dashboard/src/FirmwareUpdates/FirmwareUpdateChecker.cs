@@ -5,7 +5,7 @@ using System.Xml;
 using Core;
 using Dashboard;
 
-namespace __nc555eab45d08845ae9f10d45
+namespace FirmwareUpdates
 {
     /// <summary>
     /// The adapter's firmware check: the firmware the connected adapter reports is compared with

@@ -5,7 +5,7 @@ using System.Text;
 using Core;
 using Html;
 
-namespace __nee9040f65c341855e070ff43
+namespace DiagnosticReports
 {
     /// <summary>
     /// Builds the HTML parts of the monitor status report and of the readiness reasons.

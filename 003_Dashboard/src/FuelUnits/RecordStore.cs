@@ -3,7 +3,7 @@ using System.Linq;
 using Core;
 using Vehicle.Diagnostics;
 
-namespace __n421dd6c30feb9149b349ae67
+namespace FuelUnits
 {
     /// <summary>
     /// Shows fuel figures in the units the user chose: fuel economy (metric base liters per
