@@ -82,7 +82,7 @@ namespace Dashboard
 			cancelButton.Enabled = false;
 			statusLabel.Text = string.Empty;
 			// Buttons stay disabled until ShowDetectionResult re-enables them when detection ends.
-			UiDispatcher.InvokeOnUi(RunDetection);
+			UiDispatcher.RunInBackground(RunDetection);
 		}
 
 		public string TitleText

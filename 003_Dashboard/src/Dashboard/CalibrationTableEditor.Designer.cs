@@ -235,7 +235,7 @@ namespace Dashboard
         private void QueueSaveSettings()
         {
             if (!this.isLoading)
-                UiDispatcher.InvokeOnUi(new MethodInvoker(this.SaveSettings));
+                UiDispatcher.RunInBackground(new MethodInvoker(this.SaveSettings));
         }
 
         #region Controls

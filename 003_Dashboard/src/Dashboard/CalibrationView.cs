@@ -105,7 +105,7 @@ namespace Dashboard
             {
                 this.errorBanner.ClearError();
                 // The read is queued on the UI thread instead of running inside the click handler.
-                Dispatch.UiDispatcher.InvokeOnUi(new MethodInvoker(this.RefreshRead));
+                Dispatch.UiDispatcher.RunInBackground(new MethodInvoker(this.RefreshRead));
             }
             catch (Exception exception)
             {
@@ -662,7 +662,7 @@ namespace Dashboard
                         // checks this flag next time, so the choice decides whether later reads
                         // ask again.
                         this.appContext.Toolbar.cZA.cZH = message.IsWarningEnabled();
-                        Dispatch.UiDispatcher.InvokeOnUi(new MethodInvoker(this.ReadAfterConfirm));
+                        Dispatch.UiDispatcher.RunInBackground(new MethodInvoker(this.ReadAfterConfirm));
                     }
                 }
             }
@@ -861,7 +861,7 @@ namespace Dashboard
                     // passes and the data came from a different connection id.
                     if (this.bap.GetConnection().IsLinkOpen() && (this.isActive && this.IsStale))
                     {
-                        Dispatch.UiDispatcher.InvokeOnUi(new MethodInvoker(this.ReadOnActivate));
+                        Dispatch.UiDispatcher.RunInBackground(new MethodInvoker(this.ReadOnActivate));
                     }
                 }
             }

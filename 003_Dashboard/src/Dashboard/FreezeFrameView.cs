@@ -416,7 +416,7 @@ namespace Dashboard
 				bindingSource.Clear();
 
 				// Read Freeze Frame Data
-				Dispatch.UiDispatcher.InvokeOnUi( new MethodInvoker(ReadFrame) );
+				Dispatch.UiDispatcher.RunInBackground( new MethodInvoker(ReadFrame) );
 			} // if ( !readInProgress )
 		} // StartRead
 

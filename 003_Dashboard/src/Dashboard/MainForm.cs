@@ -669,7 +669,7 @@ namespace Dashboard
             pidMonitor.SetPlotHost((HostEvents.IPlotHost)this);
             // Registration is queued onto the UI thread so that it runs after the constructor
             // returns.
-            UiDispatcher.InvokeOnUi(new MethodInvoker(RegisterInstallation));
+            UiDispatcher.RunInBackground(new MethodInvoker(RegisterInstallation));
             AutoUpdater.Start(context);
         }
 
@@ -1289,7 +1289,7 @@ namespace Dashboard
             {
                 if ((DateTime.UtcNow - preferences.Editor.LastChecked).Days >= 7)
                 {
-                    UiDispatcher.InvokeOnUi(new MethodInvoker(CheckForUpdates));
+                    UiDispatcher.RunInBackground(new MethodInvoker(CheckForUpdates));
                 }
             }
         }

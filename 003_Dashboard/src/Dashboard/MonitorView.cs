@@ -970,7 +970,7 @@ namespace Dashboard
 					// An automatic read happens only when becoming active while connected; going
 					// inactive never reads.
 					if (uh.GetConnection().IsLinkOpen() && (isActive && CanReadAutomatically))
-						UiDispatcher.InvokeOnUi(new MethodInvoker(ReadMonitorStatusSafe));
+						UiDispatcher.RunInBackground(new MethodInvoker(ReadMonitorStatusSafe));
 				}
 			}
 		} // IsActive
@@ -1075,7 +1075,7 @@ namespace Dashboard
 			try
 			{
 				appContext.ErrorBanner.ClearError();
-				UiDispatcher.InvokeOnUi(new MethodInvoker(RefreshMonitorStatus));
+				UiDispatcher.RunInBackground(new MethodInvoker(RefreshMonitorStatus));
 			}
 			catch (Exception ex)
 			{

@@ -91,7 +91,7 @@ namespace Dashboard
 					// and the shown data came from an earlier connection.
 					if (isActive && session.GetConnection().IsOpen() && IsOutdated)
 					{
-						UiDispatcher.InvokeOnUi(new MethodInvoker(RefreshSafely));
+						UiDispatcher.RunInBackground(new MethodInvoker(RefreshSafely));
 					}
 				}
 			}
@@ -353,7 +353,7 @@ namespace Dashboard
 			try
 			{
 				errorBanner.ClearError();
-				UiDispatcher.InvokeOnUi(new MethodInvoker(OnRefreshRequested));
+				UiDispatcher.RunInBackground(new MethodInvoker(OnRefreshRequested));
 			}
 			catch (Exception x)
 			{
@@ -720,7 +720,7 @@ namespace Dashboard
 						// The checkbox state is stored only when the user confirms; cancelling
 						// leaves the previous preference untouched.
 						appContext.Toolbar.Options.ShowOperationWarning = warning.IsWarningEnabled();
-						UiDispatcher.InvokeOnUi(new MethodInvoker(ReadResultsSafely));
+						UiDispatcher.RunInBackground(new MethodInvoker(ReadResultsSafely));
 					}
 				}
 			}

@@ -73,7 +73,7 @@ namespace Dashboard
 		}
 		private void OnDeviceChanged(object sender, EventArgs e)
 		{
-			UiDispatcher.InvokeOnUi(new MethodInvoker(ReloadAfterDelay));
+			UiDispatcher.RunInBackground(new MethodInvoker(ReloadAfterDelay));
 		}
 		private void OnCellContentClick(object sender, DataGridViewCellEventArgs e)
 		{

@@ -90,7 +90,7 @@ namespace Dashboard
 					// ActiveProtocol starts at -1, so the first activation always reads, and
 					// reactivating on the same protocol keeps the shown results.
 					if (this.m_Activated && OBD.Connection.ModeHasSensors && IsDisplayed && ActiveProtocolHasChanged)
-						UiDispatcher.InvokeOnUi(new MethodInvoker(ReadOxygenSensorsAction));
+						UiDispatcher.RunInBackground(new MethodInvoker(ReadOxygenSensorsAction));
 				}
 			}
 		}
@@ -546,7 +546,7 @@ namespace Dashboard
 			{
 				ErrorBanner.ClearError();
 
-				UiDispatcher.InvokeOnUi(new MethodInvoker(RefreshAction));
+				UiDispatcher.RunInBackground(new MethodInvoker(RefreshAction));
 			}
 			catch (Exception ex)
 			{

@@ -376,7 +376,7 @@ namespace Dashboard
                         // the new filter excludes are pruned and the settings are persisted.
                         Application.DoEvents();
                         this.RemoveExcludedRows();
-                        UiDispatcher.InvokeOnUi(new MethodInvoker(this.SaveSettings));
+                        UiDispatcher.RunInBackground(new MethodInvoker(this.SaveSettings));
                     }
                 }
             }
@@ -695,7 +695,7 @@ namespace Dashboard
                 // advanced mode, so that the host re-reads DisplayedResponses.
                 if (refresher.args.IsActive() && (this.monitoring && (this.settings.Mode == DisplayMode.Advanced)))
                 {
-                    UiDispatcher.InvokeOnUi(new MethodInvoker(refresher.RaiseChanged));
+                    UiDispatcher.RunInBackground(new MethodInvoker(refresher.RaiseChanged));
                 }
             }
             catch (Exception exception)

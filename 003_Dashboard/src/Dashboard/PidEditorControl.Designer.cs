@@ -348,7 +348,7 @@ namespace Dashboard {
                 Core.BrowseItem dList = this.CurrentPid;
                 this.testButton.Enabled = false;
                 
-                Dispatch.UiDispatcher.InvokeOnUi(new global::System.Windows.Forms.MethodInvoker(
+                Dispatch.UiDispatcher.RunInBackground(new global::System.Windows.Forms.MethodInvoker(
                         () => {
                             try {
                                 // tests the pid through the test utility

@@ -255,7 +255,7 @@ namespace Dashboard
             // Controls stay disabled until ProcessMessageCompletelyReceived runs, which keeps a
             // second command from being sent while one is waiting for its response.
             EnableControls(false);
-            UiDispatcher.InvokeOnUi(() => ProcessMessageResponseReceived(script, module));
+            UiDispatcher.RunInBackground(() => ProcessMessageResponseReceived(script, module));
         }
 
         // IsEchoOnlyLine returns true if the line is blank or starts with the echo-only prefix; such lines are shown but not sent.
@@ -373,7 +373,7 @@ namespace Dashboard
                     // Remembered so the next open dialog starts in the same folder.
                     _openFileDialog.InitialDirectory = Path.GetDirectoryName(_openFileDialog.FileName);
                     EnableControls(false);
-                    UiDispatcher.InvokeOnUi(
+                    UiDispatcher.RunInBackground(
                         ProcessPlayFile);
                 }
             }

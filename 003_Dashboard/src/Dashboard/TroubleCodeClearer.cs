@@ -56,7 +56,7 @@ namespace Dashboard
     {
       // Runs the request through the UI dispatcher with a state object, since the dialogs inside
       // need the UI thread.
-      UiDispatcher.InvokeOnUi(new MethodInvoker(new TroubleCodeClearer.ClearRequest()
+      UiDispatcher.RunInBackground(new MethodInvoker(new TroubleCodeClearer.ClearRequest()
       {
         Context = configurator,
         Owner = host,

@@ -239,7 +239,7 @@ namespace Dashboard
                 this.ShowImage(null);
                 this.imageCycler.Running = true;
 
-                UiDispatcher.InvokeOnUi(new MethodInvoker(() => this.ReadCodesInBackground(request)));
+                UiDispatcher.RunInBackground(new MethodInvoker(() => this.ReadCodesInBackground(request)));
             }
         }   // StartReading()
 

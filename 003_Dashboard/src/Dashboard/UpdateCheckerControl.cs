@@ -39,7 +39,7 @@ namespace Dashboard
 
         private void CheckUpdate()
         {
-            UiDispatcher.InvokeOnUi(new MethodInvoker(DoUpdate));
+            UiDispatcher.RunInBackground(new MethodInvoker(DoUpdate));
         }
 
         private void DoUpdate()

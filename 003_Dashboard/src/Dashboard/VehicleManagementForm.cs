@@ -115,7 +115,7 @@ namespace Dashboard
                 scanContext.TokenSource = new CancellationTokenSource();
                 // The scan is queued before the modal progress dialog opens, so it begins once the
                 // dialog's message loop runs.
-                UiDispatcher.InvokeOnUi(new MethodInvoker(scanContext.ScanInBackground));
+                UiDispatcher.RunInBackground(new MethodInvoker(scanContext.ScanInBackground));
                 // Cancel only signals the token; the scan itself must observe it to stop.
                 if (scanContext.Context.DisplayForm.ShowDialog(this.owner) == DialogResult.Cancel)
                 {

@@ -13,7 +13,7 @@ namespace Dispatch
         /// Runs the work on a worker thread, so the caller returns at once; the work hands its
         /// screen updates back to the UI thread through InvokeOnUi with a control.
         /// </summary>
-        public static void InvokeOnUi(MethodInvoker method)
+        public static void RunInBackground(MethodInvoker method)
         {
             ThreadPool.QueueUserWorkItem(delegate { method(); });
         }

@@ -607,7 +607,7 @@ namespace PidSelection
                             graphControl.GetPlotters().CopyFrom(mGraphConfig);
                         }
 
-                        Dispatch.UiDispatcher.InvokeOnUi(new MethodInvoker(SaveConfiguration));
+                        Dispatch.UiDispatcher.RunInBackground(new MethodInvoker(SaveConfiguration));
                     }
                 }
             }

@@ -334,7 +334,7 @@ namespace PollingOptions
                     // The preference is saved before the call is made, so it stays set even if the
                     // call below throws.
                     mPreferences.Editor.cZe = enabled;
-                    Dispatch.UiDispatcher.InvokeOnUi(new MethodInvoker(delegate () {
+                    Dispatch.UiDispatcher.RunInBackground(new MethodInvoker(delegate () {
                     // Errors are caught inside the delegate so they reach the banner wherever the
                     // dispatcher runs it; the outer catch only covers this handler's own body.
                     try

@@ -254,7 +254,7 @@ namespace App.Activation
                   }
                };
 
-               UiDispatcher.InvokeOnUi( delegate ()
+               UiDispatcher.RunInBackground( delegate ()
                {
                   try
                   {
@@ -467,7 +467,7 @@ namespace App.Activation
                   // update check throws.
                   this.downloadButton.Enabled = false;
 
-                  UiDispatcher.InvokeOnUi( delegate ()
+                  UiDispatcher.RunInBackground( delegate ()
                      {
                         try
                         {

@@ -103,7 +103,7 @@ namespace App.Devices
             // begun; ShowDevices or the error path clears it.
             IsActive = true ;
 
-            Dispatch.UiDispatcher.InvokeOnUi( new MethodInvoker( ReadPairedDevices ) ) ;
+            Dispatch.UiDispatcher.RunInBackground( new MethodInvoker( ReadPairedDevices ) ) ;
         }
 
         // ----------

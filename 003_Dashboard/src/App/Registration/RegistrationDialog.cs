@@ -244,7 +244,7 @@ namespace App.Registration
             btnCheckForUpdatedInfo.Enabled = false;
 
             // The fetch is queued rather than run inline, so this click handler returns first.
-            UiDispatcher.InvokeOnUi((MethodInvoker)GetAndProcessRegistrationRecords);
+            UiDispatcher.RunInBackground((MethodInvoker)GetAndProcessRegistrationRecords);
         }
 
         #endregion

@@ -89,7 +89,7 @@ namespace Diagnostics.Monitor
                     {
                         // Posted to the UI dispatcher instead of reading inline, so the setter
                         // returns before the read and any warning dialog start.
-                        UiDispatcher.InvokeOnUi(new MethodInvoker(_RequestReportOnActivation));
+                        UiDispatcher.RunInBackground(new MethodInvoker(_RequestReportOnActivation));
                     }
                 }
             }
@@ -214,7 +214,7 @@ namespace Diagnostics.Monitor
             {
                 this.m_util.ErrorBanner.ClearError();
 
-                UiDispatcher.InvokeOnUi(new MethodInvoker(_RequestReportOnRead));
+                UiDispatcher.RunInBackground(new MethodInvoker(_RequestReportOnRead));
             }
             catch (Exception exception)
             {
@@ -261,7 +261,7 @@ namespace Diagnostics.Monitor
                         m_util.Toolbar.Options.Vehicle4ByteIdentifiersInUse = !actionUserNonEssentialFunctionBusy.IsWarningEnabled();
                         // Posted rather than called inline, so the read starts after the dialog
                         // has been disposed.
-                        UiDispatcher.InvokeOnUi(new MethodInvoker(_ReadAfterWarning));
+                        UiDispatcher.RunInBackground(new MethodInvoker(_ReadAfterWarning));
                     }
                 }
             }

@@ -185,7 +185,7 @@ namespace Diagnostics.Monitor
 				// Old rows are removed before the read so stale tests are not shown while new data
 				// is pending.
 				Mode08BindingSource.Clear();
-				UiDispatcher.InvokeOnUi( new MethodInvoker( ReadData ) );
+				UiDispatcher.RunInBackground( new MethodInvoker( ReadData ) );
 			}
 		}
 
@@ -339,7 +339,7 @@ namespace Diagnostics.Monitor
 					// stay bound to this source without sorting or filtering.
 					TestRow row = (TestRow) Mode08BindingSource[e.RowIndex];
 
-					UiDispatcher.InvokeOnUi( delegate()
+					UiDispatcher.RunInBackground( delegate()
 					{
 						try
 						{

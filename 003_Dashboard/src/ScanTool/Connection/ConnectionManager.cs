@@ -73,7 +73,7 @@ namespace ScanTool.Connection
 			// registration prompts.
 			if (context.Obd.GetConnection().IsConnected())
 			{
-				UiDispatcher.InvokeOnUi(new MethodInvoker(attempt.RefreshAndNotify));
+				UiDispatcher.RunInBackground(new MethodInvoker(attempt.RefreshAndNotify));
 			}
 		}
 
@@ -213,7 +213,7 @@ namespace ScanTool.Connection
 
 			// The flow runs through the dispatcher, and the modal dialog is shown from inside it.
 			// The progress control is returned at once, before connecting finishes.
-			UiDispatcher.InvokeOnUi(new MethodInvoker(flow.RunConnectionFlow));
+			UiDispatcher.RunInBackground(new MethodInvoker(flow.RunConnectionFlow));
 			return flow.Progress;
 		}
 
@@ -784,7 +784,7 @@ namespace ScanTool.Connection
 				if (Manager.context.Obd.GetConnection().GetState() == ConnectionStatus.Connected)
 				{
 					Progress?.AddItem(Strings.PerformingNetworkScanText);
-					UiDispatcher.InvokeOnUi(Invoker ?? (Invoker = new MethodInvoker(RunScanWorkflow)));
+					UiDispatcher.RunInBackground(Invoker ?? (Invoker = new MethodInvoker(RunScanWorkflow)));
 				}
 			}
 

@@ -138,7 +138,7 @@ namespace ScanTool.Connection
 
 		private static void RunUpdater()
 		{
-			UiDispatcher.InvokeOnUi((MethodInvoker)delegate
+			UiDispatcher.RunInBackground((MethodInvoker)delegate
 			{
 				try
 				{
@@ -157,7 +157,7 @@ namespace ScanTool.Connection
 			{
 				if (e.IsConnected && context.Obd.GetAdapter().ReadHardwareInfo().IsValid() && context.Toolbar.cZA.cZJ && context.Toolbar.cZA.cZk && context.Obd.GetMonitor().GetPowerCycleState() != PowerCycleState.Closing)
 				{
-					UiDispatcher.InvokeOnUi((MethodInvoker)delegate
+					UiDispatcher.RunInBackground((MethodInvoker)delegate
 					{
 						try
 						{
