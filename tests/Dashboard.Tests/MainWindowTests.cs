@@ -106,11 +106,11 @@ namespace Dashboard.Tests
                 dwell50.Checked = true;
                 Assert.Equal(50, HostEvents.IPidMonitor.GetDwellTime());
                 Assert.Equal(TimeSpan.FromMilliseconds(50), monitor.GetInterval());
-                Assert.Equal(50, preferences.Editor.cZB);
+                Assert.Equal(50, preferences.Editor.DwellTime);
 
                 // Update Time is the timing mode the status bar reads; its format shows the number.
                 All(page).OfType<RadioButton>().Single(radio => radio.Name == "mTickBasedTimeRadioButton").Checked = true;
-                Assert.Equal(HostEvents.UpdateMode.TimeBased, preferences.Editor.cZD);
+                Assert.Equal(HostEvents.UpdateMode.TimeBased, preferences.Editor.UpdateMode);
                 Assert.EndsWith(" 12", string.Format(App.PayloadLoader.ResponseTimeFormat(), 12));
 
                 // The PID rates list the PIDs the program knows.

@@ -7,13 +7,13 @@ namespace App
     /// </summary>
     internal class RowPair<TRow, TEntry>
     {
-        internal readonly TRow cZa;
-        internal readonly TEntry cZA;
+        internal readonly TRow Row;
+        internal readonly TEntry Entry;
 
         internal RowPair(TRow row, TEntry entry)
         {
-            cZa = row;
-            cZA = entry;
+            Row = row;
+            Entry = entry;
         }
     }
 }

@@ -80,7 +80,7 @@ namespace ButtonEnabledEventArgs
         {
             MeasurementUnit unit = GetMeasurementUnit(metric);
             Core.UnitCategory category = FindCategory(unit);
-            string label = category != null ? options.GetUnit(category).GetDisplayName() : UnitCatalog.GetParameterSet(unit).GetParameters().First().tju;
+            string label = category != null ? options.GetUnit(category).GetDisplayName() : UnitCatalog.GetParameterSet(unit).GetParameters().First().Label;
             return new HostEvents.UnitDescriptor(WelmeBex.Resources.ResourceUtilities.GetDescription(unit), label);
         }
 

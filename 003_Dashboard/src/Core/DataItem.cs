@@ -106,7 +106,7 @@ namespace Core
         public double ConvertToUnitSystem(double metricValue, Dashboard.Unit system)
         {
             Parameter unit = GetSystemUnit(system);
-            return unit != null ? unit.tjz(metricValue) : metricValue;
+            return unit != null ? unit.Conversion(metricValue) : metricValue;
         }
 
         /// <summary>
@@ -137,7 +137,7 @@ namespace Core
                     return GetUnitLabel(document);
                 }
                 Parameter unit = GetSystemUnit(unitSystem);
-                return unit != null ? unit.tju : GetUnits();
+                return unit != null ? unit.Label : GetUnits();
             }
         }
 

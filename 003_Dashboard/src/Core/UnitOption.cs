@@ -20,7 +20,7 @@ namespace Core
         /// </summary>
         public string GetDisplayName()
         {
-            return this.parameter.tju;
+            return this.parameter.Label;
         }
 
         /// <summary>
@@ -28,7 +28,7 @@ namespace Core
         /// </summary>
         public double Convert(double baseValue)
         {
-            return this.parameter.tjz(baseValue);
+            return this.parameter.Conversion(baseValue);
         }
     }
 }

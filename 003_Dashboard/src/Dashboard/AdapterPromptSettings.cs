@@ -1,8 +1,8 @@
 namespace Dashboard {
     /// <summary>
     /// The adapter section of the settings file: whether a calibration read asks first
-    /// (cZH), and the two switches that both must be on for the adapter's firmware check to
-    /// run when a connection is made (cZJ, cZk).
+    /// (ConfirmCalibrationRead), and the two switches that both must be on for the adapter's firmware check to
+    /// run when a connection is made (FirmwareCheckEnabled, FirmwareCheckOnConnect).
     /// </summary>
     public class AdapterPromptSettings {
         private bool confirmCalibrationRead;
@@ -17,7 +17,7 @@ namespace Dashboard {
             firmwareCheckEnabled = true;
             firmwareCheckOnConnect = true;
         }
-        public bool cZH {
+        public bool ConfirmCalibrationRead {
             get {
                 return confirmCalibrationRead;
             }
@@ -25,7 +25,7 @@ namespace Dashboard {
                 confirmCalibrationRead = value;
             }
         }
-        public bool cZJ {
+        public bool FirmwareCheckEnabled {
             get {
                 return firmwareCheckEnabled;
             }
@@ -33,7 +33,7 @@ namespace Dashboard {
                 firmwareCheckEnabled = value;
             }
         }
-        public bool cZk {
+        public bool FirmwareCheckOnConnect {
             get {
                 return firmwareCheckOnConnect;
             }

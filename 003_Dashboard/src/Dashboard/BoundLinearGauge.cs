@@ -24,13 +24,13 @@ namespace Dashboard {
     /// </summary>
     private double scale = 1;
     private string displayName = null;
-    private DataMapping mh;
+    private DataMapping valueSource;
     private IContainer components;
 
     public BoundLinearGauge() : base() {
       // Starts bound to the catalogue default value so the gauge always has a source before any
       // XML is read.
-      mh = new BoundValueSource(PidCodepoint.GetCatalog().Default);
+      valueSource = new BoundValueSource(PidCodepoint.GetCatalog().Default);
 
       this.InitializeComponent();
     }
@@ -59,7 +59,7 @@ namespace Dashboard {
       if (context != null) {
         // The value name depends on the adapter's current protocol, so this is recalled when the
         // adapter state changes.
-        UpdateDisplayName(mh.GetName(context.Obd.GetAdapter().GetProtocol()));
+        UpdateDisplayName(valueSource.GetName(context.Obd.GetAdapter().GetProtocol()));
       }
     }
 
@@ -75,9 +75,9 @@ namespace Dashboard {
     }
 
     public DataMapping ValueSource {
-      get { return mh; }
+      get { return valueSource; }
       set {
-        mh = value;
+        valueSource = value;
 
         if (context != null) {
           UpdateDisplayName();
@@ -97,11 +97,11 @@ namespace Dashboard {
       try {
         // Only a BoundValueSource has a definition to match; other mappings never update the gauge
         // here.
-        if (mh as BoundValueSource != null) {
+        if (valueSource as BoundValueSource != null) {
           DataItem item = e.GetValue() as DataItem;
           // The data bus sends every value to every handler, so each item is checked against this
           // gauge's definition and others are ignored.
-          if (item != null && item.GetPid().Matches(((BoundValueSource)mh).GetPid())) {
+          if (item != null && item.GetPid().Matches(((BoundValueSource)valueSource).GetPid())) {
             UiDispatcher.InvokeOnUi(this, (MethodInvoker)delegate {
               base.CurrentValue = scale * item.GetValue();
               UpdateDisplayName(item.GetName());
@@ -130,7 +130,7 @@ namespace Dashboard {
     }
 
     public string Caption {
-      get { return String.Format(PayloadLoader.ReadNameFormatText(), Heading, mh.ToString()); }
+      get { return String.Format(PayloadLoader.ReadNameFormatText(), Heading, valueSource.ToString()); }
     }
 
     public void ApplyTheme(IAppContext pb) {
@@ -157,7 +157,7 @@ namespace Dashboard {
 
     public void WriteXml(XmlWriter writer, System.Globalization.CultureInfo culture) {
       writer.WriteStartElement(PayloadLoader.ReadDefaultDataElementText());
-        DataMapping.WriteXml(mh, writer, culture);
+        DataMapping.WriteXml(valueSource, writer, culture);
       writer.WriteEndElement();
 
       writer.WriteStartElement(PayloadLoader.ReadMinValueElementText());

@@ -26,8 +26,8 @@ namespace Dashboard
         /// </summary>
         private int readConnectionId = -1;
         private IAppContext appContext;
-        private Core.CalibrationInformation bav;
-        private Core.EcuSelectionModel bap;
+        private Core.CalibrationInformation vehicleInfo;
+        private Core.EcuSelectionModel obd;
         private bool isReading;
         private ImageCycler busyIndicator;
         private bool isActive;
@@ -75,11 +75,11 @@ namespace Dashboard
             // The updater carries the event arguments over to the UI thread.
             RefreshStateUpdater updater = new RefreshStateUpdater();
             updater.Owner = this;
-            updater.BZA = e;
+            updater.ConnectionChange = e;
             try
             {
                 Dispatch.UiDispatcher.InvokeOnUi(this, new MethodInvoker(updater.UpdateRefreshState));
-                if (updater.BZA.IsConnected)
+                if (updater.ConnectionChange.IsConnected)
                 {
                     if (this.isActive)
                     {
@@ -396,7 +396,7 @@ namespace Dashboard
             // Reads at once only when the first connection check is false and either the toolbar
             // flag is clear or the second check is false. In every other case the user must
             // confirm first, and that prompt runs on the UI thread.
-            if (!this.appContext.Obd.GetConnection().RequiresWarning() && (!this.appContext.Toolbar.cZA.cZH || !this.appContext.Obd.GetConnection().MayAffectVehicle()))
+            if (!this.appContext.Obd.GetConnection().RequiresWarning() && (!this.appContext.Toolbar.AdapterPrompts.ConfirmCalibrationRead || !this.appContext.Obd.GetConnection().MayAffectVehicle()))
             {
                 this.ReadData();
             }
@@ -561,11 +561,11 @@ namespace Dashboard
                     // This check runs before any data is requested. If it throws, the catch
                     // reports the error and the finally still returns the view to idle.
                     ScanTool.Connection.ConnectionManager.Instance.ValidateNotInMotion();
-                    Core.CalibrationInformation data = this.bap.GetVehicleInfo().ReadCalibrationInformation();
+                    Core.CalibrationInformation data = this.obd.GetVehicleInfo().ReadCalibrationInformation();
                     // Records the connection the data came from. IsStale compares against this
                     // value so that activating the view rereads only after the connection has
                     // changed.
-                    this.readConnectionId = this.bap.GetConnection().GetConnectionId();
+                    this.readConnectionId = this.obd.GetConnection().GetConnectionId();
                     this.BindCalibrations(data.GetCalibrations());
                     this.BindCounters(data.GetCounters());
                     // Set last, after both grids are bound. A failed read keeps the previous data,
@@ -591,7 +591,7 @@ namespace Dashboard
         {
             CounterBinder binder = new CounterBinder();
             binder.Owner = this;
-            binder.BZA = counters;
+            binder.Counters = counters;
             Dispatch.UiDispatcher.InvokeOnUi(this, new MethodInvoker(binder.BindCounterRows));
         }
 
@@ -599,7 +599,7 @@ namespace Dashboard
         {
             CalibrationBinder binder = new CalibrationBinder();
             binder.Owner = this;
-            binder.BZA = calibrations;
+            binder.Calibrations = calibrations;
             Dispatch.UiDispatcher.InvokeOnUi(this, new MethodInvoker(binder.BindCalibrationRows));
         }
 
@@ -635,7 +635,7 @@ namespace Dashboard
             {
                 // Save and export are usable only while data is held, whether it came from a read
                 // or from a file.
-                this.saveButton.Enabled = this.bav != null;
+                this.saveButton.Enabled = this.vehicleInfo != null;
                 this.exportButton.Enabled = this.saveButton.Enabled;
             }
             catch (Exception exception)
@@ -661,7 +661,7 @@ namespace Dashboard
                         // Stores the choice made in the dialog in the toolbar flag. RequestRead
                         // checks this flag next time, so the choice decides whether later reads
                         // ask again.
-                        this.appContext.Toolbar.cZA.cZH = message.IsWarningEnabled();
+                        this.appContext.Toolbar.AdapterPrompts.ConfirmCalibrationRead = message.IsWarningEnabled();
                         Dispatch.UiDispatcher.RunInBackground(new MethodInvoker(this.ReadAfterConfirm));
                     }
                 }
@@ -809,21 +809,21 @@ namespace Dashboard
             this.CreateHandle();
             this.appContext = context;
             this.errorBanner = context.ErrorBanner;
-            this.bap = context.Obd;
-            this.bap.GetConnection().AddLinkChangedHandler(new EventHandler<Core.DataChangedEventArgs>(this.OnConnectionChanged));
+            this.obd = context.Obd;
+            this.obd.GetConnection().AddLinkChangedHandler(new EventHandler<Core.DataChangedEventArgs>(this.OnConnectionChanged));
             // The refresh button starts in the state that the connection reports at attach time.
-            this.refreshButton.Enabled = this.bap.GetConnection().IsLinkOpen();
+            this.refreshButton.Enabled = this.obd.GetConnection().IsLinkOpen();
         }
 
         private Core.CalibrationInformation VehicleInfo
         {
             get
             {
-                return this.bav;
+                return this.vehicleInfo;
             }
             set
             {
-                this.bav = value;
+                this.vehicleInfo = value;
                 // Button state is updated on the UI thread because this setter also runs from the
                 // read path.
                 Dispatch.UiDispatcher.InvokeOnUi(this, new MethodInvoker(this.UpdateFileButtons));
@@ -834,7 +834,7 @@ namespace Dashboard
         {
             get
             {
-                return !(this.readConnectionId == this.bap.GetConnection().GetConnectionId());
+                return !(this.readConnectionId == this.obd.GetConnection().GetConnectionId());
             }
         }
 
@@ -859,7 +859,7 @@ namespace Dashboard
                     this.isActive = value;
                     // Reads automatically only on a change to active, when the connection check
                     // passes and the data came from a different connection id.
-                    if (this.bap.GetConnection().IsLinkOpen() && (this.isActive && this.IsStale))
+                    if (this.obd.GetConnection().IsLinkOpen() && (this.isActive && this.IsStale))
                     {
                         Dispatch.UiDispatcher.RunInBackground(new MethodInvoker(this.ReadOnActivate));
                     }
@@ -870,7 +870,7 @@ namespace Dashboard
         private sealed partial class CalibrationBinder
         {
             public CalibrationView Owner;
-            public Core.CalibrationValues BZA;
+            public Core.CalibrationValues Calibrations;
 
             internal void BindCalibrationRows()
             {
@@ -882,8 +882,8 @@ namespace Dashboard
                     this.Owner.infoBindingSource.Clear();
                     // The VIN row always comes first, then the calibration IDs, then the
                     // verification numbers, in the order the data returns them.
-                    this.Owner.infoBindingSource.Add(new InfoRow(WelmeBex.Resources.General.Strings.VehicleIdentificationNumberText, this.BZA.GetVin()));
-                    foreach (Core.CalibrationIdentifier calibration in this.BZA.GetCalibrationIds())
+                    this.Owner.infoBindingSource.Add(new InfoRow(WelmeBex.Resources.General.Strings.VehicleIdentificationNumberText, this.Calibrations.GetVin()));
+                    foreach (Core.CalibrationIdentifier calibration in this.Calibrations.GetCalibrationIds())
                     {
                         string description;
                         // Without a label the row shows only the generic caption. With one, the
@@ -898,7 +898,7 @@ namespace Dashboard
                         }
                         this.Owner.infoBindingSource.Add(new InfoRow(description, calibration.GetValue()));
                     }
-                    foreach (Core.CalibrationIdentifier verification in this.BZA.GetVerificationNumbers())
+                    foreach (Core.CalibrationIdentifier verification in this.Calibrations.GetVerificationNumbers())
                     {
                         string description;
                         if (string.IsNullOrEmpty(verification.GetLabel()))
@@ -928,7 +928,7 @@ namespace Dashboard
         private sealed partial class CounterBinder
         {
             public CalibrationView Owner;
-            public Core.PerformanceTrackingCounters BZA;
+            public Core.PerformanceTrackingCounters Counters;
 
             internal void BindCounterRows()
             {
@@ -937,9 +937,9 @@ namespace Dashboard
                     this.Owner.trackingBindingSource.SuspendBinding();
                     this.Owner.trackingBindingSource.Clear();
                     // A null counter set leaves the tracking grid empty instead of failing.
-                    if (this.BZA != null)
+                    if (this.Counters != null)
                     {
-                        foreach (Core.PerformanceTrackingCounter counter in this.BZA)
+                        foreach (Core.PerformanceTrackingCounter counter in this.Counters)
                         {
                             this.Owner.trackingBindingSource.Add(new TrackingRecord { TrackingCounter = counter.GetName(), Description = counter.GetDescription(), Value = counter.GetValue() });
                         }
@@ -959,14 +959,14 @@ namespace Dashboard
         private sealed partial class RefreshStateUpdater
         {
             public CalibrationView Owner;
-            public Core.DataChangedEventArgs BZA;
+            public Core.DataChangedEventArgs ConnectionChange;
 
             internal void UpdateRefreshState()
             {
                 // Refresh and open are enabled in opposite states, so a file cannot be opened
                 // while refresh is available and the reverse.
-                this.Owner.refreshButton.Enabled = this.BZA.IsConnected;
-                this.Owner.openButton.Enabled = !this.BZA.IsConnected;
+                this.Owner.refreshButton.Enabled = this.ConnectionChange.IsConnected;
+                this.Owner.openButton.Enabled = !this.ConnectionChange.IsConnected;
             }
         }
     }

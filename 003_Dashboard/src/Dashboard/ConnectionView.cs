@@ -26,13 +26,13 @@ namespace Dashboard
                 // The order of this array is the order of the combo box items;
                 // ToggleCommPageBasedOnType and commTypeComboBox_SelectedIndexChanged map between
                 // index and type through it, so items and array must stay in step.
-                iq = new[]{ PowerCycleState.COM_CAN_500kb,
+                _commTypes = new[]{ PowerCycleState.COM_CAN_500kb,
                             PowerCycleState.STN_USB,
                             PowerCycleState.J2534_API,
                             PowerCycleState.STN_WiFi,};
 
                 this.commTypeComboBox.Items.Clear();
-                this.commTypeComboBox.Items.AddRange(iq.Select(c => ValueFormatter.FormatEnum(c)).ToArray());
+                this.commTypeComboBox.Items.AddRange(_commTypes.Select(c => ValueFormatter.FormatEnum(c)).ToArray());
             }
             finally
             {
@@ -44,7 +44,7 @@ namespace Dashboard
         {
             _appContext = appContext;
 
-            this.a = appContext.PidMonitor;
+            this._pidMonitor = appContext.PidMonitor;
             SelectionModel = appContext.Obd;
             Preferences = appContext.Toolbar;
             _display = appContext.ErrorBanner;
@@ -55,7 +55,7 @@ namespace Dashboard
             // J2534_API without a dialog at startup.
             ToggleCommPageBasedOnType(appContext.Toolbar.General.Level, true);
 
-            this.a.Playback.StateChanged += new EventHandler<StateEventArgs>(HostState_Changed);
+            this._pidMonitor.Playback.StateChanged += new EventHandler<StateEventArgs>(HostState_Changed);
         }
         public void ApplyResourceStrings()
         {
@@ -119,11 +119,11 @@ namespace Dashboard
 
             try
             {
-                // If commType is not in iq, such as SAE_J1850_VPW, the combo box keeps its
+                // If commType is not in _commTypes, such as SAE_J1850_VPW, the combo box keeps its
                 // previous selection.
-                for (int i = 0; i < iq.Length; i++)
+                for (int i = 0; i < _commTypes.Length; i++)
                 {
-                    if (iq[i] == commType)
+                    if (_commTypes[i] == commType)
                     {
                         commTypeComboBox.SelectedIndex = i;
                         break;
@@ -139,7 +139,7 @@ namespace Dashboard
             // actually shown.
             _appContext.Toolbar.General.Level = commType;
 
-            toolStripAutoDectectButton.Enabled = commType == PowerCycleState.J2534_API && !iz.GetConnection().IsLinkOpen();
+            toolStripAutoDectectButton.Enabled = commType == PowerCycleState.J2534_API && !_selectionModel.GetConnection().IsLinkOpen();
 
             // Unhook the outgoing page before it is replaced, so a hidden page can no longer drive
             // the toolbar state.
@@ -275,12 +275,12 @@ namespace Dashboard
         {
             set
             {
-                if (iz == null)
+                if (_selectionModel == null)
                 {
-                    iz = value;
+                    _selectionModel = value;
 
-                    iz.GetStatusSource().AddStatusHandler(new EventHandler<StatusChangedEventArgs>(_manager_Progress_CallBack));
-                    iz.GetConnection().AddLinkChangedHandler(new EventHandler<DataChangedEventArgs>(_manager_GetCommsProgress));
+                    _selectionModel.GetStatusSource().AddStatusHandler(new EventHandler<StatusChangedEventArgs>(_manager_Progress_CallBack));
+                    _selectionModel.GetConnection().AddLinkChangedHandler(new EventHandler<DataChangedEventArgs>(_manager_GetCommsProgress));
                 }
             }
         }
@@ -383,7 +383,7 @@ namespace Dashboard
                 // gives a definite DialogResult.
                 using (var form = new Forms2.DialogHost(false))
                 {
-                    var dlg = new DeviceDetectionDialog(iz);
+                    var dlg = new DeviceDetectionDialog(_selectionModel);
                     form.SetContent(dlg);
                     form.ControlBox = false;
                     DialogResult result = form.ShowDialog(this);
@@ -479,7 +479,7 @@ namespace Dashboard
         {
             UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate()
             {
-                toolStripConnectButton.Enabled = !e.IsActive() && !iz.GetConnection().IsLinkOpen();
+                toolStripConnectButton.Enabled = !e.IsActive() && !_selectionModel.GetConnection().IsLinkOpen();
             }));
         }
 
@@ -489,9 +489,9 @@ namespace Dashboard
             {
                 if (!_ignoreCommTypeChangeEvent)
                 {
-                    // SelectedIndex indexes iq directly, which holds because the items were built
-                    // from iq in the same order.
-                    ToggleCommPageBasedOnType(iq[commTypeComboBox.SelectedIndex], false);
+                    // SelectedIndex indexes _commTypes directly, which holds because the items were built
+                    // from _commTypes in the same order.
+                    ToggleCommPageBasedOnType(_commTypes[commTypeComboBox.SelectedIndex], false);
                 }
             }
             catch (Exception exception)
@@ -681,9 +681,9 @@ namespace Dashboard
         }
 
         private IErrorBanner _display;
-        private PowerCycleState[] iq;
-        private EcuSelectionModel iz;
-        private HostEvents.IPidMonitor a;
+        private PowerCycleState[] _commTypes;
+        private EcuSelectionModel _selectionModel;
+        private HostEvents.IPidMonitor _pidMonitor;
         private IAppContext _appContext;
         private BaudRatePanel _j2534Control;
         private TcpIpSettingsControl _wifiControl;

@@ -164,7 +164,7 @@ namespace Dashboard
         /// The gradient a control of this theme is filled with: from the theme's back colour to its
         /// accent colour.
         /// </summary>
-        public GradientColors cZb
+        public GradientColors Gradient
         {
             get { return new GradientColors(base.MiddleColor, base.EndColor); }
         }

@@ -16,7 +16,7 @@ namespace Dashboard {
   public partial class DashboardEditor : UserControl, IHasDisplayOptions, IApplyResources {
     IErrorBanner errorBanner;
     DashboardPageControl pageControl;
-    DashboardLayout mx;
+    DashboardLayout dashboardLayout;
 
     public DashboardEditor() {
       InitializeComponent();
@@ -65,9 +65,9 @@ namespace Dashboard {
         host.FormClosed += (sender, e) => {
           try {
             EditableControl.DesignTime = false;
-            if (editor.mx != null) {
+            if (editor.dashboardLayout != null) {
               editor.save(false);
-              editor.mx.RefreshCanvas();
+              editor.dashboardLayout.RefreshCanvas();
             }
           } catch (Exception ex) {
             editor.exception(ex);
@@ -82,12 +82,12 @@ namespace Dashboard {
     void Attach(IAppContext context, DashboardLayout dashboard, DashboardPageControl page) {
       errorBanner = context.ErrorBanner;
       pageControl = page;
-      mx = dashboard;
-      if (mx != null) {
-        mx.ControlSelected += new EventHandler<WidgetEventArgs>(Dashboard_DBSelect);
-        mx.LayoutChanged += new EventHandler(dashboard_DBChanged);
-        ctxmAutoScale.Checked = mx.IsScaling;
-        ctxmMaintainAspectRatio.Checked = mx.MaintainAspectRatio;
+      dashboardLayout = dashboard;
+      if (dashboardLayout != null) {
+        dashboardLayout.ControlSelected += new EventHandler<WidgetEventArgs>(Dashboard_DBSelect);
+        dashboardLayout.LayoutChanged += new EventHandler(dashboard_DBChanged);
+        ctxmAutoScale.Checked = dashboardLayout.IsScaling;
+        ctxmMaintainAspectRatio.Checked = dashboardLayout.MaintainAspectRatio;
       }
       populateTvControls();
     }
@@ -109,9 +109,9 @@ namespace Dashboard {
 
     void saveDashboard() {
       using (SaveFileDialog f = new SaveFileDialog()) {
-        if (!string.IsNullOrEmpty(mx.FilePath)) {
-          f.InitialDirectory = Path.GetDirectoryName(mx.FilePath);
-          f.FileName = Path.GetFileName(mx.FilePath);
+        if (!string.IsNullOrEmpty(dashboardLayout.FilePath)) {
+          f.InitialDirectory = Path.GetDirectoryName(dashboardLayout.FilePath);
+          f.FileName = Path.GetFileName(dashboardLayout.FilePath);
         } else {
           f.InitialDirectory = DataDirectory;
           f.FileName = PayloadLoader.ReadText28166Len18();
@@ -131,27 +131,27 @@ namespace Dashboard {
             FileInfo fi = new FileInfo(tempFile);
             fi.Attributes |= FileAttributes.Hidden;
           }
-          mx.SaveToFile(f.FileName);
+          dashboardLayout.SaveToFile(f.FileName);
         }
       }
     }
 
     void ApplyPlugin(DashboardLayout dashboard) {
       pageControl.SetCurrentItem(dashboard);
-      // Handlers are detached from the old layout before mx is replaced. Otherwise the old layout
+      // Handlers are detached from the old layout before dashboardLayout is replaced. Otherwise the old layout
       // would keep raising events into this editor and hold it alive. Delegates compare by target
       // and method, so a new EventHandler here removes the one added earlier.
-      if (mx != null) {
-        mx.ControlSelected -= new EventHandler<WidgetEventArgs>(Dashboard_DBSelect);
-        mx.LayoutChanged -= new EventHandler(dashboard_DBChanged);
+      if (dashboardLayout != null) {
+        dashboardLayout.ControlSelected -= new EventHandler<WidgetEventArgs>(Dashboard_DBSelect);
+        dashboardLayout.LayoutChanged -= new EventHandler(dashboard_DBChanged);
       }
-      mx = dashboard;
-      mx.ControlSelected += new EventHandler<WidgetEventArgs>(Dashboard_DBSelect);
-      mx.LayoutChanged += new EventHandler(dashboard_DBChanged);
+      dashboardLayout = dashboard;
+      dashboardLayout.ControlSelected += new EventHandler<WidgetEventArgs>(Dashboard_DBSelect);
+      dashboardLayout.LayoutChanged += new EventHandler(dashboard_DBChanged);
       // The grid is cleared because it may still show an object from the layout being replaced.
       pgProperties.SelectedObject = null;
-      ctxmAutoScale.Checked = mx.IsScaling;
-      ctxmMaintainAspectRatio.Checked = mx.MaintainAspectRatio;
+      ctxmAutoScale.Checked = dashboardLayout.IsScaling;
+      ctxmMaintainAspectRatio.Checked = dashboardLayout.MaintainAspectRatio;
       populateTvControls();
     }
 
@@ -161,7 +161,7 @@ namespace Dashboard {
     /// </summary>
     bool save(bool cancel) {
       bool cancelled = false;
-      if (mx != null && mx.IsModified) {
+      if (dashboardLayout != null && dashboardLayout.IsModified) {
         MessageBoxButtons dlgButtons;
         if (cancel) {
           dlgButtons = MessageBoxButtons.YesNoCancel;
@@ -187,8 +187,8 @@ namespace Dashboard {
         try {
           tvControls.Nodes.Clear();
         } catch (ObjectDisposedException) { }
-        if (mx != null) {
-          addTreeNode(null, mx);
+        if (dashboardLayout != null) {
+          addTreeNode(null, dashboardLayout);
           tvControls.ExpandAll();
         }
       } finally {
@@ -331,7 +331,7 @@ namespace Dashboard {
       try {
         // Edits in the property grid do not mark the layout as modified by themselves, so the flag
         // is set here. Without it, closing or opening another file would not prompt to save.
-        mx.IsModified = true;
+        dashboardLayout.IsModified = true;
         populateTvControls();
       } catch (Exception ex) {
         exception(ex);
@@ -358,7 +358,7 @@ namespace Dashboard {
     private void deleteToolStripMenuItem_Click(object sender, EventArgs e) {
       try {
         if (tvControls.SelectedNode != null) {
-          mx.RemoveControl(tvControls.SelectedNode.Tag as IDataView);
+          dashboardLayout.RemoveControl(tvControls.SelectedNode.Tag as IDataView);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -368,7 +368,7 @@ namespace Dashboard {
     private void ctxmBringtoFront_Click(object sender, EventArgs e) {
       try {
         if (tvControls.SelectedNode != null) {
-          mx.BringControlToFront(tvControls.SelectedNode.Tag as IDataView);
+          dashboardLayout.BringControlToFront(tvControls.SelectedNode.Tag as IDataView);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -378,7 +378,7 @@ namespace Dashboard {
     private void ctxmSendtoBack_Click(object sender, EventArgs e) {
       try {
         if (tvControls.SelectedNode != null) {
-          mx.SendControlToBack(tvControls.SelectedNode.Tag as IDataView);
+          dashboardLayout.SendControlToBack(tvControls.SelectedNode.Tag as IDataView);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -388,7 +388,7 @@ namespace Dashboard {
     private void ctxmClone_Click(object sender, EventArgs e) {
       try {
         if (tvControls.SelectedNode != null) {
-          mx.CloneControl(tvControls.SelectedNode.Tag as IDataView);
+          dashboardLayout.CloneControl(tvControls.SelectedNode.Tag as IDataView);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -399,14 +399,14 @@ namespace Dashboard {
       try {
         using (DialogHost dlg = new DialogHost()) {
           ImageSetupControl cpd = new ImageSetupControl();
-          cpd.Layout = mx.LayoutImageLayout;
-          cpd.ImagePath = mx.LayoutName;
-          cpd.SourceMode = mx.LayoutMode;
+          cpd.Layout = dashboardLayout.LayoutImageLayout;
+          cpd.ImagePath = dashboardLayout.LayoutName;
+          cpd.SourceMode = dashboardLayout.LayoutMode;
           dlg.SetContent(cpd);
           if (dlg.ShowDialog(this) == DialogResult.OK) {
-            mx.LayoutImageLayout = cpd.Layout;
-            mx.LayoutName = cpd.ImagePath;
-            mx.LayoutMode = cpd.SourceMode;
+            dashboardLayout.LayoutImageLayout = cpd.Layout;
+            dashboardLayout.LayoutName = cpd.ImagePath;
+            dashboardLayout.LayoutMode = cpd.SourceMode;
           }
         }
       } catch (Exception ex) {
@@ -421,7 +421,7 @@ namespace Dashboard {
         // Heading used when the menu was built, and ApplyResourceStrings must never rename these
         // items.
         if (tsi != null && controlTypes.ContainsKey(tsi.Text)) {
-          mx.AddControl(Activator.CreateInstance(controlTypes[tsi.Text]) as IDataView);
+          dashboardLayout.AddControl(Activator.CreateInstance(controlTypes[tsi.Text]) as IDataView);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -434,7 +434,7 @@ namespace Dashboard {
     /// </summary>
     private void ctxmAutoScale_Click(object sender, EventArgs e) {
       try {
-        mx.IsScaling = ctxmAutoScale.Checked;
+        dashboardLayout.IsScaling = ctxmAutoScale.Checked;
       } catch (Exception ex) {
         exception(ex);
       }
@@ -442,7 +442,7 @@ namespace Dashboard {
 
     private void ctxmMaintainAspectRatio_Click(object sender, EventArgs e) {
       try {
-        mx.MaintainAspectRatio = ctxmMaintainAspectRatio.Checked;
+        dashboardLayout.MaintainAspectRatio = ctxmMaintainAspectRatio.Checked;
       } catch (Exception ex) {
         exception(ex);
       }
@@ -452,7 +452,7 @@ namespace Dashboard {
       try {
         using (ColorDialog dlg = new ColorDialog()) {
           if (dlg.ShowDialog() == DialogResult.OK) {
-            mx.BackgroundColor = dlg.Color;
+            dashboardLayout.BackgroundColor = dlg.Color;
           }
         }
       } catch (Exception ex) {
@@ -480,8 +480,8 @@ namespace Dashboard {
 
     private void btnLeft_Click(object sender, EventArgs e) {
       try {
-        if (mx != null) {
-          mx.MoveControls(Severity.High, scope);
+        if (dashboardLayout != null) {
+          dashboardLayout.MoveControls(Severity.High, scope);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -490,8 +490,8 @@ namespace Dashboard {
 
     private void btnRight_Click(object sender, EventArgs e) {
       try {
-        if (mx != null) {
-          mx.MoveControls(Severity.Critical, scope);
+        if (dashboardLayout != null) {
+          dashboardLayout.MoveControls(Severity.Critical, scope);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -500,8 +500,8 @@ namespace Dashboard {
 
     private void btnUp_Click(object sender, EventArgs e) {
       try {
-        if (mx != null) {
-          mx.MoveControls(Severity.Low, scope);
+        if (dashboardLayout != null) {
+          dashboardLayout.MoveControls(Severity.Low, scope);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -510,8 +510,8 @@ namespace Dashboard {
 
     private void btnDown_Click(object sender, EventArgs e) {
       try {
-        if (mx != null) {
-          mx.MoveControls(Severity.Medium, scope);
+        if (dashboardLayout != null) {
+          dashboardLayout.MoveControls(Severity.Medium, scope);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -520,9 +520,9 @@ namespace Dashboard {
 
     private void btnScaleUp_Click(object sender, EventArgs e) {
       try {
-        if (mx != null) {
+        if (dashboardLayout != null) {
           // Resizing goes in single steps, +1 to grow and -1 to shrink.
-          mx.ResizeControls(1);
+          dashboardLayout.ResizeControls(1);
         }
       } catch (Exception ex) {
         exception(ex);
@@ -531,8 +531,8 @@ namespace Dashboard {
 
     private void btnScaleDown_Click(object sender, EventArgs e) {
       try {
-        if (mx != null) {
-          mx.ResizeControls(-1);
+        if (dashboardLayout != null) {
+          dashboardLayout.ResizeControls(-1);
         }
       } catch (Exception ex) {
         exception(ex);

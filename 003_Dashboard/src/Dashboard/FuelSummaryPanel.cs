@@ -375,8 +375,8 @@ namespace Dashboard
                 {
                     // Closed loop takes its colours from the skin's middle colour, so it follows
                     // the selected skin.
-                    _fuelSystemStatusDisplay.BackColor1 = _theme.MiddleColor.cZb.cZA;
-                    _fuelSystemStatusDisplay.BackColor2 = _theme.MiddleColor.cZb.cZb;
+                    _fuelSystemStatusDisplay.BackColor1 = _theme.MiddleColor.Gradient.Start;
+                    _fuelSystemStatusDisplay.BackColor2 = _theme.MiddleColor.Gradient.End;
                 }
                 _fuelSystemStatusDisplay.Text = Strings.ClosedText;
             }

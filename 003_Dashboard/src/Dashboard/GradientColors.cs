@@ -19,7 +19,7 @@ namespace Dashboard
         /// <summary>
         /// The colour the gradient starts with.
         /// </summary>
-        public Color cZA
+        public Color Start
         {
             get { return start; }
         }
@@ -27,7 +27,7 @@ namespace Dashboard
         /// <summary>
         /// The colour the gradient ends with.
         /// </summary>
-        public Color cZb
+        public Color End
         {
             get { return end; }
         }

@@ -1694,7 +1694,7 @@ namespace Dashboard
                 // second, while the average still takes every cycle.
                 if (rateThrottle.IsActive())
                 {
-                    if (preferences.Editor.cZD == HostEvents.UpdateMode.TimeBased)
+                    if (preferences.Editor.UpdateMode == HostEvents.UpdateMode.TimeBased)
                     {
                         ProgressValue = (int)Math.Round(average);
                     }

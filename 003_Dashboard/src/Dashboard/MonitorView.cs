@@ -22,8 +22,8 @@ namespace Dashboard
 		static readonly string FileExtension = PayloadLoader.elw();
 		static readonly string FileFilter = string.Format(PayloadLoader.elx(), FileExtension);
 		IAppContext appContext;
-		EcuSelectionModel uh;
-		ReadinessStatus uj;
+		EcuSelectionModel obd;
+		ReadinessStatus readinessStatus;
 		bool updatingStandards;
 		static readonly string TrialExpiredMessage = PayloadLoader.ely();
 		object syncRoot = new object();
@@ -96,11 +96,11 @@ namespace Dashboard
 			CreateHandle();
 
 			this.appContext = appContext;
-			uh = this.appContext.Obd;
-			uh.GetConnection().AddLinkChangedHandler(new EventHandler<DataChangedEventArgs>(OnCommunicationStatusChanged));
+			obd = this.appContext.Obd;
+			obd.GetConnection().AddLinkChangedHandler(new EventHandler<DataChangedEventArgs>(OnCommunicationStatusChanged));
 			// The refresh and clear buttons start out matching the current connection state; later
 			// changes arrive through OnCommunicationStatusChanged.
-			refreshButton.Enabled = uh.GetConnection().IsLinkOpen();
+			refreshButton.Enabled = obd.GetConnection().IsLinkOpen();
 			clearCodesButton.Enabled = refreshButton.Enabled;
 			// Standards are loaded before FillStandards so the combo box lists the file's entries
 			// and not only the defaults.
@@ -173,8 +173,8 @@ namespace Dashboard
 		{
 			// The MIL label is orange only while a status is held and its lamp flag is set;
 			// otherwise it takes the stored-codes label's colour, which follows the skin.
-			if (uj != null)
-				milLabel.BackColor = (uj.IsMilOn() ? System.Drawing.Color.Orange : storedCodesLabel.BackColor);
+			if (readinessStatus != null)
+				milLabel.BackColor = (readinessStatus.IsMilOn() ? System.Drawing.Color.Orange : storedCodesLabel.BackColor);
 			else
 				milLabel.BackColor = storedCodesLabel.BackColor;
 		} // UpdateMilColor()
@@ -182,7 +182,7 @@ namespace Dashboard
 		void ReadMonitorStatus()
 		{
 			// Serializes reads, so a refresh, a post-clear read and a connection-triggered read
-			// never overwrite uj at the same time.
+			// never overwrite readinessStatus at the same time.
 			lock (syncRoot)
 			{
 				try
@@ -191,11 +191,11 @@ namespace Dashboard
 					// error so repeated reads cannot cycle quickly.
 					if (MainForm.TrialExpired)
 					{
-						uj = null;
+						readinessStatus = null;
 						System.Threading.Thread.Sleep(3000);
 						throw new Exception(TrialExpiredMessage);
 					}
-					uj = uh.DiagnosticService.ReadReadinessStatus();
+					readinessStatus = obd.DiagnosticService.ReadReadinessStatus();
 				}
 				catch
 				{
@@ -205,7 +205,7 @@ namespace Dashboard
 					throw;
 				}
 			}
-			// Runs outside the lock; the screen update is marshalled to the UI thread and reads uj
+			// Runs outside the lock; the screen update is marshalled to the UI thread and reads readinessStatus
 			// there.
 			ShowMonitorStatus();
 		} // ReadMonitorStatus()
@@ -232,9 +232,9 @@ namespace Dashboard
 
 		void ExportReport(string filePath)
 		{
-			// Takes one copy of uj so a concurrent read or clear cannot switch the status part-way
+			// Takes one copy of readinessStatus so a concurrent read or clear cannot switch the status part-way
 			// through the report.
-			ReadinessStatus status = uj;
+			ReadinessStatus status = readinessStatus;
 			if (status == null)
 				throw new InvalidOperationException(WelmeBex.Resources.General.Strings.MonitorStatusNotAvailableErrorMessage);
             using (System.IO.FileStream fs = new System.IO.FileStream(filePath, System.IO.FileMode.Create))
@@ -293,7 +293,7 @@ namespace Dashboard
 
 		void SaveStatus(string filePath)
 		{
-            ReadinessStatus status = uj;
+            ReadinessStatus status = readinessStatus;
             // Nothing is written with no status loaded; the button is disabled in that case
             // anyway.
             if (status != null)
@@ -422,18 +422,18 @@ namespace Dashboard
 				try
 				{
 					monitorsBindingSource.Clear();
-					foreach (ReadinessMonitor m in uj.GetMonitors().ToArray())
+					foreach (ReadinessMonitor m in readinessStatus.GetMonitors().ToArray())
 						monitorsBindingSource.Add(new ItemStatus(m));
 				}
 				finally
 				{
 					monitorsBindingSource.ResumeBinding();
 				}
-				milLabel.Text = FormatMilText(uj);
+				milLabel.Text = FormatMilText(readinessStatus);
 				UpdateMilColor();
-				storedCodesLabel.Text = FormatCodeCountText(uj);
+				storedCodesLabel.Text = FormatCodeCountText(readinessStatus);
 				List<string> monitorStatusReasons;
-				if (IsVehicleReady(uj, out monitorStatusReasons))
+				if (IsVehicleReady(readinessStatus, out monitorStatusReasons))
 				{
 					readinessLabel.Text = WelmeBex.Resources.General.Strings.ReadinessVehicleReady;
 					readinessPicture.Image = Images.BitmapImage058;
@@ -460,9 +460,9 @@ namespace Dashboard
 			try
 			{
 				monitorsBindingSource.Clear();
-				// Clearing uj here also disables save and export and removes the lamp colour
+				// Clearing readinessStatus here also disables save and export and removes the lamp colour
 				// through UpdateMilColor.
-				uj = null;
+				readinessStatus = null;
 				Reasons = null;
 				milLabel.Text = string.Empty;
 				UpdateMilColor();
@@ -969,7 +969,7 @@ namespace Dashboard
 					isActive = value;
 					// An automatic read happens only when becoming active while connected; going
 					// inactive never reads.
-					if (uh.GetConnection().IsLinkOpen() && (isActive && CanReadAutomatically))
+					if (obd.GetConnection().IsLinkOpen() && (isActive && CanReadAutomatically))
 						UiDispatcher.RunInBackground(new MethodInvoker(ReadMonitorStatusSafe));
 				}
 			}
@@ -1018,7 +1018,7 @@ namespace Dashboard
 					dlg.Filter = FileFilter;
 					if (dlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 					{
-						uj = LoadStatus(dlg.FileName);
+						readinessStatus = LoadStatus(dlg.FileName);
 						ShowMonitorStatus();
 					}
 				}
@@ -1116,7 +1116,7 @@ namespace Dashboard
 					appContext.Toolbar.Profile.Name = SelectedStandard.GetName();
 					// Re-shows the held status so the readiness verdict and reasons follow the new
 					// standard.
-					if (uj != null)
+					if (readinessStatus != null)
 						ShowMonitorStatus();
 				}
 			}

@@ -10,9 +10,9 @@ namespace Dashboard {
         private IAppContext appContext;
         private string originalName;
         private string originalManufacturer;
-        private __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter awe;
-        private global::System.Collections.Generic.List<Core.UpdateFrequency> awh;
-        private Core.ManufacturedItem awi;
+        private __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter errorHighlighter;
+        private global::System.Collections.Generic.List<Core.UpdateFrequency> updateFrequencies;
+        private Core.ManufacturedItem editedPid;
         private global::System.ComponentModel.IContainer components;
         private global::System.Windows.Forms.TableLayoutPanel mainLayoutPanel;
         private global::System.Windows.Forms.GroupBox informationGroupBox;
@@ -68,13 +68,13 @@ namespace Dashboard {
         private global::System.Windows.Forms.Button insertPidButton;
 
         public PidEditorControl() {
-            this.awe = new __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter();
+            this.errorHighlighter = new __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter();
             this.InitializeComponent();
             this.ApplyResourceStrings();
-            this.awh = new global::System.Collections.Generic.List<Core.UpdateFrequency>(((Core.UpdateFrequency[])(global::System.Enum.GetValues(typeof(Core.UpdateFrequency)))));
+            this.updateFrequencies = new global::System.Collections.Generic.List<Core.UpdateFrequency>(((Core.UpdateFrequency[])(global::System.Enum.GetValues(typeof(Core.UpdateFrequency)))));
             this.priorityComboBox.BeginUpdate();
             
-            foreach (Core.UpdateFrequency priority in this.awh) {
+            foreach (Core.UpdateFrequency priority in this.updateFrequencies) {
                 this.priorityComboBox.Items.Add(Core.ValueFormatter.FormatEnum(priority));
             }
             
@@ -86,26 +86,26 @@ namespace Dashboard {
             
             this.appContext = appContext;
             if ((existingPid != null)) {
-                this.awi = existingPid.Copy();
-                this.originalName = ((Core.PidCodepoint)(this.awi)).Name;
-                this.originalManufacturer = this.awi.GetManufacturer();
+                this.editedPid = existingPid.Copy();
+                this.originalName = ((Core.PidCodepoint)(this.editedPid)).Name;
+                this.originalManufacturer = this.editedPid.GetManufacturer();
                 this.nameTextBox.ReadOnly = true;
-                this.nameTextBox.Text = ((Core.PidCodepoint)(this.awi)).Name;
-                this.descriptionTextBox.Text = ((Core.PidCodepoint)(this.awi)).Description();
-                this.categoryTextBox.Text = ((Core.BrowseItem)(this.awi)).Category;
-                this.manufacturerTextBox.Text = this.awi.GetManufacturer();
-                this.metricUnitTextBox.Text = ((Core.PidCodepoint)(this.awi)).GetUnitName(Core.StorageDocument.CreateMetricDefaults());
-                this.englishUnitTextBox.Text = ((Core.PidCodepoint)(this.awi)).GetUnitName(Core.StorageDocument.CreateEnglishDefaults());
-                this.minValueTextBox.Text = ((Core.PidCodepoint)(this.awi)).GetBounds().GetRange(Core.StorageDocument.CreateMetricDefaults()).Min.ToString();
-                this.maxValueTextBox.Text = ((Core.PidCodepoint)(this.awi)).GetBounds().GetRange(Core.StorageDocument.CreateMetricDefaults()).Max.ToString();
-                this.scaleFactorTextBox.Text = this.awi.GetScale().ToString();
-                this.offsetTextBox.Text = this.awi.GetOffset().ToString();
-                this.moduleTextBox.Text = this.awi.GetModule();
-                this.modeTextBox.Text = this.awi.GetMode();
-                this.pidNumberTextBox.Text = this.awi.GetPidNumber();
-                this.equationTextBox.Text = this.awi.GetEquation().GetText();
-                this.notesTextBox.Text = this.awi.GetNotes();
-                this.priorityComboBox.SelectedIndex = this.awh.IndexOf(((Core.PidCodepoint)(this.awi)).GetUpdateFrequency());
+                this.nameTextBox.Text = ((Core.PidCodepoint)(this.editedPid)).Name;
+                this.descriptionTextBox.Text = ((Core.PidCodepoint)(this.editedPid)).Description();
+                this.categoryTextBox.Text = ((Core.BrowseItem)(this.editedPid)).Category;
+                this.manufacturerTextBox.Text = this.editedPid.GetManufacturer();
+                this.metricUnitTextBox.Text = ((Core.PidCodepoint)(this.editedPid)).GetUnitName(Core.StorageDocument.CreateMetricDefaults());
+                this.englishUnitTextBox.Text = ((Core.PidCodepoint)(this.editedPid)).GetUnitName(Core.StorageDocument.CreateEnglishDefaults());
+                this.minValueTextBox.Text = ((Core.PidCodepoint)(this.editedPid)).GetBounds().GetRange(Core.StorageDocument.CreateMetricDefaults()).Min.ToString();
+                this.maxValueTextBox.Text = ((Core.PidCodepoint)(this.editedPid)).GetBounds().GetRange(Core.StorageDocument.CreateMetricDefaults()).Max.ToString();
+                this.scaleFactorTextBox.Text = this.editedPid.GetScale().ToString();
+                this.offsetTextBox.Text = this.editedPid.GetOffset().ToString();
+                this.moduleTextBox.Text = this.editedPid.GetModule();
+                this.modeTextBox.Text = this.editedPid.GetMode();
+                this.pidNumberTextBox.Text = this.editedPid.GetPidNumber();
+                this.equationTextBox.Text = this.editedPid.GetEquation().GetText();
+                this.notesTextBox.Text = this.editedPid.GetNotes();
+                this.priorityComboBox.SelectedIndex = this.updateFrequencies.IndexOf(((Core.PidCodepoint)(this.editedPid)).GetUpdateFrequency());
             }
             
             if (!this.appContext.Obd.GetConnection().IsLinkOpen()) {
@@ -146,7 +146,7 @@ namespace Dashboard {
             try {
                  
                 bool oldEnabled = this.ButtonEnabled;
-                this.awe.__n4bf5122f344554c53bde2ebb(control, message);
+                this.errorHighlighter.__n4bf5122f344554c53bde2ebb(control, message);
                 if ((oldEnabled != this.ButtonEnabled)) {
                     OnButtonEnabledChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
                 }
@@ -158,7 +158,7 @@ namespace Dashboard {
 
         private void MarkValid(global::System.Windows.Forms.Control control) {
             bool oldEnabled = this.ButtonEnabled;
-            this.awe.__ndbc1b4c900ffe48d575b5da5(control);
+            this.errorHighlighter.__ndbc1b4c900ffe48d575b5da5(control);
             if ((oldEnabled != this.ButtonEnabled)) {
                 OnButtonEnabledChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
             }
@@ -418,11 +418,11 @@ namespace Dashboard {
         public Core.BrowseItem CurrentPid {
             get {
                 Core.PidIdentifier value;
-                if ((this.awi != null)) {
-                    value = ((Core.PidCodepoint)(this.awi)).GetEquationIdentifier();
+                if ((this.editedPid != null)) {
+                    value = ((Core.PidCodepoint)(this.editedPid)).GetEquationIdentifier();
                 }
                 else { value = Core.PidIdentifier.CreateNew(); }
-                return new Core.ManufacturedItem(this.nameTextBox.Text, this.descriptionTextBox.Text, this.categoryTextBox.Text, this.manufacturerTextBox.Text, Core.ItemCatalog.Current, new Core.UnitNames(this.metricUnitTextBox.Text, this.englishUnitTextBox.Text), new Core.AxisRange(double.Parse(this.minValueTextBox.Text), double.Parse(this.maxValueTextBox.Text)), double.Parse(this.scaleFactorTextBox.Text), double.Parse(this.offsetTextBox.Text), this.moduleTextBox.Text, this.modeTextBox.Text, this.pidNumberTextBox.Text, Core.PidEquation.Parse(this.equationTextBox.Text), this.notesTextBox.Text, value, this.awh[this.priorityComboBox.SelectedIndex]);
+                return new Core.ManufacturedItem(this.nameTextBox.Text, this.descriptionTextBox.Text, this.categoryTextBox.Text, this.manufacturerTextBox.Text, Core.ItemCatalog.Current, new Core.UnitNames(this.metricUnitTextBox.Text, this.englishUnitTextBox.Text), new Core.AxisRange(double.Parse(this.minValueTextBox.Text), double.Parse(this.maxValueTextBox.Text)), double.Parse(this.scaleFactorTextBox.Text), double.Parse(this.offsetTextBox.Text), this.moduleTextBox.Text, this.modeTextBox.Text, this.pidNumberTextBox.Text, Core.PidEquation.Parse(this.equationTextBox.Text), this.notesTextBox.Text, value, this.updateFrequencies[this.priorityComboBox.SelectedIndex]);
             }
         }
 
@@ -431,7 +431,7 @@ namespace Dashboard {
         /// </summary>
         public bool ButtonEnabled {
             get {
-                return !(this.awe.__ndc0e9c3658a1a3ed1ec94274());
+                return !(this.errorHighlighter.__ndc0e9c3658a1a3ed1ec94274());
             }
         }
 

@@ -60,8 +60,8 @@ namespace Dashboard
         /// </summary>
         internal System.Collections.Generic.IList<ManufacturedItem> SelectedItems =>
             dataGridView.Rows.Cast<DataGridViewRow>().Select(row => new global::App.RowPair<DataGridViewRow, PidEntry>(row,
-                (PidEntry)row.DataBoundItem)).Where(pair => pair.cZA.Selected)
-                    .Select(pair => ManufacturedItem.Create(pair.cZA.PidItem, ItemCatalog.Current)).ToList();
+                (PidEntry)row.DataBoundItem)).Where(pair => pair.Entry.Selected)
+                    .Select(pair => ManufacturedItem.Create(pair.Entry.PidItem, ItemCatalog.Current)).ToList();
 
         #endregion Properties
 

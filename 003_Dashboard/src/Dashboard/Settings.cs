@@ -241,7 +241,7 @@ namespace Dashboard {
                 return currentVehicle;
             }
         }
-        public AdapterPromptSettings cZA {
+        public AdapterPromptSettings AdapterPrompts {
             get {
                 return adapterPrompts;
             }
@@ -321,14 +321,14 @@ namespace Dashboard {
         private bool enabled;
         private string label;
         private bool visible;
-        private Core.PowerCycleState a;
-        private Core.SerialAdapterSettings ahx;
-        private Core.NetworkAdapterSettings ahy;
-        private Core.GeneralSettingsTags ahz;
-        private DeviceSelection.SelectedDevice aia;
-        private Core.Protocol aib;
-        private Core.Protocol aic;
-        private Core.GeneralSettingsExtras aig;
+        private Core.PowerCycleState level;
+        private Core.SerialAdapterSettings serialAdapter;
+        private Core.NetworkAdapterSettings networkAdapter;
+        private Core.GeneralSettingsTags tags;
+        private DeviceSelection.SelectedDevice selectedDevice;
+        private Core.Protocol status;
+        private Core.Protocol priority;
+        private Core.GeneralSettingsExtras extras;
         /// <summary>
         /// Defaults used when the general section is missing, and as the starting point for
         /// FromXml. The label starts empty and visible starts true.
@@ -336,13 +336,13 @@ namespace Dashboard {
         internal GeneralPreferences() : this(default(Core.Protocol), string.Empty, true) {
         }
         private GeneralPreferences(Core.Protocol status, string label, bool visible) {
-            this.a = Core.PowerCycleState.On;
-            ahx = Core.SerialAdapterSettings.GetDefault();
-            ahy = Core.NetworkAdapterSettings.GetDefault();
-            ahz = Core.GeneralSettingsTags.GetDefault();
-            aia = DeviceSelection.SelectedDevice.GetDefault();
-            aig = new Core.GeneralSettingsExtras();
-            aib = status;
+            this.level = Core.PowerCycleState.On;
+            serialAdapter = Core.SerialAdapterSettings.GetDefault();
+            networkAdapter = Core.NetworkAdapterSettings.GetDefault();
+            tags = Core.GeneralSettingsTags.GetDefault();
+            selectedDevice = DeviceSelection.SelectedDevice.GetDefault();
+            extras = new Core.GeneralSettingsExtras();
+            this.status = status;
             this.label = label;
             this.visible = visible;
             // Enabled defaults to true and Priority to the enum's zero value, whatever status was
@@ -352,55 +352,55 @@ namespace Dashboard {
         }
         public Core.PowerCycleState Level {
             get {
-                return this.a;
+                return this.level;
             }
             set {
-                this.a = value;
+                this.level = value;
             }
         }
         public Core.SerialAdapterSettings Names {
             get {
-                return ahx;
+                return serialAdapter;
             }
         }
         public Core.NetworkAdapterSettings Values {
             get {
-                return ahy;
+                return networkAdapter;
             }
             set {
-                ahy = value;
+                networkAdapter = value;
             }
         }
         public Core.GeneralSettingsTags Tags {
             get {
-                return ahz;
+                return tags;
             }
             set {
-                ahz = value;
+                tags = value;
             }
         }
         public DeviceSelection.SelectedDevice Options {
             get {
-                return aia;
+                return selectedDevice;
             }
             set {
-                aia = value;
+                selectedDevice = value;
             }
         }
         public Core.Protocol Status {
             get {
-                return aib;
+                return status;
             }
             set {
-                aib = value;
+                status = value;
             }
         }
         public Core.Protocol Priority {
             get {
-                return aic;
+                return priority;
             }
             set {
-                aic = value;
+                priority = value;
             }
         }
         public bool Enabled {
@@ -429,34 +429,34 @@ namespace Dashboard {
         }
         public Core.GeneralSettingsExtras Extras {
             get {
-                return aig;
+                return extras;
             }
             set {
-                aig = value;
+                extras = value;
             }
         }
         public void WriteXml(System.Xml.XmlWriter writer, System.Globalization.CultureInfo culture) {
             writer.WriteStartElement(global::App.PayloadLoader.ecu());
             // Level is stored by enum name and read back with TryParse. An unrecognized name keeps
             // the default On rather than failing.
-            writer.WriteString(this.a.ToString());
+            writer.WriteString(this.level.ToString());
             writer.WriteEndElement();
             // This collection is written straight into the section with no wrapper element.
             // FromXml therefore reads it from the whole section node, not from a child element.
-            ahx.WriteXml(writer, culture);
+            serialAdapter.WriteXml(writer, culture);
             writer.WriteStartElement(global::App.PayloadLoader.ecv());
-            ahy.WriteXml(writer, culture);
+            networkAdapter.WriteXml(writer, culture);
             writer.WriteEndElement();
             writer.WriteStartElement(global::App.PayloadLoader.ecw());
-            ahz.WriteXml(writer, culture);
+            tags.WriteXml(writer, culture);
             writer.WriteEndElement();
             writer.WriteStartElement(global::App.PayloadLoader.ecx());
-            aia.WriteXml(writer, culture);
+            selectedDevice.WriteXml(writer, culture);
             writer.WriteEndElement();
             writer.WriteStartElement(global::App.PayloadLoader.ecy());
             // Status and Priority are stored as integers in the given culture. An integer with no
             // matching enum member still casts without error.
-            writer.WriteString(((int)aib).ToString(culture));
+            writer.WriteString(((int)status).ToString(culture));
             writer.WriteEndElement();
             writer.WriteStartElement(global::App.PayloadLoader.ecz());
             writer.WriteString(((int)Priority).ToString(culture));
@@ -471,7 +471,7 @@ namespace Dashboard {
             writer.WriteString(visible.ToString(culture));
             writer.WriteEndElement();
             writer.WriteStartElement(global::App.PayloadLoader.edd());
-            aig.WriteXml(writer, culture);
+            extras.WriteXml(writer, culture);
             writer.WriteEndElement();
             writer.WriteStartElement(global::App.PayloadLoader.LastEcuElement());
             writer.WriteString(lastEcu);
@@ -488,18 +488,18 @@ namespace Dashboard {
                 if (name == global::App.PayloadLoader.ecu()) {
                     Core.PowerCycleState level;
                     if (System.Enum.TryParse<Core.PowerCycleState>(child.InnerText, out level)) {
-                        result.a = level;
+                        result.level = level;
                     }
                 } else if (name == global::App.PayloadLoader.ecv()) {
-                    result.ahy = Core.NetworkAdapterSettings.ReadXml(child, culture);
+                    result.networkAdapter = Core.NetworkAdapterSettings.ReadXml(child, culture);
                 } else if (name == global::App.PayloadLoader.ecw()) {
-                    result.ahz = Core.GeneralSettingsTags.ReadXml(child, culture);
+                    result.tags = Core.GeneralSettingsTags.ReadXml(child, culture);
                 } else if (name == global::App.PayloadLoader.ecx()) {
-                    result.aia = DeviceSelection.SelectedDevice.ReadXml(child, culture);
+                    result.selectedDevice = DeviceSelection.SelectedDevice.ReadXml(child, culture);
                 } else if (name == global::App.PayloadLoader.ecy()) {
                     // int.Parse and bool.Parse throw on malformed text. The exception escapes to
                     // Load, which then leaves this section at its default.
-                    result.aib = (Core.Protocol)int.Parse(child.InnerText, culture);
+                    result.status = (Core.Protocol)int.Parse(child.InnerText, culture);
                 } else if (name == global::App.PayloadLoader.ecz()) {
                     result.Priority = (Core.Protocol)int.Parse(child.InnerText, culture);
                 } else if (name == global::App.PayloadLoader.eda()) {
@@ -509,14 +509,14 @@ namespace Dashboard {
                 } else if (name == global::App.PayloadLoader.edc()) {
                     result.visible = bool.Parse(child.InnerText);
                 } else if (name == global::App.PayloadLoader.edd()) {
-                    result.aig = Core.GeneralSettingsExtras.ReadXml(child, culture);
+                    result.extras = Core.GeneralSettingsExtras.ReadXml(child, culture);
                 } else if (name == global::App.PayloadLoader.LastEcuElement()) {
                     result.lastEcu = child.InnerText;
                 }
             }
             // This is read from the section node itself, matching how WriteXml writes it without a
             // wrapper.
-            result.ahx = Core.SerialAdapterSettings.ReadXml(node, culture);
+            result.serialAdapter = Core.SerialAdapterSettings.ReadXml(node, culture);
             return result;
         }
         // The ECU picked when several answer; Visible says whether the user is asked every time.
@@ -553,7 +553,7 @@ namespace Dashboard {
         private bool pinned;
         private bool locked;
         private System.DateTime lastChecked;
-        private HostEvents.__n4c989e7b0bdd8d9c81d6e18d ain;
+        private HostEvents.__n4c989e7b0bdd8d9c81d6e18d mode;
         private bool synced;
         /// <summary>
         /// Defaults for a missing editor section. Interval starts at 0, auto-save and header are
@@ -568,7 +568,7 @@ namespace Dashboard {
             showHeader = true;
             hidden = false;
             unit = ThemeMode.Day;
-            ain = HostEvents.__n4c989e7b0bdd8d9c81d6e18d.Normal;
+            mode = HostEvents.__n4c989e7b0bdd8d9c81d6e18d.Normal;
             Sorted = true;
             Culture = System.Globalization.CultureInfo.CurrentCulture;
             Wrap = true;
@@ -651,10 +651,10 @@ namespace Dashboard {
         }
         public HostEvents.__n4c989e7b0bdd8d9c81d6e18d Mode {
             get {
-                return ain;
+                return mode;
             }
             set {
-                ain = value;
+                mode = value;
             }
         }
         public bool Hidden {
@@ -816,7 +816,7 @@ namespace Dashboard {
             writer.WriteString(MaxItems.ToString(culture));
             writer.WriteEndElement();
             writer.WriteStartElement(global::App.PayloadLoader.ecf());
-            writer.WriteString(ain.ToString());
+            writer.WriteString(mode.ToString());
             writer.WriteEndElement();
             writer.WriteStartElement(global::App.PayloadLoader.ecg());
             filters.WriteXml(writer, culture);
@@ -937,7 +937,7 @@ namespace Dashboard {
                 } else if (name == global::App.PayloadLoader.ecf()) {
                     HostEvents.__n4c989e7b0bdd8d9c81d6e18d mode;
                     if (System.Enum.TryParse<HostEvents.__n4c989e7b0bdd8d9c81d6e18d>(child.InnerText, out mode)) {
-                        result.ain = mode;
+                        result.mode = mode;
                     }
                 } else if (name == global::App.PayloadLoader.ecg()) {
                     result.filters.ReadXml(child, culture);
@@ -1010,7 +1010,7 @@ namespace Dashboard {
         /// <summary>
         /// The pause between PID requests, in milliseconds.
         /// </summary>
-        public int cZB {
+        public int DwellTime {
             get {
                 return dwellTime;
             }
@@ -1018,7 +1018,7 @@ namespace Dashboard {
                 dwellTime = value;
             }
         }
-        public bool cZc {
+        public bool PollingEnabled {
             get {
                 return pollingEnabled;
             }
@@ -1026,7 +1026,7 @@ namespace Dashboard {
                 pollingEnabled = value;
             }
         }
-        public bool cZC {
+        public bool KeepAliveEnabled {
             get {
                 return keepAliveEnabled;
             }
@@ -1034,7 +1034,7 @@ namespace Dashboard {
                 keepAliveEnabled = value;
             }
         }
-        public bool cZd {
+        public bool AttemptUnsupportedPids {
             get {
                 return attemptUnsupportedPids;
             }
@@ -1042,7 +1042,7 @@ namespace Dashboard {
                 attemptUnsupportedPids = value;
             }
         }
-        public bool cZe {
+        public bool FastPolling {
             get {
                 return fastPolling;
             }
@@ -1050,7 +1050,7 @@ namespace Dashboard {
                 fastPolling = value;
             }
         }
-        public HostEvents.UpdateMode cZD {
+        public HostEvents.UpdateMode UpdateMode {
             get {
                 return updateMode;
             }

@@ -11,7 +11,7 @@ namespace Dashboard
     public partial class TcpIpSettingsControl : UserControl, WelmeBex.Resources.IApplyResources
     {
         private IAppContext obdState;
-        private ErrorHighlighter azs;
+        private ErrorHighlighter errorHighlighter;
         private IContainer components;
         private GroupBox groupBox1;
         private TableLayoutPanel tableLayoutPanel1;
@@ -24,7 +24,7 @@ namespace Dashboard
         {
             // The highlighter is created before InitializeComponent so it exists before any
             // designer-wired handler can run.
-            this.azs = new ErrorHighlighter();
+            this.errorHighlighter = new ErrorHighlighter();
             InitializeComponent();
             ApplyResourceStrings();
             // The address handler is attached only after the designer values are set, so loading
@@ -73,10 +73,10 @@ namespace Dashboard
                 if (int.TryParse(tbPort.Text, out val))
                 {
                     obdState.Toolbar.General.Values.SetPort(val);
-                    azs.__ndbc1b4c900ffe48d575b5da5(tbPort);
+                    errorHighlighter.__ndbc1b4c900ffe48d575b5da5(tbPort);
                 }
                 else
-                    azs.__n4bf5122f344554c53bde2ebb(tbPort, (string)null);
+                    errorHighlighter.__n4bf5122f344554c53bde2ebb(tbPort, (string)null);
 
 
             }
@@ -99,10 +99,10 @@ namespace Dashboard
                 if (val != null)
                 {
                     obdState.Toolbar.General.Values.SetAddress(val);
-                    azs.__ndbc1b4c900ffe48d575b5da5(ipAddressControl1);
+                    errorHighlighter.__ndbc1b4c900ffe48d575b5da5(ipAddressControl1);
                 }
                 else
-                    azs.__n4bf5122f344554c53bde2ebb(ipAddressControl1, (string)null);
+                    errorHighlighter.__n4bf5122f344554c53bde2ebb(ipAddressControl1, (string)null);
 
             }
             catch (Exception ex)

@@ -74,7 +74,7 @@ namespace HostEvents
             UnitCategory category = GetCategory();
             return category != null
                 ? document.GetUnit(category).GetDisplayName()
-                : UnitCatalog.GetParameterSet(GetMeasurement()).GetParameters().First().tju;
+                : UnitCatalog.GetParameterSet(GetMeasurement()).GetParameters().First().Label;
         }
 
         /// <summary>

@@ -14,12 +14,12 @@ namespace PidSelection
     /// </summary>
     public partial class ColorScheme : Charting.ColorSchemeBase
     {
-        private Color cpz;
-        private Color cqa;
-        private Color cqb;
-        private Color cqc;
-        private static readonly string a;
-        private static readonly string BZa;
+        private Color primaryColor;
+        private Color accentColor;
+        private Color textColor;
+        private Color backColor;
+        private static readonly string fileVersion;
+        private static readonly string fileKey;
 
         #region ColorScheme Public Properties
         /// <summary>
@@ -29,15 +29,15 @@ namespace PidSelection
         {
             get
             {
-                return cpz;
+                return primaryColor;
             }
             set
             {
                 // The comparison only skips a redundant assignment. No change notification is
                 // raised here, so callers that must react to a new colour have to do that
                 // themselves.
-                if (cpz != value)
-                    cpz = value;
+                if (primaryColor != value)
+                    primaryColor = value;
             }
         }
 
@@ -48,12 +48,12 @@ namespace PidSelection
         {
             get
             {
-                return cqa;
+                return accentColor;
             }
             set
             {
-                if (cqa != value)
-                    cqa = value;
+                if (accentColor != value)
+                    accentColor = value;
             }
         }
 
@@ -64,12 +64,12 @@ namespace PidSelection
         {
             get
             {
-                return cqb;
+                return textColor;
             }
             set
             {
-                if (cqb != value)
-                    cqb = value;
+                if (textColor != value)
+                    textColor = value;
             }
         }
 
@@ -80,25 +80,25 @@ namespace PidSelection
         {
             get
             {
-                return cqc;
+                return backColor;
             }
             set
             {
-                if (cqc != value)
-                    cqc = value;
+                if (backColor != value)
+                    backColor = value;
             }
         }
         #endregion //ColorScheme Public Properties
 
         #region ColorScheme Constructors
         /// <summary>
-        /// Runs once, before any instance or static member is used. Save writes the value of a as
+        /// Runs once, before any instance or static member is used. Save writes the value of fileVersion as
         /// an attribute on the root element, so it must be set before the first save.
         /// </summary>
         static ColorScheme()
         {
-            a = PayloadLoader.dfy();
-            BZa = PayloadLoader.fvc();
+            fileVersion = PayloadLoader.dfy();
+            fileKey = PayloadLoader.fvc();
         }
 
         /// <summary>
@@ -108,10 +108,10 @@ namespace PidSelection
         {
             // These four colours are the only place the defaults are defined. Reset copies from a
             // freshly built instance, so changing them here also changes what Reset restores.
-            cpz = Color.Navy;
-            cqa = Color.DodgerBlue;
-            cqb = Color.DimGray;
-            cqc = Color.Gray;
+            primaryColor = Color.Navy;
+            accentColor = Color.DodgerBlue;
+            textColor = Color.DimGray;
+            backColor = Color.Gray;
         }
         #endregion //ColorScheme Constructors
 
@@ -144,7 +144,7 @@ namespace PidSelection
                 // returns null.
                 o.WriteStartElement(PayloadLoader.dhc());
                 o.WriteAttributeString(PayloadLoader.dhd(), p.Name);
-                o.WriteAttributeString(PayloadLoader.dhe(), a);
+                o.WriteAttributeString(PayloadLoader.dhe(), fileVersion);
                 WriteXml(o, p);
                 o.WriteEndElement();
 
@@ -187,12 +187,12 @@ namespace PidSelection
             ColorScheme o = new ColorScheme();
             // Each colour element must be present. The indexer returns null for a missing child,
             // and reading InnerText from it then throws.
-            o.cpz = Styling.ColorText.FromText(m[PayloadLoader.fvd()].InnerText);
-            o.cqa = Styling.ColorText.FromText(m[PayloadLoader.fve()].InnerText);
+            o.primaryColor = Styling.ColorText.FromText(m[PayloadLoader.fvd()].InnerText);
+            o.accentColor = Styling.ColorText.FromText(m[PayloadLoader.fve()].InnerText);
             // Going through the property has the same effect as assigning the field, because the
             // setter only stores the value.
             o.TextColor = Styling.ColorText.FromText(m[PayloadLoader.dxw()].InnerText);
-            o.cqc = Styling.ColorText.FromText(m[PayloadLoader.fvf()].InnerText);
+            o.backColor = Styling.ColorText.FromText(m[PayloadLoader.fvf()].InnerText);
 
             // The remaining settings belong to the base class. They are read from their own nested
             // element using the culture stored in the file.
@@ -205,19 +205,19 @@ namespace PidSelection
             // FromXml looks children up by name, not by position, so the order of these elements
             // can change without breaking loading.
             m.WriteStartElement(PayloadLoader.fvd());
-            m.WriteString(Styling.ColorText.ToText(cpz));
+            m.WriteString(Styling.ColorText.ToText(primaryColor));
             m.WriteEndElement();
 
             m.WriteStartElement(PayloadLoader.fve());
-            m.WriteString(Styling.ColorText.ToText(cqa));
+            m.WriteString(Styling.ColorText.ToText(accentColor));
             m.WriteEndElement();
 
             m.WriteStartElement(PayloadLoader.dxw());
-            m.WriteString(Styling.ColorText.ToText(cqb));
+            m.WriteString(Styling.ColorText.ToText(textColor));
             m.WriteEndElement();
 
             m.WriteStartElement(PayloadLoader.fvf());
-            m.WriteString(Styling.ColorText.ToText(cqc));
+            m.WriteString(Styling.ColorText.ToText(backColor));
             m.WriteEndElement();
 
             m.WriteStartElement(PayloadLoader.fvg());
@@ -260,10 +260,10 @@ namespace PidSelection
         public new void CopyFrom(ColorScheme m)
         {
             // Color is a value type, so the two schemes share no state after the copy.
-            cpz = m.cpz;
-            cqa = m.cqa;
-            cqb = m.cqb;
-            cqc = m.cqc;
+            primaryColor = m.primaryColor;
+            accentColor = m.accentColor;
+            textColor = m.textColor;
+            backColor = m.backColor;
 
             // The base-class portion is copied after the colours, so a full copy needs both steps.
             base.CopyFrom(m);
@@ -277,7 +277,7 @@ namespace PidSelection
         {
             get
             {
-                return BZa;
+                return fileKey;
             }
         }
 
@@ -287,7 +287,7 @@ namespace PidSelection
         /// </summary>
         public Color GetForeColor()
         {
-            return cqb.GetBrightness() > 0.5f ? Color.Black : Color.White;
+            return textColor.GetBrightness() > 0.5f ? Color.Black : Color.White;
         }
     }
 }

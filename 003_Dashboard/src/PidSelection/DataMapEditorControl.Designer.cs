@@ -7,8 +7,8 @@ namespace PidSelection {
     public partial class DataMapEditorControl : System.Windows.Forms.UserControl, WelmeBex.IHasDisplayOptions, WelmeBex.IEnablesButton, WelmeBex.Resources.IApplyResources {
         private global::Dashboard.IAppContext appContext;
         private GaugePage config;
-        private __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter ccv;
-        private Charting.AxisKind[] ccu;
+        private __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter errorHighlighter;
+        private Charting.AxisKind[] axisKinds;
         private System.EventHandler<global::Dialogs.FlagEventArgs> ccw;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.TableLayoutPanel rowsLayout;
@@ -82,14 +82,14 @@ namespace PidSelection {
         private WelmeBex.Controls.ColorPickerComboBox maximumColorPicker;
         
         public DataMapEditorControl() {
-            this.ccv = new __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter();
+            this.errorHighlighter = new __ne77b9a9ae9e30b0dbdb6f510.ErrorHighlighter();
             this.InitializeComponent();
             this.ApplyResourceStrings();
             this.displayComboBox.BeginUpdate();
             try {
                 this.displayComboBox.Items.Clear();
-                this.ccu = ((Charting.AxisKind[])(System.Enum.GetValues(typeof(Charting.AxisKind))));
-                foreach (Charting.AxisKind kind in this.ccu) {
+                this.axisKinds = ((Charting.AxisKind[])(System.Enum.GetValues(typeof(Charting.AxisKind))));
+                foreach (Charting.AxisKind kind in this.axisKinds) {
                     int index = this.displayComboBox.Items.Add(WelmeBex.Resources.ResourceUtilities.GetDescription(kind));
                     if ((kind == default(Charting.AxisKind))) {
                         this.displayComboBox.SelectedIndex = index;
@@ -147,7 +147,7 @@ namespace PidSelection {
             this.SelectOrAddValue(this.columnPrecisionComboBox, this.config.SecondIndex);
             this.CellItem = this.config.BottomLabel;
             this.SelectOrAddValue(this.cellPrecisionComboBox, this.config.DigitCount);
-            this.displayComboBox.SelectedIndex = System.Array.IndexOf<Charting.AxisKind>(this.ccu, this.config.Style);
+            this.displayComboBox.SelectedIndex = System.Array.IndexOf<Charting.AxisKind>(this.axisKinds, this.config.Style);
             this.minimumTextBox.Text = this.config.Bands.Stops[0].ToString();
             this.midLowTextBox.Text = this.config.Bands.Stops[1].ToString();
             this.midHighTextBox.Text = this.config.Bands.Stops[2].ToString();
@@ -192,7 +192,7 @@ namespace PidSelection {
             this.config.FirstIndex = int.Parse(this.rowPrecisionComboBox.SelectedItem.ToString());
             this.config.SecondIndex = int.Parse(this.columnPrecisionComboBox.SelectedItem.ToString());
             this.config.DigitCount = int.Parse(this.cellPrecisionComboBox.SelectedItem.ToString());
-            this.config.Style = this.ccu[this.displayComboBox.SelectedIndex];
+            this.config.Style = this.axisKinds[this.displayComboBox.SelectedIndex];
             this.config.Bands.SetColor(0, this.minimumColorPicker.Color);
             this.config.Bands.SetColor(1, this.midLowColorPicker.Color);
             this.config.Bands.SetColor(2, this.midHighColorPicker.Color);
@@ -256,7 +256,7 @@ namespace PidSelection {
         private void MarkInvalid(System.Windows.Forms.Control control) {
             try {
                 bool wasEnabled = this.ButtonEnabled;
-                this.ccv.__n4bf5122f344554c53bde2ebb(control, null);
+                this.errorHighlighter.__n4bf5122f344554c53bde2ebb(control, null);
                 if ((wasEnabled != this.ButtonEnabled)) {
                     this.OnButtonStateChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
                 }
@@ -268,7 +268,7 @@ namespace PidSelection {
         
         private void MarkValid(System.Windows.Forms.Control control) {
             bool wasEnabled = this.ButtonEnabled;
-            this.ccv.__ndbc1b4c900ffe48d575b5da5(control);
+            this.errorHighlighter.__ndbc1b4c900ffe48d575b5da5(control);
             if ((wasEnabled != this.ButtonEnabled)) {
                 this.OnButtonStateChanged(new global::Dialogs.FlagEventArgs(this.ButtonEnabled));
             }
@@ -524,7 +524,7 @@ namespace PidSelection {
         
         public bool ButtonEnabled {
             get {
-                return !this.ccv.__ndc0e9c3658a1a3ed1ec94274();
+                return !this.errorHighlighter.__ndc0e9c3658a1a3ed1ec94274();
             }
         }
         

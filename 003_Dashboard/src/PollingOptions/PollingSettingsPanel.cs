@@ -25,9 +25,9 @@ namespace PollingOptions
 
         private PreferenceStore mPreferences;
 
-        private HostEvents.IPidMonitor bgi;
+        private HostEvents.IPidMonitor mPidMonitor;
 
-        private Core.EcuSelectionModel bgj;
+        private Core.EcuSelectionModel mObd;
 
         private System.ComponentModel.IContainer components;
         private TableLayoutPanel tableLayoutPanel1;
@@ -72,17 +72,17 @@ namespace PollingOptions
             
             mContext = factory;
             mErrorBanner = factory.ErrorBanner;
-            bgi = factory.PidMonitor;
-            bgj = factory.Obd;
-            // Assigning Preferences runs LoadSettings, which calls into bgi, so bgi must be
+            mPidMonitor = factory.PidMonitor;
+            mObd = factory.Obd;
+            // Assigning Preferences runs LoadSettings, which calls into mPidMonitor, so mPidMonitor must be
             // assigned first.
             Preferences = factory.Toolbar;
             // Setting these boxes raises their CheckedChanged handlers, which write the value back
-            // to bgi and the preferences.
-            mPollModeCheckBox.Checked = bgi.IsPollingEnabled();
-            mKeepAliveModeCheckBox.Checked = bgi.IsKeepAliveEnabled();
+            // to mPidMonitor and the preferences.
+            mPollModeCheckBox.Checked = mPidMonitor.IsPollingEnabled();
+            mKeepAliveModeCheckBox.Checked = mPidMonitor.IsKeepAliveEnabled();
             // Any mode other than TimeBased is shown as pids per second.
-            if (mPreferences.Editor.cZD == HostEvents.UpdateMode.TimeBased)
+            if (mPreferences.Editor.UpdateMode == HostEvents.UpdateMode.TimeBased)
             {
                 mTickBasedTimeRadioButton.Checked = true;
             }
@@ -127,7 +127,7 @@ namespace PollingOptions
             {
                 // A stored value outside these seven cases leaves the current radio selection
                 // unchanged, while the line after the switch still passes that value on.
-                switch (mPreferences.Editor.cZB)
+                switch (mPreferences.Editor.DwellTime)
                 {
                         case 0:
                             mDwellTime0MsecRadioButton.Checked = true;
@@ -151,13 +151,13 @@ namespace PollingOptions
                             mDwellTime250MsecRadioButton.Checked = true;
                             break;
                 }
-                HostEvents.IPidMonitor.SetDwellTime(mPreferences.Editor.cZB);
-                bgi.SetPollingEnabled(mPreferences.Editor.cZc);
-                mPollModeCheckBox.Checked = mPreferences.Editor.cZc;
-                bgi.SetKeepAliveEnabled(mPreferences.Editor.cZC);
-                mKeepAliveModeCheckBox.Checked = mPreferences.Editor.cZC;
-                mAttemptUnsupportedPidsCheckBox.Checked = mPreferences.Editor.cZd;
-                mFastPollingCheckBox.Checked = mPreferences.Editor.cZe;
+                HostEvents.IPidMonitor.SetDwellTime(mPreferences.Editor.DwellTime);
+                mPidMonitor.SetPollingEnabled(mPreferences.Editor.PollingEnabled);
+                mPollModeCheckBox.Checked = mPreferences.Editor.PollingEnabled;
+                mPidMonitor.SetKeepAliveEnabled(mPreferences.Editor.KeepAliveEnabled);
+                mKeepAliveModeCheckBox.Checked = mPreferences.Editor.KeepAliveEnabled;
+                mAttemptUnsupportedPidsCheckBox.Checked = mPreferences.Editor.AttemptUnsupportedPids;
+                mFastPollingCheckBox.Checked = mPreferences.Editor.FastPolling;
 
             }
             finally
@@ -212,7 +212,7 @@ namespace PollingOptions
                 HostEvents.IPidMonitor.SetDwellTime(0);
                 // The preference stores the value read back, not the constant, so it matches what
                 // the monitor reports.
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
+                mPreferences.Editor.DwellTime = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -222,7 +222,7 @@ namespace PollingOptions
             if (mDwellTime5MsecRadioButton.Checked)
             {
                 HostEvents.IPidMonitor.SetDwellTime(5);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
+                mPreferences.Editor.DwellTime = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -232,7 +232,7 @@ namespace PollingOptions
             if (mDwellTime10MsecRadioButton.Checked)
             {
                 HostEvents.IPidMonitor.SetDwellTime(10);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
+                mPreferences.Editor.DwellTime = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -241,7 +241,7 @@ namespace PollingOptions
             if (mDwellTime25MsecRadioButton.Checked)
             {
                 HostEvents.IPidMonitor.SetDwellTime(25);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
+                mPreferences.Editor.DwellTime = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -251,7 +251,7 @@ namespace PollingOptions
             if (mDwellTime50MsecRadioButton.Checked)
             {
                 HostEvents.IPidMonitor.SetDwellTime(50);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
+                mPreferences.Editor.DwellTime = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -261,7 +261,7 @@ namespace PollingOptions
             if (mDwellTime100MsecRadioButton.Checked)
             {
                 HostEvents.IPidMonitor.SetDwellTime(100);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
+                mPreferences.Editor.DwellTime = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
         
@@ -271,7 +271,7 @@ namespace PollingOptions
             if (mDwellTime250MsecRadioButton.Checked)
             {
                 HostEvents.IPidMonitor.SetDwellTime(250);
-                mPreferences.Editor.cZB = HostEvents.IPidMonitor.GetDwellTime();
+                mPreferences.Editor.DwellTime = HostEvents.IPidMonitor.GetDwellTime();
             }
         }
 
@@ -280,10 +280,10 @@ namespace PollingOptions
             
             try
             {
-                bgi.SetPollingEnabled(mPollModeCheckBox.Checked);
-                // The preference takes the value read back from bgi. If the call throws, the
+                mPidMonitor.SetPollingEnabled(mPollModeCheckBox.Checked);
+                // The preference takes the value read back from mPidMonitor. If the call throws, the
                 // preference is not updated while the box keeps the user's choice.
-                mPreferences.Editor.cZc = bgi.IsPollingEnabled();
+                mPreferences.Editor.PollingEnabled = mPidMonitor.IsPollingEnabled();
             }
             catch (Exception ex)
             {
@@ -296,8 +296,8 @@ namespace PollingOptions
             
             try
             {
-                bgi.SetKeepAliveEnabled(mKeepAliveModeCheckBox.Checked);
-                mPreferences.Editor.cZC = bgi.IsKeepAliveEnabled();
+                mPidMonitor.SetKeepAliveEnabled(mKeepAliveModeCheckBox.Checked);
+                mPreferences.Editor.KeepAliveEnabled = mPidMonitor.IsKeepAliveEnabled();
             }
             catch (Exception ex)
             {
@@ -333,13 +333,13 @@ namespace PollingOptions
                     bool enabled = mFastPollingCheckBox.Checked;
                     // The preference is saved before the call is made, so it stays set even if the
                     // call below throws.
-                    mPreferences.Editor.cZe = enabled;
+                    mPreferences.Editor.FastPolling = enabled;
                     Dispatch.UiDispatcher.RunInBackground(new MethodInvoker(delegate () {
                     // Errors are caught inside the delegate so they reach the banner wherever the
                     // dispatcher runs it; the outer catch only covers this handler's own body.
                     try
                     {
-                        bgj.GetMonitor().SetFastPolling(enabled);
+                        mObd.GetMonitor().SetFastPolling(enabled);
                     }
                     catch (Exception ex)
                     {
@@ -365,7 +365,7 @@ namespace PollingOptions
             
             try
             {
-                mPreferences.Editor.cZD = HostEvents.UpdateMode.TimeBased;
+                mPreferences.Editor.UpdateMode = HostEvents.UpdateMode.TimeBased;
             }
             catch (Exception ex)
             {
@@ -378,7 +378,7 @@ namespace PollingOptions
             
             try
             {
-                mPreferences.Editor.cZD = HostEvents.UpdateMode.RatePerSecond;
+                mPreferences.Editor.UpdateMode = HostEvents.UpdateMode.RatePerSecond;
             }
             catch (Exception ex)
             {
@@ -391,8 +391,8 @@ namespace PollingOptions
             try
             {
                 // The preference is saved first and the stored value is what gets passed on.
-                mPreferences.Editor.cZd = mAttemptUnsupportedPidsCheckBox.Checked;
-                bgj.GetMonitor().SetAttemptUnsupportedPids(mPreferences.Editor.cZd);
+                mPreferences.Editor.AttemptUnsupportedPids = mAttemptUnsupportedPidsCheckBox.Checked;
+                mObd.GetMonitor().SetAttemptUnsupportedPids(mPreferences.Editor.AttemptUnsupportedPids);
             }
             catch (Exception ex)
             {

@@ -81,7 +81,7 @@ namespace Charting
 		/// <summary>
 		/// True while the Y axes scale themselves, so the chart rescales when it is resized.
 		/// </summary>
-		internal bool amf
+		internal bool IsYAxisAutoScaled
 		{
 			get { return !manual_y_axis_scaling; }
 		}

@@ -8,7 +8,7 @@ namespace Charting
     /// <summary>
     /// Creates the graph control that fills the chart.
     /// </summary>
-    private void aoq()
+    private void InitializeComponent()
     {
       this.components = new System.ComponentModel.Container();
       this.graph = new ZedGraphControl();

@@ -38,12 +38,12 @@ namespace Charting
     /// <summary>
     /// The curves shown on the chart.
     /// </summary>
-    private List<ChartCurve> km;
+    private List<ChartCurve> curves;
 
     /// <summary>
     /// Lets mouse moves and clicks redraw the chart at most once per interval.
     /// </summary>
-    private Support.SyncGate kq;
+    private Support.SyncGate redrawGate;
 
     private bool alg;
     private bool alh;
@@ -58,9 +58,9 @@ namespace Charting
       // Each instance gets its own lock object, so locking on it never contends with other
       // controls or outside code.
       syncRoot = new object();
-      km = new List<ChartCurve>();
+      curves = new List<ChartCurve>();
       this.panes = new List<ChartMarkers>();
-      kq = new Support.SyncGate(100);
+      redrawGate = new Support.SyncGate(100);
       textObjects = new List<TextObj>();
       axes = new ChartAxes();
       defaultRange = 10.0;
@@ -71,7 +71,7 @@ namespace Charting
         throw new ArgumentException(Annotations.StringTable.GetText1510Len36());
       }
       
-      aoq();
+      InitializeComponent();
       using(Graphics g = CreateGraphics())
       {
         graph.MasterPane.SetLayout(g, PaneLayout.SingleColumn);
@@ -124,12 +124,12 @@ namespace Charting
       graph.PanModifierKeys = Keys.None;
       graph.ZoomButtons = MouseButtons.Left;
       graph.ZoomModifierKeys = Keys.None;
-      axes.SettingsChanged += lf;
+      axes.SettingsChanged += OnAxesSettingsChanged;
       graph.IsShowContextMenu = false;
-      graph.MouseClick += lf;
-      graph.MouseMove += lf;
-      graph.ZoomEvent += lf;
-      lh();
+      graph.MouseClick += OnGraphMouse;
+      graph.MouseMove += OnGraphMouse;
+      graph.ZoomEvent += OnGraphZoomed;
+      ShowLatestRange();
     }
 
     public override Color BackColor
@@ -146,30 +146,30 @@ namespace Charting
       try
       {
         base.OnResize(e);
-        if (axes.amf)
+        if (axes.IsYAxisAutoScaled)
         {
-          lk();
+          RescaleAndRedraw();
         }
       }
       catch (Exception ex)
       {
-        lf(ex);
+        ShowError(ex);
       }
     }
 
     /// <summary>
     /// Redraws the chart with the axis settings when they change.
     /// </summary>
-    private void lf(object sender, EventArgs e)
+    private void OnAxesSettingsChanged(object sender, EventArgs e)
     {
       try
       {
         ApplyAxes();
-        lh();
+        ShowLatestRange();
       }
       catch (Exception ex)
       {
-        lf(ex);
+        ShowError(ex);
       }
     }
 
@@ -177,31 +177,31 @@ namespace Charting
     /// Follows a drag with the left button, and redraws on a mouse move or click, at most once
     /// per interval of the gate.
     /// </summary>
-    private void lf(object sender, MouseEventArgs e)
+    private void OnGraphMouse(object sender, MouseEventArgs e)
     {
       try
       {
         isDragging = e.Button == MouseButtons.Left;
-        if (kq.TryPass())
+        if (redrawGate.TryPass())
         {
           graph.Invalidate();
         }
       }
       catch (Exception ex)
       {
-        lf(ex);
+        ShowError(ex);
       }
     }
 
     /// <summary>
     /// After a zoom the X limits stay where the user put them instead of following the data.
     /// </summary>
-    private void lf(ZedGraphControl sender, ZoomState oldState, ZoomState newState)
+    private void OnGraphZoomed(ZedGraphControl sender, ZoomState oldState, ZoomState newState)
     {
       isZoomed = true;
     }
 
-    private void lf(Exception ex)
+    private void ShowError(Exception ex)
     {
       if (errorDisplay != null)
       {
@@ -214,7 +214,7 @@ namespace Charting
     /// until a curve passes it, then the range ending at the curves' last X. Then rescales and
     /// redraws.
     /// </summary>
-    private void lh()
+    private void ShowLatestRange()
     {
       if (!isZoomed)
       {
@@ -237,13 +237,13 @@ namespace Charting
         }
       }
 
-      lk();
+      RescaleAndRedraw();
     }
 
     /// <summary>
     /// Rescales the axes to the control's size and redraws.
     /// </summary>
-    private void lk()
+    private void RescaleAndRedraw()
     {
       graph.AxisChange();
       graph.Invalidate();
@@ -303,7 +303,7 @@ namespace Charting
     public void SetTimeWindow(TimeSpan window)
     {
       defaultRange = window.TotalSeconds;
-      lh();
+      ShowLatestRange();
     }
 
     /// <summary>
@@ -315,7 +315,7 @@ namespace Charting
       lock (syncRoot)
       {
         isUpdating = true;
-        km.Clear();
+        curves.Clear();
         foreach (GraphPane gp in graph.MasterPane.PaneList)
         {
           gp.CurveList.Clear();
@@ -337,7 +337,7 @@ namespace Charting
         {
           item = gp.AddCurve(curve.Title, values, curve.Color, SymbolType.None);
           item.Tag = curve;
-          km.Add(curve);
+          curves.Add(curve);
         }
         else
         {
@@ -347,7 +347,7 @@ namespace Charting
 
       if (!isUpdating)
       {
-        lh();
+        ShowLatestRange();
       }
     }
 
@@ -357,7 +357,7 @@ namespace Charting
     public void EndAddPlotters()
     {
       isUpdating = false;
-      lh();
+      ShowLatestRange();
     }
 
     public void EnablePanning(bool enable)
@@ -385,12 +385,12 @@ namespace Charting
       }
 
       isZoomed = false;
-      lh();
+      ShowLatestRange();
     }
 
     public void Redraw()
     {
-      lh();
+      ShowLatestRange();
     }
 
     protected override void Dispose(bool disposing)

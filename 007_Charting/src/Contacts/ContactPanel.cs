@@ -13,7 +13,7 @@ namespace Contacts
     public partial class ContactPanel : UserControl, IApplyResources
     {
 
-        private IErrorDisplay eh;
+        private IErrorDisplay errorDisplay;
 
         private IContainer components;
         private GroupBox contactGroupBox;

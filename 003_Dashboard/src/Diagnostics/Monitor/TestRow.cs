@@ -12,12 +12,12 @@ namespace Diagnostics.Monitor
 		/// <summary>
 		/// The description value.
 		/// </summary>
-		private String cst;
+		private String description;
 
 		/// <summary>
 		/// The status value.
 		/// </summary>
-		private String csu;
+		private String status;
 
 		/// <summary>
 		/// The test this row shows.
@@ -70,12 +70,12 @@ namespace Diagnostics.Monitor
 		{
 			get
 			{
-				return cst;
+				return description;
 			}
 			// The description is fixed at construction; only Status changes afterwards.
 			private set
 			{
-				cst = value;
+				description = value;
 			}
 		}
 
@@ -86,11 +86,11 @@ namespace Diagnostics.Monitor
 		{
 			get
 			{
-				return csu;
+				return status;
 			}
 			set
 			{
-				csu = value;
+				status = value;
 			}
 		}
 	}

@@ -5,6 +5,6 @@ namespace ScanTool.Connection
 		/// <summary>
 		/// The adapter's firmware check, made when the updater starts.
 		/// </summary>
-		private static FirmwareUpdates.FirmwareUpdateChecker dae;
+		private static FirmwareUpdates.FirmwareUpdateChecker firmwareChecker;
 	}
 }

@@ -130,7 +130,7 @@ namespace ScanTool.Connection
 			{
 				context = appContext;
 				Assembly entryAssembly = Assembly.GetEntryAssembly();
-				dae = new FirmwareUpdates.FirmwareUpdateChecker(appContext.Obd, appContext.ErrorBanner, appContext.ProductName, AssemblyInfoReader.GetFileVersion(entryAssembly), AssemblyInfoReader.__n3a0e77b966c3c646b85e750e(entryAssembly).ToString());
+				firmwareChecker = new FirmwareUpdates.FirmwareUpdateChecker(appContext.Obd, appContext.ErrorBanner, appContext.ProductName, AssemblyInfoReader.GetFileVersion(entryAssembly), AssemblyInfoReader.__n3a0e77b966c3c646b85e750e(entryAssembly).ToString());
 				appContext.Obd.GetConnection().AddLinkChangedHandler(new EventHandler<DataChangedEventArgs>(OnDataChanged));
 				RunUpdater();
 			}
@@ -142,7 +142,7 @@ namespace ScanTool.Connection
 			{
 				try
 				{
-					dae.CheckAtStart();
+					firmwareChecker.CheckAtStart();
 				}
 				catch (Exception ex)
 				{
@@ -155,14 +155,14 @@ namespace ScanTool.Connection
 		{
 			try
 			{
-				if (e.IsConnected && context.Obd.GetAdapter().ReadHardwareInfo().IsValid() && context.Toolbar.cZA.cZJ && context.Toolbar.cZA.cZk && context.Obd.GetMonitor().GetPowerCycleState() != PowerCycleState.Closing)
+				if (e.IsConnected && context.Obd.GetAdapter().ReadHardwareInfo().IsValid() && context.Toolbar.AdapterPrompts.FirmwareCheckEnabled && context.Toolbar.AdapterPrompts.FirmwareCheckOnConnect && context.Obd.GetMonitor().GetPowerCycleState() != PowerCycleState.Closing)
 				{
 					UiDispatcher.RunInBackground((MethodInvoker)delegate
 					{
 						try
 						{
 							Thread.Sleep(1000);
-							dae.CheckFirmware(true);
+							firmwareChecker.CheckFirmware(true);
 						}
 						catch (Exception ex)
 						{

@@ -17,23 +17,23 @@ namespace Vehicle.Diagnostics
         /// </summary>
         static UnitCatalog()
         {
-            // Pattern for every set below. tjz is the conversion applied to a base reading, tju is
-            // a label taken from StringTable, and tjw is a string getter bound to the shared
-            // DelegateCache instance. tju holds the result of a call made once, right now, so that
-            // value is fixed for the life of the process. tjw holds a delegate, and its text is
+            // Pattern for every set below. Conversion is the conversion applied to a base reading, Label is
+            // a label taken from StringTable, and LabelText is a string getter bound to the shared
+            // DelegateCache instance. Label holds the result of a call made once, right now, so that
+            // value is fixed for the life of the process. LabelText holds a delegate, and its text is
             // produced only when a reader invokes it. Moving a label from one of these members to
             // the other changes when its text is computed.
             Parameter speedBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aged(),
-                tjw = new Func<string>(DelegateCache.Instance.qla)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aged(),
+                LabelText = new Func<string>(DelegateCache.Instance.qla)
             };
             Parameter speedAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gob),
-                tju = StringTable.agee(),
-                tjw = new Func<string>(DelegateCache.Instance.qlb)
+                Conversion = new Func<double, double>(UnitConversion2.KilometersPerHourToMilesPerHour),
+                Label = StringTable.agee(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlb)
             };
             // The speed units are collected into an array and then read back by index. Index 0
             // must stay the base entry and index 1 the first alternate, because the constructor
@@ -51,21 +51,21 @@ namespace Vehicle.Diagnostics
             UnitCatalog.Speed = new ParameterSet(MeasurementUnit.Speed, speedUnits[0], speedUnits[1], new Parameter[0]);
             Parameter distanceBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agef(),
-                tjw = new Func<string>(DelegateCache.Instance.qlc)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agef(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlc)
             };
             Parameter distanceAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.god),
-                tju = StringTable.ageg(),
-                tjw = new Func<string>(DelegateCache.Instance.qld)
+                Conversion = new Func<double, double>(UnitConversion2.KilometersToMiles),
+                Label = StringTable.ageg(),
+                LabelText = new Func<string>(DelegateCache.Instance.qld)
             };
             Parameter distanceExtra = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gof),
-                tju = StringTable.aane(),
-                tjw = new Func<string>(DelegateCache.Instance.qle)
+                Conversion = new Func<double, double>(UnitConversion2.KilometersToFeet),
+                Label = StringTable.aane(),
+                LabelText = new Func<string>(DelegateCache.Instance.qle)
             };
             // Extras are passed in array order. Distance has one extra, so its set ends up with
             // three units in total: the base, the alternate and this one.
@@ -78,21 +78,21 @@ namespace Vehicle.Diagnostics
             UnitCatalog.Distance = new ParameterSet(MeasurementUnit.Distance, distanceBase, distanceAlt, distanceExtras);
             Parameter accelerationBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.ageh(),
-                tjw = new Func<string>(DelegateCache.Instance.qlf)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.ageh(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlf)
             };
             Parameter accelerationAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpm),
-                tju = StringTable.agei(),
-                tjw = new Func<string>(DelegateCache.Instance.qlg)
+                Conversion = new Func<double, double>(UnitConversion2.MetersPerSecondSquaredToFeetPerSecondSquared),
+                Label = StringTable.agei(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlg)
             };
             Parameter accelerationExtra = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpo),
-                tju = StringTable.aaou(),
-                tjw = new Func<string>(DelegateCache.Instance.qlh)
+                Conversion = new Func<double, double>(UnitConversion2.MetersPerSecondSquaredToStandardGravity),
+                Label = StringTable.aaou(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlh)
             };
             Parameter[] accelerationExtras = new Parameter[]
             {
@@ -101,89 +101,89 @@ namespace Vehicle.Diagnostics
             UnitCatalog.Acceleration = new ParameterSet(MeasurementUnit.Acceleration, accelerationBase, accelerationAlt, accelerationExtras);
             Parameter temperatureBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.afnx(),
-                tjw = new Func<string>(DelegateCache.Instance.qli)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.afnx(),
+                LabelText = new Func<string>(DelegateCache.Instance.qli)
             };
             Parameter temperatureAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.goh),
-                tju = StringTable.aauy(),
-                tjw = new Func<string>(DelegateCache.Instance.qlj)
+                Conversion = new Func<double, double>(UnitConversion2.CelsiusToFahrenheit),
+                Label = StringTable.aauy(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlj)
             };
             // Temperature has a base and one alternate and no extras. The empty array keeps it on
             // the four-argument form.
             UnitCatalog.Temperature = new ParameterSet(MeasurementUnit.Temperature, temperatureBase, temperatureAlt, new Parameter[0]);
             Parameter percentage = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aaot(),
-                tjw = new Func<string>(DelegateCache.Instance.qlk)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aaot(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlk)
             };
             // This is the two-argument form: a kind plus its one unit. The sets built this way
             // have no alternate to switch to, so the displayed value is always the base value
-            // after gnz.
+            // after Unchanged.
             UnitCatalog.Percentage = new ParameterSet(MeasurementUnit.Percentage, percentage);
             Parameter rpm = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agej(),
-                tjw = new Func<string>(DelegateCache.Instance.qll)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agej(),
+                LabelText = new Func<string>(DelegateCache.Instance.qll)
             };
             UnitCatalog.Rpm = new ParameterSet(MeasurementUnit.RPM, rpm);
             Parameter volts = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.afop(),
-                tjw = new Func<string>(DelegateCache.Instance.qlm)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.afop(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlm)
             };
             UnitCatalog.Volts = new ParameterSet(MeasurementUnit.Volts, volts);
             Parameter ratio = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agek(),
-                tjw = new Func<string>(DelegateCache.Instance.qln)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agek(),
+                LabelText = new Func<string>(DelegateCache.Instance.qln)
             };
             UnitCatalog.Ratio = new ParameterSet(MeasurementUnit.Ratio, ratio);
             Parameter microamps = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agel(),
-                tjw = new Func<string>(DelegateCache.Instance.qlo)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agel(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlo)
             };
             UnitCatalog.Microamps = new ParameterSet(MeasurementUnit.Microamps, microamps);
             Parameter milliamps = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agem(),
-                tjw = new Func<string>(DelegateCache.Instance.qlp)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agem(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlp)
             };
             UnitCatalog.Milliamps = new ParameterSet(MeasurementUnit.Milliamps, milliamps);
             Parameter amps = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.afnv(),
-                tjw = new Func<string>(DelegateCache.Instance.qlq)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.afnv(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlq)
             };
             UnitCatalog.Amps = new ParameterSet(MeasurementUnit.Amps, amps);
             Parameter milliampsPerSecond = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agen(),
-                tjw = new Func<string>(DelegateCache.Instance.qlr)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agen(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlr)
             };
             UnitCatalog.MilliampsPerSecond = new ParameterSet(MeasurementUnit.MilliampsPerSecond, milliampsPerSecond);
             Parameter pressureBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.ageo(),
-                tjw = new Func<string>(DelegateCache.Instance.qls)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.ageo(),
+                LabelText = new Func<string>(DelegateCache.Instance.qls)
             };
             Parameter pressureAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gol),
-                tju = StringTable.aaor(),
-                tjw = new Func<string>(DelegateCache.Instance.qlt)
+                Conversion = new Func<double, double>(UnitConversion2.KilopascalsToInchesOfMercury),
+                Label = StringTable.aaor(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlt)
             };
             // The conversion goj and label agep are also used by the fluid pressure alternate and
             // the boost alternate. The conversion gok with label aaom is also used by the boost
@@ -191,15 +191,15 @@ namespace Vehicle.Diagnostics
             // together.
             Parameter pressureExtra1 = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.goj),
-                tju = StringTable.agep(),
-                tjw = new Func<string>(DelegateCache.Instance.qlu)
+                Conversion = new Func<double, double>(UnitConversion2.KilopascalsToPoundsPerSquareInch),
+                Label = StringTable.agep(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlu)
             };
             Parameter pressureExtra2 = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gok),
-                tju = StringTable.aaom(),
-                tjw = new Func<string>(DelegateCache.Instance.qlv)
+                Conversion = new Func<double, double>(UnitConversion2.KilopascalsToBar),
+                Label = StringTable.aaom(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlv)
             };
             // Pressure has two extras, so its set has four units in total. Their order in this
             // array is the order they are passed to the ParameterSet constructor.
@@ -210,41 +210,41 @@ namespace Vehicle.Diagnostics
             };
             UnitCatalog.Pressure = new ParameterSet(MeasurementUnit.Pressure, pressureBase, pressureAlt, pressureExtras);
             // The label ageo is also used by the pressure base, the boost base and the vapor
-            // pressure extra. Because tju is called once per entry, each of these entries holds
+            // pressure extra. Because Label is called once per entry, each of these entries holds
             // its own result of that call.
             Parameter fluidPressureBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.ageo(),
-                tjw = new Func<string>(DelegateCache.Instance.qlw)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.ageo(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlw)
             };
             Parameter fluidPressureAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.goj),
-                tju = StringTable.agep(),
-                tjw = new Func<string>(DelegateCache.Instance.qlx)
+                Conversion = new Func<double, double>(UnitConversion2.KilopascalsToPoundsPerSquareInch),
+                Label = StringTable.agep(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlx)
             };
             UnitCatalog.FluidPressure = new ParameterSet(MeasurementUnit.FluidPressure, fluidPressureBase, fluidPressureAlt, new Parameter[0]);
             Parameter vaporPressureBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.ageq(),
-                tjw = new Func<string>(DelegateCache.Instance.qly)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.ageq(),
+                LabelText = new Func<string>(DelegateCache.Instance.qly)
             };
             Parameter vaporPressureAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gon),
-                tju = StringTable.ager(),
-                tjw = new Func<string>(DelegateCache.Instance.qlz)
+                Conversion = new Func<double, double>(UnitConversion2.PascalsToInchesOfWater),
+                Label = StringTable.ager(),
+                LabelText = new Func<string>(DelegateCache.Instance.qlz)
             };
             // This extra unit reuses ageo, the label of the base for pressure, fluid pressure and
-            // boost, but it pairs that label with the conversion goo and not gnz. Here a shared
+            // boost, but it pairs that label with the conversion goo and not Unchanged. Here a shared
             // label does not mean a shared conversion.
             Parameter vaporPressureExtra = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.goo),
-                tju = StringTable.ageo(),
-                tjw = new Func<string>(DelegateCache.Instance.qma)
+                Conversion = new Func<double, double>(UnitConversion2.PascalsToPoundsPerSquareInch),
+                Label = StringTable.ageo(),
+                LabelText = new Func<string>(DelegateCache.Instance.qma)
             };
             Parameter[] vaporPressureExtras = new Parameter[]
             {
@@ -255,86 +255,86 @@ namespace Vehicle.Diagnostics
             UnitCatalog.VaporPressure = new ParameterSet(MeasurementUnit.VaporPressure, vaporPressureBase, vaporPressureAlt, vaporPressureExtras);
             Parameter fluidVolumeBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.ages(),
-                tjw = new Func<string>(DelegateCache.Instance.qmb)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.ages(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmb)
             };
             Parameter fluidVolumeAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.got),
-                tju = StringTable.aget(),
-                tjw = new Func<string>(DelegateCache.Instance.qmc)
+                Conversion = new Func<double, double>(UnitConversion2.LitersToUsGallons),
+                Label = StringTable.aget(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmc)
             };
-            // This entry sets tjy as well as tju and tjw. Only four entries in the whole catalog
-            // set tjy: this one, the first fuel economy alternate, the first fuel economy extra
-            // and the fuel rate extra. Every other entry leaves tjy at its default value, so any
-            // code that reads tjy has to cope with it being unset.
+            // This entry sets SecondLabelText as well as Label and LabelText. Only four entries in the whole catalog
+            // set SecondLabelText: this one, the first fuel economy alternate, the first fuel economy extra
+            // and the fuel rate extra. Every other entry leaves SecondLabelText at its default value, so any
+            // code that reads SecondLabelText has to cope with it being unset.
             Parameter fluidVolumeExtra = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gov),
-                tju = StringTable.ageu(),
-                tjw = new Func<string>(DelegateCache.Instance.qmd),
-                tjy = new Func<string>(DelegateCache.Instance.qme)
+                Conversion = new Func<double, double>(UnitConversion2.LitersToImperialGallons),
+                Label = StringTable.ageu(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmd),
+                SecondLabelText = new Func<string>(DelegateCache.Instance.qme)
             };
             Parameter[] fluidVolumeExtras = new Parameter[]
             {
                 fluidVolumeExtra
             };
-            // The fluid volume set has three units. Only the extra carries tjy.
+            // The fluid volume set has three units. Only the extra carries SecondLabelText.
             UnitCatalog.FluidVolume = new ParameterSet(MeasurementUnit.FluidVolume, fluidVolumeBase, fluidVolumeAlt, fluidVolumeExtras);
             Parameter seconds = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agev(),
-                tjw = new Func<string>(DelegateCache.Instance.qmf)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agev(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmf)
             };
             UnitCatalog.Seconds = new ParameterSet(MeasurementUnit.Seconds, seconds);
             Parameter minutes = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agbo(),
-                tjw = new Func<string>(DelegateCache.Instance.qmg)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agbo(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmg)
             };
             UnitCatalog.Minutes = new ParameterSet(MeasurementUnit.Minutes, minutes);
             Parameter quantity = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agew(),
-                tjw = new Func<string>(DelegateCache.Instance.qmh)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agew(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmh)
             };
             UnitCatalog.Quantity = new ParameterSet(MeasurementUnit.Quantity, quantity);
             Parameter fuelEconomyBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agex(),
-                tjw = new Func<string>(DelegateCache.Instance.qmi)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agex(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmi)
             };
-            // This entry also sets tjy, in addition to tjw, so it carries one more label getter
+            // This entry also sets SecondLabelText, in addition to LabelText, so it carries one more label getter
             // than most entries.
             Parameter fuelEconomyAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gox),
-                tju = StringTable.agey(),
-                tjw = new Func<string>(DelegateCache.Instance.qmj),
-                tjy = new Func<string>(DelegateCache.Instance.qmk)
+                Conversion = new Func<double, double>(UnitConversion2.LitersPer100KilometersToUsMilesPerGallon),
+                Label = StringTable.agey(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmj),
+                SecondLabelText = new Func<string>(DelegateCache.Instance.qmk)
             };
-            // This entry sets tjy too. Its neighbour fuelEconomyExtra2 does not, so entries within
+            // This entry sets SecondLabelText too. Its neighbour fuelEconomyExtra2 does not, so entries within
             // one set can differ in which label members they fill.
             Parameter fuelEconomyExtra1 = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.goz),
-                tju = StringTable.agez(),
-                tjw = new Func<string>(DelegateCache.Instance.qml),
-                tjy = new Func<string>(DelegateCache.Instance.qmm)
+                Conversion = new Func<double, double>(UnitConversion2.LitersPer100KilometersToImperialMilesPerGallon),
+                Label = StringTable.agez(),
+                LabelText = new Func<string>(DelegateCache.Instance.qml),
+                SecondLabelText = new Func<string>(DelegateCache.Instance.qmm)
             };
             Parameter fuelEconomyExtra2 = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gow),
-                tju = StringTable.agfa(),
-                tjw = new Func<string>(DelegateCache.Instance.qmn)
+                Conversion = new Func<double, double>(UnitConversion2.LitersPer100KilometersToKilometersPerLiter),
+                Label = StringTable.agfa(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmn)
             };
             // Fuel economy also has two extras, for four units in total. The extra that carries
-            // tjy comes first in this array.
+            // SecondLabelText comes first in this array.
             Parameter[] fuelEconomyExtras = new Parameter[]
             {
                 fuelEconomyExtra1,
@@ -345,23 +345,23 @@ namespace Vehicle.Diagnostics
             UnitCatalog.FuelEconomy = new ParameterSet(MeasurementUnit.FuelEconomy, fuelEconomyBase, fuelEconomyAlt, fuelEconomyExtras);
             Parameter fuelRateBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfb(),
-                tjw = new Func<string>(DelegateCache.Instance.qmo)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfb(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmo)
             };
             Parameter fuelRateAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gop),
-                tju = StringTable.agfc(),
-                tjw = new Func<string>(DelegateCache.Instance.qmp)
+                Conversion = new Func<double, double>(UnitConversion2.LitersPerHourToUsGallonsPerHour),
+                Label = StringTable.agfc(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmp)
             };
-            // This entry sets tjy as well. It is the only entry in the fuel rate set that does.
+            // This entry sets SecondLabelText as well. It is the only entry in the fuel rate set that does.
             Parameter fuelRateExtra = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gor),
-                tju = StringTable.agfd(),
-                tjw = new Func<string>(DelegateCache.Instance.qmq),
-                tjy = new Func<string>(DelegateCache.Instance.qmr)
+                Conversion = new Func<double, double>(UnitConversion2.LitersPerHourToImperialGallonsPerHour),
+                Label = StringTable.agfd(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmq),
+                SecondLabelText = new Func<string>(DelegateCache.Instance.qmr)
             };
             // The extras array is written inline here rather than held in a local variable. It
             // still holds exactly one extra, in the same position as a local array would.
@@ -371,22 +371,22 @@ namespace Vehicle.Diagnostics
             });
             Parameter timingAngle = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfe(),
-                tjw = new Func<string>(DelegateCache.Instance.qms)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfe(),
+                LabelText = new Func<string>(DelegateCache.Instance.qms)
             };
             UnitCatalog.TimingAngle = new ParameterSet(MeasurementUnit.TimingAngle, timingAngle);
             Parameter airflowBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agff(),
-                tjw = new Func<string>(DelegateCache.Instance.qmt)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agff(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmt)
             };
             Parameter airflowAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpe),
-                tju = StringTable.agfg(),
-                tjw = new Func<string>(DelegateCache.Instance.qmu)
+                Conversion = new Func<double, double>(UnitConversion2.GramsPerSecondToPoundsPerMinute),
+                Label = StringTable.agfg(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmu)
             };
             UnitCatalog.Airflow = new ParameterSet(MeasurementUnit.Airflow, airflowBase, airflowAlt, new Parameter[0]);
             // Boost repeats the pressure base, the goj/agep alternate and the gok/aaom extra. It
@@ -394,21 +394,21 @@ namespace Vehicle.Diagnostics
             // set's entries does not affect the other.
             Parameter boostBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.ageo(),
-                tjw = new Func<string>(DelegateCache.Instance.qmv)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.ageo(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmv)
             };
             Parameter boostAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.goj),
-                tju = StringTable.agep(),
-                tjw = new Func<string>(DelegateCache.Instance.qmw)
+                Conversion = new Func<double, double>(UnitConversion2.KilopascalsToPoundsPerSquareInch),
+                Label = StringTable.agep(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmw)
             };
             Parameter boostExtra = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gok),
-                tju = StringTable.aaom(),
-                tjw = new Func<string>(DelegateCache.Instance.qmx)
+                Conversion = new Func<double, double>(UnitConversion2.KilopascalsToBar),
+                Label = StringTable.aaom(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmx)
             };
             UnitCatalog.Boost = new ParameterSet(MeasurementUnit.Boost, boostBase, boostAlt, new Parameter[]
             {
@@ -418,112 +418,112 @@ namespace Vehicle.Diagnostics
             // up a set by kind therefore gets a set back for None too, not a missing value.
             Parameter none = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfh(),
-                tjw = new Func<string>(DelegateCache.Instance.qmy)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfh(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmy)
             };
             UnitCatalog.None = new ParameterSet(MeasurementUnit.None, none);
             Parameter rotationRate = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfi(),
-                tjw = new Func<string>(DelegateCache.Instance.qmz)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfi(),
+                LabelText = new Func<string>(DelegateCache.Instance.qmz)
             };
             UnitCatalog.RotationRate = new ParameterSet(MeasurementUnit.RotationRate, rotationRate);
             // The label agfe is shared with the timing angle entry, so the two sets display the
             // same label from StringTable.
             Parameter angle = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfe(),
-                tjw = new Func<string>(DelegateCache.Instance.qna)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfe(),
+                LabelText = new Func<string>(DelegateCache.Instance.qna)
             };
             UnitCatalog.Angle = new ParameterSet(MeasurementUnit.Angle, angle);
             Parameter resistance = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfj(),
-                tjw = new Func<string>(DelegateCache.Instance.qnb)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfj(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnb)
             };
             UnitCatalog.Resistance = new ParameterSet(MeasurementUnit.Resistance, resistance);
             Parameter smallResistance = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfk(),
-                tjw = new Func<string>(DelegateCache.Instance.qnc)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfk(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnc)
             };
             UnitCatalog.SmallResistance = new ParameterSet(MeasurementUnit.SmallResistance, smallResistance);
             Parameter electricCharge = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aaoi(),
-                tjw = new Func<string>(DelegateCache.Instance.qnd)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aaoi(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnd)
             };
             UnitCatalog.ElectricCharge = new ParameterSet(MeasurementUnit.ElectricCharge, electricCharge);
             Parameter smallSpeed = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfl(),
-                tjw = new Func<string>(DelegateCache.Instance.qne)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfl(),
+                LabelText = new Func<string>(DelegateCache.Instance.qne)
             };
             UnitCatalog.SmallSpeed = new ParameterSet(MeasurementUnit.SmallSpeed, smallSpeed);
             Parameter frequency = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfm(),
-                tjw = new Func<string>(DelegateCache.Instance.qnf)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfm(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnf)
             };
             UnitCatalog.Frequency = new ParameterSet(MeasurementUnit.Frequency, frequency);
             Parameter massBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aaof(),
-                tjw = new Func<string>(DelegateCache.Instance.qng)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aaof(),
+                LabelText = new Func<string>(DelegateCache.Instance.qng)
             };
             Parameter massAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpj),
-                tju = StringTable.agfn(),
-                tjw = new Func<string>(DelegateCache.Instance.qnh)
+                Conversion = new Func<double, double>(UnitConversion2.KilogramsToPounds),
+                Label = StringTable.agfn(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnh)
             };
             UnitCatalog.Mass = new ParameterSet(MeasurementUnit.Mass, massBase, massAlt, new Parameter[0]);
             Parameter smallMass = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aaoe(),
-                tjw = new Func<string>(DelegateCache.Instance.qni)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aaoe(),
+                LabelText = new Func<string>(DelegateCache.Instance.qni)
             };
             UnitCatalog.SmallMass = new ParameterSet(MeasurementUnit.SmallMass, smallMass);
             Parameter electricPowerBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfo(),
-                tjw = new Func<string>(DelegateCache.Instance.qnj)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfo(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnj)
             };
             Parameter electricPowerAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpu),
-                tju = StringTable.agfp(),
-                tjw = new Func<string>(DelegateCache.Instance.qnk)
+                Conversion = new Func<double, double>(UnitConversion2.ElectricKilowattsToHorsepower),
+                Label = StringTable.agfp(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnk)
             };
             UnitCatalog.ElectricPower = new ParameterSet(MeasurementUnit.ElectricPower, electricPowerBase, electricPowerAlt, new Parameter[0]);
             Parameter powerBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfq(),
-                tjw = new Func<string>(DelegateCache.Instance.qnl)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfq(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnl)
             };
             Parameter powerAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpv),
-                tju = StringTable.agfr(),
-                tjw = new Func<string>(DelegateCache.Instance.qnm)
+                Conversion = new Func<double, double>(UnitConversion2.KilowattsToHorsepower),
+                Label = StringTable.agfr(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnm)
             };
             Parameter powerExtra = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpx),
-                tju = StringTable.aaoc(),
-                tjw = new Func<string>(DelegateCache.Instance.qnn)
+                Conversion = new Func<double, double>(UnitConversion2.KilowattsToMetricHorsepower),
+                Label = StringTable.aaoc(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnn)
             };
             // Power has three units: the base, the gpv alternate and one gpx extra.
             UnitCatalog.Power = new ParameterSet(MeasurementUnit.Power, powerBase, powerAlt, new Parameter[]
@@ -532,21 +532,21 @@ namespace Vehicle.Diagnostics
             });
             Parameter torqueBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfs(),
-                tjw = new Func<string>(DelegateCache.Instance.qno)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfs(),
+                LabelText = new Func<string>(DelegateCache.Instance.qno)
             };
             Parameter torqueAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpp),
-                tju = StringTable.agft(),
-                tjw = new Func<string>(DelegateCache.Instance.qnp)
+                Conversion = new Func<double, double>(UnitConversion2.NewtonMetersToPoundFeet),
+                Label = StringTable.agft(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnp)
             };
             Parameter torqueExtra = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpr),
-                tju = StringTable.agfu(),
-                tjw = new Func<string>(DelegateCache.Instance.qnq)
+                Conversion = new Func<double, double>(UnitConversion2.NewtonMetersToKilogramMeters),
+                Label = StringTable.agfu(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnq)
             };
             // Torque has three units: the base, the gpp alternate and one gpr extra.
             UnitCatalog.Torque = new ParameterSet(MeasurementUnit.Torque, torqueBase, torqueAlt, new Parameter[]
@@ -555,415 +555,415 @@ namespace Vehicle.Diagnostics
             });
             Parameter smallVolume = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfv(),
-                tjw = new Func<string>(DelegateCache.Instance.qnr)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfv(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnr)
             };
             UnitCatalog.SmallVolume = new ParameterSet(MeasurementUnit.SmallVolume, smallVolume);
             Parameter smallDistance = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfw(),
-                tjw = new Func<string>(DelegateCache.Instance.qns)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfw(),
+                LabelText = new Func<string>(DelegateCache.Instance.qns)
             };
             UnitCatalog.SmallDistance = new ParameterSet(MeasurementUnit.SmallDistance, smallDistance);
             Parameter microDistance = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfx(),
-                tjw = new Func<string>(DelegateCache.Instance.qnt)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfx(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnt)
             };
             UnitCatalog.MicroDistance = new ParameterSet(MeasurementUnit.MicroDistance, microDistance);
             Parameter revsPerDistanceBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agfy(),
-                tjw = new Func<string>(DelegateCache.Instance.qnu)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agfy(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnu)
             };
             Parameter revsPerDistanceAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gps),
-                tju = StringTable.agfz(),
-                tjw = new Func<string>(DelegateCache.Instance.qnv)
+                Conversion = new Func<double, double>(UnitConversion2.RevolutionsPerKilometerToRevolutionsPerMile),
+                Label = StringTable.agfz(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnv)
             };
             UnitCatalog.RevsPerDistance = new ParameterSet(MeasurementUnit.RevsPerDistance, revsPerDistanceBase, revsPerDistanceAlt, new Parameter[0]);
             Parameter force = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.afoh(),
-                tjw = new Func<string>(DelegateCache.Instance.qnw)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.afoh(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnw)
             };
             UnitCatalog.Force = new ParameterSet(MeasurementUnit.Force, force);
             Parameter illuminance = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aanz(),
-                tjw = new Func<string>(DelegateCache.Instance.qnx)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aanz(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnx)
             };
             UnitCatalog.Illuminance = new ParameterSet(MeasurementUnit.Illuminance, illuminance);
             Parameter partsPerMillion = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aany(),
-                tjw = new Func<string>(DelegateCache.Instance.qny)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aany(),
+                LabelText = new Func<string>(DelegateCache.Instance.qny)
             };
             UnitCatalog.PartsPerMillion = new ParameterSet(MeasurementUnit.PartsPerMillion, partsPerMillion);
             Parameter years = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aanx(),
-                tjw = new Func<string>(DelegateCache.Instance.qnz)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aanx(),
+                LabelText = new Func<string>(DelegateCache.Instance.qnz)
             };
             UnitCatalog.Years = new ParameterSet(MeasurementUnit.Years, years);
             Parameter days = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aanw(),
-                tjw = new Func<string>(DelegateCache.Instance.qoa)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aanw(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoa)
             };
             UnitCatalog.Days = new ParameterSet(MeasurementUnit.Days, days);
             Parameter hours = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aanv(),
-                tjw = new Func<string>(DelegateCache.Instance.qob)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aanv(),
+                LabelText = new Func<string>(DelegateCache.Instance.qob)
             };
             UnitCatalog.Hours = new ParameterSet(MeasurementUnit.Hours, hours);
             Parameter milliseconds = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aanu(),
-                tjw = new Func<string>(DelegateCache.Instance.qoc)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aanu(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoc)
             };
             UnitCatalog.Milliseconds = new ParameterSet(MeasurementUnit.Milliseconds, milliseconds);
             Parameter microseconds = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aant(),
-                tjw = new Func<string>(DelegateCache.Instance.qod)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aant(),
+                LabelText = new Func<string>(DelegateCache.Instance.qod)
             };
             UnitCatalog.Microseconds = new ParameterSet(MeasurementUnit.Microseconds, microseconds);
             Parameter millivolts = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aans(),
-                tjw = new Func<string>(DelegateCache.Instance.qoe)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aans(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoe)
             };
             UnitCatalog.Millivolts = new ParameterSet(MeasurementUnit.Millivolts, millivolts);
             Parameter altitudeBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agga(),
-                tjw = new Func<string>(DelegateCache.Instance.qof)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agga(),
+                LabelText = new Func<string>(DelegateCache.Instance.qof)
             };
             Parameter altitudeAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpz),
-                tju = StringTable.aggb(),
-                tjw = new Func<string>(DelegateCache.Instance.qog)
+                Conversion = new Func<double, double>(UnitConversion2.MetersToFeet),
+                Label = StringTable.aggb(),
+                LabelText = new Func<string>(DelegateCache.Instance.qog)
             };
             UnitCatalog.Altitude = new ParameterSet(MeasurementUnit.Altitude, altitudeBase, altitudeAlt, new Parameter[0]);
             Parameter magneticField = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aggc(),
-                tjw = new Func<string>(DelegateCache.Instance.qoh)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aggc(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoh)
             };
             UnitCatalog.MagneticField = new ParameterSet(MeasurementUnit.MagneticField, magneticField);
             Parameter massPerRev = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aggd(),
-                tjw = new Func<string>(DelegateCache.Instance.qoi)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aggd(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoi)
             };
             UnitCatalog.MassPerRev = new ParameterSet(MeasurementUnit.MassPerRev, massPerRev);
             Parameter volumePerStroke = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.agge(),
-                tjw = new Func<string>(DelegateCache.Instance.qoj)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.agge(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoj)
             };
             UnitCatalog.VolumePerStroke = new ParameterSet(MeasurementUnit.VolumePerStroke, volumePerStroke);
             Parameter largePressure = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aano(),
-                tjw = new Func<string>(DelegateCache.Instance.qok)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aano(),
+                LabelText = new Func<string>(DelegateCache.Instance.qok)
             };
             UnitCatalog.LargePressure = new ParameterSet(MeasurementUnit.LargePressure, largePressure);
             Parameter largePressureRate = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aggf(),
-                tjw = new Func<string>(DelegateCache.Instance.qol)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aggf(),
+                LabelText = new Func<string>(DelegateCache.Instance.qol)
             };
             UnitCatalog.LargePressureRate = new ParameterSet(MeasurementUnit.LargePressureRate, largePressureRate);
             Parameter frequencykHz = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aanm(),
-                tjw = new Func<string>(DelegateCache.Instance.qom)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aanm(),
+                LabelText = new Func<string>(DelegateCache.Instance.qom)
             };
             UnitCatalog.FrequencykHz = new ParameterSet(MeasurementUnit.FrequencykHz, frequencykHz);
             Parameter energykWh = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aggg(),
-                tjw = new Func<string>(DelegateCache.Instance.qon)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aggg(),
+                LabelText = new Func<string>(DelegateCache.Instance.qon)
             };
             UnitCatalog.EnergykWh = new ParameterSet(MeasurementUnit.EnergykWh, energykWh);
             Parameter energykJ = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aank(),
-                tjw = new Func<string>(DelegateCache.Instance.qoo)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aank(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoo)
             };
             UnitCatalog.EnergykJ = new ParameterSet(MeasurementUnit.EnergykJ, energykJ);
             Parameter volumetricFlowRate = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aggh(),
-                tjw = new Func<string>(DelegateCache.Instance.qop)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aggh(),
+                LabelText = new Func<string>(DelegateCache.Instance.qop)
             };
             UnitCatalog.VolumetricFlowRate = new ParameterSet(MeasurementUnit.VolumetricFlowRate, volumetricFlowRate);
             Parameter smallFluidVolume = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aani(),
-                tjw = new Func<string>(DelegateCache.Instance.qoq)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aani(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoq)
             };
             UnitCatalog.SmallFluidVolume = new ParameterSet(MeasurementUnit.SmallFluidVolume, smallFluidVolume);
             Parameter normalAirflow = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aggi(),
-                tjw = new Func<string>(DelegateCache.Instance.qor)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aggi(),
+                LabelText = new Func<string>(DelegateCache.Instance.qor)
             };
             UnitCatalog.NormalAirflow = new ParameterSet(MeasurementUnit.NormalAirflow, normalAirflow);
             Parameter irradiance = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aggj(),
-                tjw = new Func<string>(DelegateCache.Instance.qos)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aggj(),
+                LabelText = new Func<string>(DelegateCache.Instance.qos)
             };
             UnitCatalog.Irradiance = new ParameterSet(MeasurementUnit.Irradiance, irradiance);
             Parameter ampSeconds = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aanf(),
-                tjw = new Func<string>(DelegateCache.Instance.qot)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aanf(),
+                LabelText = new Func<string>(DelegateCache.Instance.qot)
             };
             UnitCatalog.AmpSeconds = new ParameterSet(MeasurementUnit.AmpSeconds, ampSeconds);
             Parameter shortDistanceBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aggk(),
-                tjw = new Func<string>(DelegateCache.Instance.qou)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aggk(),
+                LabelText = new Func<string>(DelegateCache.Instance.qou)
             };
             // This alternate reuses UnitConversion2.gpz, the same conversion as the altitude
             // alternate. Any change to gpz shifts both sets.
             Parameter shortDistanceAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gpz),
-                tju = (string)StringTable.DecodeText12594Len14(),
-                tjw = new Func<string>(DelegateCache.Instance.qov)
+                Conversion = new Func<double, double>(UnitConversion2.MetersToFeet),
+                Label = (string)StringTable.DecodeText12594Len14(),
+                LabelText = new Func<string>(DelegateCache.Instance.qov)
             };
             UnitCatalog.ShortDistance = new ParameterSet(MeasurementUnit.ShortDistance, shortDistanceBase, shortDistanceAlt, new Parameter[0]);
             Parameter decibels = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aand(),
-                tjw = new Func<string>(DelegateCache.Instance.qow)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aand(),
+                LabelText = new Func<string>(DelegateCache.Instance.qow)
             };
             UnitCatalog.Decibels = new ParameterSet(MeasurementUnit.Decibels, decibels);
             Parameter decibelHertz = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText6764Len10(),
-                tjw = new Func<string>(DelegateCache.Instance.qox)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText6764Len10(),
+                LabelText = new Func<string>(DelegateCache.Instance.qox)
             };
             UnitCatalog.DecibelHertz = new ParameterSet(MeasurementUnit.DecibelHertz, decibelHertz);
             Parameter pixels = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aanb(),
-                tjw = new Func<string>(DelegateCache.Instance.qoy)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aanb(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoy)
             };
             UnitCatalog.Pixels = new ParameterSet(MeasurementUnit.Pixels, pixels);
             Parameter revsPerSecondSquared = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText33476Len12(),
-                tjw = new Func<string>(DelegateCache.Instance.qoz)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText33476Len12(),
+                LabelText = new Func<string>(DelegateCache.Instance.qoz)
             };
             UnitCatalog.RevsPerSecondSquared = new ParameterSet(MeasurementUnit.RevsPerSecondSquared, revsPerSecondSquared);
             Parameter speedPerRpmBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText13106Len16(),
-                tjw = new Func<string>(DelegateCache.Instance.qpa)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText13106Len16(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpa)
             };
             // This alternate reuses UnitConversion2.gob, the same conversion as the speed
             // alternate. Any change to gob shifts both sets.
             Parameter speedPerRpmAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gob),
-                tju = (string)StringTable.DecodeText108804Len14(),
-                tjw = new Func<string>(DelegateCache.Instance.qpb)
+                Conversion = new Func<double, double>(UnitConversion2.KilometersPerHourToMilesPerHour),
+                Label = (string)StringTable.DecodeText108804Len14(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpb)
             };
             UnitCatalog.SpeedPerRpm = new ParameterSet(MeasurementUnit.SpeedPerRPM, speedPerRpmBase, speedPerRpmAlt, new Parameter[0]);
             Parameter inverseShortDistanceBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText87056Len18(),
-                tjw = new Func<string>(DelegateCache.Instance.qpc)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText87056Len18(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpc)
             };
             Parameter inverseShortDistanceAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gqa),
-                tju = (string)StringTable.DecodeText55880Len20(),
-                tjw = new Func<string>(DelegateCache.Instance.qpd)
+                Conversion = new Func<double, double>(UnitConversion2.PerMeterToPerFoot),
+                Label = (string)StringTable.DecodeText55880Len20(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpd)
             };
             // This alternate uses UnitConversion2.gqa. No other entry in the catalog uses it.
             UnitCatalog.InverseShortDistance = new ParameterSet(MeasurementUnit.InverseShortDistance, inverseShortDistanceBase, inverseShortDistanceAlt, new Parameter[0]);
             Parameter energyEconomyBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText22916Len12(),
-                tjw = new Func<string>(DelegateCache.Instance.qpe)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText22916Len12(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpe)
             };
             // This alternate reuses UnitConversion2.god, the same conversion as the distance
             // alternate. Any change to god shifts both sets.
             Parameter energyEconomyAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.god),
-                tju = (string)StringTable.DecodeText5204Len18(),
-                tjw = new Func<string>(DelegateCache.Instance.qpf)
+                Conversion = new Func<double, double>(UnitConversion2.KilometersToMiles),
+                Label = (string)StringTable.DecodeText5204Len18(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpf)
             };
             UnitCatalog.EnergyEconomyDistancePerkWh = new ParameterSet(MeasurementUnit.EnergyEconomyDistancePerkWh, energyEconomyBase, energyEconomyAlt, new Parameter[0]);
             Parameter magneticFluxMicroWebers = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText93746Len6(),
-                tjw = new Func<string>(DelegateCache.Instance.qpg)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText93746Len6(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpg)
             };
             UnitCatalog.MagneticFluxMicroWebers = new ParameterSet(MeasurementUnit.MagneticFluxMicroWebers, magneticFluxMicroWebers);
             Parameter massPerCp = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText39682Len10(),
-                tjw = new Func<string>(DelegateCache.Instance.qph)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText39682Len10(),
+                LabelText = new Func<string>(DelegateCache.Instance.qph)
             };
             UnitCatalog.MassPerCp = new ParameterSet(MeasurementUnit.MassPerCp, massPerCp);
             Parameter massPerStroke = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText68620Len18(),
-                tjw = new Func<string>(DelegateCache.Instance.qpi)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText68620Len18(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpi)
             };
             UnitCatalog.MassPerStroke = new ParameterSet(MeasurementUnit.MassPerStroke, massPerStroke);
             Parameter positiveKineticEnergy = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText4448Len12(),
-                tjw = new Func<string>(DelegateCache.Instance.qpj)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText4448Len12(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpj)
             };
             UnitCatalog.PositiveKineticEnergy = new ParameterSet(MeasurementUnit.PositiveKineticEnergy, positiveKineticEnergy);
             Parameter angularAcceleration = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText4236Len12(),
-                tjw = new Func<string>(DelegateCache.Instance.qpk)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText4236Len12(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpk)
             };
             UnitCatalog.AngularAcceleration = new ParameterSet(MeasurementUnit.AngularAcceleration, angularAcceleration);
             Parameter smallPressureRate = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText99770Len8(),
-                tjw = new Func<string>(DelegateCache.Instance.qpl)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText99770Len8(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpl)
             };
             UnitCatalog.SmallPressureRate = new ParameterSet(MeasurementUnit.SmallPressureRate, smallPressureRate);
             Parameter months = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aamn(),
-                tjw = new Func<string>(DelegateCache.Instance.qpm)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aamn(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpm)
             };
             UnitCatalog.Months = new ParameterSet(MeasurementUnit.Months, months);
             Parameter temperatureRateBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText3854Len6(),
-                tjw = new Func<string>(DelegateCache.Instance.qpn)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText3854Len6(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpn)
             };
             // This alternate reuses UnitConversion2.goh, the same conversion as the temperature
             // alternate. Any change to goh shifts both sets.
             Parameter temperatureRateAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.goh),
-                tju = (string)StringTable.DecodeText74058Len6(),
-                tjw = new Func<string>(DelegateCache.Instance.qpo)
+                Conversion = new Func<double, double>(UnitConversion2.CelsiusToFahrenheit),
+                Label = (string)StringTable.DecodeText74058Len6(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpo)
             };
             UnitCatalog.TemperatureRate = new ParameterSet(MeasurementUnit.TemperatureRate, temperatureRateBase, temperatureRateAlt, new Parameter[0]);
             Parameter voltsPerSecond = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText3592Len6(),
-                tjw = new Func<string>(DelegateCache.Instance.qpp)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText3592Len6(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpp)
             };
             UnitCatalog.VoltsPerSecond = new ParameterSet(MeasurementUnit.VoltsPerSecond, voltsPerSecond);
             Parameter capacitancepF = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = StringTable.aamj(),
-                tjw = new Func<string>(DelegateCache.Instance.qpq)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = StringTable.aamj(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpq)
             };
             UnitCatalog.CapacitancepF = new ParameterSet(MeasurementUnit.CapacitancepF, capacitancepF);
             Parameter capacitanceuF = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText3396Len4(),
-                tjw = new Func<string>(DelegateCache.Instance.qpr)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText3396Len4(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpr)
             };
             UnitCatalog.CapacitanceuF = new ParameterSet(MeasurementUnit.CapacitanceuF, capacitanceuF);
             Parameter rpmRate = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText60038Len10(),
-                tjw = new Func<string>(DelegateCache.Instance.qps)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText60038Len10(),
+                LabelText = new Func<string>(DelegateCache.Instance.qps)
             };
             UnitCatalog.RpmRate = new ParameterSet(MeasurementUnit.RPMRate, rpmRate);
             Parameter rpmPerSpeedBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText12548Len16(),
-                tjw = new Func<string>(DelegateCache.Instance.qpt)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText12548Len16(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpt)
             };
             Parameter rpmPerSpeedAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.goa),
-                tju = (string)StringTable.DecodeText80028Len14(),
-                tjw = new Func<string>(DelegateCache.Instance.qpu)
+                Conversion = new Func<double, double>(UnitConversion2.PerKilometerPerHourToPerMilePerHour),
+                Label = (string)StringTable.DecodeText80028Len14(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpu)
             };
             UnitCatalog.RpmPerSpeed = new ParameterSet(MeasurementUnit.RPMPerSpeed, rpmPerSpeedBase, rpmPerSpeedAlt, new Parameter[0]);
             Parameter density = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText2724Len10(),
-                tjw = new Func<string>(DelegateCache.Instance.qpv)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText2724Len10(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpv)
             };
             UnitCatalog.Density = new ParameterSet(MeasurementUnit.Density, density);
             Parameter co2RateBase = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gnz),
-                tju = (string)StringTable.DecodeText2624Len8(),
-                tjw = new Func<string>(DelegateCache.Instance.qpw)
+                Conversion = new Func<double, double>(UnitConversion2.Unchanged),
+                Label = (string)StringTable.DecodeText2624Len8(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpw)
             };
             Parameter co2RateAlt = new Parameter
             {
-                tjz = new Func<double, double>(UnitConversion2.gqc),
-                tju = (string)StringTable.DecodeText103390Len14(),
-                tjw = new Func<string>(DelegateCache.Instance.qpx)
+                Conversion = new Func<double, double>(UnitConversion2.GramsPerKilometerToGramsPerMile),
+                Label = (string)StringTable.DecodeText103390Len14(),
+                LabelText = new Func<string>(DelegateCache.Instance.qpx)
             };
             // Co2Rate is the last assignment, so every other field is already set by the time this
             // line runs.
@@ -1072,7 +1072,7 @@ namespace Vehicle.Diagnostics
         private sealed partial class DelegateCache
         {
             /// <summary>
-            /// This is the single shared instance whose methods back every tjw and tjy getter in
+            /// This is the single shared instance whose methods back every LabelText and SecondLabelText getter in
             /// the catalog. The nested type's own static constructor assigns it, so it is in place
             /// before the outer initializer first reads DelegateCache.Instance.
             /// </summary>

@@ -18,7 +18,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// The base unit itself.
 		/// </summary>
-		internal static double gnz(double value)
+		internal static double Unchanged(double value)
 		{
 			return value;
 		}
@@ -26,7 +26,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilometers per hour to miles per hour.
 		/// </summary>
-		internal static double gob(double value)
+		internal static double KilometersPerHourToMilesPerHour(double value)
 		{
 			return value * milesPerKilometer;
 		}
@@ -34,7 +34,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilometers to miles.
 		/// </summary>
-		internal static double god(double value)
+		internal static double KilometersToMiles(double value)
 		{
 			return value / kilometersPerMile;
 		}
@@ -42,7 +42,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilometers to feet.
 		/// </summary>
-		internal static double gof(double value)
+		internal static double KilometersToFeet(double value)
 		{
 			return value * milesPerKilometer * feetPerMile;
 		}
@@ -50,7 +50,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Per kilometer per hour to per mile per hour, such as RPM per speed.
 		/// </summary>
-		internal static double goa(double value)
+		internal static double PerKilometerPerHourToPerMilePerHour(double value)
 		{
 			return value * kilometersPerMile;
 		}
@@ -58,7 +58,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Degrees Celsius to degrees Fahrenheit.
 		/// </summary>
-		internal static double goh(double value)
+		internal static double CelsiusToFahrenheit(double value)
 		{
 			return value * 9.0 / 5.0 + 32.0;
 		}
@@ -66,7 +66,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilopascals to pounds per square inch.
 		/// </summary>
-		internal static double goj(double value)
+		internal static double KilopascalsToPoundsPerSquareInch(double value)
 		{
 			return value * psiPerKilopascal;
 		}
@@ -74,7 +74,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilopascals to bar.
 		/// </summary>
-		internal static double gok(double value)
+		internal static double KilopascalsToBar(double value)
 		{
 			return value / kilopascalsPerBar;
 		}
@@ -82,7 +82,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilopascals to inches of mercury.
 		/// </summary>
-		internal static double gol(double value)
+		internal static double KilopascalsToInchesOfMercury(double value)
 		{
 			return value * inchesOfMercuryPerKilopascal;
 		}
@@ -90,7 +90,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Pascals to inches of water.
 		/// </summary>
-		internal static double gon(double value)
+		internal static double PascalsToInchesOfWater(double value)
 		{
 			return value * inchesOfWaterPerPascal;
 		}
@@ -98,7 +98,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Pascals to pounds per square inch.
 		/// </summary>
-		internal static double goo(double value)
+		internal static double PascalsToPoundsPerSquareInch(double value)
 		{
 			return value / 1000.0 * psiPerKilopascal;
 		}
@@ -106,7 +106,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Liters to US gallons.
 		/// </summary>
-		internal static double got(double value)
+		internal static double LitersToUsGallons(double value)
 		{
 			return value / litersPerUsGallon;
 		}
@@ -114,7 +114,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Liters to imperial gallons.
 		/// </summary>
-		internal static double gov(double value)
+		internal static double LitersToImperialGallons(double value)
 		{
 			return value / litersPerImperialGallon;
 		}
@@ -122,7 +122,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Liters per 100 km to US miles per gallon.
 		/// </summary>
-		internal static double gox(double value)
+		internal static double LitersPer100KilometersToUsMilesPerGallon(double value)
 		{
 			return 100.0 / value / kilometersPerLiterPerMpg;
 		}
@@ -130,15 +130,15 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Liters per 100 km to imperial miles per gallon.
 		/// </summary>
-		internal static double goz(double value)
+		internal static double LitersPer100KilometersToImperialMilesPerGallon(double value)
 		{
-			return gox(value) * litersPerImperialGallon / litersPerUsGallon;
+			return LitersPer100KilometersToUsMilesPerGallon(value) * litersPerImperialGallon / litersPerUsGallon;
 		}
 
 		/// <summary>
 		/// Liters per 100 km to kilometers per liter.
 		/// </summary>
-		internal static double gow(double value)
+		internal static double LitersPer100KilometersToKilometersPerLiter(double value)
 		{
 			return 100.0 / value;
 		}
@@ -146,7 +146,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Liters per hour to US gallons per hour.
 		/// </summary>
-		internal static double gop(double value)
+		internal static double LitersPerHourToUsGallonsPerHour(double value)
 		{
 			return value / litersPerUsGallon;
 		}
@@ -154,7 +154,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Liters per hour to imperial gallons per hour.
 		/// </summary>
-		internal static double gor(double value)
+		internal static double LitersPerHourToImperialGallonsPerHour(double value)
 		{
 			return value / litersPerImperialGallon;
 		}
@@ -162,7 +162,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Grams per second to pounds per minute.
 		/// </summary>
-		internal static double gpe(double value)
+		internal static double GramsPerSecondToPoundsPerMinute(double value)
 		{
 			return value * poundsPerMinutePerGramPerSecond;
 		}
@@ -170,7 +170,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilograms to pounds.
 		/// </summary>
-		internal static double gpj(double value)
+		internal static double KilogramsToPounds(double value)
 		{
 			return value * poundsPerKilogram;
 		}
@@ -178,7 +178,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Meters per second squared to feet per second squared.
 		/// </summary>
-		internal static double gpm(double value)
+		internal static double MetersPerSecondSquaredToFeetPerSecondSquared(double value)
 		{
 			return value * feetPerMeter;
 		}
@@ -186,7 +186,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Meters per second squared to g.
 		/// </summary>
-		internal static double gpo(double value)
+		internal static double MetersPerSecondSquaredToStandardGravity(double value)
 		{
 			return value / standardGravity;
 		}
@@ -194,7 +194,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Newton-meters to pound-feet.
 		/// </summary>
-		internal static double gpp(double value)
+		internal static double NewtonMetersToPoundFeet(double value)
 		{
 			return value * poundFeetPerNewtonMeter;
 		}
@@ -202,7 +202,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Newton-meters to kilogram-meters.
 		/// </summary>
-		internal static double gpr(double value)
+		internal static double NewtonMetersToKilogramMeters(double value)
 		{
 			return value * kilogramMetersPerNewtonMeter;
 		}
@@ -210,7 +210,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Revolutions per kilometer to revolutions per mile.
 		/// </summary>
-		internal static double gps(double value)
+		internal static double RevolutionsPerKilometerToRevolutionsPerMile(double value)
 		{
 			return value * kilometersPerMile;
 		}
@@ -218,7 +218,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilowatts of electric power to horsepower.
 		/// </summary>
-		internal static double gpu(double value)
+		internal static double ElectricKilowattsToHorsepower(double value)
 		{
 			return value / kilowattsPerHorsepower;
 		}
@@ -226,7 +226,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilowatts to horsepower.
 		/// </summary>
-		internal static double gpv(double value)
+		internal static double KilowattsToHorsepower(double value)
 		{
 			return value / kilowattsPerHorsepower;
 		}
@@ -234,7 +234,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Kilowatts to metric horsepower.
 		/// </summary>
-		internal static double gpx(double value)
+		internal static double KilowattsToMetricHorsepower(double value)
 		{
 			return value / kilowattsPerMetricHorsepower;
 		}
@@ -242,7 +242,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Meters to feet.
 		/// </summary>
-		internal static double gpz(double value)
+		internal static double MetersToFeet(double value)
 		{
 			return value * feetPerMeter;
 		}
@@ -250,7 +250,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Per meter to per foot.
 		/// </summary>
-		internal static double gqa(double value)
+		internal static double PerMeterToPerFoot(double value)
 		{
 			return value / feetPerMeter;
 		}
@@ -258,7 +258,7 @@ namespace Vehicle.Diagnostics
 		/// <summary>
 		/// Grams per kilometer to grams per mile.
 		/// </summary>
-		internal static double gqc(double value)
+		internal static double GramsPerKilometerToGramsPerMile(double value)
 		{
 			return value * kilometersPerMile;
 		}

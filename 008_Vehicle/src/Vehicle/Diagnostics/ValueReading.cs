@@ -16,7 +16,7 @@ namespace Vehicle.Diagnostics
 			get
 			{
 				Parameter parameter = DisplayParameter;
-				return parameter == null ? Value : parameter.tjz(Value);
+				return parameter == null ? Value : parameter.Conversion(Value);
 			}
 		}
 
@@ -28,7 +28,7 @@ namespace Vehicle.Diagnostics
 			get
 			{
 				Parameter parameter = DisplayParameter;
-				return parameter == null ? null : parameter.tju;
+				return parameter == null ? null : parameter.Label;
 			}
 		}
 
