@@ -23,7 +23,7 @@ namespace Charting
         private const string PointElement = "P";
 
         private readonly object syncRoot = new object();
-        private readonly List<KeyValuePair<GraphSeries, PPL>> plotPairs = new List<KeyValuePair<GraphSeries, PPL>>();
+        private readonly List<KeyValuePair<GraphSeries, BoundCurve>> plotPairs = new List<KeyValuePair<GraphSeries, BoundCurve>>();
         private GraphSeriesList series;
         private GraphCollectionType collectionType = GraphCollectionType.Stopped;
         private Core.DataSnapshot snapshot;
@@ -82,7 +82,7 @@ namespace Charting
 
         public GraphSeries GetPlot(ChartCurve graph)
         {
-            foreach (KeyValuePair<GraphSeries, PPL> pair in this.plotPairs)
+            foreach (KeyValuePair<GraphSeries, BoundCurve> pair in this.plotPairs)
             {
                 if (pair.Value == graph)
                 {
@@ -92,7 +92,7 @@ namespace Charting
             return null;
         }
 
-        public IEnumerable<KeyValuePair<GraphSeries, PPL>> GetPlotPairs()
+        public IEnumerable<KeyValuePair<GraphSeries, BoundCurve>> GetPlotPairs()
         {
             return this.plotPairs.ToArray();
         }
@@ -326,7 +326,7 @@ namespace Charting
                     curve.PaneIndex = numbers.IndexOf(item.GraphNumber);
                     curve.Color = item.PlotColor;
                     curve.Title = item.Item.ToString();
-                    this.plotPairs.Add(new KeyValuePair<GraphSeries, PPL>(item, curve));
+                    this.plotPairs.Add(new KeyValuePair<GraphSeries, BoundCurve>(item, curve));
                 }
             }
         }

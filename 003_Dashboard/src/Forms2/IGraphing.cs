@@ -48,7 +48,7 @@ namespace Forms2
         /// </summary>
         GraphSeries GetPlot(Charting.ChartCurve graph);
 
-        IEnumerable<KeyValuePair<GraphSeries, Labels.PPL>> GetPlotPairs();
+        IEnumerable<KeyValuePair<GraphSeries, Labels.BoundCurve>> GetPlotPairs();
 
         /// <summary>
         /// True when values of an earlier run are still held.

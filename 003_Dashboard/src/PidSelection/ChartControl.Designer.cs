@@ -259,7 +259,7 @@ namespace PidSelection
                 foreach (Charting.ChartCurve localGraph in ((Forms2.IGraphing)qGraphCollection).GetGraphs())
                 {
                     Forms2.GraphSeries localPlot = ((Forms2.IGraphing)qGraphCollection).GetPlot(localGraph);
-                    if (localPlot.IsLegal() && ((Labels.PPL)localGraph).GetYAxis() != null)
+                    if (localPlot.IsLegal() && ((Labels.BoundCurve)localGraph).GetYAxis() != null)
                     {
                         graphControl.Plot(localGraph, localPlot.GetValues());
                     }
@@ -1027,7 +1027,7 @@ namespace PidSelection
         {
             try
             {
-                foreach (System.Collections.Generic.KeyValuePair<Forms2.GraphSeries, Labels.PPL> localPair in ((Forms2.IGraphing)graphCollection).GetPlotPairs())
+                foreach (System.Collections.Generic.KeyValuePair<Forms2.GraphSeries, Labels.BoundCurve> localPair in ((Forms2.IGraphing)graphCollection).GetPlotPairs())
                 {
                     Forms2.GraphSeries localPlot = localPair.Key;
                     Charting.ChartCurve localGraph = localPair.Value as Charting.ChartCurve;

@@ -3,7 +3,7 @@ using Labels;
 
 namespace Charting
 {
-    public partial class ChartCurve : PPL
+    public partial class ChartCurve : BoundCurve
     {
         #region Construction
         /// <summary>

@@ -17,7 +17,7 @@ namespace Archive
 
 		private int state;
 
-		public DefaultChannelHandler(ad.ConnectionOptions options)
+		public DefaultChannelHandler(AdapterConnection.ConnectionOptions options)
 		{
 			channel = new SerialChannel(options);
 		}

@@ -267,7 +267,7 @@ namespace Archive
 		private static readonly int windowSize = 4;
 		private static readonly ushort chunkSize = 1024;
 		private ISession session;
-		private ad.ConnectionOptions options;
+		private AdapterConnection.ConnectionOptions options;
 		private int state;
 		private RequestInfo request;
 		private ResponseInfo response;
@@ -275,11 +275,11 @@ namespace Archive
 		private string name;
 		private EventHandler<ProgressArgs> progressChanged;
 
-		public ArchiveSession(ad.ConnectionOptions options = null, ISession session = null)
+		public ArchiveSession(AdapterConnection.ConnectionOptions options = null, ISession session = null)
 		{
 			if (options == null)
 			{
-				options = new ad.ConnectionOptions
+				options = new AdapterConnection.ConnectionOptions
 				{
 					Enabled = true
 				};

@@ -7,9 +7,9 @@ namespace Vehicle.Diagnostics
     /// </summary>
     internal abstract class Channel : IDisposable
     {
-        protected readonly ad.ConnectionOptions options;
+        protected readonly AdapterConnection.ConnectionOptions options;
 
-        protected Channel(ad.ConnectionOptions options)
+        protected Channel(AdapterConnection.ConnectionOptions options)
         {
             this.options = options;
         }

@@ -44,7 +44,7 @@ namespace Vehicle.Diagnostics
 		/// Static, so every device shares one tester address. It starts at 241.
 		/// </summary>
 		private static byte testerAddress = Device.defaultTesterAddress;
-		private ad.ConnectionOptions connectionOptions = new ad.ConnectionOptions();
+		private AdapterConnection.ConnectionOptions connectionOptions = new AdapterConnection.ConnectionOptions();
 		/// <summary>
 		/// The services take this device in their constructors, so the device must exist before it
 		/// can hand itself to them.

@@ -9,7 +9,7 @@ namespace Vehicle.Diagnostics
 	internal partial class SerialChannel : Channel
 	{
 		private SerialPort port = new SerialPort();
-		public SerialChannel(ad.ConnectionOptions options) : base(options)
+		public SerialChannel(AdapterConnection.ConnectionOptions options) : base(options)
 		{
 			// The handler is attached once, when the port is created.
 			this.port.ErrorReceived += this.OnErrorReceived;

@@ -3,7 +3,7 @@ namespace Vehicle.Diagnostics
     /// <summary>
     /// Adapter connection settings.
     /// </summary>
-    public static class ad
+    public static class AdapterConnection
     {
         public class ConnectionOptions
         {

@@ -9,7 +9,7 @@ namespace Labels
     /// The points of a chart curve, the values its X and Y are bound to, and the label that shows
     /// its latest value.
     /// </summary>
-    public class PPL
+    public class BoundCurve
     {
         private BindingValue xBinding;
         private BindingValue yBinding;
@@ -20,7 +20,7 @@ namespace Labels
         /// </summary>
         protected PointPairList mPoints;
 
-        protected PPL(BindingValue iX, BindingValue iY)
+        protected BoundCurve(BindingValue iX, BindingValue iY)
         {
             xBinding = iX;
             yBinding = iY;
