@@ -161,7 +161,6 @@ namespace Contacts
                     // is hidden and, on save, the not-found message is shown.
                     if (int.TryParse(yearText, out year))
                     {
-
                         // A duplicate is checked only when validating on save; then the vehicle
                         // counts as valid and duplicate and the database is never asked. Otherwise
                         // duplicates are ignored and only support is checked.

@@ -58,7 +58,9 @@ namespace Events
 			{
 				marshal.EndInvoke(asyncResult);
 				if (processInvokeResult != null)
+				{
 					processInvokeResult(asyncResult);
+				}
 			}, null);
 		}
 
