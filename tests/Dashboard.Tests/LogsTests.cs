@@ -248,6 +248,31 @@ namespace Dashboard.Tests
         }
 
         [Fact]
+        public void MovingAPlotSwapsItWithItsNeighbourAndKeepsTheOthers()
+        {
+            using (StackedPanelControl stack = new StackedPanelControl(null))
+            {
+                PlotControl[] plots = { new PlotControl(), new PlotControl(), new PlotControl() };
+                // The only plot has none below it to swap with.
+                stack.AddEntry(plots[0]);
+                stack.MoveDown(plots[0]);
+                Assert.Equal(new[] { plots[0] }, stack.GetEntries());
+
+                stack.RowCount = 3;
+                stack.AddEntry(plots[1]);
+                stack.AddEntry(plots[2]);
+                stack.MoveUp(plots[2]);
+                Assert.Equal(new[] { plots[0], plots[2], plots[1] }, stack.GetEntries());
+                stack.MoveDown(plots[0]);
+                Assert.Equal(new[] { plots[2], plots[0], plots[1] }, stack.GetEntries());
+
+                // A new row count keeps the plots shown.
+                stack.RowCount = 4;
+                Assert.Equal(new[] { plots[2], plots[0], plots[1] }, stack.GetEntries());
+            }
+        }
+
+        [Fact]
         public void AnOldCsvLogIsConvertedWithItsKnownPids()
         {
             string csv = Path.Combine(folder, "old." + LogFile.FileExtension);

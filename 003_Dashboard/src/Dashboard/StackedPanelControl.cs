@@ -36,9 +36,8 @@ namespace Dashboard
 			}
 			set
 			{
-                // Zero, negative or unchanged values are ignored. The plots are copied out but not
-                // re-added after Clear, so the panel is left empty while m_TopPlotRow keeps its
-                // old count.
+                // Zero, negative or unchanged values are ignored. The plots are copied out and
+                // put back on their rows once the row styles are rebuilt.
                 if ((value > 0) && (value != m_PlotsToDisplay))
                 {
                     m_PlotsToDisplay = value;
@@ -65,6 +64,10 @@ namespace Dashboard
                             item.SizeType = SizeType.AutoSize;
                         }
                         this.tlpPlots.RowStyles.Add(item);
+                    }
+                    for (int k = 0; k < ctlArray.Length; k++)
+                    {
+                        this.tlpPlots.Controls.Add(ctlArray[k], 0, k);
                     }
                 }
 			}
@@ -167,23 +170,22 @@ namespace Dashboard
 		{
 			int position = IndexOfEntry(plot);
 
-			// Rows are rebuilt as exactly two, so this assumes plot is at position 1 with one plot
-			// above it.
+			// The plot swaps rows and list places with the plot above it; the other plots stay.
 			if (position > 0)
 			{
 				PlotControl p = (PlotControl) tlpPlots.Controls[position - 1];
 
-				tlpPlots.Controls.Clear();
+				tlpPlots.Controls.SetChildIndex(plot, position - 1);
 
 				// Move Pid up one
-				tlpPlots.Controls.Add(plot, 0, 0);
+				tlpPlots.SetRow(plot, position - 1);
 
 				// Move Pid down one
-				tlpPlots.Controls.Add(p, 0, 1);
+				tlpPlots.SetRow(p, position);
 
 				// Change the colors
-				plot.SetBorderColor(TopGraphColor);
-				p.SetBorderColor(BottomGraphColor);
+				SetGraphColors(plot, position - 1);
+				SetGraphColors(p, position);
 			}
 		}
 
@@ -191,18 +193,19 @@ namespace Dashboard
 		{
 			int position = IndexOfEntry(plot);
 
-			// Only the top plot moves down, swapping with the plot at index 1, which must exist.
-			if (position == 0)
+			// Only the top plot moves down, swapping with the plot at index 1 when there is one;
+			// the other plots stay.
+			if ((position == 0) && (tlpPlots.Controls.Count > 1))
 			{
 				PlotControl p = (PlotControl) tlpPlots.Controls[position + 1];
 
-				tlpPlots.Controls.Clear();
+				tlpPlots.Controls.SetChildIndex(p, position);
 
 				// new position 0
-				tlpPlots.Controls.Add(p, 0, 0);
+				tlpPlots.SetRow(p, 0);
 
 				// new position 1
-				tlpPlots.Controls.Add(plot, 0, 1);
+				tlpPlots.SetRow(plot, 1);
 
 				// Change the colors
 				plot.SetBorderColor(BottomGraphColor);
