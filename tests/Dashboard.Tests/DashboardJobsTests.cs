@@ -135,11 +135,16 @@ namespace Dashboard.Tests
             label.Location = new Point(40, 30);
             string path = SaveDashboard("label", label);
 
-            var reloaded = (PidLabel)DashboardLayout.LoadFromFile(path).Entries.Single().Widget;
+            DashboardLayout layout = DashboardLayout.LoadFromFile(path);
+            var reloaded = (PidLabel)layout.Entries.Single().Widget;
             Assert.Equal(PidCatalog.Instance.Derived.GetIdentifier(), ((BoundValueSource)reloaded.ValueSource).GetPid().GetIdentifier());
             Assert.Equal(true, reloaded.TextAlignment);
             Assert.Equal(3, reloaded.LabelTypeName);
             Assert.Equal(new Point(40, 30), reloaded.Location);
+
+            // A dashboard never shown, so never themed, disposes its label too.
+            layout.Dispose();
+            Assert.True(reloaded.IsDisposed);
         }
 
         private class Host : IPlotHost

@@ -148,9 +148,11 @@ namespace Dashboard {
     }
 
     public void Dispose() {
-      // Assumes ApplyTheme has run; context is otherwise null.
-      context.Obd.GetAdapter().RemoveStateChangedHandler(OnAdapterStateChanged);
-      context.PidMonitor.RemoveDataHandler(OnDataReceived);
+      // Before ApplyTheme there is no context and no handler to remove.
+      if (context != null) {
+        context.Obd.GetAdapter().RemoveStateChangedHandler(OnAdapterStateChanged);
+        context.PidMonitor.RemoveDataHandler(OnDataReceived);
+      }
 
       base.Dispose();
     }

@@ -195,9 +195,11 @@ namespace Dashboard
         public void Dispose()
         {
             // A new delegate for the same instance method compares equal, so this removes the
-            // handler added in ApplyTheme. appContext must have been set by ApplyTheme before this
-            // runs.
-            appContext.PidMonitor.RemoveValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
+            // handler added in ApplyTheme. A label that never had ApplyTheme has no handler.
+            if (appContext != null)
+            {
+                appContext.PidMonitor.RemoveValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
+            }
             base.Dispose();
         }
 

@@ -184,10 +184,13 @@ namespace Dashboard
 
         public void Dispose()
         {
-            // Both handlers are removed with equal delegates; this throws if ApplyTheme never ran
-            // because appContext is still null.
-            appContext.Obd.GetSettings().RemoveSettingsChangedHandler(new EventHandler<SettingsChangedEventArgs>(DashboardManagerOn_SettingsChanged));
-            appContext.PidMonitor.RemoveValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
+            // Both handlers are removed with equal delegates; an item that never had ApplyTheme
+            // has none.
+            if (appContext != null)
+            {
+                appContext.Obd.GetSettings().RemoveSettingsChangedHandler(new EventHandler<SettingsChangedEventArgs>(DashboardManagerOn_SettingsChanged));
+                appContext.PidMonitor.RemoveValueChangedHandler(new EventHandler<DataEventArgs>(PidManagerOn_PidValueChanged));
+            }
             base.Dispose();
         }
 

@@ -181,8 +181,8 @@ namespace Dashboard
         }
 
         /// <summary>
-        /// Must run before the gauge receives data or is disposed. It supplies the error banner and
-        /// app context that the handlers and Dispose rely on.
+        /// Must run before the gauge receives data. It supplies the error banner and app context
+        /// that the handlers rely on and Dispose unsubscribes from.
         /// </summary>
         public void ApplyTheme(IAppContext context)
         {
@@ -203,8 +203,11 @@ namespace Dashboard
         /// </summary>
         public void Dispose()
         {
-            this.appContext.Obd.GetPreferences().PreferencesChanged -= new EventHandler<Core.PreferencesChangedEventArgs>(this.OnPreferencesChanged);
-            this.appContext.PidMonitor.DataReceived -= new EventHandler<HostEvents.DataEventArgs>(this.OnDataReceived);
+            if (this.appContext != null)
+            {
+                this.appContext.Obd.GetPreferences().PreferencesChanged -= new EventHandler<Core.PreferencesChangedEventArgs>(this.OnPreferencesChanged);
+                this.appContext.PidMonitor.DataReceived -= new EventHandler<HostEvents.DataEventArgs>(this.OnDataReceived);
+            }
 
             this.zones.Dispose();
 
