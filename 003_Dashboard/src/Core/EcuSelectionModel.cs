@@ -155,6 +155,16 @@ namespace Core
             statusHandlers += handler;
         }
 
+        public void RemoveMessageHandler(EventHandler<MessageReceivedEventArgs> handler)
+        {
+            messageHandlers -= handler;
+        }
+
+        public void RemoveStatusHandler(EventHandler<StatusChangedEventArgs> handler)
+        {
+            statusHandlers -= handler;
+        }
+
         /// <summary>
         /// The handler hears when the link to the adapter opens or closes.
         /// </summary>

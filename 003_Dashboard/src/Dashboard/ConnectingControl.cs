@@ -221,6 +221,11 @@ namespace Dashboard
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				appContext.Obd.GetMessageSource().RemoveMessageHandler(Connection_MessageReceived);
+				appContext.Obd.GetStatusSource().RemoveStatusHandler(Connection_StatusChanged);
+			}
 			base.Dispose(disposing);
 			// The cycler is disposed after the base control, so it must tolerate a disposed
 			// picture box during that call.
