@@ -459,9 +459,9 @@ namespace Dashboard
                     fw.WriteLine(string.Format(PayloadLoader.dxg(), WelmeBex.Resources.General.Strings.TroubleCodeReportText));
                     fw.WriteLine(PayloadLoader.dxf());
                     fw.WriteLine(string.Format(PayloadLoader.dxh(), WelmeBex.Resources.General.Strings.DateText, DateTime.Now));
-                    fw.WriteLine(string.Format(PayloadLoader.dxh(), ValueFormatter.Format(CodeStatus.Historical), results.GetVehicleInfo()));
-                    fw.WriteLine(string.Format(PayloadLoader.dxh(), ValueFormatter.Format(CodeStatus.Pending), results.GetVin()));
-                    fw.WriteLine(string.Format(PayloadLoader.dxh(), ValueFormatter.Format(CodeStatus.Permanent), results.GetProtocol()));
+                    fw.WriteLine(string.Format(PayloadLoader.dxh(), WelmeBex.Resources.General.Strings.VehicleText, results.GetVehicleInfo()));
+                    fw.WriteLine(string.Format(PayloadLoader.dxh(), WelmeBex.Resources.General.Strings.VINText, results.GetVin()));
+                    fw.WriteLine(string.Format(PayloadLoader.dxh(), WelmeBex.Resources.General.Strings.ProtocolText, results.GetProtocol()));
                     fw.WriteLine(PayloadLoader.dxf());
                     fw.WriteLine();
 
