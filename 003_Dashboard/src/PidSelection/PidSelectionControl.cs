@@ -60,9 +60,10 @@ namespace PidSelection {
             this.context = appContext;
             this.selectedItemsProvider = provider;
             // The supported list is read before the first filter pass so that, when already
-            // connected, unsupported rows start hidden.
+            // connected, unsupported rows start hidden, and a later disconnect is seen as a flip.
             if (this.context.Obd.GetConnection().IsConnected()) {
                 this.SetSupportedPids(this.context.Obd.GetPidService().GetSupportedPids());
+                this.wasConnected = true;
             }
             this.ReloadPids();
             Api.ApiClient.IsTrial.StateChanged += this.OnLicenseStateChanged;
