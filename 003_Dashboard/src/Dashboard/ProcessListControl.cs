@@ -205,8 +205,8 @@ namespace Dashboard
 
 					if (dgPid.GetPid() == pid)
 					{
-						// The index is taken here, on the calling thread, before the UI-thread
-						// delegate runs; the delegate then refreshes that row.
+						// OnPidUpdated runs this on the UI thread, where the list is filled and
+						// sorted, so the index still names this row when the delegate refreshes it.
 						int index = bsPids.IndexOf(o);
 
 						// The change notification may arrive off the UI thread, so the row update
@@ -233,14 +233,17 @@ namespace Dashboard
 
 		private void OnPidUpdated(object sender, HostEvents.CollectionChangedEventArgs e)
 		{
-			try
+			Dispatch.UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate
 			{
-				UpdateDataGridViewPidList(e.GetPid(), e.GetUpdateRate());
-			}
-			catch (Exception ex)
-			{
-				HandleException(ex);
-			}
+				try
+				{
+					UpdateDataGridViewPidList(e.GetPid(), e.GetUpdateRate());
+				}
+				catch (Exception ex)
+				{
+					HandleException(ex);
+				}
+			}));
 		}
 
 		private void OnCellDoubleClick(object sender, DataGridViewCellEventArgs e)
