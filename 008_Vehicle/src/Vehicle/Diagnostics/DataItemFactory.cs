@@ -23,10 +23,10 @@ namespace Vehicle.Diagnostics
 		public abstract SequenceStep Format { get; }
 
 		/// <summary>
-		/// Public entry point for items without a protocol. It forwards true for supported,
-		/// whatever is passed, and leaves the protocol null.
+		/// Public entry point for items without a protocol. It forwards supported as passed and
+		/// leaves the protocol null.
 		/// </summary>
-		public DataItem(string name, int number, bool supported, ImpactLevel impact, MeasurementUnit unit, ValueFormat format, UniqueId uniqueId) : this(name, number, true, null, impact, unit, format, uniqueId)
+		public DataItem(string name, int number, bool supported, ImpactLevel impact, MeasurementUnit unit, ValueFormat format, UniqueId uniqueId) : this(name, number, supported, null, impact, unit, format, uniqueId)
 		{
 		}
 
