@@ -209,8 +209,7 @@ namespace Dashboard
 						// sorted, so the index still names this row when the delegate refreshes it.
 						int index = bsPids.IndexOf(o);
 
-						// The change notification may arrive off the UI thread, so the row update
-						// and ResetItem are marshalled to it.
+						// Already on the UI thread, the row update and ResetItem run at once.
 						Dispatch.UiDispatcher.InvokeOnUi(this, new MethodInvoker(delegate
 						{
 							try
